@@ -1,10 +1,8 @@
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
-using HtmlAgilityPack;
 using LitJson;
 using System.Security.Cryptography;
-using ICSharpCode.SharpZipLib.Zip;
 using CefSharp.WinForms;
 using System.Management;
 using System.Runtime.CompilerServices;

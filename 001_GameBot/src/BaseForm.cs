@@ -11,9 +11,21 @@ namespace GameBot
     /// </summary>
     public class BaseForm : Form
     {
+        /// <summary>
+        /// 管理此窗体的管理器
+        /// </summary>
+        public BaseMgr m_oMgr;
+
         public BaseForm()
         {
             Icon = strRes.gbif;
+        }
+
+        /// <summary>
+        /// Called by the manager each time the form is shown, to fill it from the current data.
+        /// </summary>
+        public virtual void ViewDetal()
+        {
         }
 
         /// <summary>

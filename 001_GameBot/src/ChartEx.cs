@@ -36,13 +36,12 @@ namespace GameBot
             for (int i = 0; i < MainForm.TotalPeriods; i++)
             {
                 num += 1;
-                // Columns 2 and 7 of a row are parsed to integers and multiplied. Round 0 adds its
-                // own product to the starting txtMoney, and each later round adds the product of
-                // the row before it. With txtMoney 100 and products 5 then -3, round 0 gives 105,
-                // round 1 gives 110 and round 2 gives 107.
+                // Columns 2 and 7 of a row are parsed to integers and multiplied, and each round
+                // adds its own product to the balance. With txtMoney 100 and products 5 then -3,
+                // round 0 gives 105 and round 1 gives 102.
                 if (i > 0)
                 {
-                    money = money + (double)(MainForm.objTable[i - 1, 2].ToString().ToInt()) * (double)(MainForm.objTable[i - 1, 7].ToString().ToInt());
+                    money = money + (double)(MainForm.objTable[i, 2].ToString().ToInt()) * (double)(MainForm.objTable[i, 7].ToString().ToInt());
                 }
                 else
                 {
@@ -62,15 +61,14 @@ namespace GameBot
                 // starts at 0.
                 GradientPanel item = CreateGradientpanel((double)(MainForm.objTable[i, 2].ToString().ToInt()), money, (double)(MainForm.objTable[i, 7].ToString().ToInt()), txtBoxHeihgt, txtBoxWidth, txtBoxLocationX, txtBoxLocationY);
                 list.Add(item);
-                // A summary block is drawn on rounds 0, 200, 400 and so on, but only when
-                // grdDataItemWidth exceeds the box width. CreateNumCodeText reads the 200th panel
-                // of list, so list must hold at least 200 panels at that point. Its return value
-                // lifts txtBoxLocationY for the panels that follow, and the first 200 panels of
-                // list are tinted.
-                if (grdDataItemWidth > txtBoxWidth && i % 200 == 0)
+                // A summary block is drawn after rounds 200, 400 and so on, but only when
+                // grdDataItemWidth exceeds the box width. CreateNumCodeText writes on the last
+                // panel of the block just finished. Its return value lifts txtBoxLocationY for the
+                // panels that follow, and the block's 200 panels are tinted.
+                if (grdDataItemWidth > txtBoxWidth && num % 200 == 0)
                 {
-                    txtBoxLocationY = CreateNumCodeText(PanelData, list, num, txtBoxHeihgt, txtBoxWidth, txtBoxLocationX, txtBoxLocationY);
-                    List<GradientPanel> controlList = list.GetRange(0, 200);
+                    List<GradientPanel> controlList = list.GetRange(list.Count - 200, 200);
+                    txtBoxLocationY = CreateNumCodeText(PanelData, controlList, num, txtBoxHeihgt, txtBoxWidth, txtBoxLocationX, txtBoxLocationY);
                     BackColorChart(controlList, 0);
                 }
             }
@@ -140,7 +138,7 @@ namespace GameBot
                 t.SetToolTip(gradientPanel, "期数:" + MainForm.objTable[MainForm.countNum, 0] + "\r\n中奖号码:" + MainForm.objTable[MainForm.countNum, 5] + "\r\n下注号码:" + formNumbers + (double)(MainForm.objTable[MainForm.countNum, 2].ToString().ToInt()) + "\r\n下注金额:" + MainForm.objTable[MainForm.countNum, 7] + "\r\n总余额:" + money);
                 gradientPanel.MouseEnter += (s, e) =>
                 {
-                    t.Show();
+                    t.Show(t.GetToolTip((Control)s), (Control)s);
                 };
                 gradientPanel.MouseLeave += (s, e) =>
                 {
@@ -152,6 +150,7 @@ namespace GameBot
                 Point position;
                 DateTime beginDt;
                 System.Windows.Forms.ToolTip t;
+                int countNum = MainForm.countNum;
                 // Text drawn through CreateGraphics is not kept by the control and vanishes on its
                 // next repaint, which is why the MouseMove and MouseLeave handlers below draw the
                 // same string again.
@@ -160,17 +159,17 @@ namespace GameBot
                     SolidBrush sd = new SolidBrush(Color.Red);
                     beginDt = DateTime.Now;
                     t = new System.Windows.Forms.ToolTip { InitialDelay = 1 };
-                    // The position is the panel's own location shifted by 10 and 6 pixels, and the
-                    // same point is reused for the tooltip and for every redraw.
-                    position = new System.Drawing.Point(gradientPanel.Location.X + 10, gradientPanel.Location.Y + 6);
+                    // The position is 10 and 6 pixels into the panel, and the same point is reused
+                    // for the tooltip and for every redraw.
+                    position = new System.Drawing.Point(10, 6);
                     g.DrawString("" + formNumbers + (double)(MainForm.objTable[MainForm.countNum, 2].ToString().ToInt()) + "", new Font("Times New Roman", 12), sd, position);
                 }
                 gradientPanel.EnableDoubleBuffered();
-                // On every mouse move the tooltip text is rebuilt from the shared table and shown
+                // On every mouse move the tooltip text is rebuilt from this round's row and shown
                 // at position.
                 gradientPanel.MouseMove += (s, e) =>
                 {
-                    t.Show("期数:" + MainForm.objTable[MainForm.countNum, 0] + "\r\n中奖号码:" + MainForm.objTable[MainForm.countNum, 5] + "\r\n下注号码:" + formNumbers + (double)(MainForm.objTable[MainForm.countNum, 2].ToString().ToInt()) + "\r\n下注金额:" + MainForm.objTable[MainForm.countNum, 7] + "\r\n总余额:" + money, position);
+                    t.Show("期数:" + MainForm.objTable[countNum, 0] + "\r\n中奖号码:" + MainForm.objTable[countNum, 5] + "\r\n下注号码:" + formNumbers + (double)(MainForm.objTable[countNum, 2].ToString().ToInt()) + "\r\n下注金额:" + MainForm.objTable[countNum, 7] + "\r\n总余额:" + money, gradientPanel, position);
                     // Redrawing is throttled: it happens only when more than 200 ms have passed
                     // since the last draw, and beginDt is then reset.
                     if ((DateTime.Now - beginDt).TotalMilliseconds > 200)
@@ -178,7 +177,7 @@ namespace GameBot
                         using (Graphics g = gradientPanel.CreateGraphics())
                         {
                             SolidBrush sd = new SolidBrush(Color.Red);
-                            g.DrawString("" + formNumbers + (double)(MainForm.objTable[MainForm.countNum, 2].ToString().ToInt()) + "", new Font("Times New Roman", 12), sd, position);
+                            g.DrawString("" + formNumbers + (double)(MainForm.objTable[countNum, 2].ToString().ToInt()) + "", new Font("Times New Roman", 12), sd, position);
                         }
                         beginDt = DateTime.Now;
                     }
@@ -191,7 +190,7 @@ namespace GameBot
                     using (Graphics g = gradientPanel.CreateGraphics())
                     {
                         SolidBrush sd = new SolidBrush(Color.Red);
-                        g.DrawString("" + formNumbers + (double)(MainForm.objTable[MainForm.countNum, 2].ToString().ToInt()) + "", new Font("Times New Roman", 12), sd, position);
+                        g.DrawString("" + formNumbers + (double)(MainForm.objTable[countNum, 2].ToString().ToInt()) + "", new Font("Times New Roman", 12), sd, position);
                     }
                     beginDt = DateTime.Now;
                 };

@@ -154,6 +154,10 @@ namespace GameBot
         public string app_news_context;
         public bool app_topuser;
         public string app_logincode;
+        /// <summary>
+        /// 彩种家族名称对应彩种ID
+        /// </summary>
+        public Dictionary<string, List<string>> app_lotterygroup;
 
         /// <summary>
         /// Starts with an empty list so a new instance never holds a null list. A reply that
@@ -163,6 +167,7 @@ namespace GameBot
         {
 
             app_lotterylist = new List<LotteryData>();
+            app_lotterygroup = new Dictionary<string, List<string>>();
         }
     }
 
@@ -700,6 +705,7 @@ namespace GameBot
     public class LotteryMenuData
     {
         public string title { get; set; }
+        public string type { get; set; }
         public LotteryMethodData data;
         /// <summary>
         /// data is created here, so a fresh menu entry never has a null method block.

@@ -2,7 +2,6 @@
  * A single object that serves as the bet strategy, the grid cell-click handler and the
  * number-checkbox handler. It keeps a reference to the main form and a last-checkbox field.
  */
-using LitJsonLib.NetExtension;
 using System.Windows.Forms;
 namespace GameBot
 {

@@ -7,7 +7,6 @@
  * through a recursive Controls.Find, so a missing or renamed control gives a
  * NullReferenceException.
  */
-using LitJsonLib.NetExtension;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

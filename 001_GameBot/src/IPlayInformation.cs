@@ -31,7 +31,7 @@ namespace GameBot
     /// <summary>
     /// 玩法界面接口
     /// </summary>
-    public interface iCodeTransformInterfaceObject
+    public interface iCodeTransformCellClick
     {
         void dgvCodeRotationNumberList_CellClick(object sender, DataGridViewCellEventArgs e);
     }

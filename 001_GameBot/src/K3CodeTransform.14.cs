@@ -8,8 +8,6 @@
  * mapping each code in cell 1 to a box index through a fixed switch. Controls are found by name on
  * the shared main form on every call.
  */
-using BaseExtension;
-using BaseExtension.Controls;
 using System;
 using System.Collections.Generic;
 using System.Linq;

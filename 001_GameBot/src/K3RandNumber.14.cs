@@ -7,16 +7,11 @@
  * fails, the label and preview are reset and the form shows an alert instead.
  */
 using System.Collections.Generic;
-using Common;
-using Common.DataStruct;
-using Common.Log;
 using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using GameBot.AFPK3;
-using GameBot.CommonGameMethod;
 
 namespace GameBot
 {

@@ -1,10 +1,8 @@
 using CefSharp;
-using HtmlAgilityPack;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using LitJsonLib;
 using System.Runtime.CompilerServices;
 
 namespace GameBot

@@ -12,9 +12,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
-using LitJsonLib;
 using Microsoft.Win32;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Management;
 
 namespace GameBot

@@ -6,23 +6,19 @@ using System.Windows.Forms;
 
 using System.Timers;
 
-using HtmlAgilityPack;
 using System.Management;
 using System.Security.Cryptography;
 
 using CefSharp;
 using CefSharp.WinForms;
 using CefSharp.Internals;
-using NetFrameworkConsole;
 
 using LitJson;
 
 using System.Collections.Concurrent;
 using System.Windows.Forms.DataVisualization.Charting;
 
-using NetFrameworkConsole.earth;
 
-using ICSharpCode.SharpZipLib.Zip;
 
 
 namespace GameBot

@@ -1,5 +1,4 @@
 using CefSharp;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Collections.Generic;
 using System.IO.Compression;
 using System.Media;
@@ -85,6 +84,8 @@ namespace GameBot
 			m_isOtherLogin = false;
 			components = null;
 			InitializeComponent();
+			m_oProgramActionObject = new ProgramAction(this);
+			InitLotteryEvents();
 		}
 
 		/// <summary>

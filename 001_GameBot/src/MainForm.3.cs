@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using CefSharp;
 using CefSharp.WinForms;
-using Nod_Tools;
 
 namespace GameBot
 {
@@ -429,7 +428,7 @@ namespace GameBot
 				// This indexer throws if the group name is not a key of the list. It relies on the
 				// default "时时彩" always being present when no match is found.
 				this.comboSelectLottery.DataSource = BetData.Instance.P_RW_ND_ST_LOTTERY_LIST[a];
-				this.comboSelectLottery.DisplayMember = "lotteryname";
+				this.comboSelectLottery.DisplayMember = "cnname";
 				this.comboSelectLottery.ValueMember = "lotteryid";
 				// Setting DataSource resets the selection to the first item. The loop then moves
 				// it to the current lottery. If the id is not in the list, the first item stays
@@ -443,7 +442,7 @@ namespace GameBot
 					}
 				}
 				this.comboHistoryLottery.DataSource = BetData.Instance.P_RW_NL_ST_ALL_LOTTERY;
-				this.comboHistoryLottery.DisplayMember = "lotteryname";
+				this.comboHistoryLottery.DisplayMember = "cnname";
 				this.comboHistoryLottery.ValueMember = "lotteryid";
 				for (int index3 = 0; index3 < this.comboHistoryLottery.Items.Count; index3++)
 				{
@@ -456,7 +455,7 @@ namespace GameBot
 				// The project combo uses the per-project list under the same group key, so that
 				// dictionary must also contain the key held in a.
 				this.comboProjectLottery.DataSource = BetData.Instance.P_RW_ND_ST_LOTTERY_LIST_BY_PROJECT[a];
-				this.comboProjectLottery.DisplayMember = "lotteryname";
+				this.comboProjectLottery.DisplayMember = "cnname";
 				this.comboProjectLottery.ValueMember = "lotteryid";
 				for (int index4 = 0; index4 < this.comboProjectLottery.Items.Count; index4++)
 				{
@@ -467,7 +466,7 @@ namespace GameBot
 					}
 				}
 				this.comboReferenceDataLottery.DataSource = BetData.Instance.P_RW_NL_ST_ALL_LOTTERY;
-				this.comboReferenceDataLottery.DisplayMember = "lotteryname";
+				this.comboReferenceDataLottery.DisplayMember = "cnname";
 				this.comboReferenceDataLottery.ValueMember = "lotteryid";
 				for (int index5 = 0; index5 < this.comboReferenceDataLottery.Items.Count; index5++)
 				{

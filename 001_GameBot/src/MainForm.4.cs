@@ -12,14 +12,7 @@ using System;
 using System.Collections.Generic;
 using System.IO.Compression;
 using System.Windows.Forms;
-using HtmlAgilityPack;
 using LitJson;
-using Basic.String;
-using Basic.Tool;
-using FM_Core;
-using Basic.Tool.SecureCode;
-using Basic.Tool.Entity;
-using Basic.Tool.EssentialInfo;
 
 namespace GameBot
 {

@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Linq;
-using GameBot.Resource;
 
 
 namespace GameBot

@@ -17,11 +17,6 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using System.Management;
 using CefSharp.WinForms;
-using Service.Synchron;
-using BetPublic.System;
-using LotteryDataPublic;
-using LotteryDataPublic.CutApart;
-using LotteryDataPublic.PanelColor;
 
 namespace GameBot
 {

@@ -1,21 +1,8 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using GameBot.JsPlugin;
-using GameBot.PTCode.BrowserProcess;
-using GameBot.Rule;
-using GameBot.Setting;
-using HtmlAgilityPack;
 using CefSharp;
-using GameBot.BLL;
-using GameBot.BLL.MiniteWin;
-using GameBot.Generator.Rule;
-using GameBot.Info;
-using GameBot.Model;
-using GameBot.PublicTool;
-using GameBot.TimeOutMgr;
 using LitJson;
-using ICSharpCode.SharpZipLib.Zip;
 using Microsoft.CSharp.RuntimeBinder;
 
 namespace GameBot

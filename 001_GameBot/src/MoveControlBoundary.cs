@@ -48,6 +48,7 @@ namespace GameBot
             this.m_ctlControl2 = p_ctlControl2;
             this.m_ctlControl3 = p_ctlControl3;
             this.m_ctlControl4 = p_ctlControl4;
+            this.m_ctlControl5 = p_ctlControl5;
 
             this.m_iMinLimitValue = p_iMininLimtValue;
             this.m_iMoveXpoint = p_iMoveXpoint;
@@ -76,6 +77,7 @@ namespace GameBot
             this.m_ctlControl2 = p_ctlControl2;
             this.m_ctlControl3 = p_ctlControl3;
             this.m_ctlControl4 = p_ctlControl4;
+            this.m_ctlControl5 = p_ctlControl5;
 
             this.m_iMaxLimitValue = p_iMaxLimtValue;
             this.m_iMoveXpoint = p_iMoveXpoint;
@@ -149,12 +151,11 @@ namespace GameBot
         /// <param name="e"></param>
         private void ChangeRightToLeft(object sender, System.EventArgs e)
         {
-            // The limit is checked before the step, so the tick that stops the timer still applies
-            // one more step. For example, with width 100, limit 100 and step 10, the width ends at
-            // 90.
             if (this.m_ctlControl1.Width <= this.m_iMinLimitValue)
             {
                 this.m_oTimerObject.Stop();
+                this.m_oTimerObject.Tick -= this.ChangeRightToLeft;
+                return;
             }
             // Width is shrunk by the same amount the neighbours shift, so their gaps to the
             // resized control stay constant.
@@ -162,8 +163,18 @@ namespace GameBot
             if (m_ctlControl2 != null)
             {
                 this.m_ctlControl2.Location = new Point(this.m_ctlControl2.Location.X - this.m_iMoveXpoint, this.m_ctlControl2.Location.Y);
+            }
+            if (this.m_ctlControl3 != null)
+            {
                 this.m_ctlControl3.Location = new Point(this.m_ctlControl3.Location.X - this.m_iMoveXpoint, this.m_ctlControl3.Location.Y);
+            }
+            if (this.m_ctlControl4 != null)
+            {
                 this.m_ctlControl4.Location = new Point(this.m_ctlControl4.Location.X - this.m_iMoveXpoint, this.m_ctlControl4.Location.Y);
+            }
+            if (this.m_ctlControl5 != null)
+            {
+                this.m_ctlControl5.Location = new Point(this.m_ctlControl5.Location.X - this.m_iMoveXpoint, this.m_ctlControl5.Location.Y);
             }
         }
 
@@ -174,19 +185,29 @@ namespace GameBot
         /// <param name="e"></param>
         private void ChangeLeftToRight(object sender, System.EventArgs e)
         {
-            // The check comes before the step, so the final width can pass the maximum by one
-            // step.
             if (this.m_ctlControl1.Width >= this.m_iMaxLimitValue)
             {
                 this.m_oTimerObject.Stop();
+                this.m_oTimerObject.Tick -= this.ChangeLeftToRight;
+                return;
             }
             this.m_ctlControl1.Width += m_iMoveXpoint;
 
             if (this.m_ctlControl2 != null)
             {
                 this.m_ctlControl2.Location = new Point(this.m_ctlControl2.Location.X + this.m_iMoveXpoint, this.m_ctlControl2.Location.Y);
+            }
+            if (this.m_ctlControl3 != null)
+            {
                 this.m_ctlControl3.Location = new Point(this.m_ctlControl3.Location.X + this.m_iMoveXpoint, this.m_ctlControl3.Location.Y);
+            }
+            if (this.m_ctlControl4 != null)
+            {
                 this.m_ctlControl4.Location = new Point(this.m_ctlControl4.Location.X + this.m_iMoveXpoint, this.m_ctlControl4.Location.Y);
+            }
+            if (this.m_ctlControl5 != null)
+            {
+                this.m_ctlControl5.Location = new Point(this.m_ctlControl5.Location.X + this.m_iMoveXpoint, this.m_ctlControl5.Location.Y);
             }
         }
 
@@ -197,11 +218,11 @@ namespace GameBot
         /// <param name="e"></param>
         private void ChangeBottomToTop(object sender, System.EventArgs e)
         {
-            // As with width, the height can end one step below the minimum because the step
-            // follows the stop.
             if (this.m_ctlControl1.Height <= this.m_iMinLimitValue)
             {
                 this.m_oTimerObject.Stop();
+                this.m_oTimerObject.Tick -= this.ChangeBottomToTop;
+                return;
             }
 
             this.m_ctlControl1.Height -= m_iMoveYpoint;
@@ -233,11 +254,11 @@ namespace GameBot
         /// <param name="e"></param>
         private void ChangeTopToBottom(object sender, System.EventArgs e)
         {
-            // The final height can pass the maximum by one step, because Stop does not skip the
-            // rest of this tick.
             if (this.m_ctlControl1.Height >= this.m_iMaxLimitValue)
             {
                 this.m_oTimerObject.Stop();
+                this.m_oTimerObject.Tick -= this.ChangeTopToBottom;
+                return;
             }
 
             // Height grows by the same step that moves the neighbours down, which keeps their

@@ -1,4 +1,3 @@
-using LitJsonLib;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -13,7 +13,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using GameBot.Lottery;
 
 namespace GameBot
 {

@@ -11,7 +11,6 @@ using System.Security.Cryptography;
 using System.Runtime.CompilerServices;
 
 using LitJson;
-using HtmlAgilityPack;
 using System.Security.Policy;
 
 namespace GameBot

@@ -1,16 +1,15 @@
 using System;
 
-namespace InstallPrograme
+namespace GameBot
 {
-	class Debug
+	public class Debug
 	{
 		public static void Log(object msg)
 		{
-			// The short date also names the file, giving one log per day.
 			string time = DateTime.Now.ToString("d");
 			string folder = System.Windows.Forms.Application.StartupPath+"/InstallPrograme/log/";
 
-			var timeTemp = time.Split(' ');
+			var timeTemp = DateTime.Now.ToString("yyyy-MM-dd").Split(' ');
 
 			if (!System.IO.Directory.Exists(folder))	System.IO.Directory.CreateDirectory(folder);
 
@@ -21,8 +20,7 @@ namespace InstallPrograme
 					var trace = new System.Diagnostics.StackTrace(true);
 					// Frame 1 is Log's caller, whose file and line get recorded.
 					var frame = trace.GetFrame(1);
-					// Without debug symbols the file name is null, so nothing is written.
-					var fileName = frame.GetFileName().Split('\\');
+					var fileName = (frame.GetFileName() ?? "").Split('\\');
 					var logMsg = "["+time + "," +fileName[fileName.Length-1]+ " Line: "+frame.GetFileLineNumber()+"]  " + msg;
 
 					writer.WriteLine("{0}", logMsg);

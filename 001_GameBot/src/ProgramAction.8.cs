@@ -1,0 +1,37 @@
+/*
+ * Keeps a program's object in step with what its save wrote to the program file.
+ */
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace GameBot
+{
+    public partial class ProgramAction
+    {
+        /// <summary>
+        /// Copies the saved [BET_*] values that the object holds into the program's object.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void UpdateRandomNumberProject(RandomNumberProject p_oProject, Dictionary<string, string> p_nDstContent)
+        {
+            string stValue;
+            if (p_nDstContent.TryGetValue("[BET_LOTTERY_NAME]", out stValue)) p_oProject.stlottery = stValue;
+            if (p_nDstContent.TryGetValue("[BET_PLAY_METHODID]", out stValue)) p_oProject.stMethodID = stValue;
+            if (p_nDstContent.TryGetValue("[BET_PLAY_METHODCODE]", out stValue)) p_oProject.stMethodCode = stValue;
+            if (p_nDstContent.TryGetValue("[BET_RANDOM_COUNT]", out stValue)) p_oProject.stRandomCount = stValue;
+            if (p_nDstContent.TryGetValue("[BET_WIN_CODE]", out stValue)) p_oProject.stSelectCode = stValue;
+            if (p_nDstContent.TryGetValue("[BET_ADDUNIT]", out stValue)) p_oProject.stBetUnit = stValue;
+            if (p_nDstContent.TryGetValue("[BET_CHECKED]", out stValue)) p_oProject.isOpen = Convert.ToBoolean(stValue);
+        }
+
+        /// <summary>
+        /// 时时彩任选的单位
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private string SaveAlwaysColorOptionalUnit()
+        {
+            return m_oMainFormObject.m_stAlwaysColorRandNumberBetUnit;
+        }
+    }
+}
