@@ -84,10 +84,10 @@ namespace GameBot.Tests
                     Application.OpenForms.OfType<MainForm>().First().SignOut();
                 }
                 FrmBindLogin frmLogin = Application.OpenForms.OfType<FrmBindLogin>().First();
-                frmLogin.txtAccount.Text = p_stAccount;
-                frmLogin.txtPassword.Text = p_stPassword;
-                frmLogin.btnLogin.PerformClick();
-                return frmLogin.labMessage.Text;
+                frmLogin.Controls.Find("txtAccount", true)[0].Text = p_stAccount;
+                frmLogin.Controls.Find("txtPassword", true)[0].Text = p_stPassword;
+                ((Button)frmLogin.Controls.Find("btnLogin", true)[0]).PerformClick();
+                return frmLogin.Controls.Find("labMessage", true)[0].Text;
             });
         }
 
