@@ -21,7 +21,7 @@ namespace GameBot
         /// <summary>
         /// Clears only the given series; other series on the same chart keep their points.
         /// </summary>
-        public void ClearTrendPoint(Chart p_chartKtrend, int p_iSeriesIndex)
+        public void ClearTrendPoint(Chart p_chartKtrend, int p_iSeriesIndex = 0)
         {
             if (p_chartKtrend.Series[p_iSeriesIndex].Points.Count > 0)
             {

@@ -57,7 +57,10 @@ namespace GameBot
             }
             UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID = p_stLotteryID;
             ViewDetal();
-            ((MainMgr)m_oMgr).LoadLottery();
+            if (((MainMgr)m_oMgr).LoadLottery())
+            {
+                ShowFamilyPlays();
+            }
         }
 
         /// <summary>

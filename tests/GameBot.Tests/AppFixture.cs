@@ -91,6 +91,14 @@ namespace GameBot.Tests
             });
         }
 
+        /// <summary>
+        /// Clicks a control that has no PerformClick (a label), on the UI thread.
+        /// </summary>
+        public void Click(Control p_control)
+        {
+            Ui(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(p_control, new object[] { EventArgs.Empty }));
+        }
+
         public void Dispose()
         {
             m_oPlatform.Stop();

@@ -1,0 +1,68 @@
+/*
+ * Reaching each lottery family's plays: when a lottery is selected, the panel of its family
+ * (时时彩, 3D, 11选5, PK10, 快三, 赛车) is built through that family's own part, which creates its
+ * dynamic controls, control-state changer, text-file loader and play classes.
+ */
+using System.Collections.Generic;
+using System.Linq;
+
+namespace GameBot
+{
+    public partial class MainForm : BaseForm
+    {
+        /// <summary>
+        /// Family name (the group of BetData.P_RW_ND_ST_LOTTERY_LIST) of the selected lottery, or "".
+        /// </summary>
+        internal string SelectedLotteryGroup()
+        {
+            foreach (KeyValuePair<string, List<LotteryData>> pair in BetData.Instance.P_RW_ND_ST_LOTTERY_LIST)
+            {
+                if (pair.Value.Any(lottery => lottery.lotteryid == UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID))
+                {
+                    return pair.Key;
+                }
+            }
+            return "";
+        }
+
+        /// <summary>
+        /// Builds the play panel of the selected lottery's family.
+        /// </summary>
+        internal void ShowFamilyPlays()
+        {
+            switch (SelectedLotteryGroup())
+            {
+                case "时时彩":
+                    ShowAlwaysColorPlays();
+                    break;
+                case "3D":
+                    ShowP3Plays();
+                    break;
+                case "11选5":
+                    ShowFiveOfElevenPlays();
+                    break;
+                case "PK10":
+                    ShowPK10Plays();
+                    break;
+                case "快三":
+                    ShowK3Plays();
+                    break;
+                case "赛车":
+                    ShowCGPlays();
+                    break;
+            }
+        }
+
+        partial void ShowAlwaysColorPlays();
+
+        partial void ShowP3Plays();
+
+        partial void ShowFiveOfElevenPlays();
+
+        partial void ShowPK10Plays();
+
+        partial void ShowK3Plays();
+
+        partial void ShowCGPlays();
+    }
+}
