@@ -2,7 +2,8 @@
  * The trend view of the main window: btnTrend shows the trend panel, each K-line label draws
  * chartKtrend and each histogram label draws chartHistogram through its chart strategy from the
  * draw history (BetData.P_RW_ISSUE_INFO, the last m_iTrendCurrentPeriod draws), highlights itself
- * and shows its legend; btnTrendRefresh and RefreshTrend redraw the current selections.
+ * and shows its legend; btnTrend starts from the first K-line and the number-distribution
+ * histogram, btnTrendRefresh reloads the draw history and redraws the current selections.
  */
 using System;
 using System.Collections.Generic;
@@ -54,9 +55,15 @@ namespace GameBot
             btnTrend.Click += (sender, e) =>
             {
                 ShowMainPanel(pnlTrend);
+                m_stKTrendCurrentSelect = "";
+                m_stHistogramCurrentSelect = "";
                 RefreshTrend();
             };
-            btnTrendRefresh.Click += (sender, e) => RefreshTrend();
+            btnTrendRefresh.Click += (sender, e) =>
+            {
+                ((MainMgr)m_oMgr).LoadLottery();
+                RefreshTrend();
+            };
 
             labKTrendFirst.Click += labKTrendFirst_Click;
             labKTrendSecond.Click += labKTrendSecond_Click;

@@ -3,9 +3,11 @@
 //
 // Values chosen for the stand-in (the first commit's own constants for them are missing):
 // - lotterytype: "ssc" (时时彩), "3d" (3D), "11x5" (11选5), "pk10" (PK10), "k3" (快三), the
-//   keys MainForm.5.cs switches on; "cg" (赛车), which no plain label names. So a client
+//   keys MainForm.5.cs switches on; "cg" (赛车), which no plain label names; lotteries 1003-1006,
+//   3002 and 4002 carry other plain types that the trend chart classes switch on ("CQSSC",
+//   "SSC", "cqssc", a KTrendDigit key, "SYXW", "PK10"). So a client
 //   constant such as PushType.GameType.SSC / K3 (ProgramAction.cs:196-212) matches with the
-//   values "ssc" / "k3"; UniversalString.String.CG_GAME with "cg". No lottery has the numeric
+//   values "ssc" / "k3". No lottery has the numeric
 //   types "1" / "3" / "7" that ProgramAction.6.cs tests, so its lookups of the group keys "1" and
 //   "3" are not reached.
 // - group: the family names MainForm.3.cs ViewDetal groups by: 时时彩, 3D, 11选5, PK10, 快三, 赛车.

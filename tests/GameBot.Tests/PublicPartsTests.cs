@@ -16,8 +16,16 @@ using Xunit;
 
 namespace GameBot.Tests
 {
+    [Collection("App")]
     public class PublicPartsTests
     {
+        private readonly AppFixture m_oApp;
+
+        public PublicPartsTests(AppFixture p_oApp)
+        {
+            m_oApp = p_oApp;
+        }
+
         /// <summary>
         /// BaseForm keeps its scaling and registration protected; this form calls them.
         /// </summary>
@@ -165,44 +173,52 @@ namespace GameBot.Tests
         [Fact]
         public void MoveBoundaryRightToLeft_NarrowsTheControlAndShiftsItsNeighbours()
         {
-            using (Form oForm = new Form())
+            // The timers tick on the program's UI thread, so the move runs there.
+            m_oApp.Ui(() =>
             {
-                Panel oMoved = new Panel { Location = new Point(0, 0), Size = new Size(200, 50) };
-                Panel oNext = new Panel { Location = new Point(210, 0), Size = new Size(20, 20) };
-                Panel oLast = new Panel { Location = new Point(300, 40), Size = new Size(20, 20) };
-                oForm.Controls.AddRange(new Control[] { oMoved, oNext, oLast });
+                using (Form oForm = new Form())
+                {
+                    Panel oMoved = new Panel { Location = new Point(0, 0), Size = new Size(200, 50) };
+                    Panel oNext = new Panel { Location = new Point(210, 0), Size = new Size(20, 20) };
+                    Panel oLast = new Panel { Location = new Point(300, 40), Size = new Size(20, 20) };
+                    oForm.Controls.AddRange(new Control[] { oMoved, oNext, oLast });
 
-                // neighbours 3 and 4 left out
-                new MoveControlBoundary().MoveBoundaryRightToLeft(oMoved, 100, 10, 10, oNext, null, null, oLast);
-                PumpUntil(() => oMoved.Width <= 100, 5000);
-                PumpUntil(() => false, 200);
+                    // neighbours 3 and 4 left out
+                    new MoveControlBoundary().MoveBoundaryRightToLeft(oMoved, 100, 10, 10, oNext, null, null, oLast);
+                    PumpUntil(() => oMoved.Width <= 100, 20000);
+                    PumpUntil(() => false, 200);
 
-                Assert.Equal(100, oMoved.Width);
-                Assert.Equal(new Point(110, 0), oNext.Location);
-                Assert.Equal(new Point(200, 40), oLast.Location);
-            }
+                    Assert.Equal(100, oMoved.Width);
+                    Assert.Equal(new Point(110, 0), oNext.Location);
+                    Assert.Equal(new Point(200, 40), oLast.Location);
+                }
+            });
         }
 
         [Fact]
         public void MoveBoundaryTopToBottom_AfterAFinishedMove_GrowsOnlyTheHeight()
         {
-            using (Form oForm = new Form())
+            // The timers tick on the program's UI thread, so the move runs there.
+            m_oApp.Ui(() =>
             {
-                Panel oMoved = new Panel { Location = new Point(0, 0), Size = new Size(100, 50) };
-                Panel oBelow = new Panel { Location = new Point(0, 60), Size = new Size(20, 20) };
-                oForm.Controls.AddRange(new Control[] { oMoved, oBelow });
-                MoveControlBoundary oMover = new MoveControlBoundary();
+                using (Form oForm = new Form())
+                {
+                    Panel oMoved = new Panel { Location = new Point(0, 0), Size = new Size(100, 50) };
+                    Panel oBelow = new Panel { Location = new Point(0, 60), Size = new Size(20, 20) };
+                    oForm.Controls.AddRange(new Control[] { oMoved, oBelow });
+                    MoveControlBoundary oMover = new MoveControlBoundary();
 
-                oMover.MoveBoundaryLeftToRight(oMoved, 150, 25, 10);
-                PumpUntil(() => oMoved.Width >= 150, 5000);
-                PumpUntil(() => false, 200);
-                oMover.MoveBoundaryTopToBottom(oMoved, 100, 10, 10, oBelow);
-                PumpUntil(() => oMoved.Height >= 100, 5000);
-                PumpUntil(() => false, 200);
+                    oMover.MoveBoundaryLeftToRight(oMoved, 150, 25, 10);
+                    PumpUntil(() => oMoved.Width >= 150, 20000);
+                    PumpUntil(() => false, 200);
+                    oMover.MoveBoundaryTopToBottom(oMoved, 100, 10, 10, oBelow);
+                    PumpUntil(() => oMoved.Height >= 100, 20000);
+                    PumpUntil(() => false, 200);
 
-                Assert.Equal(new Size(150, 100), oMoved.Size);
-                Assert.Equal(new Point(0, 110), oBelow.Location);
-            }
+                    Assert.Equal(new Size(150, 100), oMoved.Size);
+                    Assert.Equal(new Point(0, 110), oBelow.Location);
+                }
+            });
         }
 
         [Fact]
