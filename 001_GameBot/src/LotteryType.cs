@@ -21,7 +21,7 @@ namespace GameBot
         /// <summary>
         /// 每个字符一个号码的 PK10（平台的 PK10 号码以空格分隔，不属此类）
         /// </summary>
-        public const string PK10 = "PK10";
+        public const string PK10 = "PK10D";
 
         /// <summary>
         /// 赛车龙虎和（平台无此彩种）
