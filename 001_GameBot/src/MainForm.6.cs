@@ -228,6 +228,10 @@ namespace GameBot
                 return;
             }
             txtProgramName.Text = stProjectName;
+            if (SelectedLotteryGroup() == "赛车")
+            {
+                CGOpenProgram();
+            }
         }
 
         #region 浏览器事件

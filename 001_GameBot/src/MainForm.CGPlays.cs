@@ -1,0 +1,75 @@
+/*
+ * The 赛车 (CG) family's part of the main window: its panel is built through CGDynamicControl,
+ * the play-class choice switches it through CGControlStateChange, the save button goes to
+ * ProgramAction's save, and an opened program is restored through CGLoadTextFile.
+ */
+using System;
+using System.Runtime.CompilerServices;
+
+namespace GameBot
+{
+    public partial class MainForm : BaseForm
+    {
+        /// <summary>
+        /// 建立賽車方案面板
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        partial void ShowCGPlays()
+        {
+            m_oCGControl = new CGDynamicControl(this);
+            m_oCGControlState = new CGControlStateChange(this);
+            m_oCGLoadTextFile = new CGLoadTextFile(this);
+            m_oCGControl.CGCreateControls();
+
+            //玩法類別：號碼轉換、隨機號碼、公開投注
+            cboPlayClass.SelectedIndexChanged -= cboPlayClass_CGSelectedIndexChanged;
+            cboPlayClass.Items.Clear();
+            cboPlayClass.Items.AddRange(new object[] { UserData.Instance.NAME_CODETRANSFORM, UserData.Instance.NAME_RANDOMNUMBER, UserData.Instance.NAME_OPENVOTE });
+            cboPlayClass.SelectedIndexChanged += cboPlayClass_CGSelectedIndexChanged;
+            cboPlayClass.SelectedIndex = 0;
+
+            btnSaveProgramSet.Click -= m_oProgramActionObject.btnSaveProgramSet_Click;
+            btnSaveProgramSet.Click += m_oProgramActionObject.btnSaveProgramSet_Click;
+        }
+
+        /// <summary>
+        /// 玩法類別改變：清除元件值，再切換面板狀態
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void cboPlayClass_CGSelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (SelectedLotteryGroup() != "赛车" || cboPlayClass.SelectedItem == null)
+            {
+                return;
+            }
+            m_stIsSelectClass = cboPlayClass.SelectedItem.ToString();
+            m_oCGControlState.CGClearControlsValue();
+            if (m_stIsSelectClass == UserData.Instance.NAME_CODETRANSFORM)
+            {
+                m_oCGControlState.CGCodeTransform();
+            }
+            else if (m_stIsSelectClass == UserData.Instance.NAME_RANDOMNUMBER)
+            {
+                m_oCGControlState.CGRandNumber();
+            }
+            else if (m_stIsSelectClass == UserData.Instance.NAME_OPENVOTE)
+            {
+                m_oCGControlState.CGOpenVote();
+            }
+        }
+
+        /// <summary>
+        /// 開啟方案：依方案的玩法類別切換面板，再載入其設定
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CGOpenProgram()
+        {
+            if (m_oCGLoadTextFile == null || dgvProgramList.CurrentRow == null)
+            {
+                return;
+            }
+            cboPlayClass.SelectedItem = Convert.ToString(dgvProgramList.CurrentRow.Cells[3].Value);
+            m_oCGLoadTextFile.CGLoadPlayClassTextFile();
+        }
+    }
+}

@@ -1,0 +1,112 @@
+// The 赛车 (CG) panel: the play-class choice switches it through CGControlStateChange, and a
+// program saved from it opens again through CGLoadTextFile.
+using System.Linq;
+using System.Windows.Forms;
+using GameBot;
+using Xunit;
+
+namespace GameBot.Tests
+{
+    [Collection("App")]
+    public class CGTests
+    {
+        private readonly AppFixture m_oApp;
+
+        public CGTests(AppFixture p_oApp)
+        {
+            m_oApp = p_oApp;
+        }
+
+        private T Find<T>(Form p_frm, string p_stName) where T : Control
+        {
+            return (T)p_frm.Controls.Find(p_stName, true).Single();
+        }
+
+        /// <summary>
+        /// Logs in, clicks 赛车 and shows the program tab; the lottery selected before is handed
+        /// back so that the test can select it again.
+        /// </summary>
+        private MainForm ShowCG(out string p_stLotteryBefore)
+        {
+            Assert.Equal("", m_oApp.Login("test", "123456"));
+            MainForm frmMain = m_oApp.OpenForm<MainForm>();
+            p_stLotteryBefore = UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID;
+            m_oApp.Ui(() =>
+            {
+                Find<Button>(frmMain, "btnBot").PerformClick();
+                Find<Button>(frmMain, "btnCG").PerformClick();
+                Find<TabControl>(frmMain, "tctlFunctionSelect").SelectedTab = Find<TabPage>(frmMain, "tpProgramSet");
+            });
+            return frmMain;
+        }
+
+        private void SelectPlayClass(MainForm p_frmMain, string p_stPlayClass)
+        {
+            m_oApp.Ui(() => Find<ComboBox>(p_frmMain, "cboPlayClass").SelectedItem = p_stPlayClass);
+        }
+
+        [Fact]
+        public void PlayClassSwitchesPanelModesAndClearsInputs()
+        {
+            string stLotteryBefore;
+            MainForm frmMain = ShowCG(out stLotteryBefore);
+            try
+            {
+                Assert.Equal("6001", UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID);
+                string[] nAstPlayClass = m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").Items.Cast<string>().ToArray());
+                Assert.Equal(new[] { "號碼轉換", "隨機號碼", "公開投注" }, nAstPlayClass);
+
+                // code transform: its grid and buttons show, the rich text box does not
+                SelectPlayClass(frmMain, "號碼轉換");
+                m_oApp.Ui(() =>
+                {
+                    Assert.True(Find<DataGridView>(frmMain, "暨耱罙罥羇睗").Visible);
+                    Assert.False(Find<DataGridView>(frmMain, "暨耲罙罥羇睗").Visible);
+                    Assert.False(Find<RichTextBox>(frmMain, "暨耩罙罥羇睗").Visible);
+                    Assert.True(Find<Button>(frmMain, "暨蒱聣筕聑約茿").Visible);
+                    Assert.False(Find<Button>(frmMain, "暨蒱聣筕聏莤").Visible);
+                    Assert.True(Find<CheckBox>(frmMain, "暨礱2").Visible);
+                    Assert.Equal(188, Find<CheckBox>(frmMain, "暨礱2").Left);
+                    // inputs to be cleared by the next switch
+                    Find<DataGridView>(frmMain, "暨耱罙罥羇睗").Rows.Add("1", "2", "3");
+                    Find<RichTextBox>(frmMain, "暨耩罙罥羇睗").Text = "1 2 3";
+                    Find<CheckBox>(frmMain, "暨礱1").Checked = true;
+                    Find<CheckBox>(frmMain, "暨複樣聽詖").Checked = true;
+                    Find<ComboBox>(frmMain, "暨耯罙罥羇睗").SelectedIndex = 2;
+                });
+
+                // random numbers: the rich text box shows, the grids and the code-transform buttons do not
+                SelectPlayClass(frmMain, "隨機號碼");
+                m_oApp.Ui(() =>
+                {
+                    Assert.True(Find<RichTextBox>(frmMain, "暨耩罙罥羇睗").Visible);
+                    Assert.False(Find<DataGridView>(frmMain, "暨耱罙罥羇睗").Visible);
+                    Assert.False(Find<Button>(frmMain, "暨蒱聣筕聑約茿").Visible);
+                    Assert.True(Find<Button>(frmMain, "暨蒱聣筕聏莤").Visible);
+                    Assert.Equal(185, Find<CheckBox>(frmMain, "暨礱2").Left);
+                    Assert.Empty(Find<DataGridView>(frmMain, "暨耱罙罥羇睗").Rows.Cast<DataGridViewRow>());
+                    Assert.Equal("", Find<RichTextBox>(frmMain, "暨耩罙罥羇睗").Text);
+                    Assert.False(Find<CheckBox>(frmMain, "暨礱1").Checked);
+                    Assert.False(Find<CheckBox>(frmMain, "暨複樣聽詖").Checked);
+                    Assert.Equal(0, Find<ComboBox>(frmMain, "暨耯罙罥羇睗").SelectedIndex);
+                });
+
+                // open vote: its grid shows, the check boxes and all five buttons do not
+                SelectPlayClass(frmMain, "公開投注");
+                m_oApp.Ui(() =>
+                {
+                    Assert.True(Find<DataGridView>(frmMain, "暨耲罙罥羇睗").Visible);
+                    Assert.False(Find<RichTextBox>(frmMain, "暨耩罙罥羇睗").Visible);
+                    Assert.False(Find<CheckBox>(frmMain, "暨複樣聽詖").Visible);
+                    Assert.False(Find<CheckBox>(frmMain, "暨礱0").Visible);
+                    Assert.False(Find<Button>(frmMain, "暨蒱聣筕聏莤").Visible);
+                    Assert.False(Find<Button>(frmMain, "暨蒱聣筕纻聎聿綝纘聂眕茻").Visible);
+                });
+            }
+            finally
+            {
+                m_oApp.Ui(() => frmMain.SelectLottery(stLotteryBefore));
+            }
+        }
+    }
+}
