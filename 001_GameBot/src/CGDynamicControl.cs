@@ -38,6 +38,7 @@ namespace GameBot
 
             this.CGStateControls(pnlProgramDetail);
             this.CGLoadTextFileControls(pnlProgramDetail);
+            this.CGSaveControls(pnlProgramDetail);
             m_oMainFormObject.m_isControlsCreate = true;
         }
 

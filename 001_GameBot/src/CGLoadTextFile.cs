@@ -69,9 +69,9 @@ namespace GameBot
                 //依玩法類別呼叫用函數處理
                 switch (m_oMainFormObject.dgvProgramList.CurrentRow.Cells[3].Value.ToString())
                 {
-                    case "StandardBeatsScissors": CGCodeTransformLoadTextFile(); break;; //猜大小單雙下注類別
-                    case "CombinedPost": CGRandNumberLoadTextFile(); break;; //幸運兩面玩法類別
-                    case "LuckyDouble": CGOpenVoteLoadTextFile(); break;; //公開投票玩法類別
+                    case "號碼轉換": CGCodeTransformLoadTextFile(); break;; //猜大小單雙下注類別
+                    case "隨機號碼": CGRandNumberLoadTextFile(); break;; //幸運兩面玩法類別
+                    case "公開投注": CGOpenVoteLoadTextFile(); break;; //公開投票玩法類別
                 }
             }
         }
@@ -124,12 +124,12 @@ namespace GameBot
 
             //投注號碼
             string[] m_stRandomCount = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stRandomCount.Split('|');
-            // Each '|' part is applied to the same nudPartCount control, so only the last in-range
+            // Each '|' part is applied to the same nudRandNumber1 control, so only the last in-range
             // value remains. Values outside Minimum..Maximum are skipped, not clamped; a
             // non-numeric part makes Convert throw.
             for (int i = 0; i < m_stRandomCount.Length; i++)
             {
-                m_nudNumericUpDown = m_oMainFormObject.Controls.Find("nudPartCount", true).FirstOrDefault() as NumericUpDown;
+                m_nudNumericUpDown = m_oMainFormObject.Controls.Find("nudRandNumber1", true).FirstOrDefault() as NumericUpDown;
                 int tmp = Convert.ToInt32(m_stRandomCount[i]);
                 if (tmp <= m_nudNumericUpDown.Maximum && tmp >= m_nudNumericUpDown.Minimum)
                     m_nudNumericUpDown.Value = tmp;

@@ -456,7 +456,7 @@ namespace GameBot
             else
             {
                 string sProjectFileName = this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString();
-                string sProjectFileNameTextPath = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID + "\\" + sProjectFileName + ".txt";
+                string sProjectFileNameTextPath = Path.Combine(UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID, sProjectFileName + ConfigData.PROJECT_FILE_EXTENSION_NAME);
                 TextBox text_FreeDouble = this.m_oMainFormObject.Controls.Find("textBox1", true).FirstOrDefault() as TextBox;
                 // This field carries the target name from the save step into
                 // CheckIsRepeatProgramName, ProgramNameModify and SaveProgramStateChanged.

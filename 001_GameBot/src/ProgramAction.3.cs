@@ -207,7 +207,7 @@ namespace GameBot
             Label l_lblBetCountAndAmount = this.m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true).FirstOrDefault() as Label;
             String[] l_ltBetCount = l_lblBetCountAndAmount.Text.Split(' ');
             string l_stProjectName = this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString();//当前选择的方案名称
-            string l_stProjectPathFile = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID  + @"\"+ l_stProjectName + ".data";
+            string l_stProjectPathFile = Path.Combine(UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID, l_stProjectName + ConfigData.PROJECT_FILE_EXTENSION_NAME);
 
             //注数控制
             var l_cbbLotteryType = this.m_oMainFormObject.Controls.Find("cbbCurBetType", true).FirstOrDefault() as ComboBox;

@@ -29,8 +29,8 @@ namespace GameBot
                 switch (i)
                 {
                     case 0:
-                        strControlName = "w7c08a37d1d3c";
-                        strControlNameNme = "m35f6c3061be1";
+                        strControlName = "ckbCheckBarNum";
+                        strControlNameNme = "nudNumberAmount";
                         break;
                 }
 
@@ -39,12 +39,12 @@ namespace GameBot
                     for (int j = 0; j < 2; j++)
                     {
                         // Find searches all nested controls. A missing name makes the cast null
-                        // and the Visible check below throw, so every box prefix+index in the
+                        // and the Visible check below throw, so every box prefix+suffix in the
                         // range must exist on the main form.
-                        ckbControl = m_oMainFormObject.Controls.Find(strControlName + j, true).FirstOrDefault() as CheckBox;
+                        ckbControl = m_oMainFormObject.Controls.Find(strControlName + s_nAstCGBarSuffix[j], true).FirstOrDefault() as CheckBox;
                         // The counter with the same index supplies the amount shown after the box
                         // text, for example "Text" followed by 5 gives "Text5".
-                        nudRandNumber = m_oMainFormObject.Controls.Find(strControlNameNme + j, true).FirstOrDefault() as NumericUpDown;
+                        nudRandNumber = m_oMainFormObject.Controls.Find(strControlNameNme + s_nAstCGBarSuffix[j], true).FirstOrDefault() as NumericUpDown;
 
 
                         if (ckbControl.Visible)
@@ -91,8 +91,8 @@ namespace GameBot
                 switch (i)
                 {
                     case 0:
-                        strControlName = "w7c08a37d1d3c";
-                        strControlNameNme = "m35f6c3061be1";
+                        strControlName = "ckbCheckBarNum";
+                        strControlNameNme = "nudNumberAmount";
                         break;
                 }
 
@@ -100,8 +100,8 @@ namespace GameBot
                 {
                     for (int j = 0; j < 3; j++)
                     {
-                        ckbControl = m_oMainFormObject.Controls.Find(strControlName + j, true).FirstOrDefault() as CheckBox;
-                        nudRandNumber = m_oMainFormObject.Controls.Find(strControlNameNme + j, true).FirstOrDefault() as NumericUpDown;
+                        ckbControl = m_oMainFormObject.Controls.Find(strControlName + s_nAstCGBarSuffix[j], true).FirstOrDefault() as CheckBox;
+                        nudRandNumber = m_oMainFormObject.Controls.Find(strControlNameNme + s_nAstCGBarSuffix[j], true).FirstOrDefault() as NumericUpDown;
 
 
                         if (ckbControl.Visible)

@@ -1,6 +1,9 @@
 // The 赛车 (CG) panel: the play-class choice switches it through CGControlStateChange, and a
 // program saved from it opens again through CGLoadTextFile.
+using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GameBot;
 using Xunit;
@@ -105,6 +108,86 @@ namespace GameBot.Tests
             }
             finally
             {
+                m_oApp.Ui(() => frmMain.SelectLottery(stLotteryBefore));
+            }
+        }
+
+        [Fact]
+        public void RandomNumberProgramSavedAndOpenedAgainShowsItsSettings()
+        {
+            string stLotteryBefore;
+            MainForm frmMain = ShowCG(out stLotteryBefore);
+            string stName = "CG" + DateTime.Now.Ticks;
+            try
+            {
+                m_oApp.Ui(() => frmMain.SelectLottery("6002"));
+                Assert.Equal("6002", m_oApp.Ui(() => Convert.ToString(Find<ComboBox>(frmMain, "comboProjectLottery").SelectedValue)));
+                ProgramAction oAction = (ProgramAction)typeof(MainForm).GetField("m_oProgramActionObject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frmMain);
+                // add a program, answering its name dialog as a user would
+                m_oApp.Ui(() =>
+                {
+                    Timer tmrAnswer = new Timer { Interval = 50 };
+                    tmrAnswer.Tick += (sender, e) =>
+                    {
+                        Form frmAsk = Application.OpenForms.OfType<AskAddOrCopyForm>().FirstOrDefault();
+                        if (frmAsk != null)
+                        {
+                            tmrAnswer.Stop();
+                            tmrAnswer.Dispose();
+                            frmAsk.Controls.Find("txtInputProgramName", true)[0].Text = stName;
+                            frmAsk.DialogResult = DialogResult.OK;
+                        }
+                    };
+                    tmrAnswer.Start();
+                    oAction.btnAddProgram_Click(null, EventArgs.Empty);
+                });
+                Assert.Equal(stName, m_oApp.Ui(() => Find<DataGridView>(frmMain, "dgvProgramList").CurrentRow.Cells[2].Value));
+
+                // random numbers: play 龙虎, two of the ticked cars 1 (12) and 3 (30)
+                SelectPlayClass(frmMain, "隨機號碼");
+                m_oApp.Ui(() =>
+                {
+                    Find<ComboBox>(frmMain, "cbbCurBetType").SelectedItem = "龙虎";
+                    Find<NumericUpDown>(frmMain, "nudRandNumber1").Value = 2;
+                    Find<CheckBox>(frmMain, "ckbCheckBarNumOne").Checked = true;
+                    Find<NumericUpDown>(frmMain, "nudNumberAmountOne").Value = 12;
+                    Find<CheckBox>(frmMain, "ckbCheckBarNumThree").Checked = true;
+                    Find<NumericUpDown>(frmMain, "nudNumberAmountThree").Value = 30;
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                });
+                lock (m_oApp.m_nLstAlert) Assert.Empty(m_oApp.m_nLstAlert);
+                string stFile = File.ReadAllText(Path.Combine(UserData.Instance.P_RW_ST_PROJECT_FOLDER, "6002", stName + ".txt"));
+                Assert.Contains("[BET_WIN_CODE]=112 330", stFile);
+                Assert.Contains("[BET_WIN_NUMBER]=2", stFile);
+                Assert.Contains("[BET_PLAY_CLASS]=隨機號碼", stFile);
+                Assert.Equal("隨機號碼", m_oApp.Ui(() => Find<DataGridView>(frmMain, "dgvProgramList").CurrentRow.Cells[3].Value));
+
+                // the inputs are changed, then the program is opened again from its row
+                m_oApp.Ui(() =>
+                {
+                    Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "號碼轉換";
+                    Find<NumericUpDown>(frmMain, "nudRandNumber1").Value = 0;
+                    Find<CheckBox>(frmMain, "ckbCheckBarNumOne").Checked = false;
+                    Find<NumericUpDown>(frmMain, "nudNumberAmountOne").Value = 0;
+                    Find<CheckBox>(frmMain, "ckbCheckBarNumThree").Checked = false;
+                    Find<NumericUpDown>(frmMain, "nudNumberAmountThree").Value = 0;
+                    typeof(MainForm).GetMethod("dgvProgramList_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frmMain, new object[] { Find<DataGridView>(frmMain, "dgvProgramList"), new DataGridViewCellEventArgs(2, Find<DataGridView>(frmMain, "dgvProgramList").CurrentRow.Index) });
+                });
+                m_oApp.Ui(() =>
+                {
+                    Assert.Equal("隨機號碼", Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem);
+                    Assert.True(Find<RichTextBox>(frmMain, "暨耩罙罥羇睗").Visible);
+                    Assert.Equal(2, Find<NumericUpDown>(frmMain, "nudRandNumber1").Value);
+                    Assert.True(Find<CheckBox>(frmMain, "ckbCheckBarNumOne").Checked);
+                    Assert.Equal(12, Find<NumericUpDown>(frmMain, "nudNumberAmountOne").Value);
+                    Assert.False(Find<CheckBox>(frmMain, "ckbCheckBarNumTwo").Checked);
+                    Assert.True(Find<CheckBox>(frmMain, "ckbCheckBarNumThree").Checked);
+                    Assert.Equal(30, Find<NumericUpDown>(frmMain, "nudNumberAmountThree").Value);
+                });
+            }
+            finally
+            {
+                File.Delete(Path.Combine(UserData.Instance.P_RW_ST_PROJECT_FOLDER, "6002", stName + ".txt"));
                 m_oApp.Ui(() => frmMain.SelectLottery(stLotteryBefore));
             }
         }
