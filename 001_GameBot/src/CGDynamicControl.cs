@@ -138,10 +138,12 @@ namespace GameBot
 
             //號碼轉換的號碼與清單、開獎投注清單
             m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.RichtextBox), new object[] { 10.0F, 4, 540, "txtFaceCode", 260, 60, 49, "", false, p_pnlContainer });
-            DataGridView dgvFaceCode = this.CGCreateDataGridView("dgvFaceCode", 3, false, p_pnlContainer);
-            dgvFaceCode.SetBounds(4, 610, 260, 120);
-            DataGridView dgvOpenVote = this.CGCreateDataGridView("dgvOpenVote", 3, true, p_pnlContainer);
-            dgvOpenVote.SetBounds(270, 610, 260, 120);
+            DataGridView dgvBetNumber = this.CGCreateDataGridView("dgvBetNumber", 3, false, p_pnlContainer);
+            dgvBetNumber.SetBounds(4, 610, 260, 120);
+            DataGridView dgvSelectVoteList = this.CGCreateDataGridView("dgvSelectVoteList", 3, true, p_pnlContainer);
+            dgvSelectVoteList.SetBounds(270, 610, 260, 120);
+            //開獎號碼方式：正出、反出
+            m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.ComboBox), new object[] { 9.0F, 270, 740, "comboBoxOpenWay", 110, 20, 50, ComboBoxStyle.DropDownList, 0, p_pnlContainer, new string[] { "正出", "反出" } });
         }
 
         /// <summary>

@@ -85,7 +85,7 @@ namespace GameBot
         {
             ComboBox cboChangeNumberRule = m_oMainFormObject.Controls.Find("cboChangeNumberRule", true).FirstOrDefault() as ComboBox;
             ComboBox cboDoubleType = m_oMainFormObject.Controls.Find("cboDoubleType", true).FirstOrDefault() as ComboBox;
-            DataGridView dgvFaceCode = m_oMainFormObject.Controls.Find("dgvFaceCode", true).FirstOrDefault() as DataGridView;
+            DataGridView dgvFaceCode = m_oMainFormObject.Controls.Find("dgvBetNumber", true).FirstOrDefault() as DataGridView;
 
             // Bet counts and codes are parallel ';' lists: entry i of each forms one table row. If
             // there are fewer counts than codes, indexing szBetNum throws.
@@ -160,7 +160,7 @@ namespace GameBot
             CheckBox ckbCheckNum = m_oMainFormObject.Controls.Find("ckbCheckNum", true).FirstOrDefault() as CheckBox;
             ComboBox cboChangeNumberRule = m_oMainFormObject.Controls.Find("cboChangeNumberRule", true).FirstOrDefault() as ComboBox;
             ComboBox cboDoubleType = m_oMainFormObject.Controls.Find("cboDoubleType", true).FirstOrDefault() as ComboBox;
-            DataGridView dgvOpenVote = m_oMainFormObject.Controls.Find("dgvOpenVote", true).FirstOrDefault() as DataGridView;
+            DataGridView dgvOpenVote = m_oMainFormObject.Controls.Find("dgvSelectVoteList", true).FirstOrDefault() as DataGridView;
 
             ckbCheckNum.Checked = false;
             // The select and deselect lists are parallel with the grid rows: entry i fills row i,

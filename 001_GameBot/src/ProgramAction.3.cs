@@ -24,9 +24,9 @@ namespace GameBot
             DataGridView l_dgvBetNumber = this.m_oMainFormObject.Controls.Find("dgvBetNumber", true).FirstOrDefault() as DataGridView;
 
             // The plan name comes from the third cell of the current row. The file path is folder
-            // + lottery id + "\" + name + ".data".
+            // + lottery id + name + the program file extension.
             String l_stProjectContent = this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString();//当前选择的方案名称 [frmmain_dgvprogramlist_rowclick]
-            var l_stProjectPathFile = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID + @"\" + l_stProjectContent + ".data";
+            var l_stProjectPathFile = Path.Combine(UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID, l_stProjectContent + ConfigData.PROJECT_FILE_EXTENSION_NAME);
 
             // The file is only opened with FileMode.Open, so a plan whose file is gone is reported
             // rather than recreated.

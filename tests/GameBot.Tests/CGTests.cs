@@ -43,6 +43,40 @@ namespace GameBot.Tests
             return frmMain;
         }
 
+        /// <summary>
+        /// Selects the 赛车 lottery 6002 and adds a program through ProgramAction, answering its
+        /// name dialog as a user would.
+        /// </summary>
+        private void AddProgram(MainForm p_frmMain, string p_stName)
+        {
+            m_oApp.Ui(() => p_frmMain.SelectLottery("6002"));
+            Assert.Equal("6002", m_oApp.Ui(() => Convert.ToString(Find<ComboBox>(p_frmMain, "comboProjectLottery").SelectedValue)));
+            ProgramAction oAction = (ProgramAction)typeof(MainForm).GetField("m_oProgramActionObject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(p_frmMain);
+            m_oApp.Ui(() =>
+            {
+                Timer tmrAnswer = new Timer { Interval = 50 };
+                tmrAnswer.Tick += (sender, e) =>
+                {
+                    Form frmAsk = Application.OpenForms.OfType<AskAddOrCopyForm>().FirstOrDefault();
+                    if (frmAsk != null)
+                    {
+                        tmrAnswer.Stop();
+                        tmrAnswer.Dispose();
+                        frmAsk.Controls.Find("txtInputProgramName", true)[0].Text = p_stName;
+                        frmAsk.DialogResult = DialogResult.OK;
+                    }
+                };
+                tmrAnswer.Start();
+                oAction.btnAddProgram_Click(null, EventArgs.Empty);
+            });
+            Assert.Equal(p_stName, m_oApp.Ui(() => Find<DataGridView>(p_frmMain, "dgvProgramList").CurrentRow.Cells[2].Value));
+        }
+
+        private static string ProgramFile(string p_stName)
+        {
+            return Path.Combine(UserData.Instance.P_RW_ST_PROJECT_FOLDER, "6002", p_stName + ".txt");
+        }
+
         private void SelectPlayClass(MainForm p_frmMain, string p_stPlayClass)
         {
             m_oApp.Ui(() => Find<ComboBox>(p_frmMain, "cboPlayClass").SelectedItem = p_stPlayClass);
@@ -120,28 +154,8 @@ namespace GameBot.Tests
             string stName = "CG" + DateTime.Now.Ticks;
             try
             {
-                m_oApp.Ui(() => frmMain.SelectLottery("6002"));
-                Assert.Equal("6002", m_oApp.Ui(() => Convert.ToString(Find<ComboBox>(frmMain, "comboProjectLottery").SelectedValue)));
-                ProgramAction oAction = (ProgramAction)typeof(MainForm).GetField("m_oProgramActionObject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frmMain);
-                // add a program, answering its name dialog as a user would
-                m_oApp.Ui(() =>
-                {
-                    Timer tmrAnswer = new Timer { Interval = 50 };
-                    tmrAnswer.Tick += (sender, e) =>
-                    {
-                        Form frmAsk = Application.OpenForms.OfType<AskAddOrCopyForm>().FirstOrDefault();
-                        if (frmAsk != null)
-                        {
-                            tmrAnswer.Stop();
-                            tmrAnswer.Dispose();
-                            frmAsk.Controls.Find("txtInputProgramName", true)[0].Text = stName;
-                            frmAsk.DialogResult = DialogResult.OK;
-                        }
-                    };
-                    tmrAnswer.Start();
-                    oAction.btnAddProgram_Click(null, EventArgs.Empty);
-                });
-                Assert.Equal(stName, m_oApp.Ui(() => Find<DataGridView>(frmMain, "dgvProgramList").CurrentRow.Cells[2].Value));
+                AddProgram(frmMain, stName);
+                lock (m_oApp.m_nLstAlert) m_oApp.m_nLstAlert.Clear();
 
                 // random numbers: play 龙虎, two of the ticked cars 1 (12) and 3 (30)
                 SelectPlayClass(frmMain, "隨機號碼");
@@ -156,7 +170,7 @@ namespace GameBot.Tests
                     Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
                 });
                 lock (m_oApp.m_nLstAlert) Assert.Empty(m_oApp.m_nLstAlert);
-                string stFile = File.ReadAllText(Path.Combine(UserData.Instance.P_RW_ST_PROJECT_FOLDER, "6002", stName + ".txt"));
+                string stFile = File.ReadAllText(ProgramFile(stName));
                 Assert.Contains("[BET_WIN_CODE]=112 330", stFile);
                 Assert.Contains("[BET_WIN_NUMBER]=2", stFile);
                 Assert.Contains("[BET_PLAY_CLASS]=隨機號碼", stFile);
@@ -187,7 +201,50 @@ namespace GameBot.Tests
             }
             finally
             {
-                File.Delete(Path.Combine(UserData.Instance.P_RW_ST_PROJECT_FOLDER, "6002", stName + ".txt"));
+                File.Delete(ProgramFile(stName));
+                m_oApp.Ui(() => frmMain.SelectLottery(stLotteryBefore));
+            }
+        }
+
+        [Fact]
+        public void SaveRefusesAProgramWithoutCodesInEachMode()
+        {
+            string stLotteryBefore;
+            MainForm frmMain = ShowCG(out stLotteryBefore);
+            string stName = "CG" + DateTime.Now.Ticks;
+            try
+            {
+                AddProgram(frmMain, stName);
+                lock (m_oApp.m_nLstAlert) m_oApp.m_nLstAlert.Clear();
+                // code transform with no rows, open vote with no ticked row
+                SelectPlayClass(frmMain, "號碼轉換");
+                m_oApp.Ui(() => Find<Button>(frmMain, "btnSaveProgramSet").PerformClick());
+                SelectPlayClass(frmMain, "公開投注");
+                m_oApp.Ui(() => Find<Button>(frmMain, "btnSaveProgramSet").PerformClick());
+                lock (m_oApp.m_nLstAlert) Assert.Equal(new[] { "请先输入投注号码！", "沒有勾選看清楚勾選要儲存的號碼" }, m_oApp.m_nLstAlert);
+                // random numbers: a count of 0, then more numbers than ticked cars
+                SelectPlayClass(frmMain, "隨機號碼");
+                m_oApp.Ui(() =>
+                {
+                    Find<ComboBox>(frmMain, "cbbCurBetType").SelectedItem = "万牛定位";
+                    Find<CheckBox>(frmMain, "ckbCheckBarNumTwo").Checked = true;
+                    Find<NumericUpDown>(frmMain, "nudNumberAmountTwo").Value = 5;
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                    Find<NumericUpDown>(frmMain, "nudRandNumber1").Value = 2;
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                });
+                Assert.DoesNotContain("[BET_WIN_CODE]", File.ReadAllText(ProgramFile(stName)));
+                // one number from the one ticked car is saved
+                m_oApp.Ui(() =>
+                {
+                    Find<NumericUpDown>(frmMain, "nudRandNumber1").Value = 1;
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                });
+                Assert.Contains("[BET_WIN_CODE]=25", File.ReadAllText(ProgramFile(stName)));
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stName));
                 m_oApp.Ui(() => frmMain.SelectLottery(stLotteryBefore));
             }
         }
