@@ -59,12 +59,12 @@ namespace GameBot
         }
 
         /// <summary>
-        /// 玩法類別改變：清除元件值，再切換面板狀態
+        /// 玩法類別改變：清除元件值，再切換面板狀態 (面板元件已被清除時不動作)
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void cboPlayClass_CGSelectedIndexChanged(object sender, EventArgs e)
         {
-            if (SelectedLotteryGroup() != "赛车" || cboPlayClass.SelectedItem == null)
+            if (SelectedLotteryGroup() != "赛车" || !m_isControlsCreate || cboPlayClass.SelectedItem == null)
             {
                 return;
             }
@@ -90,7 +90,7 @@ namespace GameBot
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CGOpenProgram()
         {
-            if (m_oCGLoadTextFile == null || dgvProgramList.CurrentRow == null)
+            if (m_oCGLoadTextFile == null || !m_isControlsCreate || dgvProgramList.CurrentRow == null)
             {
                 return;
             }
