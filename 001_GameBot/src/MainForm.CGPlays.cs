@@ -1,0 +1,101 @@
+/*
+ * The 赛车 (CG) family's part of the main window: its panel is built through CGDynamicControl,
+ * the play-class choice switches it through CGControlStateChange, the save button goes to
+ * ProgramAction's save, and an opened program is restored through CGLoadTextFile.
+ */
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace GameBot
+{
+    public partial class MainForm : BaseForm
+    {
+        /// <summary>
+        /// 建立賽車方案面板
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        partial void ShowCGPlays()
+        {
+            m_oCGControl = new CGDynamicControl(this);
+            m_oCGControlState = new CGControlStateChange(this);
+            m_oCGLoadTextFile = new CGLoadTextFile(this);
+            CGLoadProjectLotteryMethod();
+            m_oCGControl.CGCreateControls();
+
+            //玩法類別：號碼轉換、隨機號碼、公開投注
+            cboPlayClass.SelectedIndexChanged -= cboPlayClass_CGSelectedIndexChanged;
+            cboPlayClass.Items.Clear();
+            cboPlayClass.Items.AddRange(new object[] { UserData.Instance.NAME_CODETRANSFORM, UserData.Instance.NAME_RANDOMNUMBER, UserData.Instance.NAME_OPENVOTE });
+            cboPlayClass.SelectedIndexChanged += cboPlayClass_CGSelectedIndexChanged;
+            cboPlayClass.SelectedIndex = 0;
+
+            btnSaveProgramSet.Click -= m_oProgramActionObject.btnSaveProgramSet_Click;
+            btnSaveProgramSet.Click += m_oProgramActionObject.btnSaveProgramSet_Click;
+        }
+
+        /// <summary>
+        /// 彩種玩法表：以 大類+玩法組+玩法 為鍵，儲存方案時依 comboLocationBin1..3 取玩法ID與代碼
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CGLoadProjectLotteryMethod()
+        {
+            Dictionary<string, ProjectMethodData> nDstMethod = new Dictionary<string, ProjectMethodData>();
+            foreach (LotteryMenuData oMenu in BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu)
+            {
+                foreach (MethodDetail oMethod in oMenu.data.realdata)
+                {
+                    ProjectMethodData oProjectMethod = new ProjectMethodData();
+                    oProjectMethod.oSelectMethodData = new SelectMethodData();
+                    oProjectMethod.oSelectMethodData.stMethodTitle = oMenu.title;
+                    oProjectMethod.oSelectMethodData.stMethodType = oMenu.data.gtitle;
+                    oProjectMethod.oSelectMethodData.stMethodName = oMethod.app_methodname;
+                    oProjectMethod.oSelectMethodData.stMethodID = oMethod.app_methodid;
+                    oProjectMethod.oSelectMethodData.stMethodCode = oMethod.app_methodcode;
+                    nDstMethod[oMenu.title + oMenu.data.gtitle + oMethod.app_methodname] = oProjectMethod;
+                }
+            }
+            BetData.Instance.P_RW_ND_ST_PROJECT_LOTTERY_METHOD[UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID] = nDstMethod;
+        }
+
+        /// <summary>
+        /// 玩法類別改變：清除元件值，再切換面板狀態 (面板元件已被清除時不動作)
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void cboPlayClass_CGSelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (SelectedLotteryGroup() != "赛车" || !m_isControlsCreate || cboPlayClass.SelectedItem == null)
+            {
+                return;
+            }
+            m_stIsSelectClass = cboPlayClass.SelectedItem.ToString();
+            m_oCGControlState.CGClearControlsValue();
+            if (m_stIsSelectClass == UserData.Instance.NAME_CODETRANSFORM)
+            {
+                m_oCGControlState.CGCodeTransform();
+            }
+            else if (m_stIsSelectClass == UserData.Instance.NAME_RANDOMNUMBER)
+            {
+                m_oCGControlState.CGRandNumber();
+            }
+            else if (m_stIsSelectClass == UserData.Instance.NAME_OPENVOTE)
+            {
+                m_oCGControlState.CGOpenVote();
+            }
+        }
+
+        /// <summary>
+        /// 開啟方案：依方案的玩法類別切換面板，再載入其設定
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CGOpenProgram()
+        {
+            if (m_oCGLoadTextFile == null || !m_isControlsCreate || dgvProgramList.CurrentRow == null)
+            {
+                return;
+            }
+            cboPlayClass.SelectedItem = Convert.ToString(dgvProgramList.CurrentRow.Cells[3].Value);
+            m_oCGLoadTextFile.CGLoadPlayClassTextFile();
+        }
+    }
+}
