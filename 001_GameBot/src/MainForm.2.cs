@@ -86,6 +86,7 @@ namespace GameBot
 			InitializeComponent();
 			m_oProgramActionObject = new ProgramAction(this);
 			InitLotteryEvents();
+			InitProgramListEvents();
 			InitTrendEvents();
 		}
 

@@ -213,7 +213,9 @@ namespace GameBot
         }
 
         /// <summary>
-        /// A click on a program row opens that program: its name goes to the program panel.
+        /// A click on a program row opens that program: its name goes to the program panel and
+        /// its settings to its family's panel; a click on the status cell also ticks it open or
+        /// closed. A row already open is not loaded again.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal void dgvProgramList_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -227,7 +229,18 @@ namespace GameBot
             {
                 return;
             }
+            if (e.ColumnIndex == 0)
+            {
+                ProgramOpenChange(e.RowIndex, BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[stProjectName]);
+            }
+            if (m_iIsSelectedIndex == e.RowIndex)
+            {
+                return;
+            }
+            m_iIsSelectedIndex = e.RowIndex;
             txtProgramName.Text = stProjectName;
+            btnEditProgram.Enabled = true;
+            OpenProgramInFamilyPanel();
         }
 
         #region 浏览器事件

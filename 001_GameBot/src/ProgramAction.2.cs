@@ -37,7 +37,7 @@ namespace GameBot
                 sSelectProjectFileName = this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString();   //方案名稱
 
                 string sProjectFolderLotteryPath = (UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID);    //方案路徑
-                if (File.Exists(sProjectFolderLotteryPath + "\\" + sSelectProjectFileName + ".txt"))
+                if (File.Exists(Path.Combine(sProjectFolderLotteryPath, sSelectProjectFileName + ".txt")))
                 {
                     sInitialDirectory = sProjectFolderLotteryPath;
                     sNowProjectFileNameTextPath = Path.Combine(sInitialDirectory, sSelectProjectFileName + ".txt");
@@ -79,11 +79,11 @@ namespace GameBot
                                         // UTF-8. After a copy, the new plan file therefore never
                                         // has the source's encoding, whatever that was.
                                         Dictionary<string, string> dicTextReadValue = this.m_oFileReadAndWrite.LoadFile(sInitialDirectory, Encoding.GetEncoding("big5"));
-                                        // Only IsOpen is rewritten in the file. It takes the value
+                                        // Only the open flag is rewritten in the file. It takes the value
                                         // decided in CopyRandomNumberProjectObject from the
                                         // checked-count limit, so a copy can start closed even
                                         // when its source is open.
-                                        dicTextReadValue["IsOpen"] = oRandomNumberProject.isOpen.ToString().ToLowerInvariant();
+                                        dicTextReadValue[Resource.PROJECT_LIST_PROJECT_OPEN] = oRandomNumberProject.isOpen.ToString().ToLowerInvariant();
                                         this.m_oFileReadAndWrite.WriteFile(sInitialDirectory, FileMode.Open, true, Encoding.UTF8, dicTextReadValue);
                                     }
 
@@ -277,7 +277,7 @@ namespace GameBot
                 List<string> lstDelProgram = new List<string>();  //刪除的方案名稱
                 List<int> lstDelRowIndex = new List<int>(); //刪除的方案索引
 
-                string sFilePath = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID + "\\"
+                string sFilePath = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID + "/"
                                    + this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString() + ".txt";
                 lstDelProgram.Add(sFilePath);
                 lstDelRowIndex.Add(this.m_oMainFormObject.dgvProgramList.CurrentRow.Index);
@@ -316,7 +316,7 @@ namespace GameBot
                     // null value in that cell would throw on ToString.
                     if (this.m_oMainFormObject.dgvProgramList.Rows[i].Cells[0].Value.ToString() == "True")
                     {
-                        sFilePath = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID + "\\"
+                        sFilePath = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID + "/"
                                     + this.m_oMainFormObject.dgvProgramList.Rows[i].Cells[2].Value.ToString() + ".txt";
                         lstDelCheckedProgram.Add(sFilePath);
                         lstDelCheckedRowIndex.Add(i);
@@ -456,7 +456,7 @@ namespace GameBot
             else
             {
                 string sProjectFileName = this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString();
-                string sProjectFileNameTextPath = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID + "\\" + sProjectFileName + ".txt";
+                string sProjectFileNameTextPath = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID + "/" + sProjectFileName + ".txt";
                 TextBox text_FreeDouble = this.m_oMainFormObject.Controls.Find("textBox1", true).FirstOrDefault() as TextBox;
                 // This field carries the target name from the save step into
                 // CheckIsRepeatProgramName, ProgramNameModify and SaveProgramStateChanged.
@@ -519,7 +519,7 @@ namespace GameBot
         private void ProgramNameModify(string p_stTextFilePath, RandomNumberProject p_oRandomNumberProject)
         {
             string sProjectFileName = this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString();
-            string sProjectFileNameTextPath = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID + "\\" + sProjectFileName + ".txt";
+            string sProjectFileNameTextPath = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID + "/" + sProjectFileName + ".txt";
 
             // Renaming happens only when the stored target name differs from the grid's current
             // name. The dictionary entry is moved under the new key, and the file is moved only if
@@ -535,7 +535,7 @@ namespace GameBot
                 //寫入檔案時就要新增新的檔名
                 if (File.Exists(sProjectFileNameTextPath))
                 {
-                    sProjectFileNameTextPath = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID + "\\" + m_stUpdateProjectFileName + ".txt";
+                    sProjectFileNameTextPath = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID + "/" + m_stUpdateProjectFileName + ".txt";
                     // File.Move throws if a file with the new name already exists.
                     // CheckIsRepeatProgramName only checks dictionary keys.
                     File.Move(p_stTextFilePath, sProjectFileNameTextPath);

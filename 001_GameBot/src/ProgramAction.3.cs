@@ -24,9 +24,9 @@ namespace GameBot
             DataGridView l_dgvBetNumber = this.m_oMainFormObject.Controls.Find("dgvBetNumber", true).FirstOrDefault() as DataGridView;
 
             // The plan name comes from the third cell of the current row. The file path is folder
-            // + lottery id + "\" + name + ".data".
+            // + lottery id + "/" + name + ".txt".
             String l_stProjectContent = this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString();//当前选择的方案名称 [frmmain_dgvprogramlist_rowclick]
-            var l_stProjectPathFile = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID + @"\" + l_stProjectContent + ".data";
+            var l_stProjectPathFile = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID + "/" + l_stProjectContent + ".txt";
 
             // The file is only opened with FileMode.Open, so a plan whose file is gone is reported
             // rather than recreated.
@@ -207,7 +207,7 @@ namespace GameBot
             Label l_lblBetCountAndAmount = this.m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true).FirstOrDefault() as Label;
             String[] l_ltBetCount = l_lblBetCountAndAmount.Text.Split(' ');
             string l_stProjectName = this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString();//当前选择的方案名称
-            string l_stProjectPathFile = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID  + @"\"+ l_stProjectName + ".data";
+            string l_stProjectPathFile = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID  + "/"+ l_stProjectName + ".txt";
 
             //注数控制
             var l_cbbLotteryType = this.m_oMainFormObject.Controls.Find("cbbCurBetType", true).FirstOrDefault() as ComboBox;

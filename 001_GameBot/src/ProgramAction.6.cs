@@ -357,7 +357,7 @@ namespace GameBot
             string stNumber = m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString();
             //文字檔名字的方案路徑統一資源定位器
             string stUri = UserData.Instance.P_RW_ST_PROJECT_FOLDER
-                             + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID + "\\"
+                             + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID + "/"
                              + stNumber + ".txt";
             //所有有勾選要儲存的號碼數量
             int nCheckSaveTotal = 0;
