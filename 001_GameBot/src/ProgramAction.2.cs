@@ -520,6 +520,8 @@ namespace GameBot
         {
             string sProjectFileName = this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString();
             string sProjectFileNameTextPath = UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID + "/" + sProjectFileName + ".txt";
+            // The target name is the one in the program name box.
+            m_stUpdateProjectFileName = this.m_oMainFormObject.txtProgramName.Text;
 
             // Renaming happens only when the stored target name differs from the grid's current
             // name. The dictionary entry is moved under the new key, and the file is moved only if
@@ -531,6 +533,7 @@ namespace GameBot
                 //將檔名修改掉
                 BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST.Remove(sProjectFileName);
                 BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST.Add(m_stUpdateProjectFileName, p_oRandomNumberProject);
+                p_oRandomNumberProject.stProjectFileName = m_stUpdateProjectFileName;
 
                 //寫入檔案時就要新增新的檔名
                 if (File.Exists(sProjectFileNameTextPath))
