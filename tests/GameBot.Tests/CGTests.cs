@@ -185,6 +185,7 @@ namespace GameBot.Tests
                     Find<NumericUpDown>(frmMain, "nudNumberAmountOne").Value = 0;
                     Find<CheckBox>(frmMain, "ckbCheckBarNumThree").Checked = false;
                     Find<NumericUpDown>(frmMain, "nudNumberAmountThree").Value = 0;
+                    frmMain.m_iIsSelectedIndex = -1;    // no program open, as after quitting the edit
                     typeof(MainForm).GetMethod("dgvProgramList_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frmMain, new object[] { Find<DataGridView>(frmMain, "dgvProgramList"), new DataGridViewCellEventArgs(2, Find<DataGridView>(frmMain, "dgvProgramList").CurrentRow.Index) });
                 });
                 m_oApp.Ui(() =>
