@@ -40,7 +40,8 @@ namespace GameBot
 
         /// <summary>
         /// Writes one record under [section] key=... into the first file of the series that still
-        /// has room. The result tells whether it was written and in which file.
+        /// has room or already holds that key. The result tells whether it was written and in
+        /// which file.
         /// </summary>
         private object SetIniFileContent100(string p_stIniPath, string p_stSection, string p_stKey, Dictionary<string, string> p_nDstValue)
         {
@@ -52,7 +53,7 @@ namespace GameBot
                     Directory.CreateDirectory(stFolder);
                 }
                 string stFile = p_stIniPath;
-                for (int i = 1; File.Exists(stFile) && ReadIniFile(stFile).Values.Sum(s => s.Count) >= MAX_RECORD_PER_FILE; i++)
+                for (int i = 1; File.Exists(stFile) && ReadIniFile(stFile).Values.Sum(s => s.Count) >= MAX_RECORD_PER_FILE && !ReadIniFile(stFile).Values.Any(s => s.ContainsKey(p_stKey)); i++)
                 {
                     stFile = Path.Combine(stFolder, Path.GetFileNameWithoutExtension(p_stIniPath) + "_" + i + Path.GetExtension(p_stIniPath));
                 }

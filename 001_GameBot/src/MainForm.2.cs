@@ -87,6 +87,7 @@ namespace GameBot
 			m_oProgramActionObject = new ProgramAction(this);
 			InitLotteryEvents();
 			InitTrendEvents();
+			InitAutoBetEvents();
 		}
 
 		/// <summary>

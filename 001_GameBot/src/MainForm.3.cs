@@ -30,11 +30,11 @@ namespace GameBot
 				// Resets the reference data to the struct's default, so the first view starts
 				// without values from an earlier session.
 				BetData.Instance.P_RW_RD_REFERENCE_DATA = default(ReferenceDataStruct);
-				// Only the time of day matters in these pickers, so a fixed date is used. Start
-				// defaults to 00:00:00.000 and stop to 23:59:59.999, which together cover the
-				// whole day.
-				this.dateAutoStartTime.Value = Convert.ToDateTime("1999-01-01 00:00:00.000");
-				this.dateAutoStopTime.Value = Convert.ToDateTime("1999-01-01 23:59:59.999");
+				// The pickers show the time of day only, but the schedule checks compare the full
+				// date with now, so today is used. Start defaults to 00:00:00.000 and stop to
+				// 23:59:59.999, which together cover the whole day.
+				this.dateAutoStartTime.Value = DateTime.Today;
+				this.dateAutoStopTime.Value = DateTime.Today.AddDays(1).AddMilliseconds(-1);
 				// These keep the hour and minute spinners in line with the pickers above: 00:00 to
 				// 23:59.
 				this.numericStart_hh.Value = 0m;

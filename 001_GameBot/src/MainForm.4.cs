@@ -11,6 +11,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO.Compression;
+using System.Linq;
 using System.Windows.Forms;
 using LitJson;
 
@@ -94,17 +95,17 @@ namespace GameBot
             // 取得Ini檔字串
             ExtenFileExec p_stExecCls = new ExtenFileExec();
             // The folder is built as exe path, then platform, then login account, then the
-            // selected lottery's value, each followed by a backslash. Only the one file name for
-            // this page is passed.
+            // selected lottery's value (BetRecordFolder). Only the one file name for this page is
+            // passed.
             Object p_stObjReturn = p_stExecCls.Exec( Convert.ToUInt16(eExec_ExtenFile.GetIniFileContentByBetDetail),
-                    new Object[] { SETTING.cst_EXE_PATH + "\\" + m_stBetHistoryPlatform + "\\" + 
-                                            UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "\\" +
-                                            this.comboHistoryLottery.SelectedValue.ToString() + "\\",
+                    new Object[] { BetRecordFolder(),
                                     new string[]{ m_nLstBetRecordFileByDate[index] } } );
             Dictionary<string, Dictionary<string, string>> stHistoryParam = new Dictionary<string, Dictionary<string, string>>();
             // The result is read through dynamic, so a missing stP_stObjReturn member fails at run
             // time. If the member is not this dictionary type, `as` yields null.
             stHistoryParam = ((dynamic)p_stObjReturn).stP_stObjReturn as Dictionary<string, Dictionary<string, string>>;
+            // 下注记录档的栏位改为此处所读的名称
+            stHistoryParam = stHistoryParam.ToDictionary(p => p.Key, p => p.Value.ToDictionary(f => s_nDstBetRecordKey.ContainsKey(f.Key) ? s_nDstBetRecordKey[f.Key] : f.Key, f => f.Value));
             // 逐筆下注，Dictionary 為下注的明細資訊
             // Dictionary 的 Key 為下注的 IDNO
             // Value 也是 Dictionary 題目為：投注項目、投注內容.....等資訊 

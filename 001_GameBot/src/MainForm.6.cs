@@ -56,6 +56,10 @@ namespace GameBot
                 case eMainForm_Set.AddBetList:
                     BetResponseHistory betResponseHistory = (BetResponseHistory)p_oVal[0];
                     dataPlayBetList.Rows.Insert(0, betResponseHistory.stDateTime, betResponseHistory.stLotteryName, betResponseHistory.stIssue, betResponseHistory.stProject, betResponseHistory.stMyCode, p_oVal[1]);
+                    dataPlayBetList.Rows[0].Tag = betResponseHistory;
+                    break;
+                case eMainForm_Set.UpdateBetList:
+                    UpdateBetListRow((BetResponseHistory)p_oVal[0]);
                     break;
                 case eMainForm_Set.ClearProject:
                     dgvProgramList.Rows.Clear();
@@ -167,6 +171,7 @@ namespace GameBot
         {
             m_isOpenAutoPlay = false;
             labProjectBetRunState.Text = "停止";
+            m_oMgr.Receive(Convert.ToUInt16(eRecv_MainMgr.F2AutoBet), new Object[] { false });
         }
 
         private bool IsNumeric(string p_stValue)

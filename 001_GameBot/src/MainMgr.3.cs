@@ -51,6 +51,9 @@ namespace GameBot
                 case eRecv_MainMgr.F2FakeBet:
                     m_isFakeBet = (bool)p_oVal[0];
                     break;
+                case eRecv_MainMgr.F2AutoBet:
+                    SetAutoBet(p_oVal);
+                    break;
             }
         }
 
@@ -87,6 +90,7 @@ namespace GameBot
             if (m_ovMainForm != null && !m_ovMainForm.IsDisposed)
             {
                 m_ovMainForm.ShowLotteryDetail();
+                AutoBetIssue();
             }
             return true;
         }

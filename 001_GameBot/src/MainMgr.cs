@@ -19,8 +19,8 @@ namespace GameBot
 		/// <summary>
 		/// Builds one record per '&amp;'-separated segment of stSelectCode, where the first
 		/// character is the code and the rest is its amount. Every record from one call shares the
-		/// same timestamp, which is used both as the ini key and as stDateTime. Each segment must
-		/// be non-empty, or Substring(0, 1) throws.
+		/// same timestamp as stDateTime; its ini key is that timestamp, the project and the code.
+		/// Each segment must be non-empty, or Substring(0, 1) throws.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void RecodeBetCardGameLU(string stShowResult_, string stErrorMsg_, string stLotteryID_, string stProjectName_, int totalnum, string totalamount, string stSelectCode, string stBetUnit)
@@ -113,10 +113,10 @@ namespace GameBot
 				dictionary.Add("iMaxRoundTimes", betResponseHistory.iMaxRoundTimes.ToString());
 				dictionary.Add("stTotalAmount", Convert.ToDouble(text3).ToString("F3"));
 				betResponseHistory.stTotalAmount = Convert.ToDouble(text3).ToString("F3");
-				dictionary.Add("stWinAmount", stShowResult_);
-				dictionary.Add("stProjectWinAmount", stShowResult_);
-				dictionary.Add("iReLose", stShowResult_);
-				dictionary.Add("iReWin", stShowResult_);
+				dictionary.Add("stWinAmount", betResponseHistory.dWinAmount.ToString());
+				dictionary.Add("stProjectWinAmount", betResponseHistory.dProjectWinAmount.ToString());
+				dictionary.Add("iReLose", betResponseHistory.iReLose.ToString());
+				dictionary.Add("iReWin", betResponseHistory.iReWin.ToString());
 				dictionary.Add("stMyCode", text2);
 				betResponseHistory.stMyCode = text2;
 				dictionary.Add("stBetUnit", betResponseHistory.stBetUnit);
@@ -132,10 +132,10 @@ namespace GameBot
 					dictionary.Add("iBetState", eBetState.WaitBet.ToString("D"));
 				}
 				dictionary.Add("isExpBackCheck", betResponseHistory.isExpBackCheck.ToString());
-				// The file path is built from the login account and lottery ID, so each account
-				// keeps a separate history per lottery; stFileName is only set when the exec
-				// result reports isSuccess.
-				object obj = base.m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent100), "Data/BetData/" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "/" + stLotteryID_ + "/HistoryRecord.ini", stDate, stTemporaryIssue, dictionary);
+				// The file path is built from the program folder, login account and lottery ID, so
+				// each account keeps a separate history per lottery; stFileName is only set when
+				// the exec result reports isSuccess.
+				object obj = base.m_oExtenFileExec.Exec(Convert.ToUInt16(eExec_ExtenFile.SetIniFileContent100), SETTING.cst_EXE_PATH + "/Data/BetData/" + UserData.Instance.P_RW_ST_LOGIN_ACCOUNT + "/" + stLotteryID_ + "/HistoryRecord.ini", stDate, stTemporaryIssue + "|" + stProjectName_ + "|" + text2, dictionary);
 				if (Convert.ToBoolean(((dynamic)obj).isSuccess) == true)
 				{
 					BetResponseHistory betResponseHistory2 = betResponseHistory;

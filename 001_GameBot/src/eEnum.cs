@@ -26,7 +26,8 @@ namespace GameBot
     {
         F2FailStop,
         F2PauseStop,
-        F2FakeBet
+        F2FakeBet,
+        F2AutoBet
     }
 
     public enum eExec_DynamicControl : ushort
@@ -61,7 +62,8 @@ namespace GameBot
         ClearProject,
         StopAutoBet,
         UpdateFakeOrReal,
-        UpdateFakeRealChangeCash
+        UpdateFakeRealChangeCash,
+        UpdateBetList
     }
 
     public enum eUpdateUI
