@@ -205,6 +205,28 @@ namespace GameBot.Tests
         }
 
         [Fact]
+        public void PauseStopPlacesNoBetsUntilCleared()
+        {
+            MainForm frmMain = Open("5001", true);
+            AddProgram("暂停", "1", 1);
+            CheckBox chkPauseStop = Find<CheckBox>(frmMain, "chkPauseStop");
+            SetCheck(chkPauseStop, true);
+            try
+            {
+                m_oApp.Ui(() => Find<Button>(frmMain, "btnAutoBet").PerformClick());
+                Assert.DoesNotContain(BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST, p => p.stProject == "暂停");
+                SetCheck(chkPauseStop, false);
+                m_oApp.Ui(() => ((MainMgr)frmMain.m_oMgr).LoadLottery());
+                Assert.Equal(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_currentissue, Record("暂停").stIssue);
+            }
+            finally
+            {
+                SetCheck(chkPauseStop, false);
+                Cleanup(frmMain, "暂停");
+            }
+        }
+
+        [Fact]
         public void ProfitLockStopsAutoBetOnlyWhenReached()
         {
             MainForm frmMain = Open("1002", false);
