@@ -59,7 +59,8 @@ namespace GameBot
 
         /// <summary>
         /// Loads the selected lottery's detail and draw history from the platform into BetData and
-        /// shows them. Returns false when the platform can't be reached or refuses.
+        /// shows them, then settles and bets the issue (AutoBetIssue). Returns false when the
+        /// platform can't be reached or refuses.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool LoadLottery()
