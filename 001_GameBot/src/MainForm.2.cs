@@ -88,6 +88,7 @@ namespace GameBot
 			InitLotteryEvents();
 			InitProgramListEvents();
 			InitTrendEvents();
+			InitAutoBetEvents();
 		}
 
 		/// <summary>

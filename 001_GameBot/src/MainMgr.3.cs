@@ -51,12 +51,16 @@ namespace GameBot
                 case eRecv_MainMgr.F2FakeBet:
                     m_isFakeBet = (bool)p_oVal[0];
                     break;
+                case eRecv_MainMgr.F2AutoBet:
+                    SetAutoBet(p_oVal);
+                    break;
             }
         }
 
         /// <summary>
         /// Loads the selected lottery's detail and draw history from the platform into BetData and
-        /// shows them. Returns false when the platform can't be reached or refuses.
+        /// shows them, then settles and bets the issue (AutoBetIssue). Returns false when the
+        /// platform can't be reached or refuses.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool LoadLottery()
@@ -87,6 +91,7 @@ namespace GameBot
             if (m_ovMainForm != null && !m_ovMainForm.IsDisposed)
             {
                 m_ovMainForm.ShowLotteryDetail();
+                AutoBetIssue();
             }
             return true;
         }
