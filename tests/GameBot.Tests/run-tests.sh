@@ -4,9 +4,12 @@
 set -o pipefail
 cd "$(dirname "$0")/../.."
 dotnet build GameBot.sln -v q -clp:NoSummary || exit 1
-runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+# The runner runs beside the tests without a second AppDomain (unloading one hangs on Mono),
+# so the program's files (GameBot.ini) are found beside it.
+bin=tests/GameBot.Tests/bin/Debug/net48
+cp "$HOME"/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.* "$bin"/
 out=$(mktemp)
-xvfb-run -a mono "$runner" tests/GameBot.Tests/bin/Debug/net48/GameBot.Tests.dll -parallel none | tee "$out"
+xvfb-run -a mono "$bin"/xunit.console.exe "$bin"/GameBot.Tests.dll -parallel none -noappdomain | tee "$out"
 rc=${PIPESTATUS[0]}
 total=$(grep -oE 'Total: [0-9]+' "$out" | tail -1 | grep -oE '[0-9]+')
 failed=$(grep -oE 'Failed: [0-9]+' "$out" | tail -1 | grep -oE '[0-9]+')
