@@ -114,7 +114,7 @@ namespace GameBot
                     {
                         CheckBox chkCheckYin = m_oMainFormObject.Controls.Find("chkDareCode" + i, true).FirstOrDefault() as CheckBox;
                         chkCheckYin.CheckedChanged -= MainForm.m_I_DareCodeCheckedChanged.chkDareCode_CheckedChanged;
-                        chkCheckYin = m_oMainFormObject.Controls.Find("chkCodeRotationNoGutCodeNumber" + i, true).FirstOrDefault() as CheckBox;
+                        chkCheckYin = m_oMainFormObject.Controls.Find("chkGutCode" + i, true).FirstOrDefault() as CheckBox;
                         chkCheckYin.CheckedChanged -= MainForm.m_I_DareCodeCheckedChanged.chkDareCode_CheckedChanged;
                     }
                 }
@@ -155,7 +155,7 @@ namespace GameBot
                 {
                     CheckBox chkCheckYin = m_oMainFormObject.Controls.Find("chkDareCode" + i, true).FirstOrDefault() as CheckBox;
                     chkCheckYin.CheckedChanged += new EventHandler(MainForm.m_I_DareCodeCheckedChanged.chkDareCode_CheckedChanged);
-                    chkCheckYin = m_oMainFormObject.Controls.Find("chkCodeRotationNoGutCodeNumber" + i, true).FirstOrDefault() as CheckBox;
+                    chkCheckYin = m_oMainFormObject.Controls.Find("chkGutCode" + i, true).FirstOrDefault() as CheckBox;
                     chkCheckYin.CheckedChanged += new EventHandler(MainForm.m_I_DareCodeCheckedChanged.chkDareCode_CheckedChanged);
                 }
                 MainForm.m_I_CodeTransformCellClick = new FiveOfElevenCodeTransformDare(m_oMainFormObject);
@@ -220,9 +220,9 @@ namespace GameBot
             }
             /// <summary>
             /// Leaves only the controls this play uses. The chkDareCode and
-            /// chkCodeRotationNoGutCodeNumber boxes 1 to 11 are shown, as is chkNoModel. The other
-            /// option boxes are hidden, along with chkDanNumber 1 to 11, chkCodeRotationYinNumber 0
-            /// to 5 and chkCodeRotationDareYinNumber 1 to 7.
+            /// chkGutCode boxes 1 to 11 are shown, as is chkNoModel. The other
+            /// option boxes are hidden, along with chkDanNumber 1 to 11, chkNxD_ 0
+            /// to 5 and lblNxD_ 1 to 7.
             /// </summary>
             private void ShowAndHideCheckBox()
             {
@@ -243,7 +243,7 @@ namespace GameBot
                 }
                 for (int i = 1; i <= 11; i++)
                 {
-                    chkIsMultiPageCheckBox = m_oMainFormObject.Controls.Find("chkCodeRotationNoGutCodeNumber" + i, true).FirstOrDefault() as CheckBox;
+                    chkIsMultiPageCheckBox = m_oMainFormObject.Controls.Find("chkGutCode" + i, true).FirstOrDefault() as CheckBox;
                     chkIsMultiPageCheckBox.Visible = true;
                 }
                 for (int i = 1; i <= 11; i++)
@@ -255,12 +255,12 @@ namespace GameBot
                 // six controls.
                 for (int i = 0; i <= 5; i++)
                 {
-                    chkIsMultiPageCheckBox = m_oMainFormObject.Controls.Find("chkCodeRotationYinNumber" + i, true).FirstOrDefault() as CheckBox;
+                    chkIsMultiPageCheckBox = m_oMainFormObject.Controls.Find("chkNxD_" + i, true).FirstOrDefault() as CheckBox;
                     chkIsMultiPageCheckBox.Visible = false;
                 }
                 for (int i = 1; i <= 7; i++)
                 {
-                    chkIsMultiPageCheckBox = m_oMainFormObject.Controls.Find("chkCodeRotationDareYinNumber" + i, true).FirstOrDefault() as CheckBox;
+                    chkIsMultiPageCheckBox = m_oMainFormObject.Controls.Find("lblNxD_" + i, true).FirstOrDefault() as CheckBox;
                     chkIsMultiPageCheckBox.Visible = false; ;
                 }
             }
@@ -287,7 +287,7 @@ namespace GameBot
                 }
                 for (int i = 1; i <= 11; i++)
                 {
-                    chkNoModelCheckBox = m_oMainFormObject.Controls.Find("chkCodeRotationNoGutCodeNumber" + i, true).FirstOrDefault() as CheckBox;
+                    chkNoModelCheckBox = m_oMainFormObject.Controls.Find("chkGutCode" + i, true).FirstOrDefault() as CheckBox;
                     chkNoModelCheckBox.Checked = false;
                 }
             }

@@ -40,12 +40,12 @@ namespace GameBot
             // nothing matches, or the match has another type, the variable is null and the first
             // member access below throws. Each name therefore has to exist once, with the type
             // cast here.
-            RichTextBox oRichTextBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as RichTextBox;
-            ComboBox oFirstComboBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as ComboBox;
-            ComboBox oSecondComboBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as ComboBox;
-            DataGridView oCodeDataGridView = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as DataGridView;
-            TextBox oTextBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as TextBox;
-            Label oHintLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            RichTextBox oRichTextBox = m_oMainFormObject.Controls.Find("rtbPreviewNumber", true).FirstOrDefault() as RichTextBox;
+            ComboBox oFirstComboBox = m_oMainFormObject.Controls.Find("cboRangeOfChange", true).FirstOrDefault() as ComboBox;
+            ComboBox oSecondComboBox = m_oMainFormObject.Controls.Find("cboNumberVariation", true).FirstOrDefault() as ComboBox;
+            DataGridView oCodeDataGridView = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+            TextBox oTextBox = m_oMainFormObject.Controls.Find("txtFreeDouble", true).FirstOrDefault() as TextBox;
+            Label oHintLabel = m_oMainFormObject.Controls.Find("lblFreeDoubleName", true).FirstOrDefault() as Label;
 
             // Index 0 needs at least one item in each list. An empty combo box rejects index 0
             // with an exception.
@@ -56,21 +56,21 @@ namespace GameBot
             oCodeDataGridView.Rows.Clear();
             oRichTextBox.Text = "";
 
-            oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            oCheckBox = m_oMainFormObject.Controls.Find("ckbContiuneDouble", true).FirstOrDefault() as CheckBox;
             oCheckBox.Checked = false;
-            oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            oCheckBox = m_oMainFormObject.Controls.Find("ckbContiuneDistory", true).FirstOrDefault() as CheckBox;
             oCheckBox.Checked = false;
-            oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            oCheckBox = m_oMainFormObject.Controls.Find("chkTheFirstPosition", true).FirstOrDefault() as CheckBox;
             oCheckBox.Checked = false;
-            oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            oCheckBox = m_oMainFormObject.Controls.Find("chkTheSecondPosition", true).FirstOrDefault() as CheckBox;
             oCheckBox.Checked = false;
-            oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            oCheckBox = m_oMainFormObject.Controls.Find("chkTheThirdPosition", true).FirstOrDefault() as CheckBox;
             oCheckBox.Checked = false;
-            oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            oCheckBox = m_oMainFormObject.Controls.Find("ckbAllBet", true).FirstOrDefault() as CheckBox;
             oCheckBox.Checked = false;
             // This box is hidden as well as unchecked, unlike the six above. It stays hidden until
             // a layout method shows it again.
-            oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            oCheckBox = m_oMainFormObject.Controls.Find("ckbFreeDouble", true).FirstOrDefault() as CheckBox;
             oCheckBox.Visible = false;
             oCheckBox.Checked = false;
 
@@ -81,17 +81,17 @@ namespace GameBot
             // 11. A missing number in any row stops the reset at that point with an exception.
             for (int iNumber = 1; iNumber <= 11; iNumber++)
             {
-                oCheckBox = m_oMainFormObject.Controls.Find("" + iNumber, true).FirstOrDefault() as CheckBox;
+                oCheckBox = m_oMainFormObject.Controls.Find("chkDareCode" + iNumber, true).FirstOrDefault() as CheckBox;
                 oCheckBox.Checked = false;
             }
             for (int iNumber = 1; iNumber <= 11; iNumber++)
             {
-                oCheckBox = m_oMainFormObject.Controls.Find("" + iNumber, true).FirstOrDefault() as CheckBox;
+                oCheckBox = m_oMainFormObject.Controls.Find("chkGutCode" + iNumber, true).FirstOrDefault() as CheckBox;
                 oCheckBox.Checked = false;
             }
             for (int iNumber = 1; iNumber <= 11; iNumber++)
             {
-                oCheckBox = m_oMainFormObject.Controls.Find("" + iNumber, true).FirstOrDefault() as CheckBox;
+                oCheckBox = m_oMainFormObject.Controls.Find("chkDanNumber" + iNumber, true).FirstOrDefault() as CheckBox;
                 oCheckBox.Checked = false;
             }
         }
@@ -104,23 +104,23 @@ namespace GameBot
         public void FiveOfElevenCodeTransform()
         {
             RichTextBox oRichTextBox;
-            TextBox oTextBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as TextBox;
-            Label oRowFiveLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
-            Label oTitleLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
-            Label oTipLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
-            Label oLeftLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
-            Label oRightLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
-            Label oHintLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
-            DataGridView oCodeDataGridView = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as DataGridView;
-            DataGridView oOpenVoteDataGridView = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as DataGridView;
-            CheckBox oLeftCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
-            CheckBox oRightCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
-            CheckBox oBottomCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
-            ComboBox oRowFourComboBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as ComboBox;
-            ComboBox oRowOneComboBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as ComboBox;
-            ComboBox oRowTwoComboBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as ComboBox;
-            ComboBox oRowThreeComboBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as ComboBox;
-            NumericUpDown oNumericUpDown = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as NumericUpDown;
+            TextBox oTextBox = m_oMainFormObject.Controls.Find("txtFreeDouble", true).FirstOrDefault() as TextBox;
+            Label oRowFiveLabel = m_oMainFormObject.Controls.Find("lblBartimes", true).FirstOrDefault() as Label;
+            Label oTitleLabel = m_oMainFormObject.Controls.Find("lblPointLabel", true).FirstOrDefault() as Label;
+            Label oTipLabel = m_oMainFormObject.Controls.Find("lblContiuneDoubleNum", true).FirstOrDefault() as Label;
+            Label oLeftLabel = m_oMainFormObject.Controls.Find("lblContiuneBet", true).FirstOrDefault() as Label;
+            Label oRightLabel = m_oMainFormObject.Controls.Find("lblContiuneBartimes", true).FirstOrDefault() as Label;
+            Label oHintLabel = m_oMainFormObject.Controls.Find("lblFreeDoubleName", true).FirstOrDefault() as Label;
+            DataGridView oCodeDataGridView = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+            DataGridView oOpenVoteDataGridView = m_oMainFormObject.Controls.Find("dgvPrize", true).FirstOrDefault() as DataGridView;
+            CheckBox oLeftCheckBox = m_oMainFormObject.Controls.Find("ckbContiuneDouble", true).FirstOrDefault() as CheckBox;
+            CheckBox oRightCheckBox = m_oMainFormObject.Controls.Find("ckbContiuneDistory", true).FirstOrDefault() as CheckBox;
+            CheckBox oBottomCheckBox = m_oMainFormObject.Controls.Find("ckbFreeDouble", true).FirstOrDefault() as CheckBox;
+            ComboBox oRowFourComboBox = m_oMainFormObject.Controls.Find("cboKindTypeList", true).FirstOrDefault() as ComboBox;
+            ComboBox oRowOneComboBox = m_oMainFormObject.Controls.Find("cboMethodTitle", true).FirstOrDefault() as ComboBox;
+            ComboBox oRowTwoComboBox = m_oMainFormObject.Controls.Find("cboMethodName", true).FirstOrDefault() as ComboBox;
+            ComboBox oRowThreeComboBox = m_oMainFormObject.Controls.Find("cboBetMode", true).FirstOrDefault() as ComboBox;
+            NumericUpDown oNumericUpDown = m_oMainFormObject.Controls.Find("nudBetSet", true).FirstOrDefault() as NumericUpDown;
 
             // The fifth-row label and its number field are shown in all three layouts. The
             // number-field helper called below then repositions and hides its own set of fields.
@@ -172,7 +172,7 @@ namespace GameBot
             FiveOfElevenChangeNumericUpDownState();
 
             // The rich text box is shown only in the random-number layout and is hidden here.
-            oRichTextBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as RichTextBox;
+            oRichTextBox = m_oMainFormObject.Controls.Find("rtbPreviewNumber", true).FirstOrDefault() as RichTextBox;
             oRichTextBox.Visible = false;
         }
         #endregion
@@ -184,61 +184,61 @@ namespace GameBot
         private void FiveOfElevenChangeCodeTransformLabelState()
         {
             Label oLabel;
-            Label oTitleLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            Label oTitleLabel = m_oMainFormObject.Controls.Find("lblPointLabel", true).FirstOrDefault() as Label;
 
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblMethodTitle", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(oTitleLabel.Location.X + 290, oTitleLabel.Location.Y + 27);
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblMethodName", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(oTitleLabel.Location.X + 290, oTitleLabel.Location.Y + 86);
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblBetMode", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(oTitleLabel.Location.X + 290, oTitleLabel.Location.Y + 145);
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblKindTypeList", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(oTitleLabel.Location.X + 290, oTitleLabel.Location.Y + 204);
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblBartimes", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(oTitleLabel.Location.X + 290, oTitleLabel.Location.Y + 263);
 
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblLabeler", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblDescription", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblMaximumBonus", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblMaximum", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
 
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblFirstPosition", true).FirstOrDefault() as Label;
             // These three labels use absolute coordinates, not title-relative ones, at Y = 155,
             // 225 and 295. That is 70 px apart and 5 px below the three row check boxes at 150,
             // 220 and 290.
             oLabel.Location = new Point(10, 155);
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblSecondPosition", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(10, 225);
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblThirdPosition", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(10, 295);
 
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblRandCountNumber", true).FirstOrDefault() as Label;
             oLabel.Text = "";
 
             // Of the pair at title Y + 308 and + 338, only the upper one is shown in this layout.
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("textCodeTransformBuyCount", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(oTitleLabel.Location.X + 4, oTitleLabel.Location.Y + 308);
             oLabel.Visible = true;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("textCodeTransformSumOfWinnings", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(oTitleLabel.Location.X + 4, oTitleLabel.Location.Y + 338);
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("label_text_1", true).FirstOrDefault() as Label;
             oLabel.Visible = true;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblShowMessage", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblShowFirstClick", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblNumbers", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblPreview", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblAwardText", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblSelectACode", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
         }
         #endregion
@@ -249,13 +249,13 @@ namespace GameBot
         /// </summary>
         private void FiveOfElevenChangeCodeTransformCheckBoxState()
         {
-            CheckBox oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            CheckBox oCheckBox = m_oMainFormObject.Controls.Find("chkTheFirstPosition", true).FirstOrDefault() as CheckBox;
             oCheckBox.Location = new Point(100, 150);
             oCheckBox.Visible = true;
-            oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            oCheckBox = m_oMainFormObject.Controls.Find("chkTheSecondPosition", true).FirstOrDefault() as CheckBox;
             oCheckBox.Location = new Point(100, 220);
             oCheckBox.Visible = true;
-            oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            oCheckBox = m_oMainFormObject.Controls.Find("chkTheThirdPosition", true).FirstOrDefault() as CheckBox;
             oCheckBox.Location = new Point(100, 290);
             oCheckBox.Visible = true;
 
@@ -270,15 +270,15 @@ namespace GameBot
                 {
                     case 0:
                         iYPoint = 150;
-                        strPrefix = "";
+                        strPrefix = "chkDareCode";
                         break;
                     case 1:
                         iYPoint = 220;
-                        strPrefix = "";
+                        strPrefix = "chkGutCode";
                         break;
                     case 2:
                         iYPoint = 290;
-                        strPrefix = "";
+                        strPrefix = "chkDanNumber";
                         break;
                 }
                 // Worked example for row 0: numbers 1 to 3 sit at X = 145, 190 and 235 on Y = 150.
@@ -306,7 +306,7 @@ namespace GameBot
                 }
             }
 
-            oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            oCheckBox = m_oMainFormObject.Controls.Find("chkNxD_", true).FirstOrDefault() as CheckBox;
             oCheckBox.Location = new Point(10, 160);
             oCheckBox.Visible = true;
             // Indexes 0 to 5 form two lines of three: X = 50, 120 and 190 on Y = 160, then the
@@ -321,13 +321,13 @@ namespace GameBot
                     iXPoint = 50;
                     iYPoint = 185;
                 }
-                oCheckBox = m_oMainFormObject.Controls.Find("" + iIndex, true).FirstOrDefault() as CheckBox;
+                oCheckBox = m_oMainFormObject.Controls.Find("chkNxD_" + iIndex, true).FirstOrDefault() as CheckBox;
                 oCheckBox.Location = new Point(iXPoint, iYPoint);
                 iXPoint += 70;
                 oCheckBox.Visible = true;
             }
 
-            oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            oCheckBox = m_oMainFormObject.Controls.Find("chkNxD_Null", true).FirstOrDefault() as CheckBox;
             oCheckBox.Location = new Point(10, 160);
             oCheckBox.Visible = true;
             // Indexes 1 to 7 form one line of three then one of four. Indexes 1 to 3 sit at X =
@@ -342,7 +342,7 @@ namespace GameBot
                     iXPoint = 10;
                     iYPoint = 185;
                 }
-                oCheckBox = m_oMainFormObject.Controls.Find("" + iIndex, true).FirstOrDefault() as CheckBox;
+                oCheckBox = m_oMainFormObject.Controls.Find("lblNxD_" + iIndex, true).FirstOrDefault() as CheckBox;
                 oCheckBox.Location = new Point(iXPoint, iYPoint);
                 iXPoint += 60;
                 oCheckBox.Visible = true;
@@ -357,15 +357,15 @@ namespace GameBot
         /// <param name="isDisplay">是否显示</param>
         private void FiveOfElevenChangeButtonState(Boolean isDisplay)
         {
-            Button oButton = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Button;
+            Button oButton = m_oMainFormObject.Controls.Find("btnClickRand", true).FirstOrDefault() as Button;
             oButton.Visible = !isDisplay;
-            oButton = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Button;
+            oButton = m_oMainFormObject.Controls.Find("btnbetTotal", true).FirstOrDefault() as Button;
             oButton.Visible = isDisplay;
-            oButton = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Button;
+            oButton = m_oMainFormObject.Controls.Find("btnCodeRotationChaseBetNumber", true).FirstOrDefault() as Button;
             oButton.Visible = isDisplay;
-            oButton = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Button;
+            oButton = m_oMainFormObject.Controls.Find("btnMoveUpCodeRotationDager", true).FirstOrDefault() as Button;
             oButton.Visible = isDisplay;
-            oButton = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Button;
+            oButton = m_oMainFormObject.Controls.Find("btnMoveDownCodeRotationDager", true).FirstOrDefault() as Button;
             oButton.Visible = isDisplay;
         } 
         #endregion
@@ -377,9 +377,9 @@ namespace GameBot
         /// <param name="isDisplay">是否显示</param>
         private void FiveOfElevenChangeComboBoxState(Boolean isDisplay)
         {
-            ComboBox oComboBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as ComboBox;
+            ComboBox oComboBox = m_oMainFormObject.Controls.Find("cboRangeOfChange", true).FirstOrDefault() as ComboBox;
             oComboBox.Visible = isDisplay;
-            oComboBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as ComboBox;
+            oComboBox = m_oMainFormObject.Controls.Find("cboNumberVariation", true).FirstOrDefault() as ComboBox;
             oComboBox.Visible = false;
         } 
         #endregion
@@ -391,7 +391,7 @@ namespace GameBot
         private void FiveOfElevenChangeNumericUpDownState()
         {
             NumericUpDown oNumericUpDown;
-            Label oTitleLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            Label oTitleLabel = m_oMainFormObject.Controls.Find("lblPointLabel", true).FirstOrDefault() as Label;
             int iXOffset = 320;
             // The X offset depends on the main form's selection field. When it equals the compared
             // value, the fields move 30 px left to 290, which lines them up with the
@@ -402,19 +402,19 @@ namespace GameBot
                 iXOffset = 290;
             }
 
-            oNumericUpDown = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as NumericUpDown;
+            oNumericUpDown = m_oMainFormObject.Controls.Find("nudBetSet", true).FirstOrDefault() as NumericUpDown;
             // The first field is only moved, not shown or hidden. Its visibility is left as the
             // calling layout set it.
             oNumericUpDown.Location = new Point(oTitleLabel.Location.X + iXOffset, oTitleLabel.Location.Y + 285);
-            oNumericUpDown = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as NumericUpDown;
+            oNumericUpDown = m_oMainFormObject.Controls.Find("nudContiuneDoubleNum", true).FirstOrDefault() as NumericUpDown;
             oNumericUpDown.Location = new Point(oTitleLabel.Location.X + iXOffset, oTitleLabel.Location.Y + 362);
             oNumericUpDown.Visible = false;
-            oNumericUpDown = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as NumericUpDown;
+            oNumericUpDown = m_oMainFormObject.Controls.Find("nudContiuneAddNum", true).FirstOrDefault() as NumericUpDown;
             // The two fields on title Y + 362 sit 95 px apart. The one at + 393 is placed 48 px
             // in, about midway under them.
             oNumericUpDown.Location = new Point(oTitleLabel.Location.X + iXOffset + 95, oTitleLabel.Location.Y + 362);
             oNumericUpDown.Visible = false;
-            oNumericUpDown = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as NumericUpDown;
+            oNumericUpDown = m_oMainFormObject.Controls.Find("nudDoubleUp", true).FirstOrDefault() as NumericUpDown;
             oNumericUpDown.Location = new Point(oTitleLabel.Location.X + iXOffset + 48, oTitleLabel.Location.Y + 393);
             oNumericUpDown.Visible = false;
 
@@ -422,7 +422,7 @@ namespace GameBot
             // missing.
             for (int iIndex = 1; iIndex <= 3; iIndex++)
             {
-                oNumericUpDown = m_oMainFormObject.Controls.Find("" + iIndex, true).FirstOrDefault() as NumericUpDown;
+                oNumericUpDown = m_oMainFormObject.Controls.Find("nudRandNumber" + iIndex, true).FirstOrDefault() as NumericUpDown;
                 oNumericUpDown.Visible = false;
             }
         } 
@@ -435,25 +435,25 @@ namespace GameBot
         public void FiveOfElevenOpenVote()
         {
             RichTextBox oRichTextBox;
-            TextBox oTextBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as TextBox;
-            Label oRowFiveLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
-            Label oTitleLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
-            Label oTipLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
-            Label oLeftLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
-            Label oRightLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
-            Label oHintLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
-            DataGridView oCodeDataGridView = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as DataGridView;
-            DataGridView oOpenVoteDataGridView = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as DataGridView;
-            CheckBox oLeftCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
-            CheckBox oRightCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
-            CheckBox oBottomCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
-            ComboBox oRowFourComboBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as ComboBox;
-            ComboBox oRowOneComboBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as ComboBox;
-            ComboBox oRowTwoComboBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as ComboBox;
-            ComboBox oRowThreeComboBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as ComboBox;
-            ComboBox oSecondComboBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as ComboBox;
-            ComboBox oFirstComboBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as ComboBox;
-            NumericUpDown oNumericUpDown = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as NumericUpDown;
+            TextBox oTextBox = m_oMainFormObject.Controls.Find("txtFreeDouble", true).FirstOrDefault() as TextBox;
+            Label oRowFiveLabel = m_oMainFormObject.Controls.Find("lblBartimes", true).FirstOrDefault() as Label;
+            Label oTitleLabel = m_oMainFormObject.Controls.Find("lblPointLabel", true).FirstOrDefault() as Label;
+            Label oTipLabel = m_oMainFormObject.Controls.Find("lblContiuneDoubleNum", true).FirstOrDefault() as Label;
+            Label oLeftLabel = m_oMainFormObject.Controls.Find("lblContiuneBet", true).FirstOrDefault() as Label;
+            Label oRightLabel = m_oMainFormObject.Controls.Find("lblContiuneBartimes", true).FirstOrDefault() as Label;
+            Label oHintLabel = m_oMainFormObject.Controls.Find("lblFreeDoubleName", true).FirstOrDefault() as Label;
+            DataGridView oCodeDataGridView = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+            DataGridView oOpenVoteDataGridView = m_oMainFormObject.Controls.Find("dgvPrize", true).FirstOrDefault() as DataGridView;
+            CheckBox oLeftCheckBox = m_oMainFormObject.Controls.Find("ckbContiuneDouble", true).FirstOrDefault() as CheckBox;
+            CheckBox oRightCheckBox = m_oMainFormObject.Controls.Find("ckbContiuneDistory", true).FirstOrDefault() as CheckBox;
+            CheckBox oBottomCheckBox = m_oMainFormObject.Controls.Find("ckbFreeDouble", true).FirstOrDefault() as CheckBox;
+            ComboBox oRowFourComboBox = m_oMainFormObject.Controls.Find("cboKindTypeList", true).FirstOrDefault() as ComboBox;
+            ComboBox oRowOneComboBox = m_oMainFormObject.Controls.Find("cboMethodTitle", true).FirstOrDefault() as ComboBox;
+            ComboBox oRowTwoComboBox = m_oMainFormObject.Controls.Find("cboMethodName", true).FirstOrDefault() as ComboBox;
+            ComboBox oRowThreeComboBox = m_oMainFormObject.Controls.Find("cboBetMode", true).FirstOrDefault() as ComboBox;
+            ComboBox oSecondComboBox = m_oMainFormObject.Controls.Find("cboNumberVariation", true).FirstOrDefault() as ComboBox;
+            ComboBox oFirstComboBox = m_oMainFormObject.Controls.Find("cboRangeOfChange", true).FirstOrDefault() as ComboBox;
+            NumericUpDown oNumericUpDown = m_oMainFormObject.Controls.Find("nudBetSet", true).FirstOrDefault() as NumericUpDown;
 
             oRowFiveLabel.Visible = true;
             oNumericUpDown.Visible = true;
@@ -493,7 +493,7 @@ namespace GameBot
             FiveOfElevenChangeOpenVoteButtonState(false);
             FiveOfElevenChangeNumericUpDownState();
 
-            oRichTextBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as RichTextBox;
+            oRichTextBox = m_oMainFormObject.Controls.Find("rtbPreviewNumber", true).FirstOrDefault() as RichTextBox;
             oRichTextBox.Visible = false;
         }
         #endregion
@@ -510,7 +510,7 @@ namespace GameBot
         {
             // One panel is reused by all layouts. Its position and size are overwritten on every
             // switch, so it never keeps the previous layout's geometry.
-            Panel oPanel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Panel;
+            Panel oPanel = m_oMainFormObject.Controls.Find("pnlSetPlay", true).FirstOrDefault() as Panel;
             oPanel.Location = new Point(iXPoint, iYPoint);
             oPanel.Size = new Size(iWidth, iHeight);
         } 
@@ -522,7 +522,7 @@ namespace GameBot
         /// </summary>
         private void FiveOfElevenChangeOpenVoteDataGridViewState()
         {
-            DataGridView oDataGridView = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as DataGridView;
+            DataGridView oDataGridView = m_oMainFormObject.Controls.Find("dgvPrize", true).FirstOrDefault() as DataGridView;
             oDataGridView.Rows.Clear();
             // Each row needs four columns, the first taking a boolean, probably a check-box
             // column. A grid with a different column count or type rejects these values.
@@ -548,59 +548,59 @@ namespace GameBot
         private void FiveOfElevenChangeOpenVoteLabelState()
         {
             Label oLabel;
-            Label oTitleLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            Label oTitleLabel = m_oMainFormObject.Controls.Find("lblPointLabel", true).FirstOrDefault() as Label;
 
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblMethodTitle", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(oTitleLabel.Location.X + 320, oTitleLabel.Location.Y + 27);
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblMethodName", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(oTitleLabel.Location.X + 320, oTitleLabel.Location.Y + 86);
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblBetMode", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(oTitleLabel.Location.X + 320, oTitleLabel.Location.Y + 145);
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblKindTypeList", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(oTitleLabel.Location.X + 320, oTitleLabel.Location.Y + 204);
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblBartimes", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(oTitleLabel.Location.X + 320, oTitleLabel.Location.Y + 263);
 
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblLabeler", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblDescription", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblMaximumBonus", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblMaximum", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
 
             // The three labels that code conversion places at fixed Y values are hidden here
             // instead.
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblFirstPosition", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblSecondPosition", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblThirdPosition", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
 
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblRandCountNumber", true).FirstOrDefault() as Label;
             oLabel.Text = "";
 
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("textCodeTransformBuyCount", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(oTitleLabel.Location.X + 4, oTitleLabel.Location.Y + 308);
             oLabel.Visible = true;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("textCodeTransformSumOfWinnings", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(oTitleLabel.Location.X + 4, oTitleLabel.Location.Y + 338);
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("label_text_1", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblShowMessage", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblShowFirstClick", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblNumbers", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblPreview", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblAwardText", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblSelectACode", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
         }
         #endregion
@@ -611,13 +611,13 @@ namespace GameBot
         /// </summary>
         private void FiveOfElevenChangeOpenVoteCheckBoxState()
         {
-            CheckBox oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            CheckBox oCheckBox = m_oMainFormObject.Controls.Find("chkTheFirstPosition", true).FirstOrDefault() as CheckBox;
             oCheckBox.Location = new Point(100, 150);
             oCheckBox.Visible = false;
-            oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            oCheckBox = m_oMainFormObject.Controls.Find("chkTheSecondPosition", true).FirstOrDefault() as CheckBox;
             oCheckBox.Location = new Point(100, 220);
             oCheckBox.Visible = false;
-            oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            oCheckBox = m_oMainFormObject.Controls.Find("chkTheThirdPosition", true).FirstOrDefault() as CheckBox;
             oCheckBox.Location = new Point(100, 290);
             oCheckBox.Visible = false;
 
@@ -627,13 +627,13 @@ namespace GameBot
                 switch (iRow)
                 {
                     case 0:
-                        strPrefix = "";
+                        strPrefix = "chkDareCode";
                         break;
                     case 1:
-                        strPrefix = "";
+                        strPrefix = "chkGutCode";
                         break;
                     case 2:
-                        strPrefix = "";
+                        strPrefix = "chkDanNumber";
                         break;
                 }
                 // This covers the same three rows of numbers 1 to 11 as the layout methods. Its
@@ -645,19 +645,19 @@ namespace GameBot
                 }
             }
 
-            oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            oCheckBox = m_oMainFormObject.Controls.Find("chkNxD_", true).FirstOrDefault() as CheckBox;
             oCheckBox.Visible = false;
             for (int iIndex = 0; iIndex <= 5; iIndex++)
             {
-                oCheckBox = m_oMainFormObject.Controls.Find("" + iIndex, true).FirstOrDefault() as CheckBox;
+                oCheckBox = m_oMainFormObject.Controls.Find("chkNxD_" + iIndex, true).FirstOrDefault() as CheckBox;
                 oCheckBox.Visible = false;
             }
 
-            oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            oCheckBox = m_oMainFormObject.Controls.Find("chkNxD_Null", true).FirstOrDefault() as CheckBox;
             oCheckBox.Visible = false;
             for (int iIndex = 1; iIndex <= 7; iIndex++)
             {
-                oCheckBox = m_oMainFormObject.Controls.Find("" + iIndex, true).FirstOrDefault() as CheckBox;
+                oCheckBox = m_oMainFormObject.Controls.Find("lblNxD_" + iIndex, true).FirstOrDefault() as CheckBox;
                 oCheckBox.Visible = false;
             }
         } 
@@ -670,15 +670,15 @@ namespace GameBot
         /// <param name="isDisplay">控价是否显示</param>
         private void FiveOfElevenChangeOpenVoteButtonState(Boolean isDisplay)
         {
-            Button oButton = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Button;
+            Button oButton = m_oMainFormObject.Controls.Find("btnOpenVoteAllBet", true).FirstOrDefault() as Button;
             oButton.Visible = isDisplay;
-            oButton = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Button;
+            oButton = m_oMainFormObject.Controls.Find("btnOpenVoteSelect", true).FirstOrDefault() as Button;
             oButton.Visible = isDisplay;
-            oButton = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Button;
+            oButton = m_oMainFormObject.Controls.Find("btnOpenVoteClear", true).FirstOrDefault() as Button;
             oButton.Visible = isDisplay;
-            oButton = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Button;
+            oButton = m_oMainFormObject.Controls.Find("btnOpenVoteRefresh", true).FirstOrDefault() as Button;
             oButton.Visible = isDisplay;
-            oButton = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Button;
+            oButton = m_oMainFormObject.Controls.Find("btnOpenVoteSave", true).FirstOrDefault() as Button;
             oButton.Visible = isDisplay;
         }
         #endregion
@@ -690,23 +690,23 @@ namespace GameBot
         public void FiveOfElevenRandNumber()
         {
             RichTextBox oRichTextBox;
-            TextBox oTextBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as TextBox;
-            Label oRowFiveLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
-            Label oTitleLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
-            Label oTipLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
-            Label oLeftLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
-            Label oRightLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
-            Label oHintLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
-            DataGridView oCodeDataGridView = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as DataGridView;
-            DataGridView oOpenVoteDataGridView = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as DataGridView;
-            CheckBox oLeftCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
-            CheckBox oRightCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
-            CheckBox oBottomCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
-            ComboBox oRowFourComboBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as ComboBox;
-            ComboBox oRowOneComboBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as ComboBox;
-            ComboBox oRowTwoComboBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as ComboBox;
-            ComboBox oRowThreeComboBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as ComboBox;
-            NumericUpDown oNumericUpDown = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as NumericUpDown;
+            TextBox oTextBox = m_oMainFormObject.Controls.Find("txtFreeDouble", true).FirstOrDefault() as TextBox;
+            Label oRowFiveLabel = m_oMainFormObject.Controls.Find("lblBartimes", true).FirstOrDefault() as Label;
+            Label oTitleLabel = m_oMainFormObject.Controls.Find("lblPointLabel", true).FirstOrDefault() as Label;
+            Label oTipLabel = m_oMainFormObject.Controls.Find("lblContiuneDoubleNum", true).FirstOrDefault() as Label;
+            Label oLeftLabel = m_oMainFormObject.Controls.Find("lblContiuneBet", true).FirstOrDefault() as Label;
+            Label oRightLabel = m_oMainFormObject.Controls.Find("lblContiuneBartimes", true).FirstOrDefault() as Label;
+            Label oHintLabel = m_oMainFormObject.Controls.Find("lblFreeDoubleName", true).FirstOrDefault() as Label;
+            DataGridView oCodeDataGridView = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+            DataGridView oOpenVoteDataGridView = m_oMainFormObject.Controls.Find("dgvPrize", true).FirstOrDefault() as DataGridView;
+            CheckBox oLeftCheckBox = m_oMainFormObject.Controls.Find("ckbContiuneDouble", true).FirstOrDefault() as CheckBox;
+            CheckBox oRightCheckBox = m_oMainFormObject.Controls.Find("ckbContiuneDistory", true).FirstOrDefault() as CheckBox;
+            CheckBox oBottomCheckBox = m_oMainFormObject.Controls.Find("ckbFreeDouble", true).FirstOrDefault() as CheckBox;
+            ComboBox oRowFourComboBox = m_oMainFormObject.Controls.Find("cboKindTypeList", true).FirstOrDefault() as ComboBox;
+            ComboBox oRowOneComboBox = m_oMainFormObject.Controls.Find("cboMethodTitle", true).FirstOrDefault() as ComboBox;
+            ComboBox oRowTwoComboBox = m_oMainFormObject.Controls.Find("cboMethodName", true).FirstOrDefault() as ComboBox;
+            ComboBox oRowThreeComboBox = m_oMainFormObject.Controls.Find("cboBetMode", true).FirstOrDefault() as ComboBox;
+            NumericUpDown oNumericUpDown = m_oMainFormObject.Controls.Find("nudBetSet", true).FirstOrDefault() as NumericUpDown;
 
             oRowFiveLabel.Visible = true;
             oNumericUpDown.Visible = true;
@@ -741,7 +741,7 @@ namespace GameBot
             FiveOfElevenChangeButtonState(false);
             FiveOfElevenChangeNumericUpDownState();
 
-            oRichTextBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as RichTextBox;
+            oRichTextBox = m_oMainFormObject.Controls.Find("rtbPreviewNumber", true).FirstOrDefault() as RichTextBox;
             oRichTextBox.Visible = true;
         } 
         #endregion
@@ -753,57 +753,57 @@ namespace GameBot
         private void FiveOfElevenChangeRandnumberLabelState()
         {
             Label oLabel;
-            Label oTitleLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            Label oTitleLabel = m_oMainFormObject.Controls.Find("lblPointLabel", true).FirstOrDefault() as Label;
 
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblMethodTitle", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(oTitleLabel.Location.X + 320, oTitleLabel.Location.Y + 27);
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblMethodName", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(oTitleLabel.Location.X + 320, oTitleLabel.Location.Y + 86);
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblBetMode", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(oTitleLabel.Location.X + 320, oTitleLabel.Location.Y + 145);
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblKindTypeList", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(oTitleLabel.Location.X + 320, oTitleLabel.Location.Y + 204);
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblBartimes", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(oTitleLabel.Location.X + 320, oTitleLabel.Location.Y + 263);
 
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblLabeler", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblDescription", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblMaximumBonus", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblMaximum", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
 
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblFirstPosition", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(3, 28);
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblSecondPosition", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(3, 85);
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblThirdPosition", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(3, 142);
 
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblRandCountNumber", true).FirstOrDefault() as Label;
             oLabel.Text = "";
 
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("textCodeTransformBuyCount", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("textCodeTransformSumOfWinnings", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("label_text_1", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblSelectACode", true).FirstOrDefault() as Label;
             oLabel.Visible = false;
             // The five labels at the end are shown only in this layout. Both other layouts hide
             // them.
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblShowMessage", true).FirstOrDefault() as Label;
             oLabel.Visible = true;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblShowFirstClick", true).FirstOrDefault() as Label;
             oLabel.Visible = true;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblNumbers", true).FirstOrDefault() as Label;
             oLabel.Visible = true;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblPreview", true).FirstOrDefault() as Label;
             oLabel.Visible = true;
-            oLabel = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as Label;
+            oLabel = m_oMainFormObject.Controls.Find("lblAwardText", true).FirstOrDefault() as Label;
             oLabel.Visible = true;
         }
         #endregion
@@ -814,13 +814,13 @@ namespace GameBot
         /// </summary>
         private void FiveOfElevenChangeRandNumberCheckBoxState()
         {
-            CheckBox oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            CheckBox oCheckBox = m_oMainFormObject.Controls.Find("chkFiveOfElevenRandNumberDareHeaderSelectAll", true).FirstOrDefault() as CheckBox;
             oCheckBox.Location = new Point(60, 27);
             oCheckBox.Visible = true;
-            oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            oCheckBox = m_oMainFormObject.Controls.Find("chkFiveOfElevenRandNumberDareTailSelectAll", true).FirstOrDefault() as CheckBox;
             oCheckBox.Location = new Point(60, 83);
             oCheckBox.Visible = true;
-            oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            oCheckBox = m_oMainFormObject.Controls.Find("chkFiveOfElevenRandNumberDareOneFarLeftSelectAll", true).FirstOrDefault() as CheckBox;
             oCheckBox.Location = new Point(60, 139);
             oCheckBox.Visible = true;
 
@@ -833,15 +833,15 @@ namespace GameBot
                 {
                     case 0:
                         iYPoint = 27;
-                        strPrefix = "";
+                        strPrefix = "chkFiveOfElevenRandNumberDareHeader";
                         break;
                     case 1:
                         iYPoint = 83;
-                        strPrefix = "";
+                        strPrefix = "chkFiveOfElevenRandNumberDareTail";
                         break;
                     case 2:
                         iYPoint = 139;
-                        strPrefix = "";
+                        strPrefix = "chkFiveOfElevenRandNumberDareOneFarLeft";
                         break;
                 }
                 // The starting X is reset to 100 for every row, so the 105 set before the loop is
@@ -863,7 +863,7 @@ namespace GameBot
                 }
             }
 
-            oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            oCheckBox = m_oMainFormObject.Controls.Find("chkFiveOfElevenRandNumberDareOneFarRightSelectAll", true).FirstOrDefault() as CheckBox;
             oCheckBox.Location = new Point(60, 27);
             oCheckBox.Visible = true;
             // Indexes 0 to 5 sit at X = 100, 170 and 240 on Y = 27, and again on Y = 50. Their
@@ -877,13 +877,13 @@ namespace GameBot
                     iXPoint = 100;
                     iYPoint = 50;
                 }
-                oCheckBox = m_oMainFormObject.Controls.Find("" + iIndex, true).FirstOrDefault() as CheckBox;
+                oCheckBox = m_oMainFormObject.Controls.Find("chkFiveOfElevenRandNumberDareOneFarRightNumber" + iIndex, true).FirstOrDefault() as CheckBox;
                 oCheckBox.Location = new Point(iXPoint, iYPoint);
                 iXPoint += 70;
                 oCheckBox.Visible = true;
             }
 
-            oCheckBox = m_oMainFormObject.Controls.Find("", true).FirstOrDefault() as CheckBox;
+            oCheckBox = m_oMainFormObject.Controls.Find("chkFiveOfElevenRandNumberDareTwoFarLeftSelectAll", true).FirstOrDefault() as CheckBox;
             oCheckBox.Location = new Point(60, 27);
             oCheckBox.Visible = true;
             // Indexes 1 to 3 sit at X = 110, 160 and 210 on Y = 27. Indexes 4 to 7 sit at 60, 110,
@@ -898,7 +898,7 @@ namespace GameBot
                     iXPoint = 60;
                     iYPoint = 50;
                 }
-                oCheckBox = m_oMainFormObject.Controls.Find("" + iIndex, true).FirstOrDefault() as CheckBox;
+                oCheckBox = m_oMainFormObject.Controls.Find("chkFiveOfElevenRandNumberDareTwoFarLeft" + iIndex, true).FirstOrDefault() as CheckBox;
                 oCheckBox.Location = new Point(iXPoint, iYPoint);
                 iXPoint += 50;
                 oCheckBox.Visible = true;

@@ -155,13 +155,13 @@ namespace GameBot
                 // 讀取選擇的玩法區域
                 switch (m_oMainFormObject.dgvProgramList.CurrentRow.Cells[3].Value.ToString())
                 {
-                    case "號碼輸入式":
+                    case "號碼轉換":
                         FiveOfElevenCodeTransformLoadTextFile();
                         break;
                     case "隨機號碼":
                         FiveOfElevenRandNumberLoadTextFile();
                         break;
-                    case "開牌投注":
+                    case "公開投注":
                         FiveOfElevenOpenVoteLoadTextFile();
                         break;
                     default:
@@ -171,7 +171,7 @@ namespace GameBot
         }
 
         /// <summary>
-        /// 玩法中心 - 從記錄檔中讀取選擇玩法 副函數(11選5 - 號碼輸入式)
+        /// 玩法中心 - 從記錄檔中讀取選擇玩法 副函數(11選5 - 號碼轉換)
         /// </summary>
         private void FiveOfElevenCodeTransformLoadTextFile()
         {
@@ -253,12 +253,12 @@ namespace GameBot
             NumericUpDown p_nAllownudRand;
             string[] nADefaultRandSaveNumber = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[
                    m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stRandomCount.Split('|');
-            // stRandomCount is '|'-separated, and entry i-1 goes to nudRand{i}, so "3|7" sets
-            // nudRand1 to 3 and nudRand2 to 7. Values outside a control's range are skipped. A
-            // non-numeric entry throws, and so does a missing nudRand{i}.
+            // stRandomCount is '|'-separated, and entry i-1 goes to nudRandNumber{i}, so "3|7" sets
+            // nudRandNumber1 to 3 and nudRandNumber2 to 7. Values outside a control's range are skipped. A
+            // non-numeric entry throws, and so does a missing nudRandNumber{i}.
             for (int i = 1; i <= nADefaultRandSaveNumber.Length; i++)
             {
-                p_nAllownudRand = m_oMainFormObject.Controls.Find("nudRand" + i, true).FirstOrDefault() as NumericUpDown;
+                p_nAllownudRand = m_oMainFormObject.Controls.Find("nudRandNumber" + i, true).FirstOrDefault() as NumericUpDown;
                 int p_nDefautNumber = Convert.ToInt32(nADefaultRandSaveNumber[i - 1]);
                 if (p_nDefautNumber <= p_nAllownudRand.Maximum && p_nDefautNumber >= p_nAllownudRand.Minimum)
                 {
@@ -290,7 +290,7 @@ namespace GameBot
         }
 
         /// <summary>
-        /// 玩法中心 - 從記錄檔中讀取選擇玩法 副函數(11選5 - 開牌投注)
+        /// 玩法中心 - 從記錄檔中讀取選擇玩法 副函數(11選5 - 公開投注)
         /// </summary>
         private void FiveOfElevenOpenVoteLoadTextFile()
         {
@@ -344,13 +344,13 @@ namespace GameBot
                 switch (i)
                 {
                     case 0:
-                        stAtsWitch = "ckbRandFirstShow";
+                        stAtsWitch = "chkFiveOfElevenRandNumberDareHeader";
                         break;
                     case 1:
-                        stAtsWitch = "ckbRandSecondShow";
+                        stAtsWitch = "chkFiveOfElevenRandNumberDareTail";
                         break;
                     case 2:
-                        stAtsWitch = "ckbRandThrithShow";
+                        stAtsWitch = "chkFiveOfElevenRandNumberDareOneFarLeft";
                         break;
                 }
                 // Empty segments, for example from a trailing '|', select nothing.
@@ -360,7 +360,7 @@ namespace GameBot
                     for (int j = 0; j < nArrayStringLoadBarNumber.Length; j++)
                     {
                         // Numbers below 10 lose their leading zero so the name matches the control
-                        // name. "05" becomes "5", giving "ckbRandFirstShow5". When the text has no
+                        // name. "05" becomes "5", giving "chkFiveOfElevenRandNumberDareHeader5". When the text has no
                         // zero, IndexOf returns -1, the substring starts at 0 and the text is kept
                         // whole.
                         if (Convert.ToInt32(nArrayStringLoadBarNumber[j]) < 10)

@@ -32,7 +32,7 @@ namespace GameBot
                 // The menu itself raises this event, so the sender is the play selector, and its
                 // selected text picks the case below.
                 ComboBox cboPlayHeader_ = sender as ComboBox;
-                Button btnAdd_ = m_oMainFormObject.Controls.Find("btnAdd", true).FirstOrDefault() as Button;
+                Button btnAdd_ = m_oMainFormObject.Controls.Find("btnClickRand", true).FirstOrDefault() as Button;
                 NumericUpDown nudRandNumber_ = m_oMainFormObject.Controls.Find("nudRandNumber", true).FirstOrDefault() as NumericUpDown;
                 NumericUpDown nudFiveOfElevenRandNumberDareMinSelectCount = m_oMainFormObject.Controls.Find("nudFiveOfElevenRandNumberDareMinSelectCount", true).FirstOrDefault() as NumericUpDown;
                 Panel pnlMainContent_ = m_oMainFormObject.Controls.Find("pnlMainContent", true).FirstOrDefault() as Panel;
@@ -240,7 +240,7 @@ namespace GameBot
                 // box below the number rows inside the 295 by 210 panel.
                 Label lblNumbers = m_oMainFormObject.Controls.Find("lblNumbers", true).FirstOrDefault() as Label;
                 Label lblPreview = m_oMainFormObject.Controls.Find("lblPreview", true).FirstOrDefault() as Label;
-                Button btnAdd_ = m_oMainFormObject.Controls.Find("btnAdd", true).FirstOrDefault() as Button;
+                Button btnAdd_ = m_oMainFormObject.Controls.Find("btnClickRand", true).FirstOrDefault() as Button;
                 RichTextBox rtbPreviewNumber = m_oMainFormObject.Controls.Find("rtbPreviewNumber", true).FirstOrDefault() as RichTextBox;
                 lblNumbers.Location = new Point(3, 140);
                 lblPreview.Location = new Point(3, 160);

@@ -139,8 +139,8 @@ namespace GameBot
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void PlayDenomination()
             {
-                Button btnLAllDecade = m_oMainFormObject.Controls.Find("btnLAllDecade", true).FirstOrDefault() as Button;
-                Button btnCAllDecade = m_oMainFormObject.Controls.Find("btnCAllDecade", true).FirstOrDefault() as Button;
+                Button btnLAllDecade = m_oMainFormObject.Controls.Find("btnbetTotal", true).FirstOrDefault() as Button;
+                Button btnCAllDecade = m_oMainFormObject.Controls.Find("btnCodeRotationChaseBetNumber", true).FirstOrDefault() as Button;
 
                 // The strategy is created here only when none is set yet; otherwise the one picked
                 // in StartLayout is reused.
@@ -178,8 +178,8 @@ namespace GameBot
             private void StartLayout(object sender, EventArgs e)
             {
                 ComboBox cboPlayKindList = sender as ComboBox;
-                Button btnLAllDecade = m_oMainFormObject.Controls.Find("btnLAllDecade", true).FirstOrDefault() as Button;
-                Button btnCAllDecade = m_oMainFormObject.Controls.Find("btnCAllDecade", true).FirstOrDefault() as Button;
+                Button btnLAllDecade = m_oMainFormObject.Controls.Find("btnbetTotal", true).FirstOrDefault() as Button;
+                Button btnCAllDecade = m_oMainFormObject.Controls.Find("btnCodeRotationChaseBetNumber", true).FirstOrDefault() as Button;
                 DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
                 // The handlers of the outgoing strategy and cell-click object are detached before
                 // the fields are replaced. Once the fields point at new instances, the old
@@ -310,31 +310,30 @@ namespace GameBot
             [MethodImpl(MethodImplOptions.NoInlining)]
             private void HideCheckBox()
             {
-                CheckBox defaultCheckBoxValue = m_oMainFormObject.Controls.Find("chkDice", true).FirstOrDefault() as CheckBox;
+                CheckBox defaultCheckBoxValue = m_oMainFormObject.Controls.Find("chkTheFirstPosition", true).FirstOrDefault() as CheckBox;
                 defaultCheckBoxValue.Visible = false;
                 // 神似骰子項目
-                defaultCheckBoxValue = m_oMainFormObject.Controls.Find("chkDiceMatch", true).FirstOrDefault() as CheckBox;
+                defaultCheckBoxValue = m_oMainFormObject.Controls.Find("chkTheSecondPosition", true).FirstOrDefault() as CheckBox;
                 defaultCheckBoxValue.Visible = false;
                 // N值項目
-                defaultCheckBoxValue = m_oMainFormObject.Controls.Find("chkN", true).FirstOrDefault() as CheckBox;
+                defaultCheckBoxValue = m_oMainFormObject.Controls.Find("chkTheThirdPosition", true).FirstOrDefault() as CheckBox;
                 defaultCheckBoxValue.Visible = false;
-                // The constructor calls this after the layout has already been applied through
-                // SelectedIndex = 0. The loop over chkNxD_1 to chkNxD_11 therefore also hides
-                // chkNxD_1 to chkNxD_5, which OrderDoubleLayout had just shown.
+                // The three number rows are hidden; the taste boxes are left as the layout set
+                // them.
                 for (int i = 1; i <= 11; i++)
                 {
-                    defaultCheckBoxValue = m_oMainFormObject.Controls.Find("chkDice" + i, true).FirstOrDefault() as CheckBox;
+                    defaultCheckBoxValue = m_oMainFormObject.Controls.Find("chkDareCode" + i, true).FirstOrDefault() as CheckBox;
                     defaultCheckBoxValue.Visible = false;
                 }
 
                 for (int i = 1; i <= 11; i++)
                 {
-                    defaultCheckBoxValue = m_oMainFormObject.Controls.Find("chkNxD_" + i, true).FirstOrDefault() as CheckBox;
+                    defaultCheckBoxValue = m_oMainFormObject.Controls.Find("chkGutCode" + i, true).FirstOrDefault() as CheckBox;
                     defaultCheckBoxValue.Visible = false;
                 }
                 for (int i = 1; i <= 11; i++)
                 {
-                    defaultCheckBoxValue = m_oMainFormObject.Controls.Find("chkNException" + i, true).FirstOrDefault() as CheckBox;
+                    defaultCheckBoxValue = m_oMainFormObject.Controls.Find("chkDanNumber" + i, true).FirstOrDefault() as CheckBox;
                     defaultCheckBoxValue.Visible = false;
                 }
             }
@@ -344,10 +343,10 @@ namespace GameBot
             [MethodImpl(MethodImplOptions.NoInlining)]
             private void MoveButton()
             {
-                Button btnLAllDecade = m_oMainFormObject.Controls.Find("btnLAllDecade", true).FirstOrDefault() as Button;
-                Button btnCAllDecade = m_oMainFormObject.Controls.Find("btnCAllDecade", true).FirstOrDefault() as Button;
-                Button btnLRemove = m_oMainFormObject.Controls.Find("btnLRemove", true).FirstOrDefault() as Button;
-                Button btnCRemove = m_oMainFormObject.Controls.Find("btnCRemove", true).FirstOrDefault() as Button;
+                Button btnLAllDecade = m_oMainFormObject.Controls.Find("btnbetTotal", true).FirstOrDefault() as Button;
+                Button btnCAllDecade = m_oMainFormObject.Controls.Find("btnCodeRotationChaseBetNumber", true).FirstOrDefault() as Button;
+                Button btnLRemove = m_oMainFormObject.Controls.Find("btnMoveUpCodeRotationDager", true).FirstOrDefault() as Button;
+                Button btnCRemove = m_oMainFormObject.Controls.Find("btnMoveDownCodeRotationDager", true).FirstOrDefault() as Button;
 
                 // Only Y is changed, to the fixed value 220, so the buttons keep their horizontal
                 // place. The four buttons end up on one row.

@@ -1,0 +1,205 @@
+// The 11选5 plays reached from the main window: code transform, random numbers, and the rules
+// the plays count notes by.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using GameBot;
+using Xunit;
+
+namespace GameBot.Tests
+{
+    [Collection("App")]
+    public class FiveOfElevenPlaysTests : IDisposable
+    {
+        private readonly AppFixture m_oApp;
+        private MainForm m_frmMain;
+
+        public FiveOfElevenPlaysTests(AppFixture p_oApp)
+        {
+            m_oApp = p_oApp;
+        }
+
+        /// <summary>
+        /// The other tests expect the first family's lottery selected at log-in.
+        /// </summary>
+        public void Dispose()
+        {
+            if (m_frmMain != null)
+            {
+                m_oApp.Ui(() => ((Button)m_frmMain.Controls.Find("btnAlwaysColor", true)[0]).PerformClick());
+            }
+        }
+
+        /// <summary>
+        /// Logs in, clicks the 11选5 family button and picks play class, title and play.
+        /// </summary>
+        private void Open(string p_stPlayClass, string p_stTitle, string p_stMethod)
+        {
+            if (m_frmMain == null)
+            {
+                Assert.Equal("", m_oApp.Login("test", "123456"));
+                m_frmMain = m_oApp.OpenForm<MainForm>();
+                m_oApp.Ui(() => ((Button)m_frmMain.Controls.Find("btnFiveOfEleven", true)[0]).PerformClick());
+            }
+            m_oApp.Ui(() =>
+            {
+                Find<ComboBox>("cboPlayClass").SelectedItem = p_stPlayClass;
+                Find<ComboBox>("cboMethodTitle").SelectedItem = p_stTitle;
+                Find<ComboBox>("cboMethodName").SelectedItem = p_stMethod;
+            });
+            lock (m_oApp.m_nLstAlert) m_oApp.m_nLstAlert.Clear();
+        }
+
+        private T Find<T>(string p_stName) where T : Control
+        {
+            return (T)m_frmMain.Controls.Find(p_stName, true).Single();
+        }
+
+        private void Tick(string p_stPrefix, params int[] p_nAiNumber)
+        {
+            m_oApp.Ui(() => { foreach (int i in p_nAiNumber) Find<CheckBox>(p_stPrefix + i).Checked = true; });
+        }
+
+        private void Press(string p_stButton)
+        {
+            m_oApp.Click(Find<Button>(p_stButton));
+        }
+
+        private string[] LastRow()
+        {
+            return m_oApp.Ui(() =>
+            {
+                DataGridView dgv = Find<DataGridView>("dgvCodeRotationNumberList");
+                DataGridViewRow row = dgv.Rows[dgv.RowCount - 1];
+                return new string[] { Convert.ToString(row.Cells[1].Value), Convert.ToString(row.Cells[2].Value) };
+            });
+        }
+
+        private string[] Alerts()
+        {
+            lock (m_oApp.m_nLstAlert) return m_oApp.m_nLstAlert.ToArray();
+        }
+
+        [Fact]
+        public void FamilyButtonBuildsThePanelAndEveryPlayReachesItsStrategy()
+        {
+            Open("號碼轉換", "任選", "二中二");
+            // the code-transform layout of FiveOfElevenControlStateChange put number 11 of the first row
+            // on the third line of the row
+            Assert.Equal(new System.Drawing.Point(235, 190), m_oApp.Ui(() => Find<CheckBox>("chkDareCode11").Location));
+            foreach (string stPlayClass in new string[] { "號碼轉換", "隨機號碼" })
+            {
+                m_oApp.Ui(() => Find<ComboBox>("cboPlayClass").SelectedItem = stPlayClass);
+                string[] nAstTitle = m_oApp.Ui(() => Find<ComboBox>("cboMethodTitle").Items.Cast<string>().ToArray());
+                Assert.Equal(7, nAstTitle.Length);
+                foreach (string stTitle in nAstTitle)
+                {
+                    m_oApp.Ui(() => Find<ComboBox>("cboMethodTitle").SelectedItem = stTitle);
+                    foreach (string stMethod in m_oApp.Ui(() => Find<ComboBox>("cboMethodName").Items.Cast<string>().ToArray()))
+                    {
+                        m_oApp.Ui(() => Find<ComboBox>("cboMethodName").SelectedItem = stMethod);
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void CodeTransformAddsBankerDragDuplexAndFirstThreeRowsWithTheirNoteCounts()
+        {
+            // 任選胆拖 五中五: banker 01, drag 02..06 -> C(5,4) = 5 notes
+            Open("號碼轉換", "任選", "五中五");
+            Tick("chkDareCode", 1);
+            Tick("chkGutCode", 2, 3, 4, 5, 6);
+            Press("btnbetTotal");
+            Assert.Equal(new[] { "01∏02&03&04&05&06", "5" }, LastRow());
+            // too few numbers is refused with the alert
+            Tick("chkDareCode", 1);
+            Tick("chkGutCode", 2);
+            Press("btnbetTotal");
+            Assert.Contains("請選取5個號碼", Alerts());
+
+            // 任選複式 五中五: 01..07 -> C(7,5) = 21 notes
+            Open("號碼轉換", "任選複式", "五中五");
+            Tick("chkDareCode", 1, 2, 3, 4, 5, 6, 7);
+            Press("btnbetTotal");
+            Assert.Equal(new[] { "01&02&03&04&05&06&07", "21" }, LastRow());
+
+            // 前三直選: {1,2} {1,3} {3,4} -> 1-3-4, 2-1-3, 2-1-4, 2-3-4 = 4 notes
+            Open("號碼轉換", "前三", "前三直選");
+            Tick("chkDareCode", 1, 2);
+            Tick("chkGutCode", 1, 3);
+            Tick("chkDanNumber", 3, 4);
+            Press("btnbetTotal");
+            Assert.Equal(new[] { "01&02|01&03|03&04", "4" }, LastRow());
+            // a click on the row ticks its numbers again
+            m_oApp.Ui(() =>
+            {
+                DataGridView dgv = Find<DataGridView>("dgvCodeRotationNumberList");
+                dgv.CurrentCell = dgv.Rows[0].Cells[1];
+                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dgv, new object[] { new DataGridViewCellEventArgs(1, 0) });
+            });
+            Assert.True(m_oApp.Ui(() => Find<CheckBox>("chkDareCode2").Checked && Find<CheckBox>("chkGutCode3").Checked && Find<CheckBox>("chkDanNumber4").Checked && !Find<CheckBox>("chkDanNumber5").Checked));
+        }
+
+        [Fact]
+        public void DareBoxCapsTheBankersAndNumberCannotBeBankerAndDrag()
+        {
+            // 三中三 allows two bankers: a third banker drops the last one kept
+            Open("號碼轉換", "任選", "三中三");
+            Tick("chkDareCode", 1, 2, 3);
+            Assert.Equal(new[] { 1, 3 }, m_oApp.Ui(() => Enumerable.Range(1, 11).Where(i => Find<CheckBox>("chkDareCode" + i).Checked).ToArray()));
+            // ticking drag 3 takes 3 off the bankers
+            Tick("chkGutCode", 3);
+            Assert.False(m_oApp.Ui(() => Find<CheckBox>("chkDareCode3").Checked));
+            Tick("chkGutCode", 4);
+            Press("btnbetTotal");
+            Assert.Equal(new[] { "01∏03&04", "1" }, LastRow());
+        }
+
+        [Fact]
+        public void RandomNumbersDrawAndPreviewAndRefuseWrongCounts()
+        {
+            // 面單 落尾三面單 (five numbers a bet): one banker from 01,02 and five drags from 03..08
+            Open("隨機號碼", "面單", "落尾三面單");
+            Tick("chkFiveOfElevenRandNumberDareHeader", 1, 2);
+            Tick("chkFiveOfElevenRandNumberDareTail", 3, 4, 5, 6, 7, 8);
+            m_oApp.Ui(() => { Find<NumericUpDown>("nudRandNumber1").Value = 1; Find<NumericUpDown>("nudRandNumber2").Value = 5; });
+            Press("btnClickRand");
+            Assert.Empty(Alerts());
+            Assert.True(MainForm.m_I_PlayGameStrategy is FiveOfElevenRandNumber.FiveOfElevenRandNumberDare);
+            Assert.StartsWith("5", m_oApp.Ui(() => Find<Label>("NumericUpDown] = oMacthNumericUpDown.Label").Text));
+            Assert.True(m_frmMain.m_isSaveFiveOfElevenDare);
+            // fewer ticked numbers than a bet needs is refused
+            m_oApp.Ui(() => { for (int i = 3; i <= 8; i++) Find<CheckBox>("chkFiveOfElevenRandNumberDareTail" + i).Checked = false; });
+            Tick("chkFiveOfElevenRandNumberDareTail", 3);
+            Press("btnClickRand");
+            Assert.Contains("落5个号码，才符合落码规则！", Alerts());
+
+            // 前一任選 任五: seven of 01..09 drawn -> C(7,5) = 21 bets
+            Open("隨機號碼", "前一任選", "任五");
+            Tick("ckb紅色", 1, 2, 3, 4, 5, 6, 7, 8, 9);
+            m_oApp.Ui(() => Find<NumericUpDown>("numNumericForRandNumber").Value = 7);
+            Press("btnMoreOne");
+            Assert.Equal("21組數", m_oApp.Ui(() => Find<Label>("lblAwardText").Text));
+            Assert.Equal(21, m_oApp.Ui(() => Find<RichTextBox>("rtbPreviewResultText").Lines.Length));
+            // drawing more numbers than are ticked is refused
+            m_oApp.Ui(() => Find<NumericUpDown>("numNumericForRandNumber").Value = 10);
+            Press("btnMoreOne");
+            Assert.Contains("將選號碼不足，請增加選號或改變型態！", Alerts());
+
+            // 前三直選: one number from each of three ticked rows, no number twice
+            Open("隨機號碼", "前三", "前三直選");
+            Tick("chkFiveOfElevenRandNumberDareHeader", 1);
+            Tick("chkFiveOfElevenRandNumberDareTail", 2, 3);
+            Tick("chkFiveOfElevenRandNumberDareOneFarLeft", 2, 3, 4);
+            m_oApp.Ui(() => { Find<NumericUpDown>("nudRandNumber2").Value = 2; Find<NumericUpDown>("nudRandNumber3").Value = 3; });
+            Press("btnClickRand");
+            Assert.Equal("4 組", m_oApp.Ui(() => Find<Label>("lblRandCountNumber").Text));
+            Assert.Equal(new[] { "01 02 03", "01 02 04", "01 03 02", "01 03 04" }, m_oApp.Ui(() => Find<RichTextBox>("rtbPreviewNumber").Lines));
+            m_oApp.Ui(() => Find<NumericUpDown>("nudRandNumber3").Value = 4);
+            Press("btnClickRand");
+            Assert.Contains("落码组数过大，请重新选择！", Alerts());
+        }
+    }
+}
