@@ -137,7 +137,7 @@ namespace GameBot
             NewLabel(294, 208, "lblKindTypeList", "類型", p_pnlContainer);
             NewComboBox(294, 231, "cboKindTypeList", new string[] { "" }, p_pnlContainer);
             NewLabel(294, 267, "lblBartimes", "倍數", p_pnlContainer);
-            NewNumericUpDown(294, 289, "nudBetSet", 9999, 1, p_pnlContainer);
+            NewNumericUpDown(294, 289, "nudBetSet", 9999, 0, p_pnlContainer);
             NewComboBox(70, 359, "cboRangeOfChange", new string[] { "不換號", "每期換號" }, p_pnlContainer);
             NewComboBox(70, 389, "cboNumberVariation", new string[] { "倍投", "加倍" }, p_pnlContainer);
             NewLabel(4, 389, "lblDoubleUpNumberName", "倍投方式", p_pnlContainer);
@@ -149,9 +149,9 @@ namespace GameBot
             NewLabel(294, 402, "lblContiuneBet", "連續期數", p_pnlContainer);
             NewLabel(424, 402, "lblContiuneBartimes", "加倍", p_pnlContainer);
             NewLabel(294, 402, "lblFreeDoubleName", "自由倍數", p_pnlContainer);
-            NewNumericUpDown(294, 366, "nudContiuneDoubleNum", 9999, 1, p_pnlContainer);
+            NewNumericUpDown(294, 366, "nudContiuneDoubleNum", 9999, 0, p_pnlContainer);
             NewNumericUpDown(389, 366, "nudContiuneAddNum", 9999, 0, p_pnlContainer);
-            NewNumericUpDown(342, 397, "nudDoubleUp", 9999, 1, p_pnlContainer);
+            NewNumericUpDown(342, 397, "nudDoubleUp", 9999, 0, p_pnlContainer);
             NewCheckBox(294, 430, "ckbAllBet", "全部", p_pnlContainer);
             foreach (string stName in new string[] { "lblLabeler", "lblDescription", "lblMaximumBonus", "lblMaximum", "lblFirstPosition", "lblSecondPosition", "lblThirdPosition",
                 "lblRandCountNumber", "textCodeTransformBuyCount", "textCodeTransformSumOfWinnings", "textCodeTransformNeedCount", "label_text_1", "pnlCodeTransFormLabelNeedCount",
@@ -164,7 +164,6 @@ namespace GameBot
             NewComboBox(70, 359, "cboLDenomination", new string[] { "元", "角", "分" }, p_pnlContainer);
             NewComboBox(70, 389, "cboInvoiceAmplification", new string[] { "1", "2", "5", "10" }, p_pnlContainer);
             NewDataGridView(294, 460, "dgvPrize", p_pnlContainer, new DataGridViewCheckBoxColumn(), TextColumn("獎項"), TextColumn("號碼"), TextColumn("不買號碼"));
-            NewDataGridView(4, 460, "dgvBetCount", p_pnlContainer, TextColumn("序號"), TextColumn("號碼"), TextColumn("注數"));
         }
 
         /// <summary>

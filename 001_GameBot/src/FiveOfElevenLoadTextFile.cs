@@ -178,7 +178,7 @@ namespace GameBot
             ComboBox cboMethodName = m_oMainFormObject.Controls.Find("cboMethodName", true).FirstOrDefault() as ComboBox;
             ComboBox cboRangeOfChange = m_oMainFormObject.Controls.Find("cboRangeOfChange", true).FirstOrDefault() as ComboBox;
             ComboBox cboNumberVariation = m_oMainFormObject.Controls.Find("cboNumberVariation", true).FirstOrDefault() as ComboBox;
-            DataGridView dgvBetCount = m_oMainFormObject.Controls.Find("dgvBetCount", true).FirstOrDefault() as DataGridView;
+            DataGridView dgvBetCount = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
             string[] p_nAstNumber, p_nAstCode;
             string stTempBetCode = "";
             List<string[]> stAstBetCode = new List<string[]>();
