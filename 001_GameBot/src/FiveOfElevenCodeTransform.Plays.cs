@@ -394,12 +394,19 @@ namespace GameBot
                         (m_oMainFormObject.Controls.Find("chkGutCode" + i, true).FirstOrDefault() as CheckBox).CheckedChanged -= MainForm.m_I_DareCodeCheckedChanged.chkDareCode_CheckedChanged;
                     }
                 }
+                string[] nAstRowHeader = { "chkTheFirstPosition", "chkTheSecondPosition", "chkTheThirdPosition" };
                 for (int iRow = 0; iRow < s_stRowPrefix.Length; iRow++)
                 {
+                    (m_oMainFormObject.Controls.Find(nAstRowHeader[iRow], true).FirstOrDefault() as CheckBox).Visible = iRow < m_iRows;
                     for (int i = 1; i <= 11; i++)
                     {
                         (m_oMainFormObject.Controls.Find(s_stRowPrefix[iRow] + i, true).FirstOrDefault() as CheckBox).Visible = iRow < m_iRows;
                     }
+                }
+                // 趣味玩法的定單雙、猜中位號碼不用
+                foreach (string stName in new string[] { "chkNxD_", "chkNxD_Null" }.Concat(Enumerable.Range(0, 6).Select(i => "chkNxD_" + i)).Concat(Enumerable.Range(1, 7).Select(i => "lblNxD_" + i)))
+                {
+                    (m_oMainFormObject.Controls.Find(stName, true).FirstOrDefault() as CheckBox).Visible = false;
                 }
                 s_iDareMinSelectCount = p_iMinSelectCount;
                 s_iCurrentlyCount = 0;

@@ -32,31 +32,53 @@ namespace GameBot
             m_pnlFiveOfEleven = new Panel();
             m_pnlFiveOfEleven.Name = "pnlFiveOfEleven";
             m_pnlFiveOfEleven.Dock = DockStyle.Fill;
-            m_oMainFormObject.pnlProgramDetail.Controls.Add(m_pnlFiveOfEleven);
+            Attach();
             FiveOfElevenSettingControl(m_pnlFiveOfEleven);
             Panel pnlSetPlay = m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Panel), new object[] { 4, 48, "pnlSetPlay", 280, 250, 0, BorderStyle.None, m_pnlFiveOfEleven });
             FiveOfElevenCodeTransformControl(pnlSetPlay);
             Panel pnlMainContent = m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Panel), new object[] { 4, 48, "pnlMainContent", 298, 210, 0, BorderStyle.None, m_pnlFiveOfEleven });
             FiveOfElevenRandNumberControl(pnlMainContent);
             m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Panel), new object[] { 4, 48, "PlayAreaSetting", 280, 250, 0, BorderStyle.None, m_pnlFiveOfEleven });
-            RenewPlayComboBox();
+            RenewPlayControls();
         }
 
         /// <summary>
-        /// 移除十一選五面板
+        /// 十一選五面板放回方案明細面板，其他彩種的面板移出
         /// </summary>
-        public void Remove()
+        public void Attach()
+        {
+            foreach (Control oControl in m_oMainFormObject.pnlProgramDetail.Controls.Cast<Control>().ToArray())
+            {
+                if (oControl != m_pnlFiveOfEleven)
+                {
+                    m_oMainFormObject.pnlProgramDetail.Controls.Remove(oControl);
+                }
+            }
+            if (!m_oMainFormObject.pnlProgramDetail.Controls.Contains(m_pnlFiveOfEleven))
+            {
+                m_oMainFormObject.pnlProgramDetail.Controls.Add(m_pnlFiveOfEleven);
+            }
+        }
+
+        /// <summary>
+        /// 十一選五面板移出方案明細面板(保留，再選十一選五時放回)
+        /// </summary>
+        public void Detach()
         {
             m_oMainFormObject.pnlProgramDetail.Controls.Remove(m_pnlFiveOfEleven);
-            m_pnlFiveOfEleven.Dispose();
         }
 
         /// <summary>
-        /// 玩法下拉選單換新：舊玩法物件掛在上面的 StartLayout 隨舊選單一併移除
+        /// 建立玩法前：玩法下拉選單換新(舊玩法物件掛在上面的 StartLayout 隨舊選單一併移除)，
+        /// 只有任選隨機玩法用的號碼框先隱藏
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void RenewPlayComboBox()
+        public void RenewPlayControls()
         {
+            for (int i = 1; i <= 11; i++)
+            {
+                m_pnlFiveOfEleven.Controls.Find("ckb紅色" + i, true)[0].Visible = false;
+            }
             string[] nAstName = { "cboLotteryPlay", "cboPlayChoice", "cboPlayHeader", "cboPlayName", "cboPlaylottery", "cboPlayKindList" };
             for (int i = 0; i < nAstName.Length; i++)
             {

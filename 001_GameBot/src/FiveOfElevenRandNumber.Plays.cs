@@ -90,8 +90,15 @@ namespace GameBot
                 ChangeStrategy(m_oMainFormObject, "btnMoreOne", new FiveOfElevenRandNumberOptional(m_oMainFormObject));
             }
 
+            /// <summary>
+            /// 只顯示任選號碼框 ckb紅色1~11，其餘號碼排與全選框隱藏
+            /// </summary>
             private void StartLayout(object sender, EventArgs e)
             {
+                foreach (Control oControl in (m_oMainFormObject.Controls.Find("pnlMainContent", true)[0]).Controls.OfType<CheckBox>())
+                {
+                    oControl.Visible = oControl.Name.StartsWith("ckb紅色");
+                }
                 m_oMainFormObject.m_isSaveFiveOfElevenDuplex = false;
                 PlayDenomination();
             }

@@ -49,21 +49,20 @@ namespace GameBot
         protected internal iPlayClass m_oFiveOfElevenPlay;
 
         /// <summary>
-        /// 建立十一選五面板：動態控件、控件狀態、檔案讀取，再依玩法類別排版
+        /// 十一選五面板：首次建立動態控件、控件狀態、檔案讀取，放入方案明細面板，再依玩法類別排版
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         partial void ShowFiveOfElevenPlays()
         {
-            if (m_oFiveOfElevenControl != null)
+            if (m_oFiveOfElevenControl == null)
             {
-                m_oFiveOfElevenControl.Remove();
+                m_oFiveOfElevenControl = new FiveOfElevenDynamicControl(this);
+                m_oFiveOfElevenControlState = new FiveOfElevenControlStateChange(this);
+                m_oFiveOfElevenLoadTextFile = new FiveOfElevenLoadTextFile(this);
+                (Controls.Find("cboMethodTitle", true).FirstOrDefault() as ComboBox).SelectedIndexChanged += FiveOfElevenMethodTitle_SelectedIndexChanged;
+                (Controls.Find("cboMethodName", true).FirstOrDefault() as ComboBox).SelectedIndexChanged += FiveOfElevenMethodName_SelectedIndexChanged;
             }
-            pnlProgramDetail.Controls.Clear();
-            m_oFiveOfElevenControl = new FiveOfElevenDynamicControl(this);
-            m_oFiveOfElevenControlState = new FiveOfElevenControlStateChange(this);
-            m_oFiveOfElevenLoadTextFile = new FiveOfElevenLoadTextFile(this);
-            (Controls.Find("cboMethodTitle", true).FirstOrDefault() as ComboBox).SelectedIndexChanged += FiveOfElevenMethodTitle_SelectedIndexChanged;
-            (Controls.Find("cboMethodName", true).FirstOrDefault() as ComboBox).SelectedIndexChanged += FiveOfElevenMethodName_SelectedIndexChanged;
+            m_oFiveOfElevenControl.Attach();
             cboPlayClass.SelectedIndexChanged -= FiveOfElevenPlayClass_SelectedIndexChanged;
             cboPlayClass.SelectedIndexChanged += FiveOfElevenPlayClass_SelectedIndexChanged;
             cboPlayClass.Items.Clear();
@@ -76,7 +75,16 @@ namespace GameBot
         /// </summary>
         private void FiveOfElevenPlayClass_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (SelectedLotteryGroup() != "11选5" || cboPlayClass.SelectedItem == null)
+            if (SelectedLotteryGroup() != "11选5")
+            {
+                // another family's panel: the 11选5 controls leave so their names do not meet
+                if (m_oFiveOfElevenControl != null)
+                {
+                    m_oFiveOfElevenControl.Detach();
+                }
+                return;
+            }
+            if (cboPlayClass.SelectedItem == null)
             {
                 return;
             }
@@ -131,7 +139,7 @@ namespace GameBot
             string stTitle = Convert.ToString((Controls.Find("cboMethodTitle", true).FirstOrDefault() as ComboBox).SelectedItem);
             string stMethod = Convert.ToString((sender as ComboBox).SelectedItem);
             Dictionary<string, iProducePlayClass> nDicFactory = cboPlayClass.SelectedItem.ToString() == "隨機號碼" ? s_nDicFiveOfElevenRandNumber : s_nDicFiveOfElevenCodeTransform;
-            m_oFiveOfElevenControl.RenewPlayComboBox();
+            m_oFiveOfElevenControl.RenewPlayControls();
             foreach (string stName in new string[] { "cboLotteryPlay", "cboPlayHeader" })
             {
                 ComboBox cbo = Controls.Find(stName, true).FirstOrDefault() as ComboBox;

@@ -21,13 +21,18 @@ namespace GameBot.Tests
         }
 
         /// <summary>
-        /// The other tests expect the first family's lottery selected at log-in.
+        /// The other tests expect the first family's lottery selected at log-in; with another
+        /// family selected, the 11选5 panel leaves on the next play-class change.
         /// </summary>
         public void Dispose()
         {
             if (m_frmMain != null)
             {
-                m_oApp.Ui(() => ((Button)m_frmMain.Controls.Find("btnAlwaysColor", true)[0]).PerformClick());
+                m_oApp.Ui(() =>
+                {
+                    ((Button)m_frmMain.Controls.Find("btnAlwaysColor", true)[0]).PerformClick();
+                    Find<ComboBox>("cboPlayClass").SelectedIndex = -1;
+                });
             }
         }
 
@@ -38,8 +43,12 @@ namespace GameBot.Tests
         {
             if (m_frmMain == null)
             {
-                Assert.Equal("", m_oApp.Login("test", "123456"));
                 m_frmMain = m_oApp.OpenForm<MainForm>();
+                if (m_frmMain == null)
+                {
+                    Assert.Equal("", m_oApp.Login("test", "123456"));
+                    m_frmMain = m_oApp.OpenForm<MainForm>();
+                }
                 m_oApp.Ui(() => ((Button)m_frmMain.Controls.Find("btnFiveOfEleven", true)[0]).PerformClick());
             }
             m_oApp.Ui(() =>
@@ -200,6 +209,45 @@ namespace GameBot.Tests
             m_oApp.Ui(() => Find<NumericUpDown>("nudRandNumber3").Value = 4);
             Press("btnClickRand");
             Assert.Contains("落码组数过大，请重新选择！", Alerts());
+        }
+
+        [Fact]
+        public void NotesFollowTheRulesOfPickNBankerAndDragAndPositions()
+        {
+            // pick N of 11: 二中二 of all eleven numbers is C(11,2) = 55, 八中八 of eight is 1
+            Open("號碼轉換", "任選複式", "二中二");
+            Tick("chkDareCode", 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11);
+            Press("btnbetTotal");
+            Assert.Equal("55", LastRow()[1]);
+            Open("號碼轉換", "任選複式", "八中八");
+            Tick("chkDareCode", 1, 2, 3, 4, 5, 6, 7, 8);
+            Press("btnbetTotal");
+            Assert.Equal("1", LastRow()[1]);
+            // banker and drag: 二中二 with banker 11 and ten drags is ten notes
+            Open("號碼轉換", "任選", "二中二");
+            Tick("chkDareCode", 11);
+            Tick("chkGutCode", 1, 2, 3, 4, 5, 6, 7, 8, 9, 10);
+            Press("btnbetTotal");
+            Assert.Equal(new[] { "11∏01&02&03&04&05&06&07&08&09&10", "10" }, LastRow());
+            // positions: each ticked number of each place is one note
+            Open("號碼轉換", "定位膽", "定位膽");
+            Tick("chkDareCode", 1, 2);
+            Tick("chkGutCode", 3);
+            Press("btnbetTotal");
+            Assert.Equal(new[] { "01,02\r\n03\r\n", "3" }, LastRow());
+            Open("號碼轉換", "不定位", "前三不定位");
+            Tick("chkDareCode", 4, 5, 6);
+            Press("btnbetTotal");
+            Assert.Equal(new[] { "04&05&06", "3" }, LastRow());
+            Open("隨機號碼", "定位膽", "定位膽");
+            Tick("chkFiveOfElevenRandNumberDareHeader", 1);
+            Tick("chkFiveOfElevenRandNumberDareTail", 2);
+            Tick("chkFiveOfElevenRandNumberDareOneFarLeft", 3);
+            Press("btnClickRand");
+            Assert.Equal(new[] { "01,-,-", "-,02,-", "-,-,03" }, m_oApp.Ui(() => Find<RichTextBox>("rtbPreviewNumber").Lines));
+            // the open-vote layout lists the eleven prize rows
+            m_oApp.Ui(() => Find<ComboBox>("cboPlayClass").SelectedItem = "公開投注");
+            Assert.Equal(11, m_oApp.Ui(() => Find<DataGridView>("dgvPrize").RowCount));
         }
 
         /// <summary>
