@@ -270,8 +270,8 @@ namespace GameBot
             /// </summary>
             public void Execute(object sender, EventArgs e)
             {
-                NumericUpDown nud1_ = m_oMainFormObject.Controls.Find("nudRandNumber", true).FirstOrDefault() as NumericUpDown;
-                NumericUpDown nud2_ = m_oMainFormObject.Controls.Find("nudFiveOfElevenRandNumberDareMinSelectCount", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nud1_ = m_oMainFormObject.Controls.Find("nudRandNumber1", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nud2_ = m_oMainFormObject.Controls.Find("nudRandNumber2", true).FirstOrDefault() as NumericUpDown;
                 List<string[]> lstHeaderTail_ = new List<string[]>();
                 List<string[]> lstSaveLastData_ = new List<string[]>();
                 List<string[]> lstAssembleNumbers_ = new List<string[]>();

@@ -179,6 +179,10 @@ namespace GameBot.Tests
             Assert.True(MainForm.m_I_PlayGameStrategy is FiveOfElevenRandNumber.FiveOfElevenRandNumberDare);
             Assert.StartsWith("5", m_oApp.Ui(() => Find<Label>("NumericUpDown] = oMacthNumericUpDown.Label").Text));
             Assert.True(m_frmMain.m_isSaveFiveOfElevenDare);
+            // drawing more bankers than are ticked is refused
+            m_oApp.Ui(() => Find<NumericUpDown>("nudRandNumber1").Value = 3);
+            Press("btnClickRand");
+            Assert.Contains("落码组数过大，请重新选择！", Alerts());
             // fewer ticked numbers than a bet needs is refused
             m_oApp.Ui(() => { for (int i = 3; i <= 8; i++) Find<CheckBox>("chkFiveOfElevenRandNumberDareTail" + i).Checked = false; });
             Tick("chkFiveOfElevenRandNumberDareTail", 3);
@@ -239,6 +243,15 @@ namespace GameBot.Tests
             Tick("chkDareCode", 4, 5, 6);
             Press("btnbetTotal");
             Assert.Equal(new[] { "04&05&06", "3" }, LastRow());
+            // taste plays: each ticked odd/even split or middle number is one note
+            Open("號碼轉換", "趣味", "EXW5XZDS");
+            Tick("chkNxD_", 0, 5);
+            Press("btnbetTotal");
+            Assert.Equal(new[] { "5單0雙&0單5雙", "2" }, LastRow());
+            Open("號碼轉換", "趣味", "EXW5DXDS");
+            Tick("lblNxD_", 1);
+            Press("btnbetTotal");
+            Assert.Equal(new[] { "3", "1" }, LastRow());
             Open("隨機號碼", "定位膽", "定位膽");
             Tick("chkFiveOfElevenRandNumberDareHeader", 1);
             Tick("chkFiveOfElevenRandNumberDareTail", 2);
