@@ -202,7 +202,7 @@ namespace GameBot
                 NewCheckBox(100, 150 + 70 * iRow, nAstHeader[iRow], nAstHeaderText[iRow], p_pnlContainer);
                 for (int i = 1; i <= 11; i++)
                 {
-                    NewCheckBox(100 + 45 * ((i + 2) % 4), 150 + 70 * iRow + 20 * ((i + 0) / 4), nAstRow[iRow] + i, i.ToString("00"), p_pnlContainer);
+                    NewCheckBox(100 + 45 * ((i - 1) % 4), 150 + 70 * iRow + 20 * ((i - 1) / 4), nAstRow[iRow] + i, i.ToString("00"), p_pnlContainer);
                 }
             }
             NewCheckBox(10, 160, "chkNxD_", "定單雙", p_pnlContainer);
