@@ -1,0 +1,320 @@
+// The 11选5 plays reached from the main window: code transform, random numbers, and the rules
+// the plays count notes by.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using GameBot;
+using Xunit;
+
+namespace GameBot.Tests
+{
+    [Collection("App")]
+    public class FiveOfElevenPlaysTests : IDisposable
+    {
+        private readonly AppFixture m_oApp;
+        private MainForm m_frmMain;
+
+        public FiveOfElevenPlaysTests(AppFixture p_oApp)
+        {
+            m_oApp = p_oApp;
+        }
+
+        /// <summary>
+        /// The other tests expect the first family's lottery selected at log-in; with another
+        /// family selected, the 11选5 panel leaves on the next play-class change.
+        /// </summary>
+        public void Dispose()
+        {
+            if (m_frmMain != null)
+            {
+                m_oApp.Ui(() =>
+                {
+                    ((Button)m_frmMain.Controls.Find("btnAlwaysColor", true)[0]).PerformClick();
+                    Find<ComboBox>("cboPlayClass").SelectedIndex = -1;
+                });
+            }
+        }
+
+        /// <summary>
+        /// Logs in, clicks the 11选5 family button and picks play class, title and play.
+        /// </summary>
+        private void Open(string p_stPlayClass, string p_stTitle, string p_stMethod)
+        {
+            if (m_frmMain == null)
+            {
+                m_frmMain = m_oApp.OpenForm<MainForm>();
+                if (m_frmMain == null)
+                {
+                    Assert.Equal("", m_oApp.Login("test", "123456"));
+                    m_frmMain = m_oApp.OpenForm<MainForm>();
+                }
+                m_oApp.Ui(() => ((Button)m_frmMain.Controls.Find("btnFiveOfEleven", true)[0]).PerformClick());
+            }
+            m_oApp.Ui(() =>
+            {
+                Find<ComboBox>("cboPlayClass").SelectedItem = p_stPlayClass;
+                Find<ComboBox>("cboMethodTitle").SelectedItem = p_stTitle;
+                Find<ComboBox>("cboMethodName").SelectedItem = p_stMethod;
+            });
+            lock (m_oApp.m_nLstAlert) m_oApp.m_nLstAlert.Clear();
+        }
+
+        private T Find<T>(string p_stName) where T : Control
+        {
+            return (T)m_frmMain.Controls.Find(p_stName, true).Single();
+        }
+
+        private void Tick(string p_stPrefix, params int[] p_nAiNumber)
+        {
+            m_oApp.Ui(() => { foreach (int i in p_nAiNumber) Find<CheckBox>(p_stPrefix + i).Checked = true; });
+        }
+
+        private void Press(string p_stButton)
+        {
+            m_oApp.Click(Find<Button>(p_stButton));
+        }
+
+        private string[] LastRow()
+        {
+            return m_oApp.Ui(() =>
+            {
+                DataGridView dgv = Find<DataGridView>("dgvCodeRotationNumberList");
+                DataGridViewRow row = dgv.Rows[dgv.RowCount - 1];
+                return new string[] { Convert.ToString(row.Cells[1].Value), Convert.ToString(row.Cells[2].Value) };
+            });
+        }
+
+        private string[] Alerts()
+        {
+            lock (m_oApp.m_nLstAlert) return m_oApp.m_nLstAlert.ToArray();
+        }
+
+        [Fact]
+        public void FamilyButtonBuildsThePanelAndEveryPlayReachesItsStrategy()
+        {
+            Open("號碼轉換", "任選", "二中二");
+            // the code-transform layout of FiveOfElevenControlStateChange put number 11 of the first row
+            // on the third line of the row
+            Assert.Equal(new System.Drawing.Point(235, 190), m_oApp.Ui(() => Find<CheckBox>("chkDareCode11").Location));
+            foreach (string stPlayClass in new string[] { "號碼轉換", "隨機號碼" })
+            {
+                m_oApp.Ui(() => Find<ComboBox>("cboPlayClass").SelectedItem = stPlayClass);
+                string[] nAstTitle = m_oApp.Ui(() => Find<ComboBox>("cboMethodTitle").Items.Cast<string>().ToArray());
+                Assert.Equal(7, nAstTitle.Length);
+                foreach (string stTitle in nAstTitle)
+                {
+                    m_oApp.Ui(() => Find<ComboBox>("cboMethodTitle").SelectedItem = stTitle);
+                    foreach (string stMethod in m_oApp.Ui(() => Find<ComboBox>("cboMethodName").Items.Cast<string>().ToArray()))
+                    {
+                        m_oApp.Ui(() => Find<ComboBox>("cboMethodName").SelectedItem = stMethod);
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void CodeTransformAddsBankerDragDuplexAndFirstThreeRowsWithTheirNoteCounts()
+        {
+            // 任選胆拖 五中五: banker 01, drag 02..06 -> C(5,4) = 5 notes
+            Open("號碼轉換", "任選", "五中五");
+            Tick("chkDareCode", 1);
+            Tick("chkGutCode", 2, 3, 4, 5, 6);
+            Press("btnbetTotal");
+            Assert.Equal(new[] { "01∏02&03&04&05&06", "5" }, LastRow());
+            // too few numbers is refused with the alert
+            Tick("chkDareCode", 1);
+            Tick("chkGutCode", 2);
+            Press("btnbetTotal");
+            Assert.Contains("請選取5個號碼", Alerts());
+
+            // 任選複式 五中五: 01..07 -> C(7,5) = 21 notes
+            Open("號碼轉換", "任選複式", "五中五");
+            Tick("chkDareCode", 1, 2, 3, 4, 5, 6, 7);
+            Press("btnbetTotal");
+            Assert.Equal(new[] { "01&02&03&04&05&06&07", "21" }, LastRow());
+
+            // 前三直選: {1,2} {1,3} {3,4} -> 1-3-4, 2-1-3, 2-1-4, 2-3-4 = 4 notes
+            Open("號碼轉換", "前三", "前三直選");
+            Tick("chkDareCode", 1, 2);
+            Tick("chkGutCode", 1, 3);
+            Tick("chkDanNumber", 3, 4);
+            Press("btnbetTotal");
+            Assert.Equal(new[] { "01&02|01&03|03&04", "4" }, LastRow());
+            // a click on the row ticks its numbers again
+            m_oApp.Ui(() =>
+            {
+                DataGridView dgv = Find<DataGridView>("dgvCodeRotationNumberList");
+                dgv.CurrentCell = dgv.Rows[0].Cells[1];
+                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dgv, new object[] { new DataGridViewCellEventArgs(1, 0) });
+            });
+            Assert.True(m_oApp.Ui(() => Find<CheckBox>("chkDareCode2").Checked && Find<CheckBox>("chkGutCode3").Checked && Find<CheckBox>("chkDanNumber4").Checked && !Find<CheckBox>("chkDanNumber5").Checked));
+        }
+
+        [Fact]
+        public void DareBoxCapsTheBankersAndNumberCannotBeBankerAndDrag()
+        {
+            // 三中三 allows two bankers: a third banker drops the last one kept
+            Open("號碼轉換", "任選", "三中三");
+            Tick("chkDareCode", 1, 2, 3);
+            Assert.Equal(new[] { 1, 3 }, m_oApp.Ui(() => Enumerable.Range(1, 11).Where(i => Find<CheckBox>("chkDareCode" + i).Checked).ToArray()));
+            // ticking drag 3 takes 3 off the bankers
+            Tick("chkGutCode", 3);
+            Assert.False(m_oApp.Ui(() => Find<CheckBox>("chkDareCode3").Checked));
+            Tick("chkGutCode", 4);
+            Press("btnbetTotal");
+            Assert.Equal(new[] { "01∏03&04", "1" }, LastRow());
+        }
+
+        [Fact]
+        public void RandomNumbersDrawAndPreviewAndRefuseWrongCounts()
+        {
+            // 面單 落尾三面單 (five numbers a bet): one banker from 01,02 and five drags from 03..08
+            Open("隨機號碼", "面單", "落尾三面單");
+            Tick("chkFiveOfElevenRandNumberDareHeader", 1, 2);
+            Tick("chkFiveOfElevenRandNumberDareTail", 3, 4, 5, 6, 7, 8);
+            m_oApp.Ui(() => { Find<NumericUpDown>("nudRandNumber1").Value = 1; Find<NumericUpDown>("nudRandNumber2").Value = 5; });
+            Press("btnClickRand");
+            Assert.Empty(Alerts());
+            Assert.True(MainForm.m_I_PlayGameStrategy is FiveOfElevenRandNumber.FiveOfElevenRandNumberDare);
+            Assert.StartsWith("5", m_oApp.Ui(() => Find<Label>("NumericUpDown] = oMacthNumericUpDown.Label").Text));
+            Assert.True(m_frmMain.m_isSaveFiveOfElevenDare);
+            // drawing more bankers than are ticked is refused
+            m_oApp.Ui(() => Find<NumericUpDown>("nudRandNumber1").Value = 3);
+            Press("btnClickRand");
+            Assert.Contains("落码组数过大，请重新选择！", Alerts());
+            // fewer ticked numbers than a bet needs is refused
+            m_oApp.Ui(() => { for (int i = 3; i <= 8; i++) Find<CheckBox>("chkFiveOfElevenRandNumberDareTail" + i).Checked = false; });
+            Tick("chkFiveOfElevenRandNumberDareTail", 3);
+            Press("btnClickRand");
+            Assert.Contains("落5个号码，才符合落码规则！", Alerts());
+
+            // 前一任選 任五: seven of 01..09 drawn -> C(7,5) = 21 bets
+            Open("隨機號碼", "前一任選", "任五");
+            Tick("ckb紅色", 1, 2, 3, 4, 5, 6, 7, 8, 9);
+            m_oApp.Ui(() => Find<NumericUpDown>("numNumericForRandNumber").Value = 7);
+            Press("btnMoreOne");
+            Assert.Equal("21組數", m_oApp.Ui(() => Find<Label>("lblAwardText").Text));
+            Assert.Equal(21, m_oApp.Ui(() => Find<RichTextBox>("rtbPreviewResultText").Lines.Length));
+            // drawing more numbers than are ticked is refused
+            m_oApp.Ui(() => Find<NumericUpDown>("numNumericForRandNumber").Value = 10);
+            Press("btnMoreOne");
+            Assert.Contains("將選號碼不足，請增加選號或改變型態！", Alerts());
+
+            // 前三直選: one number from each of three ticked rows, no number twice
+            Open("隨機號碼", "前三", "前三直選");
+            Tick("chkFiveOfElevenRandNumberDareHeader", 1);
+            Tick("chkFiveOfElevenRandNumberDareTail", 2, 3);
+            Tick("chkFiveOfElevenRandNumberDareOneFarLeft", 2, 3, 4);
+            m_oApp.Ui(() => { Find<NumericUpDown>("nudRandNumber2").Value = 2; Find<NumericUpDown>("nudRandNumber3").Value = 3; });
+            Press("btnClickRand");
+            Assert.Equal("4 組", m_oApp.Ui(() => Find<Label>("lblRandCountNumber").Text));
+            Assert.Equal(new[] { "01 02 03", "01 02 04", "01 03 02", "01 03 04" }, m_oApp.Ui(() => Find<RichTextBox>("rtbPreviewNumber").Lines));
+            m_oApp.Ui(() => Find<NumericUpDown>("nudRandNumber3").Value = 4);
+            Press("btnClickRand");
+            Assert.Contains("落码组数过大，请重新选择！", Alerts());
+        }
+
+        [Fact]
+        public void NotesFollowTheRulesOfPickNBankerAndDragAndPositions()
+        {
+            // pick N of 11: 二中二 of all eleven numbers is C(11,2) = 55, 八中八 of eight is 1
+            Open("號碼轉換", "任選複式", "二中二");
+            Tick("chkDareCode", 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11);
+            Press("btnbetTotal");
+            Assert.Equal("55", LastRow()[1]);
+            Open("號碼轉換", "任選複式", "八中八");
+            Tick("chkDareCode", 1, 2, 3, 4, 5, 6, 7, 8);
+            Press("btnbetTotal");
+            Assert.Equal("1", LastRow()[1]);
+            // banker and drag: 二中二 with banker 11 and ten drags is ten notes
+            Open("號碼轉換", "任選", "二中二");
+            Tick("chkDareCode", 11);
+            Tick("chkGutCode", 1, 2, 3, 4, 5, 6, 7, 8, 9, 10);
+            Press("btnbetTotal");
+            Assert.Equal(new[] { "11∏01&02&03&04&05&06&07&08&09&10", "10" }, LastRow());
+            // positions: each ticked number of each place is one note
+            Open("號碼轉換", "定位膽", "定位膽");
+            Tick("chkDareCode", 1, 2);
+            Tick("chkGutCode", 3);
+            Press("btnbetTotal");
+            Assert.Equal(new[] { "01,02\r\n03\r\n", "3" }, LastRow());
+            Open("號碼轉換", "不定位", "前三不定位");
+            Tick("chkDareCode", 4, 5, 6);
+            Press("btnbetTotal");
+            Assert.Equal(new[] { "04&05&06", "3" }, LastRow());
+            // taste plays: each ticked odd/even split or middle number is one note
+            Open("號碼轉換", "趣味", "EXW5XZDS");
+            Tick("chkNxD_", 0, 5);
+            Press("btnbetTotal");
+            Assert.Equal(new[] { "5單0雙&0單5雙", "2" }, LastRow());
+            Open("號碼轉換", "趣味", "EXW5DXDS");
+            Tick("lblNxD_", 1);
+            Press("btnbetTotal");
+            Assert.Equal(new[] { "3", "1" }, LastRow());
+            Open("隨機號碼", "定位膽", "定位膽");
+            Tick("chkFiveOfElevenRandNumberDareHeader", 1);
+            Tick("chkFiveOfElevenRandNumberDareTail", 2);
+            Tick("chkFiveOfElevenRandNumberDareOneFarLeft", 3);
+            Press("btnClickRand");
+            Assert.Equal(new[] { "01,-,-", "-,02,-", "-,-,03" }, m_oApp.Ui(() => Find<RichTextBox>("rtbPreviewNumber").Lines));
+            // the open-vote layout lists the eleven prize rows
+            m_oApp.Ui(() => Find<ComboBox>("cboPlayClass").SelectedItem = "公開投注");
+            Assert.Equal(11, m_oApp.Ui(() => Find<DataGridView>("dgvPrize").RowCount));
+        }
+
+        /// <summary>
+        /// Opens a program the way the program list does: its row becomes current and the
+        /// family's loader reads it.
+        /// </summary>
+        private void OpenProgram(RandomNumberProject p_oProject)
+        {
+            m_oApp.Ui(() =>
+            {
+                BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[p_oProject.stProjectFileName] = p_oProject;
+                DataGridView dgvProgramList = Find<DataGridView>("dgvProgramList");
+                dgvProgramList.Rows.Clear();
+                dgvProgramList.Rows.Add("", "广东11选5", p_oProject.stProjectFileName, p_oProject.stProjectName, "");
+                dgvProgramList.CurrentCell = dgvProgramList.Rows[0].Cells[2];
+                object oLoader = typeof(MainForm).GetField("m_oFiveOfElevenLoadTextFile", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(m_frmMain);
+                ((FiveOfElevenLoadTextFile)oLoader).FiveOfElevenLoadPlayClassTextFile();
+            });
+        }
+
+        [Fact]
+        public void OpeningAProgramRestoresItsPlayAndNumbers()
+        {
+            Open("號碼轉換", "任選", "二中二");
+            try
+            {
+                // a random-number program of 前三直選
+                OpenProgram(new RandomNumberProject
+                {
+                    stProjectFileName = "11x5Rand", stProjectName = "隨機號碼", stMethodTitle = "前三", stMethodName = "前三直選",
+                    iBetMode = 2, iBetDouble = 3, isContiuneDouble = false, stRandomCount = "1|2|3", stSelectCode = "01|02 03|02 03 04", iBetNum = "4"
+                });
+                Assert.Equal(new[] { "隨機號碼", "前三", "前三直選", "角" }, m_oApp.Ui(() => new[] { "cboPlayClass", "cboMethodTitle", "cboMethodName", "cboBetMode" }.Select(x => Convert.ToString(Find<ComboBox>(x).SelectedItem)).ToArray()));
+                Assert.Equal(new decimal[] { 3, 1, 2, 3 }, m_oApp.Ui(() => new[] { "nudBetSet", "nudRandNumber1", "nudRandNumber2", "nudRandNumber3" }.Select(x => Find<NumericUpDown>(x).Value).ToArray()));
+                Assert.Equal("4 組", m_oApp.Ui(() => Find<Label>("lblRandCountNumber").Text));
+                Press("btnClickRand");
+                Assert.Equal(new[] { "01 02 03", "01 02 04", "01 03 02", "01 03 04" }, m_oApp.Ui(() => Find<RichTextBox>("rtbPreviewNumber").Lines));
+
+                // a code-transform program of 任選胆拖 五中五
+                OpenProgram(new RandomNumberProject
+                {
+                    stProjectFileName = "11x5Code", stProjectName = "號碼轉換", stMethodTitle = "任選", stMethodName = "五中五",
+                    iBetMode = 1, iBetDouble = 2, isContiuneDouble = false, stSelectCode = "01∏02&03&04&05&06;02∏03&04&05&06", iBetNum = "5;1", iChangeNumberRule = 1
+                });
+                Assert.Equal(new[] { "號碼轉換", "任選", "五中五", "每期換號" }, m_oApp.Ui(() => new[] { "cboPlayClass", "cboMethodTitle", "cboMethodName", "cboRangeOfChange" }.Select(x => Convert.ToString(Find<ComboBox>(x).SelectedItem)).ToArray()));
+                Assert.Equal(new[] { "02∏03&04&05&06", "1" }, LastRow());
+                Assert.Equal(2, m_oApp.Ui(() => Find<DataGridView>("dgvCodeRotationNumberList").RowCount));
+            }
+            finally
+            {
+                BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST.Remove("11x5Rand");
+                BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST.Remove("11x5Code");
+                m_oApp.Ui(() => Find<DataGridView>("dgvProgramList").Rows.Clear());
+            }
+        }
+    }
+}
