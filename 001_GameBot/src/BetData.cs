@@ -172,6 +172,14 @@ namespace GameBot
             set { m_tCardgameDetail = value; }
         }
 
+        /// <summary>
+        /// The id of the lottery whose detail is loaded (PK10 play menus are looked up by it).
+        /// </summary>
+        public string P_LOTTERYID
+        {
+            get { return m_tLotteryDetail == null ? "" : m_tLotteryDetail.app_lotteryid; }
+        }
+
         public LotteryDetail P_RW_T_LOTTERY_DETAIL
         {
             get { return m_tLotteryDetail; }

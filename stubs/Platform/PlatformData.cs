@@ -17,6 +17,7 @@
 //   they are the keys the family code looks entries up by: type "Normal" / "DirectBet" / "CQSSC"
 //   (PushType.SubType.*, ProgramAction.cs:196-250), id "1", header "代碼轉換", app_title
 //   "直选玩法", code "threeStarGroup", _type "twoKuaiSan", app_name "北京赛车", name "後三型態",
+//   prop_no "pk10dwd" (PK10 定位胆 looks its menu up by it),
 //   data.classid 84. Every data block also gets data.lotteryid, its lottery's id as a number.
 // - drawformat: "digits5" (12345), "digits3" (123), "dice3" (three dice 1-6, ascending, "113"),
 //   "pick5of11" (five distinct 01-11 in draw order, "01 05 07 10 11"), "perm10" (01-10 in draw

@@ -1,0 +1,68 @@
+/*
+ * PK10's play panel: the first time a PK10 lottery is selected the panel is built through
+ * PK10DynamicControl, PK10ControlStateChange switches it to code transform, and the play combo
+ * creates the chosen code-transform play through its factory.
+ */
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace GameBot
+{
+    public partial class MainForm : BaseForm
+    {
+        /// <summary>
+        /// PK10 号码转换玩法与其工厂
+        /// </summary>
+        protected internal static readonly Dictionary<string, iProducePlayClass> s_nDstPK10PlayClass = new Dictionary<string, iProducePlayClass>
+        {
+            { "前一", new PK10CodeTransform.PK10CodeTransformTheFirstOnePlayClass() },
+            { "前二", new PK10CodeTransform.PK10CodeTransformTheFirstTwoPlayClass() },
+            { "前三", new PK10CodeTransform.PK10CodeTransformTheFirstThreePlayClass() },
+            { "大小单双", new PK10CodeTransform.PK10CodeTransformBSSDPlayClass() },
+            { "定位胆", new PK10CodeTransform.PK10CodeTransformPositioningBilePlayClass() },
+        };
+
+        /// <summary>
+        /// 当前的 PK10 玩法
+        /// </summary>
+        protected internal iPlayClass m_I_PK10PlayClass;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        partial void ShowPK10Plays()
+        {
+            if (m_oPK10Control == null)
+            {
+                m_oPK10Control = new PK10DynamicControl(this);
+                m_oPK10ControlState = new PK10ControlStateChange(this);
+                m_oPK10LoadTextFile = new PK10LoadTextFile(this);
+                m_oPK10Control.PK10Panel();
+                ComboBox cboPK10PlayType = Controls.Find("cboPK10PlayType", true).FirstOrDefault() as ComboBox;
+                cboPK10PlayType.Items.AddRange(s_nDstPK10PlayClass.Keys.ToArray());
+                cboPK10PlayType.SelectedIndexChanged += (sender, e) => SelectPK10Play(cboPK10PlayType.SelectedItem.ToString());
+            }
+            cboPlayClass.Items.Clear();
+            cboPlayClass.Items.AddRange(new object[] { UserData.Instance.NAME_CODETRANSFORM, UserData.Instance.NAME_RANDOMNUMBER, UserData.Instance.NAME_OPENVOTE });
+            cboPlayClass.SelectedItem = UserData.Instance.NAME_CODETRANSFORM;
+            m_oPK10ControlState.PK10ClearControlsValue();
+            m_oPK10ControlState.PK10CodeTransform();
+            ComboBox cboPlayType = Controls.Find("cboPK10PlayType", true).FirstOrDefault() as ComboBox;
+            if (cboPlayType.SelectedIndex == 0)
+            {
+                SelectPK10Play(cboPlayType.SelectedItem.ToString());
+            }
+            cboPlayType.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// 重建玩法区，经工厂建立所选的号码转换玩法
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal void SelectPK10Play(string p_stPlay)
+        {
+            m_oPK10Control.PK10PlayPanels();
+            m_I_PK10PlayClass = s_nDstPK10PlayClass[p_stPlay].ProducePlayClass(this);
+        }
+    }
+}

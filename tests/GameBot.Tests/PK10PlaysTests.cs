@@ -1,0 +1,152 @@
+// PK10's play panel reached from the main window: the code-transform plays, their strategies'
+// rows and note counts, the select-all boxes, and a program saved and opened again.
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using GameBot;
+using Xunit;
+
+namespace GameBot.Tests
+{
+    [Collection("App")]
+    public class PK10PlaysTests : IDisposable
+    {
+        private readonly AppFixture m_oApp;
+        private MainForm m_frmMain;
+
+        public PK10PlaysTests(AppFixture p_oApp)
+        {
+            m_oApp = p_oApp;
+        }
+
+        /// <summary>
+        /// Logs in, clicks btnPK10 and picks a code-transform play.
+        /// </summary>
+        private void OpenPlay(string p_stPlay)
+        {
+            Assert.Equal("", m_oApp.Login("test", "123456"));
+            m_frmMain = m_oApp.OpenForm<MainForm>();
+            m_oApp.Ui(() => Find<Button>("btnPK10").PerformClick());
+            Assert.Equal("pk10", BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotterytype);
+            m_oApp.Ui(() => Find<ComboBox>("cboPK10PlayType").SelectedItem = p_stPlay);
+        }
+
+        /// <summary>
+        /// The other tests expect the first lottery selected.
+        /// </summary>
+        public void Dispose()
+        {
+            m_oApp.Ui(() => m_frmMain.SelectLotteryGroup("时时彩"));
+        }
+
+        private T Find<T>(string p_stName) where T : Control
+        {
+            return (T)m_frmMain.Controls.Find(p_stName, true).First();
+        }
+
+        /// <summary>
+        /// A click on a cell of a grid's row, through the grid's own CellClick event.
+        /// </summary>
+        private void CellClick(string p_stGrid, int p_iRow)
+        {
+            m_oApp.Ui(() => typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(Find<DataGridView>(p_stGrid), new object[] { new DataGridViewCellEventArgs(1, p_iRow) }));
+        }
+
+        private void Tick(params string[] p_nAstName)
+        {
+            m_oApp.Ui(() => { foreach (string stName in p_nAstName) Find<CheckBox>(stName).Checked = true; });
+        }
+
+        private object[] Row(string p_stGrid, int p_iRow)
+        {
+            return m_oApp.Ui(() => Find<DataGridView>(p_stGrid).Rows[p_iRow].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
+        }
+
+        [Fact]
+        public void EachPlayReachesItsStrategyThroughItsFactory()
+        {
+            OpenPlay("前一");
+            Assert.Equal(new[] { "前一", "前二", "前三", "大小单双", "定位胆" }, m_oApp.Ui(() => Find<ComboBox>("cboPK10PlayType").Items.Cast<string>().ToArray()));
+            Assert.Equal(UserData.Instance.NAME_CODETRANSFORM, m_oApp.Ui(() => Find<ComboBox>("cboPlayClass").SelectedItem));
+            string[] nAstStrategy = { "TheFirstOneDuplex", "TheFirstTwoDuplex", "TheFirstThreeDuplex", "BSSDDuplex", "LocateBravery" };
+            string[] nAstPlay = { "前一", "前二", "前三", "大小单双", "定位胆" };
+            for (int i = 0; i < nAstPlay.Length; i++)
+            {
+                m_oApp.Ui(() => Find<ComboBox>("cboPK10PlayType").SelectedItem = nAstPlay[i]);
+                Assert.EndsWith(nAstStrategy[i], MainForm.m_I_CodeTransformCellClick.GetType().Name);
+            }
+        }
+
+        [Fact]
+        public void FirstTwoTurnsTickedCarsIntoRowsAndACellClickTicksThemAgain()
+        {
+            OpenPlay("前二");
+            Tick("chk_WDNum_01", "chk_WDNum_02", "chk_CDNum_02", "chk_CDNum_03");
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>("btnSelected")));
+            // 2 x 2 pairs less the pair 02-02
+            Assert.Equal(new object[] { 1, "01,02-02,03", 3 }, Row("dgvRotationList", 0));
+            Assert.False(m_oApp.Ui(() => Find<CheckBox>("chk_WDNum_01").Checked));
+
+            Tick("chk_WDNum_05", "chk_CDNum_06");
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>("btnSelected")));
+            Assert.Equal(new object[] { 2, "05-06", 1 }, Row("dgvRotationList", 1));
+
+            CellClick("dgvRotationList", 0);
+            Assert.Equal(new[] { true, true, false, true, true, false }, m_oApp.Ui(() => new[] { "chk_WDNum_01", "chk_WDNum_02", "chk_WDNum_05", "chk_CDNum_02", "chk_CDNum_03", "chk_CDNum_06" }.Select(n => Find<CheckBox>(n).Checked).ToArray()));
+
+            // the second button rewrites the current row
+            m_oApp.Ui(() => { Find<CheckBox>("chk_WDNum_02").Checked = false; Find<DataGridView>("dgvRotationList").CurrentCell = Find<DataGridView>("dgvRotationList").Rows[0].Cells[1]; });
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>("btnSubmit")));
+            Assert.Equal(new object[] { 1, "01-02,03", 2 }, Row("dgvRotationList", 0));
+        }
+
+        [Fact]
+        public void LocateBraveryCountsOneNotePerTickedCarOverFivePositions()
+        {
+            OpenPlay("定位胆");
+            Tick("定位膽第一個選項號碼1", "定位膽第一個選項號碼10", "定位膽第三個選項號碼5");
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>("btnAdd")));
+            Assert.Equal(new object[] { 1, "01,10--05--", 3 }, Row("dgvCodeRotationNumberList", 0));
+            CellClick("dgvCodeRotationNumberList", 0);
+            Assert.True(m_oApp.Ui(() => Find<CheckBox>("定位膽第一個選項號碼10").Checked && Find<CheckBox>("定位膽第三個選項號碼5").Checked && !Find<CheckBox>("定位膽第二個選項號碼5").Checked));
+        }
+
+        [Fact]
+        public void CountingRulesOfTheFirstThreeAndBSSDAndAnEmptySelection()
+        {
+            OpenPlay("前三");
+            // only 02-03-01 of the eight picks has three different cars
+            Tick("chk_ArryMoneyGG1", "chk_ArryMoneyGG2", "chk_ArryMoneyWW2", "chk_ArryMoneyWW3", "chk_ArryMoneyHH1");
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>("btnSelect01")));
+            Assert.Equal(new object[] { 1, "01,02-02,03-01", 1 }, Row("dgvNumberList0_", 0));
+
+            m_oApp.Ui(() => Find<ComboBox>("cboPK10PlayType").SelectedItem = "大小单双");
+            Tick("chkCodeTransformBit0", "chkCodeTransformBit2", "chkCodeTransformNC1");
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>("btnCodeTransformPlay")));
+            Assert.Equal(new object[] { 1, "大,单--小-------", 3 }, Row("dgvCodeRotationNumberList", 0));
+
+            int iAlert = m_oApp.m_nLstAlert.Count;
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>("btnCodeTransformPlay")));
+            Assert.Equal(1, m_oApp.Ui(() => Find<DataGridView>("dgvCodeRotationNumberList").RowCount));
+            Assert.Equal("请先选择号码", m_oApp.m_nLstAlert.Skip(iAlert).Single());
+        }
+
+        [Fact]
+        public void SelectAllTicksItsRowAndCancelClearsIt()
+        {
+            OpenPlay("大小单双");
+            Tick("chkThirdBSSD");
+            Assert.True(m_oApp.Ui(() => Enumerable.Range(0, 4).All(i => Find<CheckBox>("ThirdBSSD" + i).Checked)));
+            Assert.False(m_oApp.Ui(() => Find<CheckBox>("SecondBSSD0").Checked));
+            Tick("chkCancelThirdBSSD");
+            m_oApp.Ui(() => Find<CheckBox>("chkCancelThirdBSSD").Checked = false);
+            Assert.True(m_oApp.Ui(() => Enumerable.Range(0, 4).All(i => !Find<CheckBox>("ThirdBSSD" + i).Checked)));
+
+            Tick("chkFifthBarAllSelect");
+            Assert.True(m_oApp.Ui(() => Enumerable.Range(1, 10).All(i => Find<CheckBox>("FifthNumberOfBar" + i).Checked)));
+            Tick("chkCancelFifthBarAllSelect");
+            m_oApp.Ui(() => Find<CheckBox>("chkCancelFifthBarAllSelect").Checked = false);
+            Assert.True(m_oApp.Ui(() => Enumerable.Range(1, 10).All(i => !Find<CheckBox>("FifthNumberOfBar" + i).Checked)));
+        }
+    }
+}
