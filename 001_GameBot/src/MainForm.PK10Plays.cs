@@ -42,6 +42,15 @@ namespace GameBot
                 cboPK10PlayType.Items.AddRange(s_nDstPK10PlayClass.Keys.ToArray());
                 cboPK10PlayType.SelectedIndexChanged += (sender, e) => SelectPK10Play(cboPK10PlayType.SelectedItem.ToString());
             }
+            ComboBox cboMethodTitle = Controls.Find(UserData.Instance.NAME_METHODTITLE, true).FirstOrDefault() as ComboBox;
+            ComboBox cboMethodName = Controls.Find(UserData.Instance.NAME_METHODNAME, true).FirstOrDefault() as ComboBox;
+            cboMethodTitle.Items.Clear();
+            cboMethodTitle.Items.AddRange(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Select(p => p.title).ToArray());
+            cboMethodName.Items.Clear();
+            cboMethodName.Items.AddRange(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.SelectMany(p => p.data.realdata).Select(p => p.app_methodname).ToArray());
+            // 号码转换的方案由 ProgramAction 储存（PK10 的玩法不另订阅 Execute）
+            btnSaveProgramSet.Click -= m_oProgramActionObject.btnSaveProgramSet_Click;
+            btnSaveProgramSet.Click += m_oProgramActionObject.btnSaveProgramSet_Click;
             cboPlayClass.Items.Clear();
             cboPlayClass.Items.AddRange(new object[] { UserData.Instance.NAME_CODETRANSFORM, UserData.Instance.NAME_RANDOMNUMBER, UserData.Instance.NAME_OPENVOTE });
             cboPlayClass.SelectedItem = UserData.Instance.NAME_CODETRANSFORM;
@@ -53,6 +62,30 @@ namespace GameBot
                 SelectPK10Play(cboPlayType.SelectedItem.ToString());
             }
             cboPlayType.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// 打开方案列表当前行的 PK10 方案：按方案的玩法类切换面板，再读入其设定
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal void OpenPK10Program()
+        {
+            ComboBox cboPlayType = Controls.Find("cboPK10PlayType", true).FirstOrDefault() as ComboBox;
+            SelectPK10Play(cboPlayType.SelectedItem.ToString());
+            string stPlayClass = System.Convert.ToString(dgvProgramList.CurrentRow.Cells[3].Value);
+            if (stPlayClass == UserData.Instance.NAME_RANDOMNUMBER)
+            {
+                m_oPK10ControlState.PK10RandNumber();
+            }
+            else if (stPlayClass == UserData.Instance.NAME_OPENVOTE)
+            {
+                m_oPK10ControlState.PK10OpenVote();
+            }
+            else
+            {
+                m_oPK10ControlState.PK10CodeTransform();
+            }
+            m_oPK10LoadTextFile.PK10LoadPlayClassTextFile();
         }
 
         /// <summary>

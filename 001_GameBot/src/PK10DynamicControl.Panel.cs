@@ -165,6 +165,41 @@ namespace GameBot
             Exec(eExec_DynamicControl.RichtextBox, 9.0F, 290, 4, "UI_RTB_PostMessage", 240, 120, 0, "", true, p_pnlState);
             AddGrid("UI_DGV_NumberArrange", 290, 250, p_pnlState);
             AddGrid("UI_DGV_OpenVote", 290, 250, p_pnlState);
+            PK10ProgramControls(p_pnlState);
+        }
+
+        /// <summary>
+        /// 方案设定：玩法、投注模式与倍投（PK10LoadTextFile 读入方案的控件）
+        /// </summary>
+        private void PK10ProgramControls(Panel p_pnlState)
+        {
+            UserData oUserData = UserData.Instance;
+            AddComboBox(oUserData.NAME_METHODTITLE, 290, 300, p_pnlState);
+            AddComboBox(oUserData.NAME_METHODNAME, 290, 325, p_pnlState);
+            AddComboBox(oUserData.NAME_BETMODE, 290, 350, p_pnlState, "元", "角", "分");
+            AddComboBox(oUserData.NAME_DOUBLETYPE, 290, 375, p_pnlState, "倍数", "元");
+            AddComboBox(oUserData.NAME_CHANGENUMBER, 290, 400, p_pnlState, "不换号", "中奖换号", "不中换号");
+            int iY = 300;
+            foreach (string stName in new string[] { oUserData.NAME_LBLFIRST, oUserData.NAME_LBLNUMBER, oUserData.NAME_LBLCONTINUEW, oUserData.NAME_LBLFREEW, oUserData.NAME_LBLMAXDOUBLE, oUserData.NAME_LBLDOUBLETYPE, oUserData.NAME_LBLBETNUM })
+            {
+                AddLabel(stName, "", 420, iY, p_pnlState);
+                iY += 25;
+            }
+            iY = 300;
+            foreach (string stName in new string[] { oUserData.NAME_NUDBETDOUBLE, oUserData.NAME_NUDCONTIUNEDOUBLENUM, oUserData.NAME_NUDCONTIUNEDOUBLE, oUserData.NAME_NUDCONTIUNEADD, oUserData.NAME_NUDFMAXDOUBLE })
+            {
+                AddNumericUpDown(stName, 480, iY, p_pnlState);
+                iY += 25;
+            }
+            iY = 430;
+            foreach (string stName in new string[] { oUserData.NAME_CHKCONTIUNERDOUBLE, oUserData.NAME_CHKFREEDOUBLE, oUserData.NAME_CHKREPEATDOUBLE, oUserData.NAME_OVAUTOGETNUMBER })
+            {
+                AddCheckBox(stName, "", 290, iY, p_pnlState);
+                iY += 20;
+            }
+            Exec(eExec_DynamicControl.TextBox, 9.0F, 420, 475, oUserData.NAME_TXTFREENOW, 100, 20, 0, p_pnlState);
+            Exec(eExec_DynamicControl.RichtextBox, 9.0F, 4, 4, oUserData.NAME_RTBMESSAGE, 240, 40, 0, "", true, p_pnlState).Visible = false;
+            AddGrid(oUserData.NAME_DGVOPENVOTE, 290, 250, p_pnlState).Visible = false;
         }
 
         /// <summary>

@@ -17,6 +17,7 @@ namespace GameBot
         {
             string stValue;
             if (p_nDstContent.TryGetValue("[BET_LOTTERY_NAME]", out stValue)) p_oProject.stlottery = stValue;
+            if (p_nDstContent.TryGetValue("[BET_PLAY_CLASS]", out stValue)) p_oProject.stProjectName = stValue;
             if (p_nDstContent.TryGetValue("[BET_PLAY_METHODID]", out stValue)) p_oProject.stMethodID = stValue;
             if (p_nDstContent.TryGetValue("[BET_PLAY_METHODCODE]", out stValue)) p_oProject.stMethodCode = stValue;
             if (p_nDstContent.TryGetValue("[BET_RANDOM_COUNT]", out stValue)) p_oProject.stRandomCount = stValue;

@@ -148,5 +148,33 @@ namespace GameBot.Tests
             m_oApp.Ui(() => Find<CheckBox>("chkCancelFifthBarAllSelect").Checked = false);
             Assert.True(m_oApp.Ui(() => Enumerable.Range(1, 10).All(i => !Find<CheckBox>("FifthNumberOfBar" + i).Checked)));
         }
+
+        [Fact]
+        public void OpeningAProgramRestoresItsCodeTransformSettings()
+        {
+            OpenPlay("定位胆");
+            DataGridView dgvProgramList = Find<DataGridView>("dgvProgramList");
+            m_oApp.Ui(() =>
+            {
+                BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST["pk10 program"] = new RandomNumberProject
+                {
+                    stProjectFileName = "pk10 program", stProjectName = UserData.Instance.NAME_CODETRANSFORM,
+                    stMethodTitle = "北京赛车", stMethodName = "包胜斗", iBetMode = 2, iBetDouble = 3, isContiuneDouble = false,
+                    stSelectCode = "01,10--05--;---02-", stRandomCount = "3;1", iChangeNumberRule = 1, iDoubleType = 1,
+                };
+                dgvProgramList.Rows.Clear();
+                dgvProgramList.Rows.Add("等待中", "PK10", "pk10 program", UserData.Instance.NAME_CODETRANSFORM, "");
+                dgvProgramList.CurrentCell = dgvProgramList.Rows[0].Cells[2];
+            });
+            // the program row click (its wiring comes with the program list)
+            m_oApp.Ui(() => typeof(MainForm).GetMethod("dgvProgramList_CellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(m_frmMain, new object[] { dgvProgramList, new DataGridViewCellEventArgs(2, 0) }));
+            Assert.Equal(new object[] { 1, "01,10--05--", "3" }, Row("dgvCodeRotationNumberList", 0));
+            Assert.Equal(new object[] { 2, "---02-", "1" }, Row("dgvCodeRotationNumberList", 1));
+            Assert.Equal(new object[] { "pk10 program", "北京赛车", "包胜斗", 1, 3m, 1, 1 }, m_oApp.Ui(() => new object[] { Find<TextBox>("txtProgramName").Text, Find<ComboBox>("cboMethodTitle").SelectedItem, Find<ComboBox>("cboMethodName").SelectedItem, Find<ComboBox>("cboBetMode").SelectedIndex, Find<NumericUpDown>("numBetDouble").Value, Find<ComboBox>("cboChangeNumber").SelectedIndex, Find<ComboBox>("cboDoubleType").SelectedIndex }));
+            // a click on a restored row ticks its cars again
+            CellClick("dgvCodeRotationNumberList", 1);
+            Assert.True(m_oApp.Ui(() => Find<CheckBox>("定位膽第四個選項號碼2").Checked && !Find<CheckBox>("定位膽第一個選項號碼1").Checked));
+            m_oApp.Ui(() => { dgvProgramList.Rows.Clear(); BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST.Remove("pk10 program"); });
+        }
     }
 }
