@@ -89,12 +89,12 @@ namespace GameBot
         }
 
         /// <summary>
-        /// 重建玩法区，经工厂建立所选的号码转换玩法
+        /// 重建所选玩法的号码面板，经工厂建立所选的号码转换玩法
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal void SelectPK10Play(string p_stPlay)
         {
-            m_oPK10Control.PK10PlayPanels();
+            m_oPK10Control.PK10PlayPanel(s_nDstPK10PlayClass.Keys.ToList().IndexOf(p_stPlay));
             m_I_PK10PlayClass = s_nDstPK10PlayClass[p_stPlay].ProducePlayClass(this);
         }
     }

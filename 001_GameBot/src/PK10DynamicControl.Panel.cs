@@ -91,33 +91,38 @@ namespace GameBot
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Panel PK10Panel()
         {
-            Panel pnlRoot = AddPanel("pnlPK10Plays", 0, 0, 540, 1100, m_oMainFormObject.pnlProgramDetail);
+            Panel pnlRoot = AddPanel("pnlPK10Plays", 0, 0, 540, 1160, m_oMainFormObject.pnlProgramDetail);
             PK10StatePanel(AddPanel("pnlPK10State", 0, 0, 540, 520, pnlRoot));
             AddComboBox("cboPK10PlayType", 4, 530, pnlRoot);
-            AddPanel("pnlPK10PlayArea", 0, 560, 540, 540, pnlRoot);
+            Panel pnlPlayArea = AddPanel("pnlPK10PlayArea", 0, 560, 540, 600, pnlRoot);
+            PK10SelectAllPanel(AddPanel("pnlPK10SelectAll", 290, 210, 250, 370, pnlPlayArea));
+            for (int i = 0; i < s_nAstPlayGrid.Length; i++)
+            {
+                PK10PlayPanel(i);
+            }
             return pnlRoot;
         }
 
         /// <summary>
-        /// 重建玩法区：每个玩法的号码面板与号码列表都是新的，先前玩法订阅的按键与列表随之释放
+        /// 前一、前二、前三、大小单双、定位胆各自写入的号码列表
+        /// </summary>
+        private static readonly string[] s_nAstPlayGrid = { StringTable.Get(196), "dgvRotationList", "dgvNumberList0_", "dgvCodeRotationNumberList", "dgvCodeRotationNumberList" };
+
+        /// <summary>
+        /// 重建一个玩法（0 前一 .. 4 定位胆）的号码面板与号码列表：新的按键与列表不带先前玩法物件订阅的处理方法
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void PK10PlayPanels()
+        public void PK10PlayPanel(int p_iPlay)
         {
             Panel pnlPlayArea = m_oMainFormObject.Controls.Find("pnlPK10PlayArea", true).FirstOrDefault() as Panel;
-            foreach (Control oControl in pnlPlayArea.Controls.Cast<Control>().ToList())
+            string stPanelName = PK10CodeTransform.PlayPanelNames()[p_iPlay];
+            foreach (Control oControl in pnlPlayArea.Controls.Find(stPanelName, false).Concat(pnlPlayArea.Controls.Find(s_nAstPlayGrid[p_iPlay], false)).ToList())
             {
                 oControl.Dispose();
             }
-            PK10TheFirstOnePanel(AddPanel(StringTable.Get(938), 0, 0, 280, 450, pnlPlayArea));
-            PK10TheFirstTwoPanel(AddPanel("pnlPlacedAnOrderContainer", 0, 0, 280, 450, pnlPlayArea));
-            PK10TheFirstThreePanel(AddPanel("panel2_", 0, 0, 280, 450, pnlPlayArea));
-            PK10BSSDPanel(AddPanel("pnlDepartmentSeletor", 0, 0, 280, 450, pnlPlayArea));
-            PK10PositioningBilePanel(AddPanel("GameKindPanel", 0, 0, 280, 450, pnlPlayArea));
-            AddGrid(StringTable.Get(196), 290, 0, pnlPlayArea);
-            AddGrid("dgvRotationList", 290, 0, pnlPlayArea);
-            AddGrid("dgvNumberList0_", 290, 0, pnlPlayArea);
-            AddGrid("dgvCodeRotationNumberList", 290, 0, pnlPlayArea);
+            Panel pnlPlay = AddPanel(stPanelName, 0, 0, 280, 450, pnlPlayArea);
+            new Action<Panel>[] { PK10TheFirstOnePanel, PK10TheFirstTwoPanel, PK10TheFirstThreePanel, PK10BSSDPanel, PK10PositioningBilePanel }[p_iPlay](pnlPlay);
+            AddGrid(s_nAstPlayGrid[p_iPlay], 290, 0, pnlPlayArea).BringToFront();
         }
 
         /// <summary>
@@ -137,7 +142,7 @@ namespace GameBot
             for (int i = 1; i <= 10; i++)
             {
                 AddCheckBox("UI_CK_R" + i + "_SUM", "", 4, 4, p_pnlState).Visible = false;
-                AddNumericUpDown("UI_NUD_TYPE19242_20256_" + i, 4, 4, p_pnlState);
+                AddNumericUpDown("UI_NUD_TYPE19242_20256_" + i, 4, 4, p_pnlState).Visible = false;
             }
             for (int i = 1; i <= 5; i++)
             {
@@ -146,6 +151,10 @@ namespace GameBot
             for (int i = 0; i <= 9; i++)
             {
                 AddNumberRow("UI_CK_D_" + i, 0, 3, 4, p_pnlState, new string[] { "大", "小", "单", "双" });
+                for (int j = 0; j <= 3; j++)
+                {
+                    m_oMainFormObject.Controls.Find("UI_CK_D_" + i + j, true).FirstOrDefault().Visible = false;
+                }
             }
             AddComboBox("UI_CB_Place", 290, 4, p_pnlState, "大小", "奇偶", "龙虎");
             AddComboBox("UI_CB_NumClassesForTwo", 290, 4, p_pnlState, "组选");
@@ -299,39 +308,59 @@ namespace GameBot
         private void PK10BSSDPanel(Panel p_pnlPlay)
         {
             string[] nAstOption = { "大", "小", "单", "双" };
-            AddComboBox("cboCodeTransformNumber", 70, 4, p_pnlPlay, "冠军", "亚军", "第三名", "第四名", "第五名", "第六名", "第七名", "第八名", "第九名", "第十名");
+            string[] nAstRankText = { "冠军", "亚军", "第三名", "第四名", "第五名", "第六名", "第七名", "第八名", "第九名", "第十名" };
+            AddComboBox("cboCodeTransformNumber", 70, 4, p_pnlPlay, nAstRankText);
             AddComboBox("cboCodeTransformCaiLottery", 70, 4, p_pnlPlay);
             AddLabel("lblCodeTransformNumber", "名次", 4, 4, p_pnlPlay);
             AddLabel("lblCodeTransformCaiLottery", "玩法", 4, 4, p_pnlPlay);
             AddLabel("lblSelectorDepartment", "大小单双", 4, 4, p_pnlPlay);
             AddButton("btnCodeTransformPlay", "新增", 4, 450, p_pnlPlay);
             AddButton("btnCodeTransformSelector", "修改", 70, 450, p_pnlPlay);
-            AddCheckBox("chkCodeTransformNumber", "冠军", 65, 153, p_pnlPlay);
+            AddCheckBox("chkCodeTransformNumber", nAstRankText[0], 4, 153, p_pnlPlay);
             for (int i = 1; i <= 9; i++)
             {
-                AddCheckBox("chkCodeTransformNumber" + i, s_nAstRank[i], 65, 153 + 30 * i, p_pnlPlay);
+                AddCheckBox("chkCodeTransformNumber" + i, nAstRankText[i], 4, 153 + 30 * i, p_pnlPlay);
             }
-            foreach (string stName in new string[] { "chkCodeTransformBit", "chkCodeTransformBitSub", "chkCodeTransformNC", "chkCodeTransformNCSub", "chkCodeTransformNCSum", "chkCodeTransformNCPM", "chkCodeTransformNCBSSum", "chkCodeTransformNCBSSumSub", "chkCodeTransformNCSDX", "chkCodeTransformNCDW", "chkN6B", "chkN6S", "chkN6G", "chkN6D", "chkN6F", "chkN7B", "chkN7S", "chkN7G", "chkN7D", "chkN7F" })
+            foreach (string stName in new string[] { "chkCodeTransformBit", "chkCodeTransformBitSub", "chkCodeTransformNC", "chkCodeTransformNCSub", "chkCodeTransformNCSum", "chkCodeTransformNCPM", "chkCodeTransformNCBSSum", "chkCodeTransformNCBSSumSub", "chkCodeTransformNCSDX", "chkCodeTransformNCDW" })
             {
                 AddNumberRow(stName, 0, 3, 4, p_pnlPlay, nAstOption);
+            }
+            // PK10CodeTransformBSSDDuplex.ClearCheckBoxValue 清除的选项，版面不显示
+            foreach (string stName in new string[] { "chkN6B", "chkN6S", "chkN6G", "chkN6D", "chkN6F", "chkN7B", "chkN7S", "chkN7G", "chkN7D", "chkN7F" })
+            {
+                for (int i = 0; i < 4; i++)
+                {
+                    AddCheckBox(stName + i, "", 4, 4, p_pnlPlay).Visible = false;
+                }
             }
             foreach (string stName in new string[] { "chkN1", "chkN1D", "chkN1V", "chkN1Z", "chkN2", "chkN2D", "chkN2V", "chkN2Z", "chkN3", "chkN3D" })
             {
                 AddCheckBox(stName, "", 4, 4, p_pnlPlay).Visible = false;
             }
-            // 名次大小单双全选：chkFirstBSSD 勾选/取消整行，chkCancelFirstBSSD 取消时清除全选
+        }
+
+        /// <summary>
+        /// 名次大小单双全选：chkFirstBSSD 勾选/取消整行，chkCancelFirstBSSD 取消时清除全选；第四、五球全选
+        /// </summary>
+        private void PK10SelectAllPanel(Panel p_pnlSelectAll)
+        {
             for (int i = 0; i < s_nAstRank.Length; i++)
             {
-                AddNumberRow(s_nAstRank[i] + "BSSD", 0, 3, 4, p_pnlPlay, nAstOption);
-                AddCheckBox("chk" + s_nAstRank[i] + "BSSD", "全选", 4, 4, p_pnlPlay);
-                AddCheckBox("chkCancel" + s_nAstRank[i] + "BSSD", "全不选", 4, 4, p_pnlPlay);
+                AddCheckBox("chk" + s_nAstRank[i] + "BSSD", "全选", 0, 28 * i, p_pnlSelectAll);
+                for (int j = 0; j < 4; j++)
+                {
+                    AddCheckBox(s_nAstRank[i] + "BSSD" + j, new string[] { "大", "小", "单", "双" }[j], 44 + 40 * j, 28 * i, p_pnlSelectAll);
+                }
+                AddCheckBox("chkCancel" + s_nAstRank[i] + "BSSD", "全不选", 204, 28 * i, p_pnlSelectAll);
             }
-            // 第四、五球全选
-            AddNumberRow("FifthNumberOfBar", 1, 10, 4, p_pnlPlay);
-            AddCheckBox("chkFourthBarAllSelect", "全选", 4, 4, p_pnlPlay);
-            AddCheckBox("chkFifthBarAllSelect", "全选", 4, 4, p_pnlPlay);
-            AddCheckBox("chkCancelFourthBarAllSelect", "全不选", 4, 4, p_pnlPlay);
-            AddCheckBox("chkCancelFifthBarAllSelect", "全不选", 4, 4, p_pnlPlay);
+            AddCheckBox("chkFifthBarAllSelect", "全选", 0, 290, p_pnlSelectAll);
+            AddCheckBox("chkCancelFifthBarAllSelect", "全不选", 50, 290, p_pnlSelectAll);
+            AddCheckBox("chkFourthBarAllSelect", "第四球全选", 110, 290, p_pnlSelectAll).Visible = false;
+            AddCheckBox("chkCancelFourthBarAllSelect", "全不选", 190, 290, p_pnlSelectAll).Visible = false;
+            for (int i = 1; i <= 10; i++)
+            {
+                AddCheckBox("FifthNumberOfBar" + i, i.ToString("00"), 44 * ((i - 1) % 5), 315 + 25 * ((i - 1) / 5), p_pnlSelectAll);
+            }
             PK10SelectAllEvents();
         }
 
