@@ -41,6 +41,7 @@ namespace GameBot
                 ComboBox cboPK10PlayType = Controls.Find("cboPK10PlayType", true).FirstOrDefault() as ComboBox;
                 cboPK10PlayType.Items.AddRange(s_nDstPK10PlayClass.Keys.ToArray());
                 cboPK10PlayType.SelectedIndexChanged += (sender, e) => SelectPK10Play(cboPK10PlayType.SelectedItem.ToString());
+                cboPlayClass.SelectedIndexChanged += (sender, e) => ChangePK10PlayClass();
             }
             ComboBox cboMethodTitle = Controls.Find(UserData.Instance.NAME_METHODTITLE, true).FirstOrDefault() as ComboBox;
             ComboBox cboMethodName = Controls.Find(UserData.Instance.NAME_METHODNAME, true).FirstOrDefault() as ComboBox;
@@ -55,7 +56,7 @@ namespace GameBot
             cboPlayClass.Items.AddRange(new object[] { UserData.Instance.NAME_CODETRANSFORM, UserData.Instance.NAME_RANDOMNUMBER, UserData.Instance.NAME_OPENVOTE });
             cboPlayClass.SelectedItem = UserData.Instance.NAME_CODETRANSFORM;
             m_oPK10ControlState.PK10ClearControlsValue();
-            m_oPK10ControlState.PK10CodeTransform();
+            ChangePK10PlayClass();
             ComboBox cboPlayType = Controls.Find("cboPK10PlayType", true).FirstOrDefault() as ComboBox;
             if (cboPlayType.SelectedIndex == 0)
             {
@@ -65,14 +66,16 @@ namespace GameBot
         }
 
         /// <summary>
-        /// 打开方案列表当前行的 PK10 方案：按方案的玩法类切换面板，再读入其设定
+        /// 玩法类（号码转换 / 随机号码 / 公开投注）切换 PK10 面板的状态；号码转换的玩法区只在号码转换时显示
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected internal void OpenPK10Program()
+        protected internal void ChangePK10PlayClass()
         {
-            ComboBox cboPlayType = Controls.Find("cboPK10PlayType", true).FirstOrDefault() as ComboBox;
-            SelectPK10Play(cboPlayType.SelectedItem.ToString());
-            string stPlayClass = System.Convert.ToString(dgvProgramList.CurrentRow.Cells[3].Value);
+            if (SelectedLotteryGroup() != "PK10" || cboPlayClass.SelectedItem == null)
+            {
+                return;
+            }
+            string stPlayClass = cboPlayClass.SelectedItem.ToString();
             if (stPlayClass == UserData.Instance.NAME_RANDOMNUMBER)
             {
                 m_oPK10ControlState.PK10RandNumber();
@@ -85,6 +88,20 @@ namespace GameBot
             {
                 m_oPK10ControlState.PK10CodeTransform();
             }
+            Controls.Find("pnlPK10PlayArea", true).First().Visible = stPlayClass == UserData.Instance.NAME_CODETRANSFORM;
+            Controls.Find("cboPK10PlayType", true).First().Visible = stPlayClass == UserData.Instance.NAME_CODETRANSFORM;
+        }
+
+        /// <summary>
+        /// 打开方案列表当前行的 PK10 方案：按方案的玩法类切换面板，再读入其设定
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected internal void OpenPK10Program()
+        {
+            ComboBox cboPlayType = Controls.Find("cboPK10PlayType", true).FirstOrDefault() as ComboBox;
+            SelectPK10Play(cboPlayType.SelectedItem.ToString());
+            cboPlayClass.SelectedItem = System.Convert.ToString(dgvProgramList.CurrentRow.Cells[3].Value);
+            ChangePK10PlayClass();
             m_oPK10LoadTextFile.PK10LoadPlayClassTextFile();
         }
 

@@ -173,7 +173,13 @@ namespace GameBot
             Exec(eExec_DynamicControl.TextBox, 9.0F, 290, 4, "UI_TB_Separator", 60, 20, 0, p_pnlState);
             Exec(eExec_DynamicControl.RichtextBox, 9.0F, 290, 4, "UI_RTB_PostMessage", 240, 120, 0, "", true, p_pnlState);
             AddGrid("UI_DGV_NumberArrange", 290, 250, p_pnlState);
-            AddGrid("UI_DGV_OpenVote", 290, 250, p_pnlState);
+            // 开票验对：勾选、球位、范围、奖项
+            DataGridView dgvOpenVote = AddGrid("UI_DGV_OpenVote", 290, 250, p_pnlState);
+            dgvOpenVote.Columns.Clear();
+            dgvOpenVote.Columns.Add(new DataGridViewCheckBoxColumn { Name = "colChecked", HeaderText = "" });
+            dgvOpenVote.Columns.Add("colBall", "球位");
+            dgvOpenVote.Columns.Add("colRange", "范围");
+            dgvOpenVote.Columns.Add("colPrize", "奖项");
             PK10ProgramControls(p_pnlState);
         }
 

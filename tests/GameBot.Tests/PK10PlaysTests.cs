@@ -176,5 +176,20 @@ namespace GameBot.Tests
             Assert.True(m_oApp.Ui(() => Find<CheckBox>("定位膽第四個選項號碼2").Checked && !Find<CheckBox>("定位膽第一個選項號碼1").Checked));
             m_oApp.Ui(() => { dgvProgramList.Rows.Clear(); BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST.Remove("pk10 program"); });
         }
+
+        [Fact]
+        public void PlayClassSwitchesThePanelBetweenCodeTransformRandomNumberAndOpenVote()
+        {
+            OpenPlay("前一");
+            m_oApp.Ui(() => Find<TabControl>("tctlFunctionSelect").SelectedTab = Find<TabPage>("tpProgramSet"));
+            Func<bool[]> dgState = () => new[] { Find<DataGridView>("UI_DGV_NumberArrange").Visible, Find<RichTextBox>("UI_RTB_PostMessage").Visible, Find<DataGridView>("UI_DGV_OpenVote").Visible, Find<Panel>("pnlPK10PlayArea").Visible };
+            Assert.Equal(new[] { true, false, false, true }, m_oApp.Ui(dgState));
+            m_oApp.Ui(() => Find<ComboBox>("cboPlayClass").SelectedItem = UserData.Instance.NAME_RANDOMNUMBER);
+            Assert.Equal(new[] { false, true, false, false }, m_oApp.Ui(dgState));
+            m_oApp.Ui(() => Find<ComboBox>("cboPlayClass").SelectedItem = UserData.Instance.NAME_OPENVOTE);
+            Assert.Equal(new[] { false, false, true, false }, m_oApp.Ui(dgState));
+            m_oApp.Ui(() => Find<ComboBox>("cboPlayClass").SelectedItem = UserData.Instance.NAME_CODETRANSFORM);
+            Assert.Equal(new[] { true, false, false, true }, m_oApp.Ui(dgState));
+        }
     }
 }
