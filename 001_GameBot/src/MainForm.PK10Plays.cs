@@ -42,7 +42,14 @@ namespace GameBot
                 cboPK10PlayType.Items.AddRange(s_nDstPK10PlayClass.Keys.ToArray());
                 cboPK10PlayType.SelectedIndexChanged += (sender, e) => SelectPK10Play(cboPK10PlayType.SelectedItem.ToString());
                 cboPlayClass.SelectedIndexChanged += (sender, e) => ChangePK10PlayClass();
+                // 选了其他彩种系列时不显示 PK10 面板（在选彩种的处理之后执行）
+                foreach (Button btnFamily in new Button[] { btnAlwaysColor, btn3DAndP3, btnFiveOfEleven, btnK3, btnCG })
+                {
+                    btnFamily.Click += (sender, e) => ShowPK10Panel();
+                }
+                comboSelectLottery.SelectionChangeCommitted += (sender, e) => ShowPK10Panel();
             }
+            ShowPK10Panel();
             ComboBox cboMethodTitle = Controls.Find(UserData.Instance.NAME_METHODTITLE, true).FirstOrDefault() as ComboBox;
             ComboBox cboMethodName = Controls.Find(UserData.Instance.NAME_METHODNAME, true).FirstOrDefault() as ComboBox;
             cboMethodTitle.Items.Clear();
@@ -63,6 +70,14 @@ namespace GameBot
                 SelectPK10Play(cboPlayType.SelectedItem.ToString());
             }
             cboPlayType.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// PK10 面板只在选中 PK10 彩种时显示
+        /// </summary>
+        private void ShowPK10Panel()
+        {
+            Controls.Find("pnlPK10Plays", true).First().Visible = SelectedLotteryGroup() == "PK10";
         }
 
         /// <summary>
