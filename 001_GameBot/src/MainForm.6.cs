@@ -228,7 +228,10 @@ namespace GameBot
                 return;
             }
             txtProgramName.Text = stProjectName;
-            if (m_oPK10LoadTextFile != null && SelectedLotteryGroup() == "PK10") OpenPK10Program();
+            if (m_oPK10LoadTextFile != null && SelectedLotteryGroup() == "PK10")
+            {
+                OpenPK10Program();
+            }
         }
 
         #region 浏览器事件
