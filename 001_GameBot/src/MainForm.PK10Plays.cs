@@ -29,6 +29,11 @@ namespace GameBot
         /// </summary>
         protected internal iPlayClass m_I_PK10PlayClass;
 
+        /// <summary>
+        /// PK10 面板（pnlProgramDetail 上只在选中 PK10 彩种时挂上）
+        /// </summary>
+        private Panel m_pnlPK10Plays;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         partial void ShowPK10Plays()
         {
@@ -37,12 +42,12 @@ namespace GameBot
                 m_oPK10Control = new PK10DynamicControl(this);
                 m_oPK10ControlState = new PK10ControlStateChange(this);
                 m_oPK10LoadTextFile = new PK10LoadTextFile(this);
-                m_oPK10Control.PK10Panel();
+                m_pnlPK10Plays = m_oPK10Control.PK10Panel();
                 ComboBox cboPK10PlayType = Controls.Find("cboPK10PlayType", true).FirstOrDefault() as ComboBox;
                 cboPK10PlayType.Items.AddRange(s_nDstPK10PlayClass.Keys.ToArray());
                 cboPK10PlayType.SelectedIndexChanged += (sender, e) => SelectPK10Play(cboPK10PlayType.SelectedItem.ToString());
                 cboPlayClass.SelectedIndexChanged += (sender, e) => ChangePK10PlayClass();
-                // 选了其他彩种系列时不显示 PK10 面板（在选彩种的处理之后执行）
+                // 选了其他彩种系列时取下 PK10 面板（在选彩种的处理之后执行）
                 foreach (Button btnFamily in new Button[] { btnAlwaysColor, btn3DAndP3, btnFiveOfEleven, btnK3, btnCG })
                 {
                     btnFamily.Click += (sender, e) => ShowPK10Panel();
@@ -73,11 +78,19 @@ namespace GameBot
         }
 
         /// <summary>
-        /// PK10 面板只在选中 PK10 彩种时显示
+        /// PK10 面板只在选中 PK10 彩种时挂在方案设定面板上，其他系列的同名控件不会被它遮住，反之亦然
         /// </summary>
         private void ShowPK10Panel()
         {
-            Controls.Find("pnlPK10Plays", true).First().Visible = SelectedLotteryGroup() == "PK10";
+            if (SelectedLotteryGroup() == "PK10")
+            {
+                pnlProgramDetail.Controls.Add(m_pnlPK10Plays);
+                pnlProgramDetail.Controls.SetChildIndex(m_pnlPK10Plays, 0);
+            }
+            else
+            {
+                pnlProgramDetail.Controls.Remove(m_pnlPK10Plays);
+            }
         }
 
         /// <summary>

@@ -190,9 +190,9 @@ namespace GameBot.Tests
             Assert.Equal(new[] { false, false, true, false }, m_oApp.Ui(dgState));
             m_oApp.Ui(() => Find<ComboBox>("cboPlayClass").SelectedItem = UserData.Instance.NAME_CODETRANSFORM);
             Assert.Equal(new[] { true, false, false, true }, m_oApp.Ui(dgState));
-            // another family's lottery hides the PK10 panel
+            // another family's lottery takes the PK10 panel off
             m_oApp.Ui(() => Find<Button>("btnK3").PerformClick());
-            Assert.False(m_oApp.Ui(() => Find<Panel>("pnlPK10Plays").Visible));
+            Assert.Empty(m_oApp.Ui(() => m_frmMain.Controls.Find("pnlPK10Plays", true)));
         }
     }
 }
