@@ -1,7 +1,8 @@
 /*
  * Builds the PK10 play panel on the program-detail panel: the controls that
- * PK10ControlStateChange, the PK10 code-transform plays and their strategies look up by name,
- * each play's number boxes on a panel of its own, and the select-all boxes with their handlers.
+ * PK10ControlStateChange, PK10LoadTextFile, the PK10 code-transform plays and their strategies
+ * look up by name, each play's number boxes on a panel of its own, and the select-all boxes with
+ * their handlers.
  */
 using System;
 using System.Linq;
