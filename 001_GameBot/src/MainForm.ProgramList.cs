@@ -88,7 +88,10 @@ namespace GameBot
                     m_oFiveOfElevenLoadTextFile?.FiveOfElevenLoadPlayClassTextFile();
                     break;
                 case "PK10":
-                    m_oPK10LoadTextFile?.PK10LoadPlayClassTextFile();
+                    if (m_oPK10LoadTextFile != null)
+                    {
+                        OpenPK10Program();
+                    }
                     break;
                 case "快三":
                     m_oK3LoadTextFile?.K3LoadPlayClassTextFile();
