@@ -706,6 +706,7 @@ namespace GameBot
     {
         public string title { get; set; }
         public string type { get; set; }
+        public string code { get; set; }
         public LotteryMethodData data;
         /// <summary>
         /// data is created here, so a fresh menu entry never has a null method block.

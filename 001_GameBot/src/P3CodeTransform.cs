@@ -124,11 +124,11 @@ namespace GameBot
 
                 if (cboPlayTypes.SelectedItem.ToString() == "直选玩法")
                 {
-                    // The entry is matched on app_title, while the loop below matches on
+                    // The entry is matched on title, while the loop below matches on
                     // data.gtitle.
-                    for (int i = 0; i < BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.app_title == "直选玩法").data.realdata.Count; i++)
+                    for (int i = 0; i < BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.title == "直选玩法").data.realdata.Count; i++)
                     {
-                        oSelectTypes.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.app_title == "直选玩法").data.realdata[i].app_methodname);
+                        oSelectTypes.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.title == "直选玩法").data.realdata[i].app_methodname);
                     }
                 }
                 else
@@ -169,11 +169,11 @@ namespace GameBot
 
                 // Clearing the list first stops methods from the previous play type from staying
                 // in it.
+                //選擇玩法原件選擇項目異動事件(清空清單也會引發選擇異動，故先移除)
+                cboSelectPlay.SelectedIndexChanged -= StartLayout;
                 cboSelectPlay.Items.Clear();
                 cboSelectPlay.Items.AddRange(array);
 
-                //選擇玩法原件選擇項目異動事件
-                cboSelectPlay.SelectedIndexChanged -= StartLayout;
                 // Removing the handler before adding it keeps StartLayout subscribed once, even
                 // though this method runs on every play type change.
                 cboSelectPlay.SelectedIndexChanged += StartLayout;

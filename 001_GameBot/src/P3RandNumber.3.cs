@@ -518,9 +518,9 @@ namespace GameBot
                 int i = 0;
 
                 //p3 1~3星 取出玩法名稱與定位.
-                while (i < BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(t => t.data.val == cboPlayHeader_.SelectedItem.ToString()).data.realdata.Count)
+                while (i < BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(t => t.data.gtitle == cboPlayHeader_.SelectedItem.ToString()).data.realdata.Count)
                 {
-                    nLstRewardsNumber.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(t => t.data.val == cboPlayHeader_.SelectedItem.ToString()).data.realdata[i].app_methodname);
+                    nLstRewardsNumber.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(t => t.data.gtitle == cboPlayHeader_.SelectedItem.ToString()).data.realdata[i].app_methodname);
                     i++;
                 }
 

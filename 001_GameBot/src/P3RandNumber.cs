@@ -121,12 +121,12 @@ namespace GameBot
 
                 //分類字串清單轉字串陣列
                 string[] S_SortArray = S_PlayType.ToArray();
+                //設定玩法編排事件(清空清單也會引發選擇異動，故先移除)
+                cboPlayType.SelectedIndexChanged -= new EventHandler(StartLayout);
                 //清空玩法編排
                 cboPlayType.Items.Clear();
                 //加入玩法種類
                 cboPlayType.Items.AddRange(S_SortArray);
-                //設定玩法編排事件
-                cboPlayType.SelectedIndexChanged -= new EventHandler(StartLayout);
                 // Removing the handler before adding it keeps exactly one StartLayout
                 // subscription, since this handler runs on every play-type change and would
                 // otherwise stack a duplicate each time.
