@@ -39,7 +39,7 @@ namespace GameBot
         /// 有 0-27 的號碼列(和值、跨度)；其餘為 0-9
         /// </summary>
         private static readonly string[] s_nAstCheckBoxRow28 = { "QuInterface_CheckBox_Group_Sum_", "SComFilter_cbx", "chkAddValue", "chkD", "chkTotalStar", "cbxNumber0_" };
-        private static readonly string[] s_nAstComboBox = { "BC_CBX_BETMODE", "BC_CBX_CHANGE_NUMBER_RULE", "BC_CBX_DO_TYPE", "BC_CBX_METHODNAME", "BC_CBX_METHODTITLE", "BC_CBX_METHODTYPE", "QuInterface_ComboBox_PlayLimitKindName", "cboPlayHeader", "cboPlayNumerAssayData", "cboSelectPlay", "cboThreeStars" };
+        private static readonly string[] s_nAstComboBox = { "BC_CBX_BETMODE", "BC_CBX_CHANGE_NUMBER_RULE", "BC_CBX_DO_TYPE", "BC_CBX_METHODNAME", "BC_CBX_METHODTITLE", "BC_CBX_METHODTYPE", "QuInterface_ComboBox_PlayLimitKindName", "cboPlayHeader", "cboPlayNumerAssayData", "cboSelectPlay" };
         private static readonly string[] s_nAstNumericUpDown = { "Police_cboChongHao", "Police_cboZUSanKey", "cboConDouble", "nmudSingleGroup", "nudLimitChoiceCount", "udcNumberAmount", "updConDubAdd", "updConDubFixedAdd", "updConDubLimit", GameConstant.NUMERIC_UP_DOWN_SELECT_NUMBER_COUNT };
         private static readonly int[] s_nAiNumericUpDown = { 838, 3024, 3050, 3096 };
         private static readonly string[] s_nAstNumericUpDownRow = { "BC_TXT_BALL_NUM_UPDOWN_", "Police_cboNum", "QuInterface_NumericUpDown_", "nmudWeiAmount", "nudLimitChoiceCount", "numericUpDown", "nupValue" };
@@ -95,6 +95,7 @@ namespace GameBot
             ComboBox(pnlP3, "cboPlayType", 0, "定位", "不定位");
             ComboBox(pnlP3, "cboPlayTypes", -1, "直选玩法", "组选玩法");
             ComboBox(pnlP3, "cboPlayGameCategory", 0, "P3");
+            ComboBox(pnlP3, "cboThreeStars", 0, "单选激活", "和值");
             ComboBox(pnlP3, "QuInterface_ComboBox_PlayLimitName", 0, "P3");
             ComboBox(pnlP3, "QuInterface_ComboBox_HeaderPlayTypeName");
 
@@ -106,7 +107,9 @@ namespace GameBot
             {
                 for (int i = 0; i < 10; i++)
                 {
-                    m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.NumericUpDown), new object[] { Next(60), m_iYPoint, 100m, 0m, stPrefix + i, 60, 20, m_iTabIndex++, pnlP3 });
+                    NumericUpDown nudCount = (NumericUpDown)m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.NumericUpDown), new object[] { Next(60), m_iYPoint, 100m, 0m, stPrefix + i, 60, 20, m_iTabIndex++, pnlP3 });
+                    // 二星只有百、十兩個號碼盤，其版面只顯示前兩個個數框
+                    nudCount.Visible = !(stPrefix == "Police_cboNum" && i == 3);
                 }
             }
             // 號碼轉換的新增與修改(轉換玩法依按鈕文字決定動作)

@@ -34,7 +34,7 @@ namespace GameBot
                 // reading Value throws.
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
-                    NumericUpDown nudSelectCounter = m_oMainFormObject.Controls.Find("nudLimitChoiceCount" + (i + 1), true).FirstOrDefault() as NumericUpDown;
+                    NumericUpDown nudSelectCounter = m_oMainFormObject.Controls.Find("Police_cboNum" + (i + 1), true).FirstOrDefault() as NumericUpDown;
 
                     // Rejects the bet when the requested count is larger than the number of ticked
                     // digits. RandSelectNumber relies on this: with no digits left, Random.Next(0,
@@ -64,7 +64,7 @@ namespace GameBot
                 // Fetches the count controls once, one per position, with suffixes starting at 1.
                 for (int i = 1; i <= p_nLnAstCheckedState.Count; i++)
                 {
-                    nLstNudObject.Add(m_oMainFormObject.Controls.Find("nudLimitChoiceCount" + i, true).FirstOrDefault() as NumericUpDown);
+                    nLstNudObject.Add(m_oMainFormObject.Controls.Find("Police_cboNum" + i, true).FirstOrDefault() as NumericUpDown);
                 }
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)

@@ -161,5 +161,98 @@ namespace GameBot.Tests
             });
             Assert.Equal(new object[] { "1&3", 3 }, m_oApp.Ui(() => new[] { dgvList.Rows[0].Cells[1].Value, dgvList.Rows[0].Cells[2].Value }));
         }
+
+        [Fact]
+        public void TwoStarsDuplexDrawsFromTheHundredsAndTens()
+        {
+            MainForm frmMain = Show3D("隨機號碼", "二星");
+            List<string> nLstAlert = Alerts(() =>
+            {
+                Assert.Equal("雙赴單式", Find<ComboBox>(frmMain, "cboPlayHeader").SelectedItem);
+                Tick(frmMain, "P3_BaiList", 0, 4, 8);
+                Tick(frmMain, "P3_ShiList", 3, 7);
+                Find<NumericUpDown>(frmMain, "Police_cboNum1").Value = 2;
+                Find<NumericUpDown>(frmMain, "Police_cboNum2").Value = 2;
+                Find<Button>(frmMain, "btnPlay").PerformClick();
+            });
+            Assert.Equal("4注", m_oApp.Ui(() => Find<Label>(frmMain, "lblPlay_NoteCounter").Text));
+            string[] nAstPreview = m_oApp.Ui(() => Find<RichTextBox>(frmMain, "rtbPreviewNumber").Text).Split('\n');
+            Assert.Equal(4, nAstPreview.Distinct().Count());
+            Assert.All(nAstPreview, stLine => Assert.Matches("^[048],[37]$", stLine));
+        }
+
+        [Fact]
+        public void PositioningBileDrawsItsCountFromEachTickedPositionAndRefusesTooFewTicks()
+        {
+            MainForm frmMain = Show3D("隨機號碼", "定位膽");
+            List<string> nLstAlert = Alerts(() =>
+            {
+                Tick(frmMain, "QuInterface_CheckBox_Sum_", 1, 2, 3);
+                Tick(frmMain, "QuInterface_CheckBox_StartAverageValue_", 4);
+                Tick(frmMain, "QuInterface_CheckBox_EndSumUP_", 6, 7, 8, 9);
+                Find<NumericUpDown>(frmMain, "QuInterface_NumericUpDown_1").Value = 2;
+                Find<NumericUpDown>(frmMain, "QuInterface_NumericUpDown_2").Value = 2;
+                Find<Button>(frmMain, "btnPlaySure").PerformClick();
+            });
+            Assert.Equal(new[] { "任何位置的勾选號碼數量，至少要比該位置的膽碼個數多一個" }, nLstAlert);
+            Assert.Equal("0注", m_oApp.Ui(() => Find<Label>(frmMain, "Label_NoteCount").Text));
+            m_oApp.Ui(() =>
+            {
+                Find<NumericUpDown>(frmMain, "QuInterface_NumericUpDown_2").Value = 1;
+                Find<NumericUpDown>(frmMain, "QuInterface_NumericUpDown_3").Value = 3;
+                Find<Button>(frmMain, "btnPlaySure").PerformClick();
+            });
+            Assert.Equal("6注", m_oApp.Ui(() => Find<Label>(frmMain, "Label_NoteCount").Text));
+            // 百位 2 of 1,2,3; 十位 4; 個位 3 of 6-9
+            Assert.Matches(@"^[123],[123],#4#,\$[6-9];\$[6-9];\$[6-9]$", m_oApp.Ui(() => Find<RichTextBox>(frmMain, "QuInterface_RichTextBox_Balls").Text));
+        }
+
+        [Fact]
+        public void EveryMenuMethodReachesItsStrategy()
+        {
+            MainForm frmMain = Show3D("隨機號碼");
+            List<string> nLstHeader = m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayHeader_").Items.Cast<string>().ToList());
+            Assert.Equal(new[] { "三星", "二星", "定位膽", "不定位" }, nLstHeader);
+            var ndMethodCombo = new Dictionary<string, string[]> { { "三星", new[] { "PlayType", "btnPayment" } }, { "二星", new[] { "cboPlayHeader", "btnPlay" } }, { "定位膽", new[] { "cboPlayNumerAssayData", "btnPlaySure" } }, { "不定位", new[] { "QuInterface_ComboBox_PlayLimitKindName", GameConstant.EXECUTE_BUTTON_PROGRAM_SET_NAME } } };
+            var ndStrategy = new Dictionary<string, string>
+            {
+                { "三星0", "P3RandNumberTheThreeDuplex" }, { "三星1", "P3RandNumberTheThreeDirectElectionAddesValue" }, { "三星2", "P3RandNumberTheThreeGroupThree" }, { "三星3", "P3RandNumberTheThreeGroupSix" },
+                { "二星0", "P3RandNumberTheSecondDuplex" }, { "二星1", "P3RandNumberTheSecondDuplex" }, { "二星2", "P3RandNumberTheSecondGroupDuplex" }, { "二星3", "P3RandNumberTheSecondGroupDuplex" },
+                { "定位膽0", "P3RandNumberLocateBravery" }, { "不定位0", "P3RandNumberNotPositioningCode" },
+                { "直选玩法0", "P3CodeTransformTheThreeDuplex" }, { "直选玩法1", "P3CodeTransformTheThreeDirectElectionAddesValue" },
+                { "组选玩法0", "P3CodeTransformTheThreeGroupThree" }, { "组选玩法1", "P3CodeTransformTheThreeGroupSix" }, { "组选玩法2", "P3CodeTransformTheThreeGroupAddesValue" },
+            };
+            foreach (string stHeader in nLstHeader)
+            {
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayHeader_").SelectedItem = stHeader);
+                int iCount = m_oApp.Ui(() => Find<ComboBox>(frmMain, ndMethodCombo[stHeader][0]).Items.Count);
+                Assert.True(iCount > 0, stHeader);
+                for (int i = 0; i < iCount; i++)
+                {
+                    string stStrategy = m_oApp.Ui(() =>
+                    {
+                        Find<ComboBox>(frmMain, ndMethodCombo[stHeader][0]).SelectedIndex = i;
+                        Find<Button>(frmMain, ndMethodCombo[stHeader][1]).PerformClick();
+                        return MainForm.m_I_PlayGameStrategy.GetType().Name;
+                    });
+                    Assert.Equal(ndStrategy[stHeader + i], stStrategy);
+                }
+            }
+            m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "號碼轉換");
+            foreach (string stPlayType in new[] { "直选玩法", "组选玩法" })
+            {
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayTypes").SelectedItem = stPlayType);
+                int iCount = m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboSelectPlay").Items.Count);
+                for (int i = 0; i < iCount; i++)
+                {
+                    m_oApp.Ui(() =>
+                    {
+                        Find<ComboBox>(frmMain, "cboSelectPlay").SelectedIndex = i;
+                        Find<Button>(frmMain, "btnAdd").PerformClick();
+                        Assert.Equal(ndStrategy[stPlayType + i], MainForm.m_I_CodeTransformCellClick.GetType().Name);
+                    });
+                }
+            }
+        }
     }
 }
