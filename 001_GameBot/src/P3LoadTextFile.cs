@@ -147,7 +147,7 @@ namespace GameBot{
 				// play-specific loader runs; any other value loads only the shared settings above.
 				switch (m_oMainFormObject.dgvProgramList.CurrentRow.Cells[3].Value.ToString())
 				{
-					case "編碼":
+					case "號碼轉換":
 						{
 							P3CodeTransformLoadTextFile();
 							break;
@@ -157,7 +157,7 @@ namespace GameBot{
 							P3RandNumberLoadTextFile();
 							break;
 						}
-					case "公開投票":
+					case "公開投注":
 						{
 							P3OpenVoteLoadTextFile();
 							break;
