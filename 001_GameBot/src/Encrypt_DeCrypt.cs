@@ -709,6 +709,7 @@ namespace GameBot
         public string app_name { get; set; }
         public string name { get; set; }
         public string prop_no { get; set; }
+        public string code { get; set; }
         public LotteryMethodData data;
         /// <summary>
         /// data is created here, so a fresh menu entry never has a null method block.

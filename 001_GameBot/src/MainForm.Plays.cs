@@ -1,10 +1,12 @@
 /*
  * Reaching each lottery family's plays: when a lottery is selected, the panel of its family
  * (时时彩, 3D, 11选5, PK10, 快三, 赛车) is built through that family's own part, which creates its
- * dynamic controls, control-state changer, text-file loader and play classes.
+ * dynamic controls, control-state changer, text-file loader and play classes; the controls of
+ * the family shown before are kept aside until it is shown again.
  */
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 
 namespace GameBot
 {
@@ -26,11 +28,39 @@ namespace GameBot
         }
 
         /// <summary>
-        /// Builds the play panel of the selected lottery's family.
+        /// Controls each family has put on pnlProgramDetail, kept aside while another family is shown
+        /// </summary>
+        private readonly Dictionary<string, Control[]> m_ndFamilyControls = new Dictionary<string, Control[]>();
+
+        /// <summary>
+        /// Family whose controls are on pnlProgramDetail
+        /// </summary>
+        private string m_stShownFamily = "";
+
+        /// <summary>
+        /// Builds the play panel of the selected lottery's family. Only that family's controls stay on
+        /// pnlProgramDetail, so look-ups by name find its controls and no other family's.
         /// </summary>
         internal void ShowFamilyPlays()
         {
-            switch (SelectedLotteryGroup())
+            string stGroup = SelectedLotteryGroup();
+            if (stGroup != m_stShownFamily)
+            {
+                Control[] arrControl;
+                if (m_I_PlayGameStrategy != null)
+                {
+                    // the random-number strategy of the family shown before leaves the save button
+                    btnSaveProgramSet.Click -= m_I_PlayGameStrategy.Execute;
+                }
+                m_ndFamilyControls[m_stShownFamily] = pnlProgramDetail.Controls.Cast<Control>().ToArray();
+                pnlProgramDetail.Controls.Clear();
+                if (m_ndFamilyControls.TryGetValue(stGroup, out arrControl))
+                {
+                    pnlProgramDetail.Controls.AddRange(arrControl);
+                }
+                m_stShownFamily = stGroup;
+            }
+            switch (stGroup)
             {
                 case "时时彩":
                     ShowAlwaysColorPlays();

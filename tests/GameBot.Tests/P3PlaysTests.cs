@@ -1,0 +1,258 @@
+// The 3D (P3) plays: the panel reached from the 3D family button, random numbers, code transform.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using GameBot;
+using Xunit;
+
+namespace GameBot.Tests
+{
+    [Collection("App")]
+    public class P3PlaysTests
+    {
+        private readonly AppFixture m_oApp;
+
+        public P3PlaysTests(AppFixture p_oApp)
+        {
+            m_oApp = p_oApp;
+        }
+
+        private static T Find<T>(Form p_frm, string p_stName) where T : Control
+        {
+            return (T)p_frm.Controls.Find(p_stName, true)[0];
+        }
+
+        /// <summary>
+        /// Logs in, clicks the 3D family button and picks a play class (and for random numbers a menu group).
+        /// </summary>
+        private MainForm Show3D(string p_stPlayClass, string p_stHeader = null)
+        {
+            Assert.Equal("", m_oApp.Login("test", "123456"));
+            MainForm frmMain = m_oApp.OpenForm<MainForm>();
+            m_oApp.Ui(() =>
+            {
+                Find<TabControl>(frmMain, "tctlFunctionSelect").SelectedTab = Find<TabPage>(frmMain, "tpProgramSet");
+                Find<Button>(frmMain, "btn3DAndP3").PerformClick();
+                // a program being edited: its detail panel is usable
+                Find<Panel>(frmMain, "pnlProgramDetail").Enabled = true;
+                Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = p_stPlayClass;
+                if (p_stHeader != null)
+                {
+                    Find<ComboBox>(frmMain, "cboPlayHeader_").SelectedItem = p_stHeader;
+                }
+            });
+            return frmMain;
+        }
+
+        private void Tick(MainForm p_frmMain, string p_stPrefix, params int[] p_nAiNumber)
+        {
+            foreach (int iNumber in p_nAiNumber)
+            {
+                Find<CheckBox>(p_frmMain, p_stPrefix + iNumber).Checked = true;
+            }
+        }
+
+        private List<string> Alerts(Action p_dgAction)
+        {
+            lock (m_oApp.m_nLstAlert) m_oApp.m_nLstAlert.Clear();
+            m_oApp.Ui(p_dgAction);
+            lock (m_oApp.m_nLstAlert) return m_oApp.m_nLstAlert.ToList();
+        }
+
+        [Fact]
+        public void ThreeStarsDirectDrawsFromEachPositionsTicks()
+        {
+            MainForm frmMain = Show3D("隨機號碼", "三星");
+            m_oApp.Ui(() =>
+            {
+                Tick(frmMain, "chkWeiAndStar", 1, 5, 7);
+                Tick(frmMain, "chkWanAndStar", 2, 6);
+                Tick(frmMain, "chkQianAndStar", 3, 8, 9);
+                Find<NumericUpDown>(frmMain, "nmudWeiAmount1").Value = 2;
+                Find<NumericUpDown>(frmMain, "nmudWeiAmount2").Value = 2;
+                Find<NumericUpDown>(frmMain, "nmudWeiAmount3").Value = 1;
+                Find<Button>(frmMain, "btnPayment").PerformClick();
+            });
+            Assert.Equal("4 (注)", m_oApp.Ui(() => Find<Label>(frmMain, "lblNoteAmount").Text));
+            string[] nAstPreview = m_oApp.Ui(() => Find<RichTextBox>(frmMain, "rtbPreviewNumber").Text).Split(new[] { ", " }, StringSplitOptions.None);
+            Assert.Equal(4, nAstPreview.Distinct().Count());
+            Assert.All(nAstPreview, stLine =>
+            {
+                Assert.Contains(stLine[0], "157");
+                Assert.Contains(stLine[1], "26");
+                Assert.Contains(stLine[2], "389");
+            });
+        }
+
+        [Fact]
+        public void ThreeStarsDirectRefusesAnEmptyPosition()
+        {
+            MainForm frmMain = Show3D("隨機號碼", "三星");
+            List<string> nLstAlert = Alerts(() =>
+            {
+                Tick(frmMain, "chkWeiAndStar", 1);
+                Tick(frmMain, "chkWanAndStar", 2);
+                Find<Button>(frmMain, "btnPayment").PerformClick();
+            });
+            Assert.Equal(new[] { "不能有三位选零个" }, nLstAlert);
+            Assert.Equal("", m_oApp.Ui(() => Find<RichTextBox>(frmMain, "rtbPreviewNumber").Text));
+        }
+
+        [Fact]
+        public void CodeTransformDirectAddsTheConvertedRow()
+        {
+            MainForm frmMain = Show3D("號碼轉換");
+            DataGridView dgvList = m_oApp.Ui(() => Find<DataGridView>(frmMain, "dgvCodeRotationNumberList"));
+            m_oApp.Ui(() =>
+            {
+                Assert.Equal("直选单式", Find<ComboBox>(frmMain, "cboSelectPlay").SelectedItem);
+                Tick(frmMain, "chkDelete", 1, 2);
+                Tick(frmMain, "chkAddItemNumber", 3);
+                Tick(frmMain, "chkRemoveItemNumber", 4, 5, 6);
+                Find<Button>(frmMain, "btnAdd").PerformClick();
+            });
+            Assert.Equal(new object[] { 1, "1&2|3|4&5&6", 6 }, m_oApp.Ui(() => dgvList.Rows[0].Cells.Cast<DataGridViewCell>().Take(3).Select(oCell => oCell.Value).ToArray()));
+            Assert.False(m_oApp.Ui(() => Find<CheckBox>(frmMain, "chkDelete1").Checked));
+        }
+
+        [Fact]
+        public void CodeTransformGroupPlaysCountTheirNotesAndRefuseTooFewNumbers()
+        {
+            MainForm frmMain = Show3D("號碼轉換");
+            List<string> nLstAlert = Alerts(() =>
+            {
+                Find<ComboBox>(frmMain, "cboPlayTypes").SelectedItem = "组选玩法";
+                Find<ComboBox>(frmMain, "cboSelectPlay").SelectedItem = "组选复式";
+                Tick(frmMain, "chkDelete", 1, 2);
+                Find<Button>(frmMain, "btnAdd").PerformClick();
+                Tick(frmMain, "chkDelete", 1, 2, 3, 4);
+                Find<Button>(frmMain, "btnAdd").PerformClick();
+                Find<ComboBox>(frmMain, "cboSelectPlay").SelectedItem = "组选单式";
+                Tick(frmMain, "chkDelete", 1, 2, 3, 4);
+                Find<Button>(frmMain, "btnAdd").PerformClick();
+            });
+            Assert.Single(nLstAlert);
+            Assert.Contains("組六需至少選擇3個號碼", nLstAlert[0]);
+            DataGridView dgvList = m_oApp.Ui(() => Find<DataGridView>(frmMain, "dgvCodeRotationNumberList"));
+            Assert.Equal(new object[] { "1&2&3&4", 12 }, m_oApp.Ui(() => new[] { dgvList.Rows[0].Cells[1].Value, dgvList.Rows[0].Cells[2].Value }));
+        }
+
+        [Fact]
+        public void CodeTransformSumCountsTheDigitsAddingUpToEachSum()
+        {
+            MainForm frmMain = Show3D("號碼轉換");
+            DataGridView dgvList = m_oApp.Ui(() => Find<DataGridView>(frmMain, "dgvCodeRotationNumberList"));
+            // 直選和值 0,1,27: 000 / 001,010,100 / 999
+            m_oApp.Ui(() =>
+            {
+                Find<ComboBox>(frmMain, "cboSelectPlay").SelectedItem = "直接玩法";
+                Tick(frmMain, "chkAddValue", 0, 1, 27);
+                Find<Button>(frmMain, "btnAdd").PerformClick();
+            });
+            Assert.Equal(new object[] { "0&1&27", 5 }, m_oApp.Ui(() => new[] { dgvList.Rows[0].Cells[1].Value, dgvList.Rows[0].Cells[2].Value }));
+            // 組選和值 1,3 (boxes 0 and 2): 001 / 003,012, without the triple 111
+            m_oApp.Ui(() =>
+            {
+                Find<ComboBox>(frmMain, "cboPlayTypes").SelectedItem = "组选玩法";
+                Find<ComboBox>(frmMain, "cboSelectPlay").SelectedItem = "直接玩法";
+                Tick(frmMain, "chkAddValue", 0, 2);
+                Find<Button>(frmMain, "btnAdd").PerformClick();
+            });
+            Assert.Equal(new object[] { "1&3", 3 }, m_oApp.Ui(() => new[] { dgvList.Rows[0].Cells[1].Value, dgvList.Rows[0].Cells[2].Value }));
+        }
+
+        [Fact]
+        public void TwoStarsDuplexDrawsFromTheHundredsAndTens()
+        {
+            MainForm frmMain = Show3D("隨機號碼", "二星");
+            List<string> nLstAlert = Alerts(() =>
+            {
+                Assert.Equal("雙赴單式", Find<ComboBox>(frmMain, "cboPlayHeader").SelectedItem);
+                Tick(frmMain, "P3_BaiList", 0, 4, 8);
+                Tick(frmMain, "P3_ShiList", 3, 7);
+                Find<NumericUpDown>(frmMain, "Police_cboNum1").Value = 2;
+                Find<NumericUpDown>(frmMain, "Police_cboNum2").Value = 2;
+                Find<Button>(frmMain, "btnPlay").PerformClick();
+            });
+            Assert.Equal("4注", m_oApp.Ui(() => Find<Label>(frmMain, "lblPlay_NoteCounter").Text));
+            string[] nAstPreview = m_oApp.Ui(() => Find<RichTextBox>(frmMain, "rtbPreviewNumber").Text).Split('\n');
+            Assert.Equal(4, nAstPreview.Distinct().Count());
+            Assert.All(nAstPreview, stLine => Assert.Matches("^[048],[37]$", stLine));
+        }
+
+        [Fact]
+        public void PositioningBileDrawsItsCountFromEachTickedPositionAndRefusesTooFewTicks()
+        {
+            MainForm frmMain = Show3D("隨機號碼", "定位膽");
+            List<string> nLstAlert = Alerts(() =>
+            {
+                Tick(frmMain, "QuInterface_CheckBox_Sum_", 1, 2, 3);
+                Tick(frmMain, "QuInterface_CheckBox_StartAverageValue_", 4);
+                Tick(frmMain, "QuInterface_CheckBox_EndSumUP_", 6, 7, 8, 9);
+                Find<NumericUpDown>(frmMain, "QuInterface_NumericUpDown_1").Value = 2;
+                Find<NumericUpDown>(frmMain, "QuInterface_NumericUpDown_2").Value = 2;
+                Find<Button>(frmMain, "btnPlaySure").PerformClick();
+            });
+            Assert.Equal(new[] { "任何位置的勾选號碼數量，至少要比該位置的膽碼個數多一個" }, nLstAlert);
+            Assert.Equal("0注", m_oApp.Ui(() => Find<Label>(frmMain, "Label_NoteCount").Text));
+            m_oApp.Ui(() =>
+            {
+                Find<NumericUpDown>(frmMain, "QuInterface_NumericUpDown_2").Value = 1;
+                Find<NumericUpDown>(frmMain, "QuInterface_NumericUpDown_3").Value = 3;
+                Find<Button>(frmMain, "btnPlaySure").PerformClick();
+            });
+            Assert.Equal("6注", m_oApp.Ui(() => Find<Label>(frmMain, "Label_NoteCount").Text));
+            // 百位 2 of 1,2,3; 十位 4; 個位 3 of 6-9
+            Assert.Matches(@"^[123],[123],#4#,\$[6-9];\$[6-9];\$[6-9]$", m_oApp.Ui(() => Find<RichTextBox>(frmMain, "QuInterface_RichTextBox_Balls").Text));
+        }
+
+        [Fact]
+        public void EveryMenuMethodReachesItsStrategy()
+        {
+            MainForm frmMain = Show3D("隨機號碼");
+            List<string> nLstHeader = m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayHeader_").Items.Cast<string>().ToList());
+            Assert.Equal(new[] { "三星", "二星", "定位膽", "不定位" }, nLstHeader);
+            var ndMethodCombo = new Dictionary<string, string[]> { { "三星", new[] { "PlayType", "btnPayment" } }, { "二星", new[] { "cboPlayHeader", "btnPlay" } }, { "定位膽", new[] { "cboPlayNumerAssayData", "btnPlaySure" } }, { "不定位", new[] { "QuInterface_ComboBox_PlayLimitKindName", GameConstant.EXECUTE_BUTTON_PROGRAM_SET_NAME } } };
+            var ndStrategy = new Dictionary<string, string>
+            {
+                { "三星0", "P3RandNumberTheThreeDuplex" }, { "三星1", "P3RandNumberTheThreeDirectElectionAddesValue" }, { "三星2", "P3RandNumberTheThreeGroupThree" }, { "三星3", "P3RandNumberTheThreeGroupSix" },
+                { "二星0", "P3RandNumberTheSecondDuplex" }, { "二星1", "P3RandNumberTheSecondDuplex" }, { "二星2", "P3RandNumberTheSecondGroupDuplex" }, { "二星3", "P3RandNumberTheSecondGroupDuplex" },
+                { "定位膽0", "P3RandNumberLocateBravery" }, { "不定位0", "P3RandNumberNotPositioningCode" },
+                { "直选玩法0", "P3CodeTransformTheThreeDuplex" }, { "直选玩法1", "P3CodeTransformTheThreeDirectElectionAddesValue" },
+                { "组选玩法0", "P3CodeTransformTheThreeGroupThree" }, { "组选玩法1", "P3CodeTransformTheThreeGroupSix" }, { "组选玩法2", "P3CodeTransformTheThreeGroupAddesValue" },
+            };
+            foreach (string stHeader in nLstHeader)
+            {
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayHeader_").SelectedItem = stHeader);
+                int iCount = m_oApp.Ui(() => Find<ComboBox>(frmMain, ndMethodCombo[stHeader][0]).Items.Count);
+                Assert.True(iCount > 0, stHeader);
+                for (int i = 0; i < iCount; i++)
+                {
+                    string stStrategy = m_oApp.Ui(() =>
+                    {
+                        Find<ComboBox>(frmMain, ndMethodCombo[stHeader][0]).SelectedIndex = i;
+                        Find<Button>(frmMain, ndMethodCombo[stHeader][1]).PerformClick();
+                        return MainForm.m_I_PlayGameStrategy.GetType().Name;
+                    });
+                    Assert.Equal(ndStrategy[stHeader + i], stStrategy);
+                }
+            }
+            m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "號碼轉換");
+            foreach (string stPlayType in new[] { "直选玩法", "组选玩法" })
+            {
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayTypes").SelectedItem = stPlayType);
+                int iCount = m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboSelectPlay").Items.Count);
+                for (int i = 0; i < iCount; i++)
+                {
+                    m_oApp.Ui(() =>
+                    {
+                        Find<ComboBox>(frmMain, "cboSelectPlay").SelectedIndex = i;
+                        Find<Button>(frmMain, "btnAdd").PerformClick();
+                        Assert.Equal(ndStrategy[stPlayType + i], MainForm.m_I_CodeTransformCellClick.GetType().Name);
+                    });
+                }
+            }
+        }
+    }
+}
