@@ -706,6 +706,7 @@ namespace GameBot
     {
         public string title { get; set; }
         public string type { get; set; }
+        public string _type { get; set; }
         public LotteryMethodData data;
         /// <summary>
         /// data is created here, so a fresh menu entry never has a null method block.
@@ -720,6 +721,7 @@ namespace GameBot
     {
 
         public string gtitle { get; set; }
+        public int classid { get; set; }
         public List<MethodDetail> realdata;
         /// <summary>
         /// The method list starts empty instead of null.
