@@ -24,7 +24,7 @@ namespace GameBot
         public const string BETREWARD = "lblBetReward";
         public const string MESSAGELBL = "lblBetMessage";
         public const string MESSAGELBL2 = "lblBetMessage2";
-        public const string COMBOX = "cboBetSelectHeader";
+        public const string COMBOX = "cboPlayHeader";
         public const string SUBCOMBOX = "cboBetSelectType";
         public const string SECONDCOMBOX = "cboBetSelectProperty";
     }

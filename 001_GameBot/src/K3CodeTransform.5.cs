@@ -274,8 +274,7 @@ namespace GameBot
                 // This lookup result is not used further in this method.
                 var cboKindsOfPlayList_ = (m_oMainFormObject.Controls.Find("cboKindsOfPlayList", true).FirstOrDefault()) as ComboBox;
 
-                ch = (m_oMainFormObject.Controls.Find("cboPlayBody", true).FirstOrDefault()) as CheckBox;
-                ch.Visible = false;
+                m_oMainFormObject.Controls.Find("cboPlayBody", true).FirstOrDefault().Visible = false;
                 ch = (m_oMainFormObject.Controls.Find("chBoxSanLianHao2", true).FirstOrDefault()) as CheckBox;
                 ch.Visible = false;
                 ch = (m_oMainFormObject.Controls.Find("chBox2TongTuXuanFeiJiTongTuXuan", true).FirstOrDefault()) as CheckBox;

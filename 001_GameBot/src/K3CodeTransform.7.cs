@@ -20,7 +20,7 @@ namespace GameBot
                 ComboBox cboPlayContentItem_ = sender as ComboBox;
                 Button btnAdd_ = (Button)m_oMainFormObject.Controls.Find(CommonString.iAGT7PZUW(2804), true).FirstOrDefault();//清除
                 Button btnInitialization_ = (Button)m_oMainFormObject.Controls.Find("btnInitialization_", true).FirstOrDefault();//重置
-                DataGridView dgvCodeRotation_ = (DataGridView)m_oMainFormObject.Controls.Find("dgvCodeRotation_", true).FirstOrDefault();//號碼顯示區塊
+                DataGridView dgvCodeRotation_ = (DataGridView)m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault();//號碼顯示區塊
 
 
                 // Detach uses the strategy stored now, which is the one PlayDenomination attached
@@ -391,7 +391,7 @@ namespace GameBot
                 ComboBox cboPlayContentItem_ = sender as ComboBox;
                 Button btnAdd_ = (Button)m_oMainFormObject.Controls.Find(CommonString.iAGT7PZUW(2804), true).FirstOrDefault();//清除
                 Button btnInitialization_ = (Button)m_oMainFormObject.Controls.Find("btnInitialization_", true).FirstOrDefault();//重置
-                DataGridView dgvCodeRotation_ = (DataGridView)m_oMainFormObject.Controls.Find("dgvCodeRotation_", true).FirstOrDefault();//號碼顯示區塊
+                DataGridView dgvCodeRotation_ = (DataGridView)m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault();//號碼顯示區塊
 
 
                 if (K3CodeTransform.m_I_PlayStrategy != null)

@@ -282,7 +282,7 @@ namespace GameBot
                 ComboBox cboBuChuPlay = sender as ComboBox;
                 System.Windows.Forms.Button btn_m1 = m_oMainFormObject.Controls.Find("btnInvestDelMin", true).FirstOrDefault() as Button;
                 System.Windows.Forms.Button btn_m4 = m_oMainFormObject.Controls.Find("btnAdd", true).FirstOrDefault() as Button;
-                System.Windows.Forms.DataGridView dgvCode = m_oMainFormObject.Controls.Find("dgvCode", true).FirstOrDefault() as DataGridView;
+                System.Windows.Forms.DataGridView dgvCode = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
                 //从界面接口删除
                 if (m_I_PlayStrategy != null)
                 {

@@ -261,7 +261,7 @@ namespace GameBot
             {
                 Button btnAddData_ = m_oMainFormObject.Controls.Find("btnAddData_", true).FirstOrDefault() as Button;
                 Button btnRandom_ = m_oMainFormObject.Controls.Find("btnRandom_", true).FirstOrDefault() as Button;
-                DataGridView dgvCodeRotationNumberList_ = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList_", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvCodeRotationNumberList_ = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
                 if (m_I_PlayStrategy != null)
                 {

@@ -107,9 +107,9 @@ namespace GameBot
                     // the form3 case attaches to.
                     for (int i = 0; i < 6; i++)
                     {
-                        CheckBox checkBox = this.m_oMainFormObject.Controls.Find("chkDanShi_" + i, true).FirstOrDefault() as CheckBox;
+                        CheckBox checkBox = this.m_oMainFormObject.Controls.Find(K3Bet_Code.s_stBetCodeValue(7066) + i, true).FirstOrDefault() as CheckBox;
                         checkBox.CheckedChanged -= MainForm.m_I_DareCodeCheckedChanged.chkDareCode_CheckedChanged;
-                        checkBox            = this.m_oMainFormObject.Controls.Find("chkDareCode_" + i, true).FirstOrDefault() as CheckBox;
+                        checkBox            = this.m_oMainFormObject.Controls.Find(K3Bet_Code.s_stBetCodeValue(7094) + i, true).FirstOrDefault() as CheckBox;
                         checkBox.CheckedChanged -= MainForm.m_I_DareCodeCheckedChanged.chkDareCode_CheckedChanged;
                     }
                 }
@@ -164,9 +164,9 @@ namespace GameBot
 
                         for (int i = 0; i < 6; i++)
                         {
-                            CheckBox checkBox = this.m_oMainFormObject.Controls.Find("chkDanShi_" + i, true).FirstOrDefault() as CheckBox;
+                            CheckBox checkBox = this.m_oMainFormObject.Controls.Find(K3Bet_Code.s_stBetCodeValue(7066) + i, true).FirstOrDefault() as CheckBox;
                             checkBox.CheckedChanged += MainForm.m_I_DareCodeCheckedChanged.chkDareCode_CheckedChanged;
-                            checkBox                =  this.m_oMainFormObject.Controls.Find("chkDareCode_" + i, true).FirstOrDefault() as CheckBox;
+                            checkBox                =  this.m_oMainFormObject.Controls.Find(K3Bet_Code.s_stBetCodeValue(7094) + i, true).FirstOrDefault() as CheckBox;
                             checkBox.CheckedChanged += MainForm.m_I_DareCodeCheckedChanged.chkDareCode_CheckedChanged;
                         }
 

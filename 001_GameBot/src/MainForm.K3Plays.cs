@@ -1,7 +1,11 @@
 /*
- * 快三的玩法面板：选中快三彩种时建立快三的动态控件、面板状态切换、方案读取，
- * 并依玩法类型（號碼轉換 / 隨機號碼）建立对应的玩法。
+ * 快三的玩法面板：选中快三彩种时建立快三的动态控件、面板状态切换与方案读取；
+ * 玩法类型（號碼轉換 / 隨機號碼）切换面板状态，玩法下拉框经由玩法工厂建立对应的玩法。
  */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace GameBot
@@ -12,5 +16,122 @@ namespace GameBot
         /// 三不同号、二不同号胆拖的投注列表（由快三动态控件建立）
         /// </summary>
         protected internal DataGridView d_dgvBetRecordList;
+
+        /// <summary>
+        /// 快三号码转换的玩法工厂，依玩法名称
+        /// </summary>
+        private static readonly Dictionary<string, iProducePlayClass> s_ndK3CodeTransformPlay = new Dictionary<string, iProducePlayClass>
+        {
+            { "二同号", new K3CodeTransform.K3CodeTransformErTongPlayClass() },
+            { "二不同号", new K3CodeTransform.K3CodeTransformErBuTongPlayClass() },
+            { "颜色", new K3CodeTransform.K3CodeTransformColorPlayClass() },
+            { "杂六", new K3CodeTransform.K3CodeTransformZaLiuPlayClass() },
+            { "半顺", new K3CodeTransform.K3CodeTransformBanShunPlayClass() },
+            { "三连号", new K3CodeTransform.K3CodeTransformSanLianHaoPlayClass() },
+            { "三不同号", new K3CodeTransform.K3CodeTransformSanBuTongPlayClass() },
+            { "三同号", new K3CodeTransform.K3CodeTransformSanTongPlayClass() },
+            { "和值", new K3CodeTransform.K3CodeTransformHeZhiPlayClass() },
+            { "猜不出", new K3CodeTransform.K3CodeTransformCaiBuChuPlayClass() },
+            { "猜一码", new K3CodeTransform.K3CodeTransformCaiYiMaPlayClass() },
+            { "跨度", new K3CodeTransform.K3CodeTransformKauDuPlayClass() },
+        };
+
+        /// <summary>
+        /// 快三随机号码的玩法工厂，依玩法名称
+        /// </summary>
+        private static readonly Dictionary<string, iProducePlayClass> s_ndK3RandNumberPlay = new Dictionary<string, iProducePlayClass>
+        {
+            { "二同号", new K3RandNumber.K3RandNumberErTongPlayClass() },
+            { "二不同号", new K3RandNumber.K3RandNumberErBuTongPlayClass() },
+            { "颜色", new K3RandNumber.K3RandNumberColorPlayClass() },
+            { "杂六", new K3RandNumber.K3RandNumberZaLiuPlayClass() },
+            { "半顺", new K3RandNumber.K3RandNumberBanShunPlayClass() },
+            { "三连号", new K3RandNumber.K3RandNumberSanLianHaoPlayClass() },
+            { "三不同号", new K3RandNumber.K3RandNumberSanBuTongPlayClass() },
+            { "三同号", new K3RandNumber.K3RandNumberSanTongPlayClass() },
+            { "和值", new K3RandNumber.K3RandNumberHeZhiPlayClass() },
+            { "猜不出", new K3RandNumber.K3RandNumberCaiBuChuPlayClass() },
+            { "猜一码", new K3RandNumber.K3RandNumberCaiYiMaPlayClass() },
+            { "跨度", new K3RandNumber.K3RandNumberKuaDuPlayClass() },
+        };
+
+        /// <summary>
+        /// 当前的快三玩法
+        /// </summary>
+        public iPlayClass m_I_K3PlayClass;
+
+        partial void ShowK3Plays()
+        {
+            if (m_oK3Control == null)
+            {
+                m_oK3Control = new K3DynamicControl(this);
+                m_oK3ControlState = new K3ControlStateChange(this);
+                m_oK3LoadTextFile = new K3LoadTextFile(this);
+                m_oK3Control.CreateControls();
+                cboPlayClass.SelectedIndexChanged += (sender, e) => ShowK3PlayClass();
+                m_oK3Control.m_cboPlayKind.SelectedIndexChanged += (sender, e) => ShowK3PlayKind();
+            }
+            foreach (string stPlayClass in new[] { "號碼轉換", "隨機號碼" })
+            {
+                if (!cboPlayClass.Items.Contains(stPlayClass))
+                {
+                    cboPlayClass.Items.Add(stPlayClass);
+                }
+            }
+            if (cboPlayClass.SelectedIndex < 0)
+            {
+                cboPlayClass.SelectedItem = "號碼轉換";
+            }
+            else
+            {
+                ShowK3PlayClass();
+            }
+        }
+
+        /// <summary>
+        /// 玩法类型：切换快三面板状态，列出玩法并建立第一个玩法
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ShowK3PlayClass()
+        {
+            if (SelectedLotteryGroup() != "快三" || cboPlayClass.SelectedItem == null)
+            {
+                return;
+            }
+            switch (cboPlayClass.SelectedItem.ToString())
+            {
+                case "號碼轉換":
+                    m_oK3ControlState.K3CodeTransform();
+                    break;
+                case "隨機號碼":
+                    m_oK3ControlState.K3RandNumber();
+                    break;
+                default:
+                    return;
+            }
+            ComboBox cboPlayKind = m_oK3Control.m_cboPlayKind;
+            cboPlayKind.Items.Clear();
+            cboPlayKind.Items.AddRange(s_ndK3CodeTransformPlay.Keys.ToArray<object>());
+            cboPlayKind.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// 玩法：经由玩法工厂建立快三玩法（其建构即完成版面与策略）
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ShowK3PlayKind()
+        {
+            // 各玩法以其玩法标题下拉框的选项在 app_menu 中寻找自己的玩法组
+            string stPlayKind = m_oK3Control.m_cboPlayKind.SelectedItem.ToString();
+            foreach (string stHeader in new[] { "cboPlayHeader", "cboPlayHeader_", "cboK3CqShiCaiPlayHeader", "cmbLotteryMethodHeader", StringEncrypt.Base64Decode("Y2JvUGxheUhlYWRlcl8="), StringResource.Get(4846) })
+            {
+                ComboBox cboHeader = Controls.Find(stHeader, true).FirstOrDefault() as ComboBox;
+                cboHeader.Items.Clear();
+                cboHeader.Items.Add(stPlayKind);
+                cboHeader.SelectedIndex = 0;
+            }
+            Dictionary<string, iProducePlayClass> ndPlay = cboPlayClass.SelectedItem.ToString() == "隨機號碼" ? s_ndK3RandNumberPlay : s_ndK3CodeTransformPlay;
+            m_I_K3PlayClass = ndPlay[stPlayKind].ProducePlayClass(this);
+        }
     }
 }

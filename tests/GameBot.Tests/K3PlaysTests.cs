@@ -1,0 +1,223 @@
+// 快三 plays: the panel reached from the 快三 button, code transform, random numbers, and the
+// counting rules the plays rest on.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using GameBot;
+using Xunit;
+
+namespace GameBot.Tests
+{
+    [Collection("App")]
+    public class K3PlaysTests
+    {
+        private static readonly string[] s_stArrPlay = { "二同号", "二不同号", "颜色", "杂六", "半顺", "三连号", "三不同号", "三同号", "和值", "猜不出", "猜一码", "跨度" };
+
+        private readonly AppFixture m_oApp;
+
+        public K3PlaysTests(AppFixture p_oApp)
+        {
+            m_oApp = p_oApp;
+        }
+
+        private static T Find<T>(Form p_frm, string p_stName) where T : Control
+        {
+            return (T)p_frm.Controls.Find(p_stName, true).First(c => c is T);
+        }
+
+        /// <summary>
+        /// Logs in, clicks the 快三 button and opens the program tab.
+        /// </summary>
+        private MainForm ShowK3()
+        {
+            Assert.Equal("", m_oApp.Login("test", "123456"));
+            MainForm frmMain = m_oApp.OpenForm<MainForm>();
+            m_oApp.Ui(() =>
+            {
+                Find<Button>(frmMain, "btnK3").PerformClick();
+                TabPage tpProgramSet = Find<TabPage>(frmMain, "tpProgramSet");
+                ((TabControl)tpProgramSet.Parent).SelectedTab = tpProgramSet;
+                // the program stays open between tests: each test starts from empty bet lists
+                foreach (string stGrid in new[] { "dgvCodeRotationNumberList", "d_dgvBetRecordList" })
+                {
+                    Find<DataGridView>(frmMain, stGrid).Rows.Clear();
+                }
+            });
+            return frmMain;
+        }
+
+        /// <summary>
+        /// Picks a play class and a play, then a method of the play's own method list.
+        /// </summary>
+        private void ShowPlay(MainForm p_frmMain, string p_stPlayClass, string p_stPlay, string p_stMethodCombo = null, string p_stMethod = null)
+        {
+            m_oApp.Ui(() =>
+            {
+                Find<ComboBox>(p_frmMain, "cboPlayClass").SelectedItem = p_stPlayClass;
+                Find<ComboBox>(p_frmMain, "cboK3PlayKind").SelectedItem = p_stPlay;
+                if (p_stMethodCombo != null)
+                {
+                    Find<ComboBox>(p_frmMain, p_stMethodCombo).SelectedItem = p_stMethod;
+                }
+            });
+        }
+
+        private void Tick(MainForm p_frmMain, params string[] p_stArrName)
+        {
+            m_oApp.Ui(() =>
+            {
+                foreach (string stName in p_stArrName)
+                {
+                    Find<CheckBox>(p_frmMain, stName).Checked = true;
+                }
+            });
+        }
+
+        private List<string[]> Rows(MainForm p_frmMain, string p_stGrid)
+        {
+            return m_oApp.Ui(() => Find<DataGridView>(p_frmMain, p_stGrid).Rows.Cast<DataGridViewRow>().Select(r => new[] { Convert.ToString(r.Cells[1].Value), Convert.ToString(r.Cells[2].Value) }).ToList());
+        }
+
+        private string LastAlert()
+        {
+            lock (m_oApp.m_nLstAlert)
+            {
+                return m_oApp.m_nLstAlert.LastOrDefault();
+            }
+        }
+
+        [Fact]
+        public void EveryPlayOfBothPlayClassesReachesItsStrategy()
+        {
+            MainForm frmMain = ShowK3();
+            foreach (string stPlayClass in new[] { "號碼轉換", "隨機號碼" })
+            {
+                foreach (string stPlay in s_stArrPlay)
+                {
+                    ShowPlay(frmMain, stPlayClass, stPlay);
+                    Assert.NotNull(m_oApp.Ui(() => frmMain.m_I_K3PlayClass));
+                }
+            }
+        }
+
+        [Fact]
+        public void CodeTransformAddsRowsUpToThirtyAndACellClickReticksTheRow()
+        {
+            MainForm frmMain = ShowK3();
+            ShowPlay(frmMain, "號碼轉換", "二同号");
+            Button btnAdd = m_oApp.Ui(() => Find<Button>(frmMain, "btnPlayCenter"));
+            for (int i = 0; i < 30; i++)
+            {
+                Tick(frmMain, "chb_Ball_0", "chb_Ball_19");
+                m_oApp.Click(btnAdd);
+            }
+            List<string[]> nLstRow = Rows(frmMain, "dgvCodeRotationNumberList");
+            Assert.Equal(30, nLstRow.Count);
+            Assert.Equal(new[] { "AA&BC", "2" }, nLstRow[0]);
+            Assert.False(m_oApp.Ui(() => Find<CheckBox>(frmMain, "chb_Ball_0").Checked));
+
+            Tick(frmMain, "chb_Ball_1");
+            m_oApp.Click(btnAdd);
+            Assert.Equal(30, Rows(frmMain, "dgvCodeRotationNumberList").Count);
+            Assert.Equal("已經超過下注項目上限，請先送出再加入項目", LastAlert());
+
+            m_oApp.Ui(() =>
+            {
+                DataGridView dgvList = Find<DataGridView>(frmMain, "dgvCodeRotationNumberList");
+                Find<CheckBox>(frmMain, "chb_Ball_1").Checked = false;
+                dgvList.CurrentCell = dgvList.Rows[4].Cells[1];
+                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dgvList, new object[] { new DataGridViewCellEventArgs(1, 4) });
+            });
+            Assert.Equal(new[] { 0, 19 }, m_oApp.Ui(() => Enumerable.Range(0, 30).Where(i => Find<CheckBox>(frmMain, "chb_Ball_" + i).Checked).ToArray()));
+        }
+
+        [Fact]
+        public void CodeTransformRowsOfCaiYiMaCarryTheirCodes()
+        {
+            MainForm frmMain = ShowK3();
+            ShowPlay(frmMain, "號碼轉換", "猜一码");
+            Tick(frmMain, "chkNum_0", "chkNum_2", "chkNum_5");
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnAddData_")));
+            Assert.Equal(new[] { new[] { "1&3&6", "3" } }, Rows(frmMain, "dgvCodeRotationNumberList"));
+        }
+
+        [Fact]
+        public void SanBuTongDareCapsItsBankersAndCountsTheDragCombinations()
+        {
+            MainForm frmMain = ShowK3();
+            ShowPlay(frmMain, "號碼轉換", "三不同号", "cboCodeTransform", "form3");
+            string stDare = K3Bet_Code.s_stBetCodeValue(7066);
+            Tick(frmMain, stDare + 0, stDare + 1, stDare + 2);
+            Assert.Equal(new[] { 0, 2 }, m_oApp.Ui(() => Enumerable.Range(0, 6).Where(i => Find<CheckBox>(frmMain, stDare + i).Checked).ToArray()));
+
+            Tick(frmMain, "chkcsmall0", "chkcbig2", "chkcbig3", "chkcbig4");
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnInitialize")));
+            Tick(frmMain, "chkcsmall0", "chkcsmall1", "chkcbig2", "chkcbig3");
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnInitialize")));
+            Assert.Equal(new[] { new[] { "1|3&4&5", "3" }, new[] { "1&2|3&4", "2" } }, Rows(frmMain, "d_dgvBetRecordList"));
+        }
+
+        [Fact]
+        public void GuessNotAppearingAndSpanCountTheirNotes()
+        {
+            MainForm frmMain = ShowK3();
+            ShowPlay(frmMain, "號碼轉換", "猜不出", "cboAFewPeriodsTop10", "猜二不出");
+            Tick(frmMain, "ckbYBCC_0", "ckbYBCC_1", "ckbYBCC_2", "ckbYBCC_3");
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnInvestDelMin")));
+            Tick(frmMain, "ckbYBCC_0");
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnInvestDelMin")));
+            Assert.Equal(new[] { new[] { "1&2&3&4", "6" } }, Rows(frmMain, "dgvCodeRotationNumberList"));
+            Assert.Equal(stMessage.stBetNumberNull, LastAlert());
+
+            ShowPlay(frmMain, "號碼轉換", "跨度");
+            Tick(frmMain, "chkNumberArray0", "chkNumberArray5");
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnRecord")));
+            Assert.Equal(new[] { new[] { "0&5", "2" } }, Rows(frmMain, "dgvCodeRotationNumberList"));
+        }
+
+        [Fact]
+        public void RandomNumbersDrawFromTheTickedNumbersAndRefuseAWrongCount()
+        {
+            MainForm frmMain = ShowK3();
+            ShowPlay(frmMain, "隨機號碼", "和值");
+            Tick(frmMain, "selectedhaoma0", "selectedhaoma1", "selectedhaoma2", "selectedhaoma3", "selectedhaoma4");
+            m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "amount").Value = 3);
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnSelfBuy")));
+            string[] stArrLine = m_oApp.Ui(() => Find<RichTextBox>(frmMain, "playContent").Text).Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
+            Assert.Equal(3, stArrLine.Distinct().Count());
+            Assert.All(stArrLine, stLine => Assert.Contains(stLine, new[] { "3", "4", "5", "6", "7" }));
+            Assert.Equal("3 注", m_oApp.Ui(() => Find<Label>(frmMain, "selectedDigit").Text));
+
+            m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "amount").Value = 6);
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnSelfBuy")));
+            Assert.Equal("请检查输入号码是否符合规则!", LastAlert());
+            Assert.Equal("", m_oApp.Ui(() => Find<RichTextBox>(frmMain, "playContent").Text));
+
+            ShowPlay(frmMain, "隨機號碼", "猜一码");
+            Tick(frmMain, "chkdan0", "chkdan1", "chkdan4", "chkdan5");
+            m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "nudRandNumber").Value = 2);
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnStart")));
+            stArrLine = m_oApp.Ui(() => Find<RichTextBox>(frmMain, "rtbTimesBetContent").Text).Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
+            Assert.Equal(2, stArrLine.Distinct().Count());
+            Assert.All(stArrLine, stLine => Assert.Contains(stLine, new[] { "1", "2", "5", "6" }));
+        }
+
+        [Fact]
+        public void RandomErTongExpandsTheDrawnNumbersIntoCombinations()
+        {
+            MainForm frmMain = ShowK3();
+            ShowPlay(frmMain, "隨機號碼", "二同号");
+            Tick(frmMain, "CheckBoxGroup1_0", "CheckBoxGroup1_1", "CheckBoxGroup1_2", "CheckBoxGroup1_3");
+            m_oApp.Ui(() =>
+            {
+                Find<NumericUpDown>(frmMain, "NumericUpDownNotesCount1").Value = 2;
+                Find<NumericUpDown>(frmMain, "NumericUpDownQuantity0").Value = 3;
+            });
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnAddTouZhu_K3RandNumber")));
+            string[] stArrCombination = m_oApp.Ui(() => Find<RichTextBox>(frmMain, "RichTextBoxPreviewNumber").Text).Split(new[] { "<span>" }, StringSplitOptions.None);
+            Assert.Equal(3, stArrCombination.Distinct().Count());
+            Assert.All(stArrCombination, stCombination => Assert.Equal(2, stCombination.Split(' ').Distinct().Count()));
+        }
+    }
+}
