@@ -105,9 +105,9 @@ namespace GameBot
 						numericUpDown4.Visible = true;
 						textBox.Visible = false;
 					}
-					// For "3D" the play-type combo and its label are not made visible here. They
+					// For "隨機號碼" the play-type combo and its label are not made visible here. They
 					// keep whatever visibility they already had.
-					if (this.m_oMainFormObject.cboPlayClass.SelectedItem.ToString() != "3D")
+					if (this.m_oMainFormObject.cboPlayClass.SelectedItem.ToString() != "隨機號碼")
 					{
 						comboBox3.Visible = true;
 						label5.Visible = true;
@@ -137,14 +137,14 @@ namespace GameBot
 				numericUpDown3.Value = Convert.ToDecimal(BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].iContiuneAddNum);
 				numericUpDown4.Value = Convert.ToDecimal(BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].dNowMaxBetDouble);
 				string text = this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[3].Value.ToString();
-				// Dispatch is on the game name in cell 3 of the selected row. "快三" loads the
-				// code-change grid, "3D" the number check boxes, and "排三" the open-vote grid. Any
-				// other name loads only the shared settings above.
-				if (!(text == "快三"))
+				// Dispatch is on the play class that the save wrote in cell 3 of the selected row.
+				// "號碼轉換" loads the code-change grid, "隨機號碼" the number check boxes, and
+				// "公開投注" the open-vote grid. Any other name loads only the shared settings above.
+				if (!(text == "號碼轉換"))
 				{
-					if (!(text == "3D"))
+					if (!(text == "隨機號碼"))
 					{
-						if (text == "排三")
+						if (text == "公開投注")
 						{
 							this.P3OpenVoteLoadTextFile();
 						}
