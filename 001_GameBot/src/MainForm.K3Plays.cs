@@ -1,6 +1,7 @@
 /*
  * 快三的玩法面板：选中快三彩种时建立快三的动态控件、面板状态切换与方案读取；
- * 玩法类型（號碼轉換 / 隨機號碼）切换面板状态，玩法下拉框经由玩法工厂建立对应的玩法。
+ * 玩法类型（號碼轉換 / 隨機號碼）切换面板状态，玩法下拉框经由玩法工厂建立对应的玩法；
+ * 点选方案列表的行时由快三的方案读取还原该方案的设定。
  */
 using System;
 using System.Collections.Generic;
@@ -70,6 +71,14 @@ namespace GameBot
                 m_oK3Control.CreateControls();
                 cboPlayClass.SelectedIndexChanged += (sender, e) => ShowK3PlayClass();
                 m_oK3Control.m_cboPlayKind.SelectedIndexChanged += (sender, e) => ShowK3PlayKind();
+                // 点选快三的方案：读取该方案的设定
+                dgvProgramList.CellClick += (sender, e) =>
+                {
+                    if (e.RowIndex >= 0 && SelectedLotteryGroup() == "快三")
+                    {
+                        m_oK3LoadTextFile.K3LoadPlayClassTextFile();
+                    }
+                };
             }
             foreach (string stPlayClass in new[] { "號碼轉換", "隨機號碼" })
             {

@@ -219,5 +219,23 @@ namespace GameBot.Tests
             Assert.Equal(3, stArrCombination.Distinct().Count());
             Assert.All(stArrCombination, stCombination => Assert.Equal(2, stCombination.Split(' ').Distinct().Count()));
         }
+
+        [Fact]
+        public void OpeningACodeTransformProgramRestoresItsRows()
+        {
+            MainForm frmMain = ShowK3();
+            BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST["k3open"] = new RandomNumberProject { stProjectFileName = "k3open", stProjectName = "號碼轉換", stSelectCode = "AA&BC;1`3", iBetNum = "2;1", iBetMode = 1 };
+            m_oApp.Ui(() =>
+            {
+                Find<DataGridView>(frmMain, "游戏改码局数组件").Rows.Clear();
+                DataGridView dgvProgramList = Find<DataGridView>(frmMain, "dgvProgramList");
+                int iRow = dgvProgramList.Rows.Add("False", "江苏快三", "k3open", "號碼轉換", "2");
+                dgvProgramList.CurrentCell = dgvProgramList.Rows[iRow].Cells[2];
+                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dgvProgramList, new object[] { new DataGridViewCellEventArgs(2, iRow) });
+            });
+            Assert.Equal(new[] { new[] { "AA&BC", "2" }, new[] { "1码3", "1" } }, Rows(frmMain, "游戏改码局数组件"));
+            Assert.Equal("k3open", m_oApp.Ui(() => Find<TextBox>(frmMain, "txtProgramName").Text));
+            Assert.Equal("號碼轉換", m_oApp.Ui(() => Convert.ToString(Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem)));
+        }
     }
 }
