@@ -710,6 +710,7 @@ namespace GameBot
         public string name { get; set; }
         public string prop_no { get; set; }
         public string code { get; set; }
+        public string _type { get; set; }
         public LotteryMethodData data;
         /// <summary>
         /// data is created here, so a fresh menu entry never has a null method block.
@@ -725,6 +726,7 @@ namespace GameBot
 
         public string gtitle { get; set; }
         public int lotteryid { get; set; }
+        public int classid { get; set; }
         public List<MethodDetail> realdata;
         /// <summary>
         /// The method list starts empty instead of null.

@@ -49,8 +49,10 @@ namespace GameBot
                 Control[] arrControl;
                 if (m_I_PlayGameStrategy != null)
                 {
-                    // the random-number strategy of the family shown before leaves the save button
+                    // the random-number strategy of the family shown before leaves the save button,
+                    // and the family shown now starts from its own
                     btnSaveProgramSet.Click -= m_I_PlayGameStrategy.Execute;
+                    m_I_PlayGameStrategy = null;
                 }
                 m_ndFamilyControls[m_stShownFamily] = pnlProgramDetail.Controls.Cast<Control>().ToArray();
                 pnlProgramDetail.Controls.Clear();
