@@ -191,6 +191,7 @@ namespace GameBot.Tests
                 Panel oMoved = new Panel { Location = new Point(0, 0), Size = new Size(100, 50) };
                 Panel oBelow = new Panel { Location = new Point(0, 60), Size = new Size(20, 20) };
                 oForm.Controls.AddRange(new Control[] { oMoved, oBelow });
+                Application.DoEvents();
                 MoveControlBoundary oMover = new MoveControlBoundary();
 
                 oMover.MoveBoundaryLeftToRight(oMoved, 150, 25, 10);

@@ -1,0 +1,280 @@
+/*
+ * The 时时彩 random-number strategies of the three-star plays that the play classes create but
+ * the first commit lacks: 三星复式 (TheThreeDuplex, after its 3D twin), 跨度 (TheThreeKuaDu, after
+ * the sums play TheThreeDirectElectionAddesValue) and the missing half of 和值 (TheThreeMaTzuHe,
+ * after TheThreeGroupSix), plus ClearContent of the front-three play. Each strategy reads the
+ * ticked digits of the visible groups, checks them, draws the set counts at random, then shows
+ * the note count and a preview of at most fifty bets.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace GameBot
+{
+    partial class AlwaysColorRandNumber
+    {
+        public partial class AlwaysColorRandNumberTheFirstThree : iPlayClass
+        {
+            /// <summary>
+            /// 清除各组勾选、注数与预览
+            /// </summary>
+            private void ClearContent()
+            {
+                ClearGroupContent(m_oMainFormObject);
+            }
+        }
+
+        /// <summary>
+        /// Unticks the five number groups and resets the note count and the preview.
+        /// </summary>
+        internal static void ClearGroupContent(MainForm p_oMainFormObject)
+        {
+            foreach (string stGroup in GroupNames)
+            {
+                for (int i = 0; i < 10; i++)
+                {
+                    (p_oMainFormObject.Controls.Find(stGroup + i, true).FirstOrDefault() as CheckBox).Checked = false;
+                }
+            }
+            (p_oMainFormObject.Controls.Find(ConstLibrary.l_strLabelName_CombinationMessage, true).FirstOrDefault() as Label).Text = ConstLibrary.l_strLabelText_CombinationMessageNoGamble;
+            (p_oMainFormObject.Controls.Find(ConstLibrary.l_strRichTextBoxName_NumberComperative, true).FirstOrDefault() as RichTextBox).Text = "";
+        }
+
+        /// <summary>
+        /// 号码组：第一组至第五组
+        /// </summary>
+        internal static readonly string[] GroupNames = new string[] { ConstLibrary.l_strRadioButtonName_TheOccurredCheckBoxNumber, ConstLibrary.l_strRadioButtonName_TheOccurredCheckBoxAmount, ConstLibrary.l_strRadioButtonName_BigSmallOddEvenBoxNumber, ConstLibrary.l_strRadioButtonName_GoldSilverBronzeBoxNumber, ConstLibrary.l_strRadioButtonName_BlueGreenRedBoxNumber };
+
+        /// <summary>
+        /// The ticked digits of each group whose count box is visible, group by group.
+        /// </summary>
+        internal static List<string[]> SaveGroupCheckedState(MainForm p_oMainFormObject)
+        {
+            List<string[]> nLnAstCheckedState = new List<string[]>();
+            for (int i = 0; i < GroupNames.Length; i++)
+            {
+                NumericUpDown nudSelectCount = p_oMainFormObject.Controls.Find(ConstLibrary.l_strNumericUpDownName_SelectCount + (i + 1), true).FirstOrDefault() as NumericUpDown;
+                if (!nudSelectCount.Visible)
+                {
+                    continue;
+                }
+                List<string> nLstChecked = new List<string>();
+                for (int j = 0; j < 10; j++)
+                {
+                    if ((p_oMainFormObject.Controls.Find(GroupNames[i] + j, true).FirstOrDefault() as CheckBox).Checked)
+                    {
+                        nLstChecked.Add(j.ToString());
+                    }
+                }
+                nLnAstCheckedState.Add(nLstChecked.ToArray());
+            }
+            return nLnAstCheckedState;
+        }
+
+        /// <summary>
+        /// False when a group's count asks for more digits than it has ticked.
+        /// </summary>
+        internal static bool CheckGroupSelectCount(MainForm p_oMainFormObject, List<string[]> p_nLnAstCheckedState)
+        {
+            for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
+            {
+                NumericUpDown nudSelectCount = p_oMainFormObject.Controls.Find(ConstLibrary.l_strNumericUpDownName_SelectCount + (i + 1), true).FirstOrDefault() as NumericUpDown;
+                if (nudSelectCount.Value > p_nLnAstCheckedState[i].Length)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Draws, per group, as many distinct ticked digits as its count box shows.
+        /// </summary>
+        internal static List<string[]> RandSelectGroupNumber(MainForm p_oMainFormObject, List<string[]> p_nLnAstCheckedState)
+        {
+            List<string[]> nLnAstRandNumber = new List<string[]>();
+            Random oRandom = new Random(Guid.NewGuid().GetHashCode());
+            for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
+            {
+                NumericUpDown nudSelectCount = p_oMainFormObject.Controls.Find(ConstLibrary.l_strNumericUpDownName_SelectCount + (i + 1), true).FirstOrDefault() as NumericUpDown;
+                List<string> nLstPool = p_nLnAstCheckedState[i].ToList();
+                List<string> nLstDrawn = new List<string>();
+                for (int j = 0; j < nudSelectCount.Value; j++)
+                {
+                    int iIndex = oRandom.Next(0, nLstPool.Count);
+                    nLstDrawn.Add(nLstPool[iIndex]);
+                    nLstPool.RemoveAt(iIndex);
+                }
+                nLnAstRandNumber.Add(nLstDrawn.ToArray());
+            }
+            return nLnAstRandNumber;
+        }
+
+        /// <summary>
+        /// Shows the note count and the first fifty bets, one a line; no bets clear both.
+        /// </summary>
+        internal static void DisplayGroupPreview(MainForm p_oMainFormObject, int p_iNoteAmount, List<string> p_nLstCombinations)
+        {
+            (p_oMainFormObject.Controls.Find(ConstLibrary.l_strLabelName_CombinationMessage, true).FirstOrDefault() as Label).Text = p_iNoteAmount > 0 ? p_iNoteAmount + "注" : ConstLibrary.l_strLabelText_CombinationMessageNoGamble;
+            (p_oMainFormObject.Controls.Find(ConstLibrary.l_strRichTextBoxName_NumberComperative, true).FirstOrDefault() as RichTextBox).Text = string.Join(ConstLibrary.l_strStringFormat_ShowNumberInNewLineFormat, p_nLstCombinations.Take(50));
+        }
+
+        /// <summary>
+        /// Sets the count boxes of the first p_iGroupCount groups visible, from 1 to 10 at 1, and
+        /// hides the rest.
+        /// </summary>
+        internal static void SetGroupCount(MainForm p_oMainFormObject, int p_iGroupCount)
+        {
+            for (int i = 1; i <= GroupNames.Length; i++)
+            {
+                NumericUpDown nudSelectCount = p_oMainFormObject.Controls.Find(ConstLibrary.l_strNumericUpDownName_SelectCount + i, true).FirstOrDefault() as NumericUpDown;
+                nudSelectCount.Maximum = 10;
+                nudSelectCount.Minimum = 1;
+                nudSelectCount.Value = 1;
+                nudSelectCount.Visible = i <= p_iGroupCount;
+            }
+        }
+
+        /// <summary>
+        /// 三星复式：百、十、个三组各随机选号，注数为各组个数之积
+        /// </summary>
+        public class AlwaysColorRandNumberTheThreeDuplex : iPlayGameStrategy
+        {
+            private MainForm m_oMainFormObject;
+
+            public AlwaysColorRandNumberTheThreeDuplex(MainForm p_oMainFormObject)
+            {
+                m_oMainFormObject = p_oMainFormObject;
+                SetGroupCount(m_oMainFormObject, 3);
+            }
+
+            public void Execute(object sender, EventArgs e)
+            {
+                List<string[]> nLnAstCheckedState = SaveGroupCheckedState(m_oMainFormObject);
+                if (nLnAstCheckedState.Any(stGroup => stGroup.Length < 1))
+                {
+                    DisplayGroupPreview(m_oMainFormObject, 0, new List<string>());
+                    m_oMainFormObject.Alert("不能有三位选零个");
+                    return;
+                }
+                if (!CheckGroupSelectCount(m_oMainFormObject, nLnAstCheckedState))
+                {
+                    DisplayGroupPreview(m_oMainFormObject, 0, new List<string>());
+                    m_oMainFormObject.Alert("号码选择不能小于任选个数");
+                    return;
+                }
+                List<string[]> nLnAstRandNumber = RandSelectGroupNumber(m_oMainFormObject, nLnAstCheckedState);
+                List<string> nLstCombinations = Matrix.CartesianProduct(nLnAstRandNumber).Select(nLstBet => string.Join(" ", nLstBet)).ToList();
+                DisplayGroupPreview(m_oMainFormObject, nLstCombinations.Count, nLstCombinations);
+            }
+        }
+
+        /// <summary>
+        /// 三星跨度：第一组勾选跨度值，随机选出的每个跨度展开为最大与最小号码之差等于它的全部直选号码
+        /// </summary>
+        public class AlwaysColorRandNumberTheThreeKuaDu : iPlayGameStrategy
+        {
+            private MainForm m_oMainFormObject;
+
+            public AlwaysColorRandNumberTheThreeKuaDu(MainForm p_oMainFormObject)
+            {
+                m_oMainFormObject = p_oMainFormObject;
+                SetGroupCount(m_oMainFormObject, 1);
+            }
+
+            public void Execute(object sender, EventArgs e)
+            {
+                List<string[]> nLnAstCheckedState = SaveGroupCheckedState(m_oMainFormObject);
+                if (nLnAstCheckedState[0].Length < 1)
+                {
+                    DisplayGroupPreview(m_oMainFormObject, 0, new List<string>());
+                    m_oMainFormObject.Alert("跨度至少选择1个号码！");
+                    return;
+                }
+                if (!CheckGroupSelectCount(m_oMainFormObject, nLnAstCheckedState))
+                {
+                    DisplayGroupPreview(m_oMainFormObject, 0, new List<string>());
+                    m_oMainFormObject.Alert(ConstLibrary.l_strAlertMessage_OutOfSelectMinNumberRange);
+                    return;
+                }
+                List<string[]> nLnAstRandNumber = RandSelectGroupNumber(m_oMainFormObject, nLnAstCheckedState);
+                List<string> nLstCombinations = SpanCombinations(nLnAstRandNumber[0]);
+                DisplayGroupPreview(m_oMainFormObject, nLstCombinations.Count, nLstCombinations);
+            }
+
+            /// <summary>
+            /// Every three-digit bet whose largest and smallest digits differ by one of the spans:
+            /// span 0 has 10, span s has 6·s·(10−s).
+            /// </summary>
+            internal static List<string> SpanCombinations(string[] p_stSpan)
+            {
+                int[] iDigit = Enumerable.Range(0, 10).ToArray();
+                HashSet<int> nLstSpan = new HashSet<int>(p_stSpan.Select(stSpan => Convert.ToInt32(stSpan)));
+                return Matrix.CartesianProduct(new[] { iDigit, iDigit, iDigit })
+                    .Select(nLstBet => nLstBet.ToArray())
+                    .Where(iBet => nLstSpan.Contains(iBet.Max() - iBet.Min()))
+                    .Select(iBet => string.Join(" ", iBet)).ToList();
+            }
+        }
+
+        public partial class AlwaysColorRandNumberTheThreeMaTzuHe : iPlayGameStrategy
+        {
+            private MainForm m_oMainFormObject;
+
+            public AlwaysColorRandNumberTheThreeMaTzuHe(MainForm p_oMainFormObject)
+            {
+                m_oMainFormObject = p_oMainFormObject;
+                SetGroupCount(m_oMainFormObject, 3);
+            }
+
+            public void Execute(object sender, EventArgs e)
+            {
+                List<string[]> nLnAstCheckedState = SaveCheckedState();
+                if (CheckCheckBoxCount(nLnAstCheckedState))
+                {
+                    if (CheckSelectCount(nLnAstCheckedState))
+                    {
+                        List<string[]> nLnAstRandNumber = RandSelectNumber(nLnAstCheckedState);
+                        int iNoteAmount = CountNoteAmount(nLnAstRandNumber);
+                        PlayCombinations(nLnAstRandNumber, iNoteAmount);
+                    }
+                    else
+                    {
+                        ClearPreviewNumber();
+                        m_oMainFormObject.Alert(ConstLibrary.l_strAlertMessage_OutOfSelectMinNumberRange);
+                    }
+                }
+                else
+                {
+                    ClearPreviewNumber();
+                    m_oMainFormObject.Alert("不能有三位选零个");
+                }
+            }
+
+            private List<string[]> SaveCheckedState()
+            {
+                return SaveGroupCheckedState(m_oMainFormObject);
+            }
+
+            /// <summary>
+            /// Each of the three groups needs a ticked digit.
+            /// </summary>
+            private bool CheckCheckBoxCount(List<string[]> p_nLnAstCheckedState)
+            {
+                return p_nLnAstCheckedState.Count == 3 && p_nLnAstCheckedState.All(stGroup => stGroup.Length >= 1);
+            }
+
+            private bool CheckSelectCount(List<string[]> p_nLnAstCheckedState)
+            {
+                return CheckGroupSelectCount(m_oMainFormObject, p_nLnAstCheckedState);
+            }
+
+            private List<string[]> RandSelectNumber(List<string[]> p_nLnAstCheckedState)
+            {
+                return RandSelectGroupNumber(m_oMainFormObject, p_nLnAstCheckedState);
+            }
+        }
+    }
+}

@@ -1,0 +1,67 @@
+/*
+ * The 时时彩 part of the play panel: its dynamic controls, panel-state changer and text-file
+ * loader, and which play class each menu title gives for each play class.
+ */
+using System.Linq;
+using System.Windows.Forms;
+
+namespace GameBot
+{
+    public partial class MainForm : BaseForm
+    {
+        partial void ShowAlwaysColorPlays()
+        {
+            m_oAlwaysColorControl = new AlwaysColorDynamicControl(this);
+            m_oAlwaysColorControlState = new AlwaysColorControlStateChange(this);
+            m_oAlwaysColorLoadTextFile = new AlwaysColorLoadTextFile(this);
+            if (m_oProgramActionObject == null)
+            {
+                m_oProgramActionObject = new ProgramAction(this);
+            }
+            ShowPlays(m_oAlwaysColorControl.AlwaysColorPlayPanel, SwitchAlwaysColorPanel, ProduceAlwaysColorPlay);
+        }
+
+        /// <summary>
+        /// Clears the panel and lays it out for the play class.
+        /// </summary>
+        private void SwitchAlwaysColorPanel(string p_stPlayClass)
+        {
+            m_oAlwaysColorControlState.AlwaysColorControlsClearContent();
+            switch (p_stPlayClass)
+            {
+                case "號碼轉換":
+                    m_oAlwaysColorControlState.AlwaysColorCodeTransform();
+                    break;
+                case "隨機號碼":
+                    m_oAlwaysColorControlState.AlwaysColorRandNumber();
+                    break;
+                case "公開投注":
+                    m_oAlwaysColorControlState.AlwaysColorOpenVote();
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The play of a menu title: its type combo gets the title's groups, then the play is
+        /// created; a title without a play of this class gives none.
+        /// </summary>
+        private iPlayClass ProduceAlwaysColorPlay(string p_stPlayClass, string p_stTitle)
+        {
+            m_I_PlayGameStrategy = null;
+            m_I_CodeTransformCellClick = null;
+            AlwaysColorCodeTransform.m_I_PlayStrategy = null;
+            string stTypeCombo = p_stPlayClass == "號碼轉換" ? "cboPlayTypes" : "cboPlaytType";
+            ComboBox cboPlayTypes = Controls.Find(stTypeCombo, true).FirstOrDefault() as ComboBox;
+            cboPlayTypes.Items.Clear();
+            cboPlayTypes.Items.AddRange(MenuGroupTitles(p_stTitle));
+            switch (p_stPlayClass + p_stTitle)
+            {
+                case "號碼轉換後三":
+                    return new AlwaysColorCodeTransform.AlwaysColorCodeTransformTheLastThree(this);
+                case "隨機號碼任彩第一球":
+                    return new AlwaysColorRandNumber.AlwaysColorRandNumberTheFirstThree(this);
+            }
+            return null;
+        }
+    }
+}

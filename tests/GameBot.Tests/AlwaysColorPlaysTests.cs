@@ -1,0 +1,114 @@
+// The 时时彩 plays as a user reaches them from the main window: the family button, the play
+// class, the menu title and the method lay out the panel; ticking numbers and pressing the play's
+// button gives random numbers or converted codes with their note counts.
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using GameBot;
+using Xunit;
+
+namespace GameBot.Tests
+{
+    [Collection("App")]
+    public class AlwaysColorPlaysTests
+    {
+        private readonly AppFixture m_oApp;
+
+        public AlwaysColorPlaysTests(AppFixture p_oApp)
+        {
+            m_oApp = p_oApp;
+        }
+
+        private static T Find<T>(Form p_frm, string p_stName) where T : Control
+        {
+            return (T)p_frm.Controls.Find(p_stName, true)[0];
+        }
+
+        /// <summary>
+        /// Logs in, opens 时时彩 and chooses the play class, the menu title and the method.
+        /// </summary>
+        private MainForm ShowPlay(string p_stPlayClass, string p_stTitle, string p_stMethodCombo, string p_stMethod)
+        {
+            Assert.Equal("", m_oApp.Login("test", "123456"));
+            MainForm frmMain = m_oApp.OpenForm<MainForm>();
+            m_oApp.Ui(() => Find<Button>(frmMain, "btnAlwaysColor").PerformClick());
+            m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = p_stPlayClass);
+            m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayHeader").SelectedItem = p_stTitle);
+            m_oApp.Ui(() => { });
+            m_oApp.Ui(() => Find<ComboBox>(frmMain, p_stMethodCombo).SelectedItem = p_stMethod);
+            return frmMain;
+        }
+
+        private void Tick(MainForm p_frmMain, string p_stRow, params int[] p_iNumber)
+        {
+            m_oApp.Ui(() => { foreach (int i in p_iNumber) Find<CheckBox>(p_frmMain, p_stRow + i).Checked = true; });
+        }
+
+        [Fact]
+        public void CodeTransformDuplexAddsConvertedRowWithNoteCount()
+        {
+            MainForm frmMain = ShowPlay("號碼轉換", "後三", "cboPlayMethod", "後三複式");
+            Tick(frmMain, StringTable.Get(16936), 1, 2);
+            Tick(frmMain, StringTable.Get(16958), 3, 4, 5);
+            Tick(frmMain, StringTable.Get(642), 6);
+            m_oApp.Click(Find<Button>(frmMain, "bntAddBet"));
+            DataGridView dgvList = Find<DataGridView>(frmMain, "dgvCodeRotationNumberList");
+            Assert.Equal(1, m_oApp.Ui(() => dgvList.RowCount));
+            Assert.Equal("1&2|3&4&5|6", m_oApp.Ui(() => dgvList.Rows[0].Cells[1].Value));
+            Assert.Equal(6, m_oApp.Ui(() => dgvList.Rows[0].Cells[2].Value));
+        }
+
+        /// <summary>
+        /// The back-three code transforms count their bets by their rules: group six C(n,3), group
+        /// three n(n-1), spans, group with one bile, direct sums, group sums and sum tails.
+        /// </summary>
+        [Fact]
+        public void CodeTransformRulesCountTheirBets()
+        {
+            MainForm frmMain = ShowPlay("號碼轉換", "後三", "cboPlayMethod", "組六包號");
+            DataGridView dgvList = Find<DataGridView>(frmMain, "dgvCodeRotationNumberList");
+            foreach (object[] oCase in new[]
+            {
+                new object[] { "組六包號", 16936, new[] { 1, 2, 3, 4, 5 }, "1&2&3&4&5", 10 },
+                new object[] { "組三包號", 16936, new[] { 1, 2, 3, 4, 5 }, "1&2&3&4&5", 20 },
+                new object[] { "跨度", 16936, new[] { 0, 1 }, "0&1", 64 },
+                new object[] { "混合組選", 16936, new[] { 7 }, "7", 54 },
+                new object[] { "後三直選單式", 704, new[] { 0, 1, 27 }, "0&1&27", 5 },
+                new object[] { "組三單式", 704, new[] { 1, 2, 26 }, "1&2&26", 4 },
+                new object[] { "和值尾數", 16936, new[] { 3 }, "3", 100 },
+            })
+            {
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayMethod").SelectedItem = oCase[0]);
+                Tick(frmMain, StringTable.Get((int)oCase[1]), (int[])oCase[2]);
+                m_oApp.Click(Find<Button>(frmMain, "bntAddBet"));
+                Assert.Equal(oCase[3], m_oApp.Ui(() => dgvList.Rows[dgvList.RowCount - 1].Cells[1].Value));
+                Assert.Equal(oCase[4], m_oApp.Ui(() => dgvList.Rows[dgvList.RowCount - 1].Cells[2].Value));
+            }
+        }
+
+        [Fact]
+        public void RandNumberDuplexDrawsTheSetCountsAndRefusesAnEmptyPosition()
+        {
+            MainForm frmMain = ShowPlay("隨機號碼", "任彩第一球", "cboPlayParameter", "任彩第一球二重");
+            // the strategy reads the groups whose count boxes are shown: the program tab is opened
+            TabControl tctlFunction = Find<TabControl>(frmMain, "tctlFunctionSelect");
+            TabPage tpShown = m_oApp.Ui(() => tctlFunction.SelectedTab);
+            m_oApp.Ui(() => tctlFunction.SelectedTab = Find<TabPage>(frmMain, "tpProgramSet"));
+            Tick(frmMain, "chkAlwaysColorGroupNumberA", 1, 2);
+            Tick(frmMain, "chkAlwaysColorGroupNumberB", 3, 4, 5);
+            m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "nudAlwaysColorSelectCount1").Value = 2);
+            m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "nudAlwaysColorSelectCount2").Value = 3);
+            m_oApp.m_nLstAlert.Clear();
+            m_oApp.Click(Find<Button>(frmMain, "btnPlayStart"));
+            Assert.Equal("不能有三位选零个", m_oApp.m_nLstAlert.Single());
+
+            Tick(frmMain, "chkAlwaysColorGroupNumberC", 6, 8);
+            m_oApp.Click(Find<Button>(frmMain, "btnPlayStart"));
+            Assert.Equal("6注", m_oApp.Ui(() => Find<Label>(frmMain, "lblAlwaysColorCombinationMessage").Text));
+            string[] stPreview = m_oApp.Ui(() => Find<RichTextBox>(frmMain, "rtbAlwaysColorNumberComperative").Text).Split('\n');
+            Assert.Equal(6, stPreview.Distinct().Count());
+            Assert.All(stPreview, stBet => Assert.Matches("^[12] [345] [68]$", stBet));
+            m_oApp.Ui(() => tctlFunction.SelectedTab = tpShown);
+        }
+    }
+}
