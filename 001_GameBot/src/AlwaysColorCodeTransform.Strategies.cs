@@ -321,5 +321,76 @@ namespace GameBot
                 return p_nLnAstNumber[0].Length;
             }
         }
+
+        /// <summary>二星复式：两位号码个数之积</summary>
+        public partial class AlwaysColorCodeTransformTheSecondDuplex : iPlayGameStrategy, iCodeTransformCellClick
+        {
+            /// <summary>第一位、第二位号码列</summary>
+            private static readonly string[] s_stTwoRows = new string[] { "chkFirstPos", "chkThenPos" };
+
+            public void Execute(object sender, EventArgs e)
+            {
+                List<string[]> nLnAstNumber = CheckedNumbers(m_oMainFormObject, s_stTwoRows, 10);
+                if (nLnAstNumber.Any(stRow => stRow.Length < 1))
+                {
+                    m_oMainFormObject.Alert("每位必須至少選擇1個球號！");
+                    return;
+                }
+                BetCodeRow(m_oMainFormObject, sender, JoinCode(nLnAstNumber), nLnAstNumber[0].Length * nLnAstNumber[1].Length, s_stTwoRows, 10);
+            }
+
+            public void dgvCodeRotationNumberList_CellClick(object sender, DataGridViewCellEventArgs e)
+            {
+                TickCodeRow(m_oMainFormObject, sender, e, s_stTwoRows, 10);
+            }
+        }
+
+        /// <summary>
+        /// The two-star play, after its three-star twins: the type combo fills the method list
+        /// from the menu, every method bets the two-star duplex through the add and edit buttons.
+        /// </summary>
+        public partial class AlwaysColorCodeTransformTwoStars : iPlayClass
+        {
+            public void PlayDenomination()
+            {
+                if (m_I_PlayStrategy == null)
+                {
+                    m_I_PlayStrategy = new AlwaysColorCodeTransformTheSecondDuplex(m_oMainFormObject);
+                }
+                (m_oMainFormObject.Controls.Find("bntAddBet", true).FirstOrDefault() as Button).Click += m_I_PlayStrategy.Execute;
+                (m_oMainFormObject.Controls.Find("bntEditBet", true).FirstOrDefault() as Button).Click += m_I_PlayStrategy.Execute;
+            }
+
+            private void cboPlayTypes_SelectedIndexChanged(object sender, EventArgs e)
+            {
+                ComboBox cboPlayTypes = sender as ComboBox;
+                ComboBox cboPlayMethod = m_oMainFormObject.Controls.Find("cboPlayMethod", true).FirstOrDefault() as ComboBox;
+                LotteryMenuData oMenu = BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.FirstOrDefault(oItem => oItem.data.gtitle.IndexOf(cboPlayTypes.SelectedItem.ToString(), StringComparison.OrdinalIgnoreCase) >= 0) ?? BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu[0];
+                cboPlayMethod.Items.Clear();
+                cboPlayMethod.Items.AddRange(oMenu.data.realdata.Select(oMethod => oMethod.app_methodname).ToArray<object>());
+                cboPlayMethod.SelectedIndexChanged -= StartLayout;
+                cboPlayMethod.SelectedIndexChanged += StartLayout;
+                cboPlayMethod.SelectedIndex = 0;
+            }
+
+            private void StartLayout(object sender, EventArgs e)
+            {
+                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                if (m_I_PlayStrategy != null)
+                {
+                    (m_oMainFormObject.Controls.Find("bntAddBet", true).FirstOrDefault() as Button).Click -= m_I_PlayStrategy.Execute;
+                    (m_oMainFormObject.Controls.Find("bntEditBet", true).FirstOrDefault() as Button).Click -= m_I_PlayStrategy.Execute;
+                }
+                if (MainForm.m_I_CodeTransformCellClick != null)
+                {
+                    dgvCodeRotationNumberList.CellClick -= MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
+                }
+                MainForm.m_I_CodeTransformCellClick = new AlwaysColorCodeTransformTheSecondDuplex(m_oMainFormObject);
+                m_I_PlayStrategy = new AlwaysColorCodeTransformTheSecondDuplex(m_oMainFormObject);
+                dgvCodeRotationNumberList.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
+                ClearContent();
+                PlayDenomination();
+            }
+        }
     }
 }

@@ -2,7 +2,8 @@
  * The 时时彩 random-number strategies of the three-star plays that the play classes create but
  * the first commit lacks: 三星复式 (TheThreeDuplex, after its 3D twin), 跨度 (TheThreeKuaDu, after
  * the sums play TheThreeDirectElectionAddesValue) and the missing half of 和值 (TheThreeMaTzuHe,
- * after TheThreeGroupSix), plus ClearContent of the front-three play. Each strategy reads the
+ * after TheThreeGroupSix), plus ClearContent of the front-three play and the missing half of
+ * the back-three play. Each strategy reads the
  * ticked digits of the visible groups, checks them, draws the set counts at random, then shows
  * the note count and a preview of at most fifty bets.
  */
@@ -23,6 +24,105 @@ namespace GameBot
             private void ClearContent()
             {
                 ClearGroupContent(m_oMainFormObject);
+            }
+        }
+
+        /// <summary>
+        /// The back-three random play, after its front-three twin: the type combo fills the method
+        /// list from the menu; each method lays the panel out and picks the strategy that its
+        /// code-transform twin picks for the same method.
+        /// </summary>
+        public partial class AlwaysColorRandNumberTheLastThree : iPlayClass
+        {
+            private MainForm m_oMainFormObject;
+
+            public AlwaysColorRandNumberTheLastThree(MainForm p_oMainFormobject)
+            {
+                m_oMainFormObject = p_oMainFormobject;
+                ComboBox cboPlaytType = m_oMainFormObject.Controls.Find("cboPlaytType", true).FirstOrDefault() as ComboBox;
+                cboPlaytType.SelectedIndexChanged -= cboPlayTypes_SelectedIndexChanged;
+                cboPlaytType.SelectedIndexChanged += cboPlayTypes_SelectedIndexChanged;
+                cboPlaytType.SelectedIndex = 0;
+                ShowAndModifyLabel();
+                ShowAndHideBar();
+                ShowAndHideNumericUpDown();
+                MoveTextBox();
+            }
+
+            public void PlayDenomination()
+            {
+                Button btnPlayStart = m_oMainFormObject.Controls.Find("btnPlayStart", true).FirstOrDefault() as Button;
+                if (MainForm.m_I_PlayGameStrategy == null)
+                {
+                    MainForm.m_I_PlayGameStrategy = new AlwaysColorRandNumberTheThreeDuplex(m_oMainFormObject);
+                }
+                btnPlayStart.Click += MainForm.m_I_PlayGameStrategy.Execute;
+                m_oMainFormObject.btnSaveProgramSet.Click += MainForm.m_I_PlayGameStrategy.Execute;
+            }
+
+            private void ChoiceStrategy(iPlayGameStrategy p_I_PlayStrategy)
+            {
+                MainForm.m_I_PlayGameStrategy = p_I_PlayStrategy;
+            }
+
+            private void cboPlayTypes_SelectedIndexChanged(object sender, EventArgs e)
+            {
+                ComboBox cboPlaytType = sender as ComboBox;
+                ComboBox cboPlayParameter = m_oMainFormObject.Controls.Find("cboPlayParameter", true).FirstOrDefault() as ComboBox;
+                LotteryMenuData oMenu = BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.FirstOrDefault(oItem => oItem.data.gtitle.IndexOf(cboPlaytType.SelectedItem.ToString(), StringComparison.OrdinalIgnoreCase) >= 0) ?? BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu[0];
+                cboPlayParameter.Items.Clear();
+                cboPlayParameter.Items.AddRange(oMenu.data.realdata.Select(oMethod => oMethod.app_methodname).ToArray<object>());
+                cboPlayParameter.SelectedIndexChanged -= StartLayout;
+                cboPlayParameter.SelectedIndexChanged += StartLayout;
+                cboPlayParameter.SelectedIndex = 0;
+            }
+
+            private void StartLayout(object sender, EventArgs e)
+            {
+                Button btnPlayStart = m_oMainFormObject.Controls.Find("btnPlayStart", true).FirstOrDefault() as Button;
+                if (MainForm.m_I_PlayGameStrategy != null)
+                {
+                    btnPlayStart.Click -= MainForm.m_I_PlayGameStrategy.Execute;
+                    m_oMainFormObject.btnSaveProgramSet.Click -= MainForm.m_I_PlayGameStrategy.Execute;
+                }
+                TheLastThreeAddesValueLayout();
+                switch (Convert.ToString((sender as ComboBox).SelectedItem))
+                {
+                    case "後三複式":
+                        ChoiceStrategy(new AlwaysColorRandNumberTheThreeDuplex(m_oMainFormObject));
+                        break;
+                    case "後三直選單式":
+                        ChoiceStrategy(new AlwaysColorRandNumberTheThreeDirectElectionAddesValue(m_oMainFormObject));
+                        break;
+                    case "組三包號":
+                        ChoiceStrategy(new AlwaysColorRandNumberTheThreeGroupThree(m_oMainFormObject));
+                        break;
+                    case "組六包號":
+                        ChoiceStrategy(new AlwaysColorRandNumberTheThreeGroupSix(m_oMainFormObject));
+                        break;
+                    case "組三單式":
+                        ChoiceStrategy(new AlwaysColorRandNumberTheThreeGroupAddesValue(m_oMainFormObject));
+                        break;
+                    case "混合組選":
+                        ChoiceStrategy(new AlwaysColorRandNumberTheThreePackBile(m_oMainFormObject));
+                        break;
+                    case "組選和値":
+                        ChoiceStrategy(new AlwaysColorRandNumberTheThreeMaTzuHe(m_oMainFormObject));
+                        break;
+                    case "跨度":
+                        ChoiceStrategy(new AlwaysColorRandNumberTheThreeKuaDu(m_oMainFormObject));
+                        break;
+                    case "和值尾數":
+                        ChoiceStrategy(new AlwaysColorRandNumberTheThreeHeZhiWeiShu(m_oMainFormObject));
+                        break;
+                    case "特殊號碼":
+                        ChoiceStrategy(new AlwaysColorRandNumberTheThreeSpecialNumber(m_oMainFormObject));
+                        break;
+                }
+                ClearGroupContent(m_oMainFormObject);
+                PlayDenomination();
+                m_oMainFormObject.btnSaveProgramSet.Click -= m_oMainFormObject.m_oProgramActionObject.btnSaveProgramSet_Click;
+                m_oMainFormObject.btnSaveProgramSet.Click += m_oMainFormObject.m_oProgramActionObject.btnSaveProgramSet_Click;
             }
         }
 

@@ -58,6 +58,10 @@ namespace GameBot
             {
                 case "號碼轉換後三":
                     return new AlwaysColorCodeTransform.AlwaysColorCodeTransformTheLastThree(this);
+                case "號碼轉換中三":
+                    return new AlwaysColorCodeTransform.AlwaysColorCodeTransformMidThree(this);
+                case "隨機號碼後三":
+                    return new AlwaysColorRandNumber.AlwaysColorRandNumberTheLastThree(this);
                 case "隨機號碼任彩第一球":
                     return new AlwaysColorRandNumber.AlwaysColorRandNumberTheFirstThree(this);
             }

@@ -2,8 +2,9 @@
  * Reaching a family's plays, the same for every family: the family's part hands over how to build
  * its play panel, how to switch the panel for a play class (號碼轉換 / 隨機號碼 / 公開投注, through
  * its *ControlStateChange) and how to produce the play of a menu title. Choosing a play class or a
- * menu title (cboPlayHeader, filled with the titles of the lottery's app_menu) builds the panel
- * afresh and produces the play; the play's own combos then lay it out and pick its strategy.
+ * menu title (cboPlayHeader, filled with the titles of the lottery's app_menu; a play may set it
+ * back itself, so only the user's choice counts) builds the panel afresh and produces the play;
+ * the play's own combos then lay it out and pick its strategy.
  */
 using System;
 using System.Collections.Generic;
@@ -27,6 +28,12 @@ namespace GameBot
         /// 家族玩法面板在 pnlProgramDetail 上建立的控件
         /// </summary>
         private List<Control> m_nLstFamilyControls = new List<Control>();
+
+        /// <summary>
+        /// 玩法标题下拉框及其事件：只有使用者选定标题时才产生玩法（玩法自身清除内容时会把它设回第一项）
+        /// </summary>
+        private ComboBox m_cboPlayHeader;
+        private EventHandler m_dgPlayHeaderChanged;
 
         /// <summary>
         /// 目前的玩法
@@ -63,11 +70,18 @@ namespace GameBot
             {
                 return;
             }
-            foreach (Control ctlFamily in m_nLstFamilyControls)
+            if (m_cboPlayHeader != null)
+            {
+                m_cboPlayHeader.SelectionChangeCommitted -= m_dgPlayHeaderChanged;
+            }
+            // the old controls leave the form at once; they are disposed once the event that asked
+            // for the new play (raised by one of them) has returned
+            List<Control> nLstOld = m_nLstFamilyControls;
+            foreach (Control ctlFamily in nLstOld)
             {
                 pnlProgramDetail.Controls.Remove(ctlFamily);
-                ctlFamily.Dispose();
             }
+            BeginInvoke(new Action(() => nLstOld.ForEach(ctlFamily => ctlFamily.Dispose())));
             string stPlayClass = Convert.ToString(cboPlayClass.SelectedItem);
             List<Control> nLstDesigned = pnlProgramDetail.Controls.Cast<Control>().ToList();
             m_dgBuildFamilyPanel(stPlayClass);
@@ -83,7 +97,9 @@ namespace GameBot
                 return;
             }
             cboPlayHeader.SelectedIndex = Math.Max(0, cboPlayHeader.Items.IndexOf(p_stTitle));
-            cboPlayHeader.SelectedIndexChanged += (sender, e) => BeginInvoke(new Action(() => ProducePlay(Convert.ToString(cboPlayHeader.SelectedItem))));
+            m_cboPlayHeader = cboPlayHeader;
+            m_dgPlayHeaderChanged = (sender, e) => ProducePlay(Convert.ToString(cboPlayHeader.SelectedItem));
+            cboPlayHeader.SelectionChangeCommitted += m_dgPlayHeaderChanged;
             m_oFamilyPlayClass = m_dgProduceFamilyPlay(stPlayClass, Convert.ToString(cboPlayHeader.SelectedItem));
         }
 

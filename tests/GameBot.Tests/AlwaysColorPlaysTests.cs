@@ -33,15 +33,53 @@ namespace GameBot.Tests
             MainForm frmMain = m_oApp.OpenForm<MainForm>();
             m_oApp.Ui(() => Find<Button>(frmMain, "btnAlwaysColor").PerformClick());
             m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = p_stPlayClass);
-            m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayHeader").SelectedItem = p_stTitle);
-            m_oApp.Ui(() => { });
+            SelectTitle(frmMain, p_stTitle);
             m_oApp.Ui(() => Find<ComboBox>(frmMain, p_stMethodCombo).SelectedItem = p_stMethod);
             return frmMain;
+        }
+
+        /// <summary>
+        /// Picks a menu title as a user does (the choice is committed).
+        /// </summary>
+        private void SelectTitle(MainForm p_frmMain, string p_stTitle)
+        {
+            m_oApp.Ui(() =>
+            {
+                ComboBox cboPlayHeader = Find<ComboBox>(p_frmMain, "cboPlayHeader");
+                cboPlayHeader.SelectedItem = p_stTitle;
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(cboPlayHeader, new object[] { EventArgs.Empty });
+            });
         }
 
         private void Tick(MainForm p_frmMain, string p_stRow, params int[] p_iNumber)
         {
             m_oApp.Ui(() => { foreach (int i in p_iNumber) Find<CheckBox>(p_frmMain, p_stRow + i).Checked = true; });
+        }
+
+        /// <summary>
+        /// Every method of the menu titles that have a play of the class reaches a strategy:
+        /// choosing it lays the panel out without an error and binds a strategy.
+        /// </summary>
+        [Fact]
+        public void EveryMenuMethodReachesItsStrategy()
+        {
+            MainForm frmMain = ShowPlay("號碼轉換", "後三", "cboPlayMethod", "後三複式");
+            foreach (string[] stPlay in new[] { new[] { "號碼轉換", "後三" }, new[] { "號碼轉換", "中三" }, new[] { "隨機號碼", "後三" }, new[] { "隨機號碼", "任彩第一球" } })
+            {
+                string stPlayClass = stPlay[0];
+                string stMethodCombo = stPlayClass == "號碼轉換" ? "cboPlayMethod" : "cboPlayParameter";
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = stPlayClass);
+                foreach (LotteryMenuData oMenu in BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Where(oItem => oItem.title == stPlay[1]))
+                {
+                    SelectTitle(frmMain, oMenu.title);
+                    foreach (MethodDetail oMethod in oMenu.data.realdata)
+                    {
+                        m_oApp.Ui(() => Find<ComboBox>(frmMain, stMethodCombo).SelectedItem = oMethod.app_methodname);
+                        Assert.Equal(oMethod.app_methodname, m_oApp.Ui(() => Find<ComboBox>(frmMain, stMethodCombo).SelectedItem));
+                        Assert.NotNull(stPlayClass == "號碼轉換" ? (object)MainForm.m_I_CodeTransformCellClick : MainForm.m_I_PlayGameStrategy);
+                    }
+                }
+            }
         }
 
         [Fact]
