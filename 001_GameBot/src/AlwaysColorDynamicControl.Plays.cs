@@ -1,8 +1,8 @@
 /*
  * Builds the 时时彩 play panel: every control that the family's play classes, their layouts and
- * strategies, its panel-state changer and its select-all handlers look up by name is created here
- * once, under that name (a name with a numeric suffix is created for each index its loops walk),
- * on one panel inside the program-detail panel. The layouts then place, show and hide them. The
+ * strategies, its panel-state changer, its program loader and its select-all handlers look up by
+ * name is created here once, under that name (a name with a numeric suffix is created for each
+ * index its loops walk), on one panel inside the program-detail panel. The layouts then place, show and hide them. The
  * labels of AlwaysColorLabel are made first; the select-all handlers are wired to the controls of
  * their names.
  */
@@ -162,6 +162,37 @@ namespace GameBot
             { "chkSizeCancelAllSelectOne", typeof(CheckBox), 0 },
             { "chkSizeCancelAllSelectTwo", typeof(CheckBox), 0 },
             { "chkCancelAddedValueAllSelect", typeof(CheckBox), 0 },
+            { "cboMethodTitle", typeof(ComboBox), 0 },
+            { "cboBetMode", typeof(ComboBox), 0 },
+            { "cboDoubleType", typeof(ComboBox), 0 },
+            { "numBetDouble", typeof(NumericUpDown), 0 },
+            { "numContiuneDobule", typeof(NumericUpDown), 0 },
+            { "numContiuneAdd", typeof(NumericUpDown), 0 },
+            { "numRepeatDoubleMax", typeof(NumericUpDown), 0 },
+            { "rtbLog", typeof(RichTextBox), 0 },
+            { "ckbContiuneDouble", typeof(CheckBox), 0 },
+            { "ckbRepeatDouble", typeof(CheckBox), 0 },
+            { "ckbFreeDouble", typeof(CheckBox), 0 },
+            { "lblBetBouble", typeof(Label), 0 },
+            { "lblDoubleType", typeof(Label), 0 },
+            { "lblContiuneDobule", typeof(Label), 0 },
+            { "lblContiuneAdd", typeof(Label), 0 },
+            { "lblRepeatDoubleMax", typeof(Label), 0 },
+            { "lblFreeDouble", typeof(Label), 0 },
+            { "txtFreeDouble", typeof(TextBox), 0 },
+            { "cboMethodType", typeof(ComboBox), 0 },
+            { "cboMethodName", typeof(ComboBox), 0 },
+            { "cboNumberRule", typeof(ComboBox), 0 },
+            { "dgvCodeRotationNumberList", typeof(DataGridView), 0 },
+            { "lblChooseNumber", typeof(Label), 0 },
+            { "ckbConsistentNumber", typeof(CheckBox), 0 },
+            { "dgvOpenVote", typeof(DataGridView), 0 },
+            { "ckbOptionalGroupBetUnit1_1", typeof(CheckBox), 0 },
+            { "ckbOptionalGroupBetUnit2_1", typeof(CheckBox), 0 },
+            { "ckbOptionalGroupBetUnit3_1", typeof(CheckBox), 0 },
+            { "ckbOptionalGroupBetUnit4_1", typeof(CheckBox), 0 },
+            { "ckbOptionalGroupBetUnit5", typeof(CheckBox), 0 },
+            { "numSelectNumber", typeof(NumericUpDown), 10 },
         };
 
         /// <summary>

@@ -75,7 +75,7 @@ namespace GameBot
                 {
                     ckbRepeatDouble.Visible = true;
                     ckbFreeDouble.Visible = true;
-                    if (m_oMainFormObject.cboPlayClass.SelectedItem.ToString() != "斗地主")
+                    if (m_oMainFormObject.cboPlayClass.SelectedItem.ToString() != "隨機號碼")
                     {
                         cboDoubleType.Visible = true;
                         lblDoubleType.Visible = true;
@@ -130,20 +130,20 @@ namespace GameBot
                 numContiuneAdd.Value = Convert.ToDecimal(BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].iContiuneAddNum);
                 numRepeatDoubleMax.Value = Convert.ToDecimal(BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].dNowMaxBetDouble);
 
-                // Column 3 holds the betting style. Any other style restores only the common
-                // settings above.
+                // Column 3 holds the play class the save wrote there (cboPlayClass). Any other
+                // class restores only the common settings above.
                 switch (m_oMainFormObject.dgvProgramList.CurrentRow.Cells[3].Value.ToString())
                 {
                     // Code rotation.
-                    case "碼投":                        
+                    case "號碼轉換":                        
                         AlwaysColorCodeTransformLoadTextFile();
                         break;
                     // Random number groups.
-                    case "斗地主":
+                    case "隨機號碼":
                         AlwaysColorRandNumberLoadTextFile();
                         break;
                     // Draw interval.
-                    case "開票間隔":
+                    case "公開投注":
                         AlwaysColorOpenVoteLoadTextFile();
                         break;
                     default:

@@ -148,5 +148,41 @@ namespace GameBot.Tests
             Assert.All(stPreview, stBet => Assert.Matches("^[12] [345] [68]$", stBet));
             m_oApp.Ui(() => tctlFunction.SelectedTab = tpShown);
         }
+
+        /// <summary>
+        /// The back-three random plays count by their rules on the drawn numbers: group six
+        /// C(n,3), group three n(n-1), spans 10 for 0 and 6s(10-s) otherwise; group six refuses a
+        /// group with fewer than three ticks.
+        /// </summary>
+        [Fact]
+        public void RandNumberGroupRulesCountTheDrawnNumbers()
+        {
+            MainForm frmMain = ShowPlay("隨機號碼", "後三", "cboPlayParameter", "後三複式");
+            TabControl tctlFunction = Find<TabControl>(frmMain, "tctlFunctionSelect");
+            TabPage tpShown = m_oApp.Ui(() => tctlFunction.SelectedTab);
+            m_oApp.Ui(() => tctlFunction.SelectedTab = Find<TabPage>(frmMain, "tpProgramSet"));
+            foreach (object[] oCase in new[]
+            {
+                new object[] { "組六包號", 4, "4注" },
+                new object[] { "組三包號", 3, "6注" },
+                new object[] { "跨度", 2, "64注" },
+            })
+            {
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayParameter").SelectedItem = oCase[0]);
+                Tick(frmMain, "chkAlwaysColorGroupNumberA", (string)oCase[0] == "跨度" ? new[] { 0, 1 } : new[] { 1, 2, 3, 4, 5 });
+                Tick(frmMain, "chkAlwaysColorGroupNumberB", 1, 2, 3);
+                Tick(frmMain, "chkAlwaysColorGroupNumberC", 4, 5, 6);
+                m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "nudAlwaysColorSelectCount1").Value = (int)oCase[1]);
+                m_oApp.Click(Find<Button>(frmMain, "btnPlayStart"));
+                Assert.Equal(oCase[2], m_oApp.Ui(() => Find<Label>(frmMain, "lblAlwaysColorCombinationMessage").Text));
+            }
+
+            m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayParameter").SelectedItem = "組六包號");
+            Tick(frmMain, "chkAlwaysColorGroupNumberA", 1, 2);
+            m_oApp.m_nLstAlert.Clear();
+            m_oApp.Click(Find<Button>(frmMain, "btnPlayStart"));
+            Assert.Equal("组选六每组至少选择3个号码！", m_oApp.m_nLstAlert.Single());
+            m_oApp.Ui(() => tctlFunction.SelectedTab = tpShown);
+        }
     }
 }
