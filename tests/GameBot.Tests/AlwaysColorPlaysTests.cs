@@ -184,5 +184,18 @@ namespace GameBot.Tests
             Assert.Equal("组选六每组至少选择3个号码！", m_oApp.m_nLstAlert.Single());
             m_oApp.Ui(() => tctlFunction.SelectedTab = tpShown);
         }
+
+        /// <summary>
+        /// The panel's select-all box of a number row ticks and unticks the whole row.
+        /// </summary>
+        [Fact]
+        public void SelectAllTicksTheWholeRow()
+        {
+            MainForm frmMain = ShowPlay("號碼轉換", "後三", "cboPlayMethod", "後三複式");
+            m_oApp.Ui(() => Find<CheckBox>(frmMain, "chkMillonAllSelect").Checked = true);
+            Assert.All(Enumerable.Range(0, 10), i => Assert.True(m_oApp.Ui(() => Find<CheckBox>(frmMain, "chkMillonNumber" + i).Checked)));
+            m_oApp.Ui(() => Find<CheckBox>(frmMain, "chkMillonAllSelect").Checked = false);
+            Assert.All(Enumerable.Range(0, 10), i => Assert.False(m_oApp.Ui(() => Find<CheckBox>(frmMain, "chkMillonNumber" + i).Checked)));
+        }
     }
 }
