@@ -2,7 +2,7 @@ using System.Linq;
 
 namespace GameBot
 {
-    class AlwaysColorRandNumber
+    partial class AlwaysColorRandNumber
     {
         /// <summary>
         /// Lays out the shared options panel for this play mode by finding form controls by name,
