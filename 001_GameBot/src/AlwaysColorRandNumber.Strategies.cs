@@ -3,7 +3,7 @@
  * the first commit lacks: 三星复式 (TheThreeDuplex, after its 3D twin), 跨度 (TheThreeKuaDu, after
  * the sums play TheThreeDirectElectionAddesValue) and the missing half of 和值 (TheThreeMaTzuHe,
  * after TheThreeGroupSix), plus ClearContent of the front-three play and the missing half of
- * the back-three play. Each strategy reads the
+ * the back-three and mid-three plays. Each strategy reads the
  * ticked digits of the visible groups, checks them, draws the set counts at random, then shows
  * the note count and a preview of at most fifty bets.
  */
@@ -116,6 +116,108 @@ namespace GameBot
                         ChoiceStrategy(new AlwaysColorRandNumberTheThreeHeZhiWeiShu(m_oMainFormObject));
                         break;
                     case "特殊號碼":
+                        ChoiceStrategy(new AlwaysColorRandNumberTheThreeSpecialNumber(m_oMainFormObject));
+                        break;
+                }
+                ClearGroupContent(m_oMainFormObject);
+                PlayDenomination();
+                m_oMainFormObject.btnSaveProgramSet.Click -= m_oMainFormObject.m_oProgramActionObject.btnSaveProgramSet_Click;
+                m_oMainFormObject.btnSaveProgramSet.Click += m_oMainFormObject.m_oProgramActionObject.btnSaveProgramSet_Click;
+            }
+        }
+
+        /// <summary>
+        /// The mid-three random play, after its front-three twin: the type combo fills the method
+        /// list from the menu; each method lays the panel out and picks the strategy that its
+        /// code-transform twin picks for the same method.
+        /// </summary>
+        public partial class AlwaysColorRandNumberMidThree : iPlayClass
+        {
+            private MainForm m_oMainFormObject;
+
+            public AlwaysColorRandNumberMidThree(MainForm p_oMainFormobject)
+            {
+                m_oMainFormObject = p_oMainFormobject;
+                ComboBox cboPlaytType = m_oMainFormObject.Controls.Find("cboPlaytType", true).FirstOrDefault() as ComboBox;
+                cboPlaytType.SelectedIndexChanged -= cboPlayTypes_SelectedIndexChanged;
+                cboPlaytType.SelectedIndexChanged += cboPlayTypes_SelectedIndexChanged;
+                cboPlaytType.SelectedIndex = 0;
+                ShowAndModifyLabel();
+            }
+
+            public void PlayDenomination()
+            {
+                Button btnPlayStart = m_oMainFormObject.Controls.Find("btnPlayStart", true).FirstOrDefault() as Button;
+                if (MainForm.m_I_PlayGameStrategy == null)
+                {
+                    MainForm.m_I_PlayGameStrategy = new AlwaysColorRandNumberTheThreeDuplex(m_oMainFormObject);
+                }
+                btnPlayStart.Click += MainForm.m_I_PlayGameStrategy.Execute;
+                m_oMainFormObject.btnSaveProgramSet.Click += MainForm.m_I_PlayGameStrategy.Execute;
+            }
+
+            private void ChoiceStrategy(iPlayGameStrategy p_I_PlayStrategy)
+            {
+                MainForm.m_I_PlayGameStrategy = p_I_PlayStrategy;
+            }
+
+            private void cboPlayTypes_SelectedIndexChanged(object sender, EventArgs e)
+            {
+                ComboBox cboPlaytType = sender as ComboBox;
+                ComboBox cboPlayParameter = m_oMainFormObject.Controls.Find("cboPlayParameter", true).FirstOrDefault() as ComboBox;
+                LotteryMenuData oMenu = BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.FirstOrDefault(oItem => oItem.data.gtitle.IndexOf(cboPlaytType.SelectedItem.ToString(), StringComparison.OrdinalIgnoreCase) >= 0) ?? BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu[0];
+                cboPlayParameter.Items.Clear();
+                cboPlayParameter.Items.AddRange(oMenu.data.realdata.Select(oMethod => oMethod.app_methodname).ToArray<object>());
+                cboPlayParameter.SelectedIndexChanged -= StartLayout;
+                cboPlayParameter.SelectedIndexChanged += StartLayout;
+                cboPlayParameter.SelectedIndex = 0;
+            }
+
+            private void StartLayout(object sender, EventArgs e)
+            {
+                Button btnPlayStart = m_oMainFormObject.Controls.Find("btnPlayStart", true).FirstOrDefault() as Button;
+                if (MainForm.m_I_PlayGameStrategy != null)
+                {
+                    btnPlayStart.Click -= MainForm.m_I_PlayGameStrategy.Execute;
+                    m_oMainFormObject.btnSaveProgramSet.Click -= MainForm.m_I_PlayGameStrategy.Execute;
+                }
+                switch (Convert.ToString((sender as ComboBox).SelectedItem))
+                {
+                    case "中三一碼直選複式":
+                        TheFirstThreeDuplexLayout();
+                        ChoiceStrategy(new AlwaysColorRandNumberTheThreeDuplex(m_oMainFormObject));
+                        break;
+                    case "中三一碼直選和值尾數":
+                        TheFirstThreeAddesValueLayout();
+                        ChoiceStrategy(new AlwaysColorRandNumberTheThreeDirectElectionAddesValue(m_oMainFormObject));
+                        break;
+                    case "中三一碼組選三複式":
+                        TheFirstThreeGroupDuplexLayout();
+                        ChoiceStrategy(new AlwaysColorRandNumberTheThreeGroupThree(m_oMainFormObject));
+                        break;
+                    case "中三一碼組選六複式":
+                        TheFirstThreeGroupDuplexLayout();
+                        ChoiceStrategy(new AlwaysColorRandNumberTheThreeGroupSix(m_oMainFormObject));
+                        break;
+                    case "中三一碼組選三和值尾數":
+                        TheFirstThreeAddesValueLayout();
+                        ChoiceStrategy(new AlwaysColorRandNumberTheThreeGroupAddesValue(m_oMainFormObject));
+                        break;
+                    case "中三一碼二字定位":
+                        TheFirstThreeDuplexLayout();
+                        ChoiceStrategy(new AlwaysColorRandNumberTheThreeMaTzuHe(m_oMainFormObject));
+                        break;
+                    case "中三一碼和值尾數":
+                        TheFirstThreeGroupDuplexLayout();
+                        ChoiceStrategy(new AlwaysColorRandNumberTheThreeHeZhiWeiShu(m_oMainFormObject));
+                        break;
+                    case "中三一碼和值":
+                    case "中三一碼跨度":
+                        TheFirstThreeGroupDuplexLayout();
+                        ChoiceStrategy(new AlwaysColorRandNumberTheThreeKuaDu(m_oMainFormObject));
+                        break;
+                    case "中三一碼包膽玩法":
+                        TheFirstThreeGroupDuplexLayout();
                         ChoiceStrategy(new AlwaysColorRandNumberTheThreeSpecialNumber(m_oMainFormObject));
                         break;
                 }

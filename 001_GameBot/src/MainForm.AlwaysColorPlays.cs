@@ -60,6 +60,8 @@ namespace GameBot
                     return new AlwaysColorCodeTransform.AlwaysColorCodeTransformTheLastThree(this);
                 case "號碼轉換中三":
                     return new AlwaysColorCodeTransform.AlwaysColorCodeTransformMidThree(this);
+                case "隨機號碼中三":
+                    return new AlwaysColorRandNumber.AlwaysColorRandNumberMidThree(this);
                 case "隨機號碼後三":
                     return new AlwaysColorRandNumber.AlwaysColorRandNumberTheLastThree(this);
                 case "隨機號碼任彩第一球":
