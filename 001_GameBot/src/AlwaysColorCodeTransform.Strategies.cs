@@ -1,8 +1,9 @@
 /*
- * The 时时彩 code-transform strategies of the three-star plays (後三, 中三) that the play classes
- * create but the first commit lacks, written after their twins (FourStarsGroup4/12 for the add,
- * edit and cell-click handling, the random-number plays for the rules). Each reads the ticked
- * numbers of its rows, checks them, counts the bets of its rule and adds or edits a row of
+ * The 时时彩 code-transform strategies of the three-star plays (後三, 中三, 任彩第一球) that the
+ * play classes create but the first commit lacks, written after their twins (FourStarsGroup4/12
+ * for the add, edit and cell-click handling, the random-number plays for the rules), and the
+ * missing halves of the two-star and front-three plays. Each strategy reads the ticked numbers of
+ * its rows, checks them, counts the bets of its rule and adds or edits a row of
  * dgvCodeRotationNumberList (serial, code, bet count): the add button ("下注") adds, the edit
  * button ("修改") rewrites the current row. A cell click ticks the row's numbers again. Codes keep
  * the twins' form: rows joined by '|', numbers of a row by '&'.
@@ -388,6 +389,122 @@ namespace GameBot
                 MainForm.m_I_CodeTransformCellClick = new AlwaysColorCodeTransformTheSecondDuplex(m_oMainFormObject);
                 m_I_PlayStrategy = new AlwaysColorCodeTransformTheSecondDuplex(m_oMainFormObject);
                 dgvCodeRotationNumberList.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
+                ClearContent();
+                PlayDenomination();
+            }
+        }
+
+        /// <summary>
+        /// The front-three play, after its back-three twin: the type combo fills the method list
+        /// from the menu; each method lays the panel out with the play's layout and picks the
+        /// strategy that its random-number twin picks for the same method.
+        /// </summary>
+        public partial class AlwaysColorCodeTransformTheFirstThree : iPlayClass
+        {
+            private MainForm m_oMainFormObject;
+
+            public AlwaysColorCodeTransformTheFirstThree(MainForm p_oMainFormobject)
+            {
+                m_oMainFormObject = p_oMainFormobject;
+                ComboBox cboPlayTypes = m_oMainFormObject.Controls.Find(ComboBoxString.cboPlayTypes, true).FirstOrDefault() as ComboBox;
+                cboPlayTypes.SelectedIndexChanged -= cboPlayTypes_SelectedIndexChanged;
+                cboPlayTypes.SelectedIndexChanged += cboPlayTypes_SelectedIndexChanged;
+                cboPlayTypes.SelectedIndex = 0;
+                ShowAndModifyLabel();
+                ShowAndHideBar();
+                MoveNumericUpDown();
+                MoveTextBox();
+            }
+
+            public void PlayDenomination()
+            {
+                if (m_I_PlayStrategy == null)
+                {
+                    m_I_PlayStrategy = new AlwaysColorCodeTransformTheThreeDuplex(m_oMainFormObject);
+                }
+                (m_oMainFormObject.Controls.Find(ButtonName.btnStart, true).FirstOrDefault() as Button).Click += m_I_PlayStrategy.Execute;
+                (m_oMainFormObject.Controls.Find(ButtonName.btnStop, true).FirstOrDefault() as Button).Click += m_I_PlayStrategy.Execute;
+            }
+
+            private void ChoiceStrategy(iPlayGameStrategy p_I_PlayStrategy)
+            {
+                m_I_PlayStrategy = p_I_PlayStrategy;
+            }
+
+            private void cboPlayTypes_SelectedIndexChanged(object sender, EventArgs e)
+            {
+                ComboBox cboPlayTypes = sender as ComboBox;
+                ComboBox cboPlayMethod = m_oMainFormObject.Controls.Find(ComboBoxString.cboPlayList, true).FirstOrDefault() as ComboBox;
+                LotteryMenuData oMenu = BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.FirstOrDefault(oItem => oItem.data.gtitle.IndexOf(cboPlayTypes.SelectedItem.ToString(), StringComparison.OrdinalIgnoreCase) >= 0) ?? BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu[0];
+                cboPlayMethod.Items.Clear();
+                cboPlayMethod.Items.AddRange(oMenu.data.realdata.Select(oMethod => oMethod.app_methodname).ToArray<object>());
+                cboPlayMethod.Items.Remove(ComboBoxString.chkBoxString);
+                cboPlayMethod.SelectedIndexChanged -= StartLayout;
+                cboPlayMethod.SelectedIndexChanged += StartLayout;
+                cboPlayMethod.SelectedIndex = 0;
+            }
+
+            private void StartLayout(object sender, EventArgs e)
+            {
+                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find(DataGridViewName.dgvCodeList, true).FirstOrDefault() as DataGridView;
+                if (m_I_PlayStrategy != null)
+                {
+                    (m_oMainFormObject.Controls.Find(ButtonName.btnStart, true).FirstOrDefault() as Button).Click -= m_I_PlayStrategy.Execute;
+                    (m_oMainFormObject.Controls.Find(ButtonName.btnStop, true).FirstOrDefault() as Button).Click -= m_I_PlayStrategy.Execute;
+                }
+                if (MainForm.m_I_CodeTransformCellClick != null)
+                {
+                    dgvCodeRotationNumberList.CellClick -= MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
+                }
+                TheLastThreeAddesValueLayout();
+                switch (Convert.ToString((sender as ComboBox).SelectedItem))
+                {
+                    case "任彩第一球二重":
+                        MainForm.m_I_CodeTransformCellClick = new AlwaysColorCodeTransformTheThreeDuplex(m_oMainFormObject);
+                        ChoiceStrategy(new AlwaysColorCodeTransformTheThreeDuplex(m_oMainFormObject));
+                        break;
+                    case "任彩第一球直选复式":
+                        MainForm.m_I_CodeTransformCellClick = new AlwaysColorCodeTransformTheThreeDirectElectionAddesValue(m_oMainFormObject);
+                        ChoiceStrategy(new AlwaysColorCodeTransformTheThreeDirectElectionAddesValue(m_oMainFormObject));
+                        break;
+                    case "任彩第一球组选三单式":
+                        MainForm.m_I_CodeTransformCellClick = new AlwaysColorCodeTransformTheThreeGroupThree(m_oMainFormObject);
+                        ChoiceStrategy(new AlwaysColorCodeTransformTheThreeGroupThree(m_oMainFormObject));
+                        break;
+                    case "任彩第一球组选六单式":
+                        MainForm.m_I_CodeTransformCellClick = new AlwaysColorCodeTransformTheThreeGroupSix(m_oMainFormObject);
+                        ChoiceStrategy(new AlwaysColorCodeTransformTheThreeGroupSix(m_oMainFormObject));
+                        break;
+                    case "任彩第一球三组值":
+                        MainForm.m_I_CodeTransformCellClick = new AlwaysColorCodeTransformTheThreeGroupAddesValue(m_oMainFormObject);
+                        ChoiceStrategy(new AlwaysColorCodeTransformTheThreeGroupAddesValue(m_oMainFormObject));
+                        break;
+                    case "任彩第一球包胆":
+                        MainForm.m_I_CodeTransformCellClick = new AlwaysColorCodeTransformTheThreePackBile(m_oMainFormObject);
+                        ChoiceStrategy(new AlwaysColorCodeTransformTheThreePackBile(m_oMainFormObject));
+                        break;
+                    case "任彩第一球和值":
+                        MainForm.m_I_CodeTransformCellClick = new AlwaysColorCodeTransformTheThreeMaTzuHe(m_oMainFormObject);
+                        ChoiceStrategy(new AlwaysColorCodeTransformTheThreeMaTzuHe(m_oMainFormObject));
+                        break;
+                    case "任彩第一球跨度":
+                    case "任彩第一球组选跨度":
+                        MainForm.m_I_CodeTransformCellClick = new AlwaysColorCodeTransformTheThreeKuaDu(m_oMainFormObject);
+                        ChoiceStrategy(new AlwaysColorCodeTransformTheThreeKuaDu(m_oMainFormObject));
+                        break;
+                    case "任彩第一球合值尾数":
+                        MainForm.m_I_CodeTransformCellClick = new AlwaysColorCodeTransformTheThreeHeZhiWeiShu(m_oMainFormObject);
+                        ChoiceStrategy(new AlwaysColorCodeTransformTheThreeHeZhiWeiShu(m_oMainFormObject));
+                        break;
+                    case "任彩第一球特殊号航":
+                        MainForm.m_I_CodeTransformCellClick = new AlwaysColorCodeTransformTheThreeSpecialNumber(m_oMainFormObject);
+                        ChoiceStrategy(new AlwaysColorCodeTransformTheThreeSpecialNumber(m_oMainFormObject));
+                        break;
+                }
+                if (MainForm.m_I_CodeTransformCellClick != null)
+                {
+                    dgvCodeRotationNumberList.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
+                }
                 ClearContent();
                 PlayDenomination();
             }

@@ -374,6 +374,8 @@ namespace GameBot
             { "chkFirstPos", typeof(CheckBox), 10 },
             { "chkThenPos", typeof(CheckBox), 10 },
             { "postion", typeof(CheckBox), 28 },
+            { StringTable.Get(1520), typeof(Label), 0 },
+            { StringTable.Get(4904), typeof(ComboBox), 0 },
         };
 
         /// <summary>

@@ -60,6 +60,8 @@ namespace GameBot
                     return new AlwaysColorCodeTransform.AlwaysColorCodeTransformTheLastThree(this);
                 case "號碼轉換中三":
                     return new AlwaysColorCodeTransform.AlwaysColorCodeTransformMidThree(this);
+                case "號碼轉換任彩第一球":
+                    return new AlwaysColorCodeTransform.AlwaysColorCodeTransformTheFirstThree(this);
                 case "隨機號碼中三":
                     return new AlwaysColorRandNumber.AlwaysColorRandNumberMidThree(this);
                 case "隨機號碼後三":

@@ -64,7 +64,7 @@ namespace GameBot.Tests
         public void EveryMenuMethodReachesItsStrategy()
         {
             MainForm frmMain = ShowPlay("號碼轉換", "後三", "cboPlayMethod", "後三複式");
-            foreach (string[] stPlay in new[] { new[] { "號碼轉換", "後三" }, new[] { "號碼轉換", "中三" }, new[] { "隨機號碼", "後三" }, new[] { "隨機號碼", "中三" }, new[] { "隨機號碼", "任彩第一球" } })
+            foreach (string[] stPlay in new[] { new[] { "號碼轉換", "後三" }, new[] { "號碼轉換", "中三" }, new[] { "號碼轉換", "任彩第一球" }, new[] { "隨機號碼", "後三" }, new[] { "隨機號碼", "中三" }, new[] { "隨機號碼", "任彩第一球" } })
             {
                 string stPlayClass = stPlay[0];
                 string stMethodCombo = stPlayClass == "號碼轉換" ? "cboPlayMethod" : "cboPlayParameter";
