@@ -21,6 +21,7 @@ namespace GameBot
         /// </summary>
         internal static readonly string[] s_stPlayClass = new string[] { "號碼轉換", "隨機號碼", "公開投注" };
 
+        private bool m_isPlayClassWired;
         private Func<string, Panel> m_dgBuildFamilyPanel;
         private Action<string> m_dgSwitchFamilyPanel;
         private Func<string, string, iPlayClass> m_dgProduceFamilyPlay;
@@ -50,10 +51,14 @@ namespace GameBot
             m_dgBuildFamilyPanel = p_dgBuildPanel;
             m_dgSwitchFamilyPanel = p_dgSwitchPanel;
             m_dgProduceFamilyPlay = p_dgProducePlay;
-            if (cboPlayClass.Items.Count == 0)
+            if (!m_isPlayClassWired)
             {
-                cboPlayClass.Items.AddRange(s_stPlayClass);
-                cboPlayClass.SelectedIndex = 0;
+                m_isPlayClassWired = true;
+                if (cboPlayClass.Items.Count == 0)
+                {
+                    cboPlayClass.Items.AddRange(s_stPlayClass);
+                    cboPlayClass.SelectedIndex = 0;
+                }
                 cboPlayClass.SelectedIndexChanged += (sender, e) => ProducePlay("");
             }
             ProducePlay("");
