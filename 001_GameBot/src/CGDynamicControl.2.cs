@@ -1,6 +1,7 @@
 /*
  * The controls that ProgramAction's save reads by name when a program is saved from the 赛车
- * panel (btnSaveProgramSet → SaveRandNumberTextFile → the CG validators → SaveWriteTextContent).
+ * panel (btnSaveProgramSet → SaveRandNumberTextFile → the CG validators → SaveWriteTextContent);
+ * the program settings among them (ProgramSetControls) are built for every family's panel.
  */
 using System;
 using System.Linq;
@@ -21,6 +22,15 @@ namespace GameBot
             m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.ComboBox), new object[] { 9.0F, 310, 400, "cbbCurBetType", 110, 20, 60, ComboBoxStyle.DropDownList, 0, p_pnlContainer, this.CGMenuMethodNames() });
             m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.NumericUpDown), new object[] { 425, 400, 3m, 0m, "nudRandNumber1", 60, 20, 61, p_pnlContainer });
             m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Label), new object[] { 10.0F, UserData.Instance.P_R_D_ST_ALLCOLOR["P_bpl"], 310, 426, "lblBetCountAndAmount", 72, 20, 62, "0 注", p_pnlContainer });
+            this.ProgramSetControls(p_pnlContainer);
+        }
+
+        /// <summary>
+        /// 每個彩種儲存方案時都讀取的方案設定元件
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ProgramSetControls(Panel p_pnlContainer)
+        {
             m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Label), new object[] { 10.0F, UserData.Instance.P_R_D_ST_ALLCOLOR["P_bpl"], 425, 426, "lblPosition", 72, 20, 63, "", p_pnlContainer });
             m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Label), new object[] { 10.0F, UserData.Instance.P_R_D_ST_ALLCOLOR["P_bpl"], 4, 520, "lbl_Authorized_expiration_date", 72, 20, 64, "", p_pnlContainer });
 

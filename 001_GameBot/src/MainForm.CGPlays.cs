@@ -4,7 +4,6 @@
  * ProgramAction's save, and an opened program is restored through CGLoadTextFile.
  */
 using System;
-using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
 namespace GameBot
@@ -20,7 +19,6 @@ namespace GameBot
             m_oCGControl = new CGDynamicControl(this);
             m_oCGControlState = new CGControlStateChange(this);
             m_oCGLoadTextFile = new CGLoadTextFile(this);
-            CGLoadProjectLotteryMethod();
             m_oCGControl.CGCreateControls();
 
             //玩法類別：號碼轉換、隨機號碼、公開投注
@@ -32,30 +30,6 @@ namespace GameBot
 
             btnSaveProgramSet.Click -= m_oProgramActionObject.btnSaveProgramSet_Click;
             btnSaveProgramSet.Click += m_oProgramActionObject.btnSaveProgramSet_Click;
-        }
-
-        /// <summary>
-        /// 彩種玩法表：以 大類+玩法組+玩法 為鍵，儲存方案時依 comboLocationBin1..3 取玩法ID與代碼
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void CGLoadProjectLotteryMethod()
-        {
-            Dictionary<string, ProjectMethodData> nDstMethod = new Dictionary<string, ProjectMethodData>();
-            foreach (LotteryMenuData oMenu in BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu)
-            {
-                foreach (MethodDetail oMethod in oMenu.data.realdata)
-                {
-                    ProjectMethodData oProjectMethod = new ProjectMethodData();
-                    oProjectMethod.oSelectMethodData = new SelectMethodData();
-                    oProjectMethod.oSelectMethodData.stMethodTitle = oMenu.title;
-                    oProjectMethod.oSelectMethodData.stMethodType = oMenu.data.gtitle;
-                    oProjectMethod.oSelectMethodData.stMethodName = oMethod.app_methodname;
-                    oProjectMethod.oSelectMethodData.stMethodID = oMethod.app_methodid;
-                    oProjectMethod.oSelectMethodData.stMethodCode = oMethod.app_methodcode;
-                    nDstMethod[oMenu.title + oMenu.data.gtitle + oMethod.app_methodname] = oProjectMethod;
-                }
-            }
-            BetData.Instance.P_RW_ND_ST_PROJECT_LOTTERY_METHOD[UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID] = nDstMethod;
         }
 
         /// <summary>

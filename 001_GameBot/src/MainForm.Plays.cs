@@ -6,6 +6,7 @@
  */
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace GameBot
@@ -62,6 +63,7 @@ namespace GameBot
                 }
                 m_stShownFamily = stGroup;
             }
+            LoadProjectLotteryMethod();
             switch (stGroup)
             {
                 case "时时彩":
@@ -83,6 +85,43 @@ namespace GameBot
                     ShowCGPlays();
                     break;
             }
+            ProgramSetControls();
+        }
+
+        /// <summary>
+        /// 儲存方案所讀取的方案設定元件 (玩法位置、投注單位、倍投與停止條件)，面板上尚無時建立
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void ProgramSetControls()
+        {
+            if (pnlProgramDetail.Controls.Find("comboLocationBin1", true).Length == 0)
+            {
+                new CGDynamicControl(this).ProgramSetControls(pnlProgramDetail);
+            }
+        }
+
+        /// <summary>
+        /// 彩種玩法表：以 大類+玩法組+玩法 為鍵，儲存方案時依 comboLocationBin1..3 取玩法ID與代碼 (每個彩種)
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void LoadProjectLotteryMethod()
+        {
+            Dictionary<string, ProjectMethodData> nDstMethod = new Dictionary<string, ProjectMethodData>();
+            foreach (LotteryMenuData oMenu in BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu)
+            {
+                foreach (MethodDetail oMethod in oMenu.data.realdata)
+                {
+                    ProjectMethodData oProjectMethod = new ProjectMethodData();
+                    oProjectMethod.oSelectMethodData = new SelectMethodData();
+                    oProjectMethod.oSelectMethodData.stMethodTitle = oMenu.title;
+                    oProjectMethod.oSelectMethodData.stMethodType = oMenu.data.gtitle;
+                    oProjectMethod.oSelectMethodData.stMethodName = oMethod.app_methodname;
+                    oProjectMethod.oSelectMethodData.stMethodID = oMethod.app_methodid;
+                    oProjectMethod.oSelectMethodData.stMethodCode = oMethod.app_methodcode;
+                    nDstMethod[oMenu.title + oMenu.data.gtitle + oMethod.app_methodname] = oProjectMethod;
+                }
+            }
+            BetData.Instance.P_RW_ND_ST_PROJECT_LOTTERY_METHOD[UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID] = nDstMethod;
         }
 
         partial void ShowAlwaysColorPlays();

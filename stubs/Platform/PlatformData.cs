@@ -5,7 +5,9 @@
 // - lotterytype: "ssc" (时时彩), "3d" (3D), "11x5" (11选5), "pk10" (PK10), "k3" (快三), the
 //   keys MainForm.5.cs switches on; "cg" (赛车), which no plain label names; lotteries 1003-1006,
 //   3002 and 4002 carry other plain types that the trend chart classes switch on ("CQSSC",
-//   "SSC", "cqssc", a KTrendDigit key, "SYXW", "PK10"). So a client
+//   "SSC", "cqssc", a KTrendDigit key, "SYXW", "PK10"); 1007, 2002, 3003, 5002 and 4002, 6002
+//   carry the types ProgramAction's save switches on per family ("CQKL8" 时时彩, "SSC" 3D,
+//   "CQKL10" 11选5, "K3" 快三, "PK10", "CG"). So a client
 //   constant such as PushType.GameType.SSC / K3 (ProgramAction.cs:196-212) matches with the
 //   values "ssc" / "k3". No lottery has the numeric
 //   types "1" / "3" / "7" that ProgramAction.6.cs tests, so its lookups of the group keys "1" and
