@@ -43,9 +43,9 @@ namespace GameBot
                 m_oPK10ControlState = new PK10ControlStateChange(this);
                 m_oPK10LoadTextFile = new PK10LoadTextFile(this);
                 m_pnlPK10Plays = m_oPK10Control.PK10Panel();
-                ComboBox cboPK10PlayType = Controls.Find("cboPK10PlayType", true).FirstOrDefault() as ComboBox;
-                cboPK10PlayType.Items.AddRange(s_nDstPK10PlayClass.Keys.ToArray());
-                cboPK10PlayType.SelectedIndexChanged += (sender, e) => SelectPK10Play(cboPK10PlayType.SelectedItem.ToString());
+                ComboBox cbbCurBetType = Controls.Find("cbbCurBetType", true).FirstOrDefault() as ComboBox;
+                cbbCurBetType.Items.AddRange(s_nDstPK10PlayClass.Keys.ToArray());
+                cbbCurBetType.SelectedIndexChanged += (sender, e) => SelectPK10Play(cbbCurBetType.SelectedItem.ToString());
                 cboPlayClass.SelectedIndexChanged += (sender, e) => ChangePK10PlayClass();
                 // 选了其他彩种系列时取下 PK10 面板（在选彩种的处理之后执行）
                 foreach (Button btnFamily in new Button[] { btnAlwaysColor, btn3DAndP3, btnFiveOfEleven, btnK3, btnCG })
@@ -69,7 +69,7 @@ namespace GameBot
             cboPlayClass.SelectedItem = UserData.Instance.NAME_CODETRANSFORM;
             m_oPK10ControlState.PK10ClearControlsValue();
             ChangePK10PlayClass();
-            ComboBox cboPlayType = Controls.Find("cboPK10PlayType", true).FirstOrDefault() as ComboBox;
+            ComboBox cboPlayType = Controls.Find("cbbCurBetType", true).FirstOrDefault() as ComboBox;
             if (cboPlayType.SelectedIndex == 0)
             {
                 SelectPK10Play(cboPlayType.SelectedItem.ToString());
@@ -117,7 +117,7 @@ namespace GameBot
                 m_oPK10ControlState.PK10CodeTransform();
             }
             Controls.Find("pnlPK10PlayArea", true).First().Visible = stPlayClass == UserData.Instance.NAME_CODETRANSFORM;
-            Controls.Find("cboPK10PlayType", true).First().Visible = stPlayClass == UserData.Instance.NAME_CODETRANSFORM;
+            Controls.Find("cbbCurBetType", true).First().Visible = stPlayClass == UserData.Instance.NAME_CODETRANSFORM;
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace GameBot
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal void OpenPK10Program()
         {
-            ComboBox cboPlayType = Controls.Find("cboPK10PlayType", true).FirstOrDefault() as ComboBox;
+            ComboBox cboPlayType = Controls.Find("cbbCurBetType", true).FirstOrDefault() as ComboBox;
             SelectPK10Play(cboPlayType.SelectedItem.ToString());
             cboPlayClass.SelectedItem = System.Convert.ToString(dgvProgramList.CurrentRow.Cells[3].Value);
             ChangePK10PlayClass();

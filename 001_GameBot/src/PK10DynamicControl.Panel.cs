@@ -94,7 +94,7 @@ namespace GameBot
         {
             Panel pnlRoot = AddPanel("pnlPK10Plays", 0, 0, 540, 1160, m_oMainFormObject.pnlProgramDetail);
             PK10StatePanel(AddPanel("pnlPK10State", 0, 0, 540, 520, pnlRoot));
-            AddComboBox("cboPK10PlayType", 4, 530, pnlRoot);
+            AddComboBox("cbbCurBetType", 4, 530, pnlRoot);
             Panel pnlPlayArea = AddPanel("pnlPK10PlayArea", 0, 560, 540, 600, pnlRoot);
             PK10SelectAllPanel(AddPanel("pnlPK10SelectAll", 290, 210, 250, 370, pnlPlayArea));
             for (int i = 0; i < s_nAstPlayGrid.Length; i++)

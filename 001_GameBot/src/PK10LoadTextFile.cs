@@ -163,9 +163,9 @@ namespace GameBot
             List<string[]> p_oAstTable = new List<string[]>();
             // Note counts and select codes are both ';'-separated and paired by position: the
             // code-transform save writes the grid's note counts as [BET_RANDOM_COUNT], which the
-            // program object holds as stRandomCount. The row count comes from stSelectCode, so the
+            // program object holds as iBetNum. The row count comes from stSelectCode, so the
             // count list needs at least as many entries.
-            p_stAstBetNum = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stRandomCount.Split(';');
+            p_stAstBetNum = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].iBetNum.ToString().Split(';');
             p_stAstRow = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stSelectCode.Split(';');
             for (int i = 0; i < p_stAstRow.Length; i++)
             {

@@ -19,9 +19,9 @@ namespace GameBot
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaveCodeTransformTextFile()
         {
-            // Controls.Find searches child controls. FirstOrDefault with "as" yields null if the
-            // grid is missing.
-            DataGridView l_dgvBetNumber = this.m_oMainFormObject.Controls.Find("dgvBetNumber", true).FirstOrDefault() as DataGridView;
+            // Controls.Find searches child controls: 赛车's dgvBetNumber, else the bet-number grid
+            // the other families' plays fill (stMessage). "as" yields null if neither is there.
+            DataGridView l_dgvBetNumber = (this.m_oMainFormObject.Controls.Find("dgvBetNumber", true).FirstOrDefault() ?? this.m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault()) as DataGridView;
 
             // The plan name comes from the third cell of the current row. The file path is folder
             // + lottery id + name + the program file extension.
@@ -95,7 +95,7 @@ namespace GameBot
         [MethodImpl(MethodImplOptions.NoInlining)]
         private Tuple<string, string, string> CodeTransformBetNumberInfo()
         {
-            DataGridView l_dgvBetNumber = this.m_oMainFormObject.Controls.Find("dgvBetNumber", true).FirstOrDefault() as DataGridView;
+            DataGridView l_dgvBetNumber = (this.m_oMainFormObject.Controls.Find("dgvBetNumber", true).FirstOrDefault() ?? this.m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault()) as DataGridView;
             ComboBox l_cbbCurBetType = this.m_oMainFormObject.Controls.Find("cbbCurBetType", true).FirstOrDefault() as ComboBox;
            
             String l_stBetZhuMa = "",

@@ -18,6 +18,9 @@ namespace GameBot
             string stValue;
             if (p_nDstContent.TryGetValue("[BET_LOTTERY_NAME]", out stValue)) p_oProject.stlottery = stValue;
             if (p_nDstContent.TryGetValue("[BET_PLAY_CLASS]", out stValue)) p_oProject.stProjectName = stValue;
+            // A code-transform save writes its rows' note counts (';' between rows) as
+            // [BET_RANDOM_COUNT]; the code-transform loaders read them from iBetNum.
+            if (p_oProject.stProjectName == UserData.Instance.NAME_CODETRANSFORM && p_nDstContent.TryGetValue("[BET_RANDOM_COUNT]", out stValue)) p_oProject.iBetNum = stValue;
             if (p_nDstContent.TryGetValue("[BET_PLAY_METHODID]", out stValue)) p_oProject.stMethodID = stValue;
             if (p_nDstContent.TryGetValue("[BET_PLAY_METHODCODE]", out stValue)) p_oProject.stMethodCode = stValue;
             if (p_nDstContent.TryGetValue("[BET_WIN_NUMBER]", out stValue)) p_oProject.stRandomCount = stValue;

@@ -28,7 +28,7 @@ namespace GameBot.Tests
             m_frmMain = m_oApp.OpenForm<MainForm>();
             m_oApp.Ui(() => Find<Button>("btnPK10").PerformClick());
             Assert.Equal("pk10", BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotterytype);
-            m_oApp.Ui(() => Find<ComboBox>("cboPK10PlayType").SelectedItem = p_stPlay);
+            m_oApp.Ui(() => Find<ComboBox>("cbbCurBetType").SelectedItem = p_stPlay);
         }
 
         /// <summary>
@@ -66,13 +66,13 @@ namespace GameBot.Tests
         public void EachPlayReachesItsStrategyThroughItsFactory()
         {
             OpenPlay("前一");
-            Assert.Equal(new[] { "前一", "前二", "前三", "大小单双", "定位胆" }, m_oApp.Ui(() => Find<ComboBox>("cboPK10PlayType").Items.Cast<string>().ToArray()));
+            Assert.Equal(new[] { "前一", "前二", "前三", "大小单双", "定位胆" }, m_oApp.Ui(() => Find<ComboBox>("cbbCurBetType").Items.Cast<string>().ToArray()));
             Assert.Equal(UserData.Instance.NAME_CODETRANSFORM, m_oApp.Ui(() => Find<ComboBox>("cboPlayClass").SelectedItem));
             string[] nAstStrategy = { "TheFirstOneDuplex", "TheFirstTwoDuplex", "TheFirstThreeDuplex", "BSSDDuplex", "LocateBravery" };
             string[] nAstPlay = { "前一", "前二", "前三", "大小单双", "定位胆" };
             for (int i = 0; i < nAstPlay.Length; i++)
             {
-                m_oApp.Ui(() => Find<ComboBox>("cboPK10PlayType").SelectedItem = nAstPlay[i]);
+                m_oApp.Ui(() => Find<ComboBox>("cbbCurBetType").SelectedItem = nAstPlay[i]);
                 Assert.EndsWith(nAstStrategy[i], MainForm.m_I_CodeTransformCellClick.GetType().Name);
             }
         }
@@ -120,7 +120,7 @@ namespace GameBot.Tests
             m_oApp.Click(m_oApp.Ui(() => Find<Button>("btnSelect01")));
             Assert.Equal(new object[] { 1, "01,02-02,03-01", 1 }, Row("dgvNumberList0_", 0));
 
-            m_oApp.Ui(() => Find<ComboBox>("cboPK10PlayType").SelectedItem = "大小单双");
+            m_oApp.Ui(() => Find<ComboBox>("cbbCurBetType").SelectedItem = "大小单双");
             Tick("chkCodeTransformBit0", "chkCodeTransformBit2", "chkCodeTransformNC1");
             m_oApp.Click(m_oApp.Ui(() => Find<Button>("btnCodeTransformPlay")));
             Assert.Equal(new object[] { 1, "大,单--小-------", 3 }, Row("dgvCodeRotationNumberList", 0));
@@ -149,33 +149,92 @@ namespace GameBot.Tests
             Assert.True(m_oApp.Ui(() => Enumerable.Range(1, 10).All(i => !Find<CheckBox>("FifthNumberOfBar" + i).Checked)));
         }
 
-        [Fact]
-        public void OpeningAProgramRestoresItsCodeTransformSettings()
+        /// <summary>
+        /// Selects the PK10 lottery 4002 and adds a program through ProgramAction, answering its
+        /// name dialog as a user would.
+        /// </summary>
+        private void AddProgram(string p_stName)
         {
-            OpenPlay("定位胆");
-            DataGridView dgvProgramList = Find<DataGridView>("dgvProgramList");
             m_oApp.Ui(() =>
             {
-                BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST["pk10 program"] = new RandomNumberProject
-                {
-                    stProjectFileName = "pk10 program", stProjectName = UserData.Instance.NAME_CODETRANSFORM,
-                    stMethodTitle = "北京赛车", stMethodName = "包胜斗", iBetMode = 2, iBetDouble = 3, isContiuneDouble = false,
-                    stSelectCode = "01,10--05--;---02-", stRandomCount = "3;1", iChangeNumberRule = 1, iDoubleType = 1,
-                };
-                dgvProgramList.Rows.Clear();
-                dgvProgramList.Rows.Add("等待中", "PK10", "pk10 program", UserData.Instance.NAME_CODETRANSFORM, "");
-                dgvProgramList.CurrentCell = dgvProgramList.Rows[0].Cells[2];
-                m_frmMain.m_iIsSelectedIndex = -1;    // no program open yet
+                m_frmMain.SelectLottery("4002");
+                Find<TabControl>("tctlFunctionSelect").SelectedTab = Find<TabPage>("tpProgramSet");
             });
-            // the program row click
-            m_oApp.Ui(() => typeof(MainForm).GetMethod("dgvProgramList_CellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(m_frmMain, new object[] { dgvProgramList, new DataGridViewCellEventArgs(2, 0) }));
-            Assert.Equal(new object[] { 1, "01,10--05--", "3" }, Row("dgvCodeRotationNumberList", 0));
-            Assert.Equal(new object[] { 2, "---02-", "1" }, Row("dgvCodeRotationNumberList", 1));
-            Assert.Equal(new object[] { "pk10 program", "北京赛车", "包胜斗", 1, 3m, 1, 1 }, m_oApp.Ui(() => new object[] { Find<TextBox>("txtProgramName").Text, Find<ComboBox>("cboMethodTitle").SelectedItem, Find<ComboBox>("cboMethodName").SelectedItem, Find<ComboBox>("cboBetMode").SelectedIndex, Find<NumericUpDown>("numBetDouble").Value, Find<ComboBox>("cboChangeNumber").SelectedIndex, Find<ComboBox>("cboDoubleType").SelectedIndex }));
-            // a click on a restored row ticks its cars again
-            CellClick("dgvCodeRotationNumberList", 1);
-            Assert.True(m_oApp.Ui(() => Find<CheckBox>("定位膽第四個選項號碼2").Checked && !Find<CheckBox>("定位膽第一個選項號碼1").Checked));
-            m_oApp.Ui(() => { dgvProgramList.Rows.Clear(); BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST.Remove("pk10 program"); });
+            ProgramAction oAction = (ProgramAction)typeof(MainForm).GetField("m_oProgramActionObject", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(m_frmMain);
+            m_oApp.Ui(() =>
+            {
+                Timer tmrAnswer = new Timer { Interval = 50 };
+                tmrAnswer.Tick += (sender, e) =>
+                {
+                    Form frmAsk = Application.OpenForms.OfType<AskAddOrCopyForm>().FirstOrDefault();
+                    if (frmAsk != null)
+                    {
+                        tmrAnswer.Stop();
+                        tmrAnswer.Dispose();
+                        frmAsk.Controls.Find("txtInputProgramName", true)[0].Text = p_stName;
+                        frmAsk.DialogResult = DialogResult.OK;
+                    }
+                };
+                tmrAnswer.Start();
+                oAction.btnAddProgram_Click(null, EventArgs.Empty);
+            });
+            Assert.Equal(p_stName, m_oApp.Ui(() => Find<DataGridView>("dgvProgramList").CurrentRow.Cells[2].Value));
+        }
+
+        [Fact]
+        public void ACodeTransformProgramSavedFromLocateBraveryOpensAgainWithItsRows()
+        {
+            OpenPlay("前一");
+            string stName = "PK10" + DateTime.Now.Ticks;
+            string stFile = System.IO.Path.Combine(UserData.Instance.P_RW_ST_PROJECT_FOLDER, "4002", stName + ".txt");
+            try
+            {
+                AddProgram(stName);
+                m_oApp.Ui(() =>
+                {
+                    Find<ComboBox>("cbbCurBetType").SelectedItem = "定位胆";
+                    Find<ComboBox>("cboPlayClass").SelectedItem = UserData.Instance.NAME_CODETRANSFORM;
+                });
+                lock (m_oApp.m_nLstAlert) m_oApp.m_nLstAlert.Clear();
+                // no rows yet: refused, nothing written
+                m_oApp.Ui(() => Find<Button>("btnSaveProgramSet").PerformClick());
+                lock (m_oApp.m_nLstAlert) Assert.Equal(new[] { "请先输入投注号码！" }, m_oApp.m_nLstAlert);
+                Assert.DoesNotContain("[BET_WIN_CODE]", System.IO.File.ReadAllText(stFile));
+                m_oApp.m_nLstAlert.Clear();
+
+                Tick("定位膽第一個選項號碼1", "定位膽第一個選項號碼10", "定位膽第三個選項號碼5");
+                m_oApp.Click(m_oApp.Ui(() => Find<Button>("btnAdd")));
+                Tick("定位膽第四個選項號碼2");
+                m_oApp.Click(m_oApp.Ui(() => Find<Button>("btnAdd")));
+                m_oApp.Ui(() => Find<Button>("btnSaveProgramSet").PerformClick());
+                lock (m_oApp.m_nLstAlert) Assert.Empty(m_oApp.m_nLstAlert);
+                string stContent = System.IO.File.ReadAllText(stFile);
+                Assert.Contains("[BET_PLAY_CLASS]=號碼轉換", stContent);
+                Assert.Contains("[BET_WIN_CODE]=01,10--05--;---02-", stContent);
+                Assert.Contains("[BET_RANDOM_COUNT]=3;1", stContent);
+                Assert.Equal(UserData.Instance.NAME_CODETRANSFORM, m_oApp.Ui(() => Find<DataGridView>("dgvProgramList").CurrentRow.Cells[3].Value));
+
+                // the inputs are changed, then the program is opened again from its row
+                m_oApp.Ui(() =>
+                {
+                    Find<DataGridView>("dgvCodeRotationNumberList").Rows.Clear();
+                    Find<ComboBox>("cboPlayClass").SelectedItem = UserData.Instance.NAME_OPENVOTE;
+                    m_frmMain.m_iIsSelectedIndex = -1;    // no program open, as after quitting the edit
+                    DataGridView dgvProgramList = Find<DataGridView>("dgvProgramList");
+                    typeof(MainForm).GetMethod("dgvProgramList_CellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(m_frmMain, new object[] { dgvProgramList, new DataGridViewCellEventArgs(2, dgvProgramList.CurrentRow.Index) });
+                });
+                Assert.Equal(UserData.Instance.NAME_CODETRANSFORM, m_oApp.Ui(() => Find<ComboBox>("cboPlayClass").SelectedItem));
+                Assert.Equal(new object[] { 1, "01,10--05--", "3" }, Row("dgvCodeRotationNumberList", 0));
+                Assert.Equal(new object[] { 2, "---02-", "1" }, Row("dgvCodeRotationNumberList", 1));
+                Assert.Equal(stName, m_oApp.Ui(() => Find<TextBox>("txtProgramName").Text));
+                // a click on a restored row ticks its cars again
+                CellClick("dgvCodeRotationNumberList", 1);
+                Assert.True(m_oApp.Ui(() => Find<CheckBox>("定位膽第四個選項號碼2").Checked && !Find<CheckBox>("定位膽第一個選項號碼1").Checked));
+            }
+            finally
+            {
+                System.IO.File.Delete(stFile);
+            }
         }
 
         [Fact]
