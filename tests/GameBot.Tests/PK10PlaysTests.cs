@@ -200,7 +200,7 @@ namespace GameBot.Tests
                 m_oApp.Ui(() => Find<Button>("btnSaveProgramSet").PerformClick());
                 lock (m_oApp.m_nLstAlert) Assert.Equal(new[] { "请先输入投注号码！" }, m_oApp.m_nLstAlert);
                 Assert.DoesNotContain("[BET_WIN_CODE]", System.IO.File.ReadAllText(stFile));
-                m_oApp.m_nLstAlert.Clear();
+                lock (m_oApp.m_nLstAlert) m_oApp.m_nLstAlert.Clear();
 
                 Tick("定位膽第一個選項號碼1", "定位膽第一個選項號碼10", "定位膽第三個選項號碼5");
                 m_oApp.Click(m_oApp.Ui(() => Find<Button>("btnAdd")));
