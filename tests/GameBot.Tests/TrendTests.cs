@@ -55,9 +55,10 @@ namespace GameBot.Tests
         }
 
         /// <summary>
-        /// Each point of the K-line chart is the rule applied to its draw's digits, under its issue.
+        /// Each point of the K-line chart is the rule applied to its draw's numbers (one a digit, or
+        /// space-separated when p_isSpaced), under its issue.
         /// </summary>
-        private void AssertKTrend(string p_stLotteryID, string p_stLabel, Func<int[], double> p_dgRule)
+        private void AssertKTrend(string p_stLotteryID, string p_stLabel, Func<int[], double> p_dgRule, bool p_isSpaced = false)
         {
             MainForm frmMain;
             List<BeforeIssue> nLoIssue = ShowTrend(p_stLotteryID, p_stLabel, out frmMain);
@@ -66,7 +67,8 @@ namespace GameBot.Tests
             for (int i = 0; i < nLoPoint.Count; i++)
             {
                 Assert.Equal(nLoIssue[i].issue, nLoPoint[i].AxisLabel);
-                Assert.True(p_dgRule(nLoIssue[i].code.Select(c => c - '0').ToArray()) == Value(nLoPoint[i]), p_stLabel + " " + nLoIssue[i].code);
+                int[] iCode = p_isSpaced ? nLoIssue[i].code.Split(' ').Select(int.Parse).ToArray() : nLoIssue[i].code.Select(c => c - '0').ToArray();
+                Assert.True(p_dgRule(iCode) == Value(nLoPoint[i]), p_stLabel + " " + nLoIssue[i].code);
             }
         }
 
@@ -99,6 +101,33 @@ namespace GameBot.Tests
             AssertKTrend("1003", "labKTrendZeroRoadCount", iCode => iCode.Count(i => i % 3 == 0));
             AssertKTrend("1003", "labKTrendOneRoadCount", iCode => iCode.Count(i => i % 3 == 1));
             AssertKTrend("1003", "labKTrendTwoRoadCount", iCode => iCode.Count(i => i % 3 == 2));
+        }
+
+        [Fact]
+        public void KTrendReadsSpaceSeparatedDraws()
+        {
+            AssertKTrend("4003", "labKTrendTenth", iCode => iCode[9], true);
+            AssertKTrend("3005", "labKTrendAndTheNumber", iCode => iCode.Sum(), true);
+        }
+
+        [Fact]
+        public void HistogramMaxAndSpanCountDiceDraws()
+        {
+            MainForm frmMain;
+            List<BeforeIssue> nLoIssue = ShowTrend("5003", "labHistogramMaxValue", out frmMain);
+            List<DataPoint> nLoBar = Points(frmMain, "chartHistogram");
+            Assert.Equal(6, nLoBar.Count);
+            for (int i = 0; i < nLoBar.Count; i++)
+            {
+                Assert.Equal(nLoIssue.Count(oIssue => oIssue.code.Max() - '0' == i + 1), Value(nLoBar[i]));
+            }
+            nLoIssue = ShowTrend("5003", "labHistogramSpanValue", out frmMain);
+            nLoBar = Points(frmMain, "chartHistogram");
+            Assert.Equal(6, nLoBar.Count);
+            for (int i = 0; i < nLoBar.Count; i++)
+            {
+                Assert.Equal(nLoIssue.Count(oIssue => oIssue.code.Max() - oIssue.code.Min() == i), Value(nLoBar[i]));
+            }
         }
 
         [Fact]
