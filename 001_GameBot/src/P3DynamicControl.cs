@@ -29,20 +29,20 @@ namespace GameBot
         private int m_iYPoint;
         private int m_iTabIndex;
 
-        private static readonly string[] s_nAstLabel = { "BC_TXT_BET_NUM_SHOW_LABEL", "DrawNote", "DrawWay", "DrawWayNote", "Label_ClearButton", "Label_NoteCount", "label_1", "label_2", "label_3", "lblCalculateResult", "lblChose", "lblChoseNote", "lblContinueBuildAlter", "lblContinueBuildNum", "lblContinueFixedNum", "lblDownLimit", "lblDuplex", "lblG1Number", "lblG2Number", "lblInstantDouble", "lblInstantDoubleNum", "lblMainNotice", "lblNoteAmount", "lblNoteAmountLabel", "lblPlayExampleExplain", "lblPlayMethod", "lblPlayRuleExplain", "lblPlay_NoteCounter", "lblPriceTotal", "lblTotalCount", GameConstant.GROUP20_LABEL_NAME, GameConstant.GROUP50_LABEL_NAME, GameConstant.GROUP150_LABEL_NAME };
+        private static readonly string[] s_nAstLabel = { "BC_TXT_BET_NUM_SHOW_LABEL", "DrawNote", "DrawWay", "DrawWayNote", "Label_ClearButton", "Label_NoteCount", "label_1", "label_2", "label_3", "lblCalculateResult", "lblChose", "lblChoseNote", "lblContinueBuildAlter", "lblContinueBuildNum", "lblContinueFixedNum", "lblDownLimit", "lblDuplex", "lblG1Number", "lblG2Number", "lblInstantDouble", "lblInstantDoubleNum", "lblMainNotice", "lblBetCountAndAmount", "lblNoteAmountLabel", "lblPlayExampleExplain", "lblPlayMethod", "lblPlayRuleExplain", "lblPlay_NoteCounter", "lblPriceTotal", "lblTotalCount", GameConstant.GROUP20_LABEL_NAME, GameConstant.GROUP50_LABEL_NAME, GameConstant.GROUP150_LABEL_NAME };
         private static readonly int[] s_nAiLabel = { 284, 734, 760, 864, 900, 1336, 1360, 1376, 1410, 1448, 1490, 1520, 1552, 1592, 1640, 1682, 1728, 1768 };
         private static readonly string[] s_nAstCheckBox = { "BC_CKB_MARK_COLOR", "QuInterface_CheckBox_EndAverageValue", "QuInterface_CheckBox_EndSumUp", "QuInterface_CheckBox_StartAverageValue", "QuInterface_CheckBox_StartSumUp", "chkConsecutive", "chkDealPair", "chkDealSplit", "chkDeleteDuplicateData", "chkDeleteUndoOut", "chkGewei", "chkIsContinue", "chkIsFloat", "chkIsRandom", "chkJustOneStar", "chkNotOut", "chkShiwei", "chkSingleAndDouble", "chkStage", "chkWeishu", "十位", "形態過濾", "百位", "龍" };
         private static readonly int[] s_nAiCheckBox = { 326, 370, 412, 446, 486, 534, 566, 604, 1828, 1860, 1892, 1924, 1956, 1988, 2020, 2052, 2084, 2116, 2148, 2182, 2216, 2250, 2284, 2318, 2352, 2386, 2420, 2454, 2488, 2522, 2556, 2590, 2624, 2658, 2692, 2726 };
-        private static readonly string[] s_nAstCheckBoxRow = { "P3_BaiList", "P3_ShiList", "P3_GeList", "QuInterface_CheckBox_EndSumUP_", "QuInterface_CheckBox_Group_Sum_", "QuInterface_CheckBox_StartAverageValue_", "QuInterface_CheckBox_Sum_", "SComFilter_cbx", "chkDelete", "chkAddItemNumber", "chkRemoveItemNumber", "chkAddValue", "chkA", "chkB", "chkC", "chkD", "chkQianAndStar", "chkTotalStar", "chkWanAndStar", "chkWeiAndStar", "cbxNumber0_", "cbxNumber1_", "cbxNumber2_", "cbxNumber3_", "chkPlayP3RandNumberGroupHundred", "chkPlayP3RandNumberGroupTen", "chkPlayP3RandNumberGroupDigit", "BS3", "CS3", "DS3", "SP3" };
+        private static readonly string[] s_nAstCheckBoxRow = { "P3_BaiList", "P3_ShiList", "P3_GeList", "QuInterface_CheckBox_EndSumUP_", "QuInterface_CheckBox_Group_Sum_", "QuInterface_CheckBox_StartAverageValue_", "QuInterface_CheckBox_Sum_", "SComFilter_cbx", "chkDelete", "chkAddItemNumber", "chkRemoveItemNumber", "chkAddValue", "chkA", "chkB", "chkC", "chkD", "chkQianAndStar", "chkTotalStar", "chkWanAndStar", "chkWeiAndStar", "cbxNumber0_", "cbxNumber1_", "cbxNumber2_", "cbxNumber3_", "chkPlayP3RandNumberGroupHundred", "chkPlayP3RandNumberGroupTen", "chkPlayP3RandNumberGroupDigit", "SP3" };
         private static readonly int[] s_nAiCheckBoxRow = { 642, 666, 682, 704 };
         /// <summary>
         /// 有 0-27 的號碼列(和值、跨度)；其餘為 0-9
         /// </summary>
         private static readonly string[] s_nAstCheckBoxRow28 = { "QuInterface_CheckBox_Group_Sum_", "SComFilter_cbx", "chkAddValue", "chkD", "chkTotalStar", "cbxNumber0_" };
-        private static readonly string[] s_nAstComboBox = { "BC_CBX_BETMODE", "BC_CBX_CHANGE_NUMBER_RULE", "BC_CBX_DO_TYPE", "BC_CBX_METHODNAME", "BC_CBX_METHODTITLE", "BC_CBX_METHODTYPE", "QuInterface_ComboBox_PlayLimitKindName", "cboPlayHeader", "cboPlayNumerAssayData", "cboSelectPlay" };
+        private static readonly string[] s_nAstComboBox = { "BC_CBX_METHODNAME", "BC_CBX_METHODTITLE", "BC_CBX_METHODTYPE", "QuInterface_ComboBox_PlayLimitKindName", "cboPlayHeader", "cboPlayNumerAssayData", "cboSelectPlay" };
         private static readonly string[] s_nAstNumericUpDown = { "Police_cboChongHao", "Police_cboZUSanKey", "cboConDouble", "nmudSingleGroup", "nudLimitChoiceCount", "udcNumberAmount", "updConDubAdd", "updConDubFixedAdd", "updConDubLimit", GameConstant.NUMERIC_UP_DOWN_SELECT_NUMBER_COUNT };
         private static readonly int[] s_nAiNumericUpDown = { 838, 3024, 3050, 3096 };
-        private static readonly string[] s_nAstNumericUpDownRow = { "BC_TXT_BALL_NUM_UPDOWN_", "Police_cboNum", "QuInterface_NumericUpDown_", "nmudWeiAmount", "nudLimitChoiceCount", "numericUpDown", "nupValue" };
+        private static readonly string[] s_nAstNumericUpDownRow = { "Police_cboNum", "QuInterface_NumericUpDown_", "nudRandNumber", "nudLimitChoiceCount", "numericUpDown", "nupValue" };
         private static readonly string[] s_nAstButton = { "Button_Bet", "btnAddToTicket", "btnPayment", "btnPlay", "btnPlaySure", GameConstant.EXECUTE_BUTTON_PROGRAM_SET_NAME };
         private static readonly int[] s_nAiButton = { 2760, 2804, 2856, 2910, 2968 };
         private static readonly string[] s_nAstRichTextBox = { "BC_TXTBOX_NUMBER", "QuInterface_RichTextBox_Balls", "rtbLottyNumber", "rtbPreviewNumber" };
@@ -91,17 +91,23 @@ namespace GameBot
             ComboBox(pnlP3, iAGT7PZUW(112), 0, iAGT7PZUW(112));
             ComboBox(pnlP3, iAGT7PZUW(160), 0, iAGT7PZUW(160));
             ComboBox(pnlP3, "PlayTypes", -1, "單式", "複式");
-            ComboBox(pnlP3, "PlayType");
+            ComboBox(pnlP3, "cbbCurBetType");
             ComboBox(pnlP3, "cboPlayType", 0, "定位", "不定位");
             ComboBox(pnlP3, "cboPlayTypes", -1, "直选玩法", "组选玩法");
             ComboBox(pnlP3, "cboPlayGameCategory", 0, "P3");
             ComboBox(pnlP3, "cboThreeStars", 0, "单选激活", "和值");
             ComboBox(pnlP3, "QuInterface_ComboBox_PlayLimitName", 0, "P3");
             ComboBox(pnlP3, "QuInterface_ComboBox_HeaderPlayTypeName");
+            // 載入方案的投注單位 (iBetMode 1 起)、倍投方式與號碼變更方式 (iDoubleType、iChangeNumberRule 0 起)
+            ComboBox(pnlP3, "BC_CBX_BETMODE", -1, "元", "角", "分");
+            ComboBox(pnlP3, "BC_CBX_DO_TYPE", -1, "倍数", "元");
+            ComboBox(pnlP3, "BC_CBX_CHANGE_NUMBER_RULE", -1, "不换号", "中奖换号", "不中换号");
 
             foreach (string stName in s_nAstNumericUpDown.Concat(s_nAiNumericUpDown.Select(iId => iAGT7PZUW(iId))))
             {
-                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.NumericUpDown), new object[] { Next(60), m_iYPoint, 100m, 0m, stName, 60, 20, m_iTabIndex++, pnlP3 });
+                // 倍投的倍數與上限 (載入方案時讀入，最大倍投預設 1000)
+                decimal dMaximum = stName == "cboConDouble" || stName.StartsWith("updConDub") ? 99999m : 100m;
+                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.NumericUpDown), new object[] { Next(60), m_iYPoint, dMaximum, 0m, stName, 60, 20, m_iTabIndex++, pnlP3 });
             }
             foreach (string stPrefix in s_nAstNumericUpDownRow.Append(iAGT7PZUW(3138)))
             {

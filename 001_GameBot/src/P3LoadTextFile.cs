@@ -219,11 +219,11 @@ namespace GameBot{
 			stAstRandomCount = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stRandomCount.Split('|');
 
 
-			// The '|'-separated counts map to spinners named BC_TXT_BALL_NUM_UPDOWN_1, _2 and on
+			// The '|'-separated counts map to spinners named nudRandNumber1, 2 and on
 			// in order; a spinner must exist for every count.
 			for (int i = 1; i <= stAstRandomCount.Length; i++)
 			{
-				BC_TXT_MULTIPLE = m_oMainFormObject.Controls.Find("BC_TXT_BALL_NUM_UPDOWN_" + i, true).FirstOrDefault() as NumericUpDown;
+				BC_TXT_MULTIPLE = m_oMainFormObject.Controls.Find("nudRandNumber" + i, true).FirstOrDefault() as NumericUpDown;
 
 				int iBallNum = Convert.ToInt32(stAstRandomCount[i - 1]);
 				// A count outside the spinner's range is skipped and the spinner keeps its current
@@ -318,13 +318,14 @@ namespace GameBot{
 					}
 					else
 					{
-						// Otherwise groups 0, 1 and 2 use prefixes BS3, CS3 and DS3; a fourth or
-						// later group keeps the prefix of group 2.
+						// Otherwise groups 0, 1 and 2 use the three-star rows chkWeiAndStar,
+						// chkWanAndStar and chkQianAndStar; a fourth or later group keeps the prefix of
+						// group 2.
 						switch (j)
 						{
-							case 0: stStartChar = "BS3"; break;
-							case 1: stStartChar = "CS3"; break;
-							case 2: stStartChar = "DS3"; break;
+							case 0: stStartChar = "chkWeiAndStar"; break;
+							case 1: stStartChar = "chkWanAndStar"; break;
+							case 2: stStartChar = "chkQianAndStar"; break;
 						}
 					}
 
@@ -333,9 +334,9 @@ namespace GameBot{
 				{
 					switch (j)
 					{
-						case 0: stStartChar = "BS3"; break;
-						case 1: stStartChar = "CS3"; break;
-						case 2: stStartChar = "DS3"; break;
+						case 0: stStartChar = "chkWeiAndStar"; break;
+						case 1: stStartChar = "chkWanAndStar"; break;
+						case 2: stStartChar = "chkQianAndStar"; break;
 					}
 				}
 

@@ -92,7 +92,7 @@ namespace GameBot
                 //取得玩法類別控制組(目前為止 ComboBox)
                 ComboBox cboPlayTypes = (m_oMainFormObject.Controls.Find("PlayTypes", true).FirstOrDefault() as ComboBox);
                 //取得玩法編排控制組(目前為止 ComboBox)
-                ComboBox cboPlayType = (m_oMainFormObject.Controls.Find("PlayType", true).FirstOrDefault() as ComboBox);
+                ComboBox cboPlayType = (m_oMainFormObject.Controls.Find("cbbCurBetType", true).FirstOrDefault() as ComboBox);
 
                 //玩法類型
                 List<string> S_PlayType = new List<string>();

@@ -35,7 +35,7 @@ namespace GameBot
                 Button btnAddToTicket = m_oMainFormObject.Controls.Find("btnAddToTicket", true).FirstOrDefault() as Button;
                 RichTextBox rtbPreviewNumber = m_oMainFormObject.Controls.Find("rtbPreviewNumber", true).FirstOrDefault() as RichTextBox;
                 Label lblNoteAmountLabel = m_oMainFormObject.Controls.Find("lblNoteAmountLabel", true).FirstOrDefault() as Label;
-                Label lblNoteAmount = m_oMainFormObject.Controls.Find("lblNoteAmount", true).FirstOrDefault() as Label;
+                Label lblNoteAmount = m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true).FirstOrDefault() as Label;
 
                 lblPlayMethod.Visible = false;
                 lblPlayRuleExplain.Visible = false;
@@ -119,7 +119,7 @@ namespace GameBot
                 // visible spinners, so after this layout it reads a single position.
                 for (int i = 1; i <=3; i++)
                 {
-                    nmudWeiAmount = m_oMainFormObject.Controls.Find("nmudWeiAmount" + i, true).FirstOrDefault() as NumericUpDown;
+                    nmudWeiAmount = m_oMainFormObject.Controls.Find("nudRandNumber" + i, true).FirstOrDefault() as NumericUpDown;
                     if (i == 1)
                     {
                         nmudWeiAmount.Location = new System.Drawing.Point(7, 35);
@@ -138,7 +138,7 @@ namespace GameBot
             /// </summary>
             private void ClearContent()
             {
-                Label lblNoteAmount = m_oMainFormObject.Controls.Find("lblNoteAmount", true).FirstOrDefault()  as Label;
+                Label lblNoteAmount = m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true).FirstOrDefault()  as Label;
                 RichTextBox rtbPreviewNumber = m_oMainFormObject.Controls.Find("rtbPreviewNumber", true).FirstOrDefault() as RichTextBox;
                 lblNoteAmount.Text = "0";
                 rtbPreviewNumber.Text = "";
@@ -200,7 +200,7 @@ namespace GameBot
                 NumericUpDown nmudWeiAmount;
                 for (int i = 1; i <= 3;i++)
                 {
-                    nmudWeiAmount = m_oMainFormObject.Controls.Find("nmudWeiAmount" + i, true).FirstOrDefault() as NumericUpDown;
+                    nmudWeiAmount = m_oMainFormObject.Controls.Find("nudRandNumber" + i, true).FirstOrDefault() as NumericUpDown;
                     // The four ints are the decimal's low, middle and high words and the flags, so
                     // this builds the value 10.
                     nmudWeiAmount.Maximum = new Decimal(new int[] {10,0,0,0});
@@ -263,7 +263,7 @@ namespace GameBot
                 string sGroup = "";
                 for (int i = 1; i <= 3; i++)
                 {
-                    nmudWeiAmount = m_oMainFormObject.Controls.Find("nmudWeiAmount" + i, true).FirstOrDefault() as NumericUpDown;
+                    nmudWeiAmount = m_oMainFormObject.Controls.Find("nudRandNumber" + i, true).FirstOrDefault() as NumericUpDown;
                     if (nmudWeiAmount.Visible)
                     {
                         nWeiAmount++;
@@ -330,7 +330,7 @@ namespace GameBot
                 NumericUpDown nmudWeiAmount;
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
-                    nmudWeiAmount = m_oMainFormObject.Controls.Find("nmudWeiAmount" + (i + 1), true).FirstOrDefault() as NumericUpDown;
+                    nmudWeiAmount = m_oMainFormObject.Controls.Find("nudRandNumber" + (i + 1), true).FirstOrDefault() as NumericUpDown;
                     if (nmudWeiAmount.Value > p_nLnAstCheckedState[i].Length)
                     {
                         return false;
@@ -356,7 +356,7 @@ namespace GameBot
                 int nCheckedNumber = 0;
                 for (int i = 1; i <= p_nLnAstCheckedState.Count; i++)
                 {
-                    nLstWeiAmount.Add(m_oMainFormObject.Controls.Find("nmudWeiAmount" + i, true).FirstOrDefault() as NumericUpDown);
+                    nLstWeiAmount.Add(m_oMainFormObject.Controls.Find("nudRandNumber" + i, true).FirstOrDefault() as NumericUpDown);
                 }
 
                 // Relies on CheckSelectCount having passed; with more draws than digits, the row
@@ -388,7 +388,7 @@ namespace GameBot
             private int CountNoteAmount(List<string[]> p_nLnAstRandNumber)
             {
                 int nNoteAmount = 1;
-                Label lblNoteAmount = m_oMainFormObject.Controls.Find("lblNoteAmount", true).FirstOrDefault() as Label;
+                Label lblNoteAmount = m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true).FirstOrDefault() as Label;
                 for (int i = 0; i < p_nLnAstRandNumber.Count; i++)
                 {
                     nNoteAmount *= p_nLnAstRandNumber[i].Length;
@@ -476,7 +476,7 @@ namespace GameBot
             /// </summary>
             private void ClearPreviewNumber()
             {
-                Label lblNoteAmount = m_oMainFormObject.Controls.Find("lblNoteAmount", true).FirstOrDefault() as Label;
+                Label lblNoteAmount = m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true).FirstOrDefault() as Label;
                 RichTextBox rtbPreviewNumber = m_oMainFormObject.Controls.Find("rtbPreviewNumber", true).FirstOrDefault() as RichTextBox;
                 lblNoteAmount.Text = "0";
                 rtbPreviewNumber.Text = "";

@@ -722,13 +722,13 @@ namespace GameBot
                 switch (s)
                 {
                     case 0:
-                        strControlHeader = "chkP3FirstNumberBar";
+                        strControlHeader = "chkWeiAndStar";
                         break;
                     case 1:
-                        strControlHeader = "chkP3SecondNumberBar";
+                        strControlHeader = "chkWanAndStar";
                         break;
                     case 2:
-                        strControlHeader = "chkP3ThirdNumberBar";
+                        strControlHeader = "chkQianAndStar";
                         break;
                 }
 
@@ -776,6 +776,9 @@ namespace GameBot
             {
                 strRandNumber = strRandNumber.Substring(0, strRandNumber.LastIndexOf("/"));
             }
+            // Positions are joined by '|' and digits by spaces, as IsSaveProgram and P3LoadTextFile
+            // read them.
+            strRandNumber = strRandNumber.Replace(", ", " ").Replace("/", "|");
 
             // The selection is valid only when every visible bar has at least one ticked number.
             // If no bar is visible, the list is empty and the result is true.

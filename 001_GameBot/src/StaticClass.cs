@@ -11,7 +11,7 @@ namespace GameBot
         public const string g_CONTROLS_RAND_SELECT_NUMBER_COUNT = "numericUpDown";
         public const string g_CONTROLS_BET_NUMBER_PREFIX = "cbxNumber0_";
         public const string g_CONTROLS_RT_PREVIEW_NUMBER = "rtbPreviewNumber";
-        public const string g_CONTROLS_LA_NOTE = "lblNoteAmount";
+        public const string g_CONTROLS_LA_NOTE = "lblBetCountAndAmount";
         /// <summary>
         /// 清除後的注數
         /// </summary>

@@ -1,7 +1,9 @@
 // The 3D (P3) plays: the panel reached from the 3D family button, random numbers, code transform.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GameBot;
 using Xunit;
@@ -60,6 +62,102 @@ namespace GameBot.Tests
             lock (m_oApp.m_nLstAlert) return m_oApp.m_nLstAlert.ToList();
         }
 
+        /// <summary>
+        /// Selects the 3D lottery 2002 (type SSC) and adds a program through ProgramAction,
+        /// answering its name dialog as a user would; the program is then being edited.
+        /// </summary>
+        private MainForm AddProgram(string p_stName)
+        {
+            Assert.Equal("", m_oApp.Login("test", "123456"));
+            MainForm frmMain = m_oApp.OpenForm<MainForm>();
+            ProgramAction oAction = (ProgramAction)typeof(MainForm).GetField("m_oProgramActionObject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frmMain);
+            m_oApp.Ui(() =>
+            {
+                Find<Button>(frmMain, "btnBot").PerformClick();
+                Find<TabControl>(frmMain, "tctlFunctionSelect").SelectedTab = Find<TabPage>(frmMain, "tpProgramSet");
+                frmMain.SelectLottery("2002");
+                Timer tmrAnswer = new Timer { Interval = 50 };
+                tmrAnswer.Tick += (sender, e) =>
+                {
+                    Form frmAsk = Application.OpenForms.OfType<AskAddOrCopyForm>().FirstOrDefault();
+                    if (frmAsk != null)
+                    {
+                        tmrAnswer.Stop();
+                        tmrAnswer.Dispose();
+                        frmAsk.Controls.Find("txtInputProgramName", true)[0].Text = p_stName;
+                        frmAsk.DialogResult = DialogResult.OK;
+                    }
+                };
+                tmrAnswer.Start();
+                oAction.btnAddProgram_Click(null, EventArgs.Empty);
+            });
+            Assert.Equal(p_stName, m_oApp.Ui(() => Find<DataGridView>(frmMain, "dgvProgramList").CurrentRow.Cells[2].Value));
+            lock (m_oApp.m_nLstAlert) m_oApp.m_nLstAlert.Clear();
+            return frmMain;
+        }
+
+        private static string ProgramFile(string p_stName)
+        {
+            return Path.Combine(UserData.Instance.P_RW_ST_PROJECT_FOLDER, "2002", p_stName + ".txt");
+        }
+
+        /// <summary>
+        /// Opens the current program again from its row, as after quitting the edit.
+        /// </summary>
+        private void OpenAgain(MainForm p_frmMain)
+        {
+            m_oApp.Ui(() =>
+            {
+                DataGridView dgvProgramList = Find<DataGridView>(p_frmMain, "dgvProgramList");
+                p_frmMain.m_iIsSelectedIndex = -1;
+                typeof(MainForm).GetMethod("dgvProgramList_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(p_frmMain, new object[] { dgvProgramList, new DataGridViewCellEventArgs(2, dgvProgramList.CurrentRow.Index) });
+            });
+        }
+
+        [Fact]
+        public void RandomNumberProgramSavedAndOpenedAgainShowsItsSettings()
+        {
+            string stName = "P3R" + DateTime.Now.Ticks;
+            MainForm frmMain = AddProgram(stName);
+            try
+            {
+                // 三星 直選: 1,5,7 / 2,6 / 3,8,9, drawing 2, 2 and 1 of them
+                m_oApp.Ui(() =>
+                {
+                    Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "隨機號碼";
+                    Find<ComboBox>(frmMain, "cboPlayHeader_").SelectedItem = "三星";
+                    Assert.Equal("直選", Find<ComboBox>(frmMain, "cbbCurBetType").SelectedItem);
+                    Tick(frmMain, "chkWeiAndStar", 1, 5, 7);
+                    Tick(frmMain, "chkWanAndStar", 2, 6);
+                    Tick(frmMain, "chkQianAndStar", 3, 8, 9);
+                    Find<NumericUpDown>(frmMain, "nudRandNumber1").Value = 2;
+                    Find<NumericUpDown>(frmMain, "nudRandNumber2").Value = 2;
+                    Find<NumericUpDown>(frmMain, "nudRandNumber3").Value = 1;
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                });
+                lock (m_oApp.m_nLstAlert) Assert.Empty(m_oApp.m_nLstAlert);
+                string stFile = File.ReadAllText(ProgramFile(stName));
+                Assert.Contains("[BET_WIN_CODE]=1 5 7|2 6|3 8 9", stFile);
+                Assert.Contains("[BET_WIN_NUMBER]=2|2|1", stFile);
+                Assert.Contains("[BET_PLAY_CLASS]=隨機號碼", stFile);
+
+                // the inputs are changed, then the program is opened again
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "號碼轉換");
+                OpenAgain(frmMain);
+                m_oApp.Ui(() =>
+                {
+                    Assert.Equal("隨機號碼", Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem);
+                    Assert.Equal("直選", Find<ComboBox>(frmMain, "cbbCurBetType").SelectedItem);
+                    Assert.Equal(new[] { 2m, 2m, 1m }, new[] { 1, 2, 3 }.Select(i => Find<NumericUpDown>(frmMain, "nudRandNumber" + i).Value));
+                    Assert.Equal(new[] { "1 5 7", "2 6", "3 8 9" }, new[] { "chkWeiAndStar", "chkWanAndStar", "chkQianAndStar" }.Select(stPrefix => string.Join(" ", Enumerable.Range(0, 10).Where(i => Find<CheckBox>(frmMain, stPrefix + i).Checked))));
+                });
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stName));
+            }
+        }
+
         [Fact]
         public void ThreeStarsDirectDrawsFromEachPositionsTicks()
         {
@@ -69,12 +167,12 @@ namespace GameBot.Tests
                 Tick(frmMain, "chkWeiAndStar", 1, 5, 7);
                 Tick(frmMain, "chkWanAndStar", 2, 6);
                 Tick(frmMain, "chkQianAndStar", 3, 8, 9);
-                Find<NumericUpDown>(frmMain, "nmudWeiAmount1").Value = 2;
-                Find<NumericUpDown>(frmMain, "nmudWeiAmount2").Value = 2;
-                Find<NumericUpDown>(frmMain, "nmudWeiAmount3").Value = 1;
+                Find<NumericUpDown>(frmMain, "nudRandNumber1").Value = 2;
+                Find<NumericUpDown>(frmMain, "nudRandNumber2").Value = 2;
+                Find<NumericUpDown>(frmMain, "nudRandNumber3").Value = 1;
                 Find<Button>(frmMain, "btnPayment").PerformClick();
             });
-            Assert.Equal("4 (注)", m_oApp.Ui(() => Find<Label>(frmMain, "lblNoteAmount").Text));
+            Assert.Equal("4 (注)", m_oApp.Ui(() => Find<Label>(frmMain, "lblBetCountAndAmount").Text));
             string[] nAstPreview = m_oApp.Ui(() => Find<RichTextBox>(frmMain, "rtbPreviewNumber").Text).Split(new[] { ", " }, StringSplitOptions.None);
             Assert.Equal(4, nAstPreview.Distinct().Count());
             Assert.All(nAstPreview, stLine =>
@@ -213,7 +311,7 @@ namespace GameBot.Tests
             MainForm frmMain = Show3D("隨機號碼");
             List<string> nLstHeader = m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayHeader_").Items.Cast<string>().ToList());
             Assert.Equal(new[] { "三星", "二星", "定位膽", "不定位" }, nLstHeader);
-            var ndMethodCombo = new Dictionary<string, string[]> { { "三星", new[] { "PlayType", "btnPayment" } }, { "二星", new[] { "cboPlayHeader", "btnPlay" } }, { "定位膽", new[] { "cboPlayNumerAssayData", "btnPlaySure" } }, { "不定位", new[] { "QuInterface_ComboBox_PlayLimitKindName", GameConstant.EXECUTE_BUTTON_PROGRAM_SET_NAME } } };
+            var ndMethodCombo = new Dictionary<string, string[]> { { "三星", new[] { "cbbCurBetType", "btnPayment" } }, { "二星", new[] { "cboPlayHeader", "btnPlay" } }, { "定位膽", new[] { "cboPlayNumerAssayData", "btnPlaySure" } }, { "不定位", new[] { "QuInterface_ComboBox_PlayLimitKindName", GameConstant.EXECUTE_BUTTON_PROGRAM_SET_NAME } } };
             var ndStrategy = new Dictionary<string, string>
             {
                 { "三星0", "P3RandNumberTheThreeDuplex" }, { "三星1", "P3RandNumberTheThreeDirectElectionAddesValue" }, { "三星2", "P3RandNumberTheThreeGroupThree" }, { "三星3", "P3RandNumberTheThreeGroupSix" },
