@@ -46,7 +46,7 @@ namespace GameBot
 
             public void Execute(object sender, EventArgs e)
             {
-                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvBetNumber", true).FirstOrDefault() as DataGridView;
                 Button btnRotationCodeNumber = sender as Button;
                 List<string[]> nLstSelected = SaveCheckedState();
                 if (nLstSelected.Any(nAstRow => nAstRow.Length < MinSelect))

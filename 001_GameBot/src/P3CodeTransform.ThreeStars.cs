@@ -98,7 +98,7 @@ namespace GameBot
             [MethodImpl(MethodImplOptions.NoInlining)]
             private void ClearContent()
             {
-                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvBetNumber", true).FirstOrDefault() as DataGridView;
                 dgvCodeRotationNumberList.Rows.Clear();
                 foreach (string stName in new[] { "chkDeleteDuplicateData", "chkDealPair", "chkDealSplit", "chkDeleteUndoOut" })
                 {

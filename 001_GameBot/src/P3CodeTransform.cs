@@ -192,7 +192,7 @@ namespace GameBot
                 ComboBox cboPlayTypes = m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault() as ComboBox;
                 Button oAddButton = m_oMainFormObject.Controls.Find("btnAdd", true).FirstOrDefault() as Button;
                 Button oBuyButton = m_oMainFormObject.Controls.Find("btnBuy", true).FirstOrDefault() as Button;
-                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvBetNumber", true).FirstOrDefault() as DataGridView;
 
                 // The old strategy's handlers must come off before the strategy is replaced.
                 // Otherwise they stay attached, and the buttons and grid would run both the old

@@ -46,7 +46,7 @@ namespace GameBot
         private static readonly string[] s_nAstButton = { "Button_Bet", "btnAddToTicket", "btnPayment", "btnPlay", "btnPlaySure", GameConstant.EXECUTE_BUTTON_PROGRAM_SET_NAME };
         private static readonly int[] s_nAiButton = { 2760, 2804, 2856, 2910, 2968 };
         private static readonly string[] s_nAstRichTextBox = { "BC_TXTBOX_NUMBER", "QuInterface_RichTextBox_Balls", "rtbLottyNumber", "rtbPreviewNumber" };
-        private static readonly string[] s_nAstDataGridView = { "BC_CBX_CODE_SET_SHOW_DATAGRIDVIEW", "dgvCodeRotationNumberList", "splVotePoll" };
+        private static readonly string[] s_nAstDataGridView = { "dgvBetNumber", "splVotePoll" };
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public P3DynamicControl(MainForm p_oMainFormObject)

@@ -178,7 +178,7 @@ namespace GameBot{
 		{
 			ComboBox BC_CBX_CHANGE_NUMBER_RULE = m_oMainFormObject.Controls.Find("BC_CBX_CHANGE_NUMBER_RULE", true).FirstOrDefault() as ComboBox;
 			ComboBox BC_CBX_DO_TYPE = m_oMainFormObject.Controls.Find("BC_CBX_DO_TYPE", true).FirstOrDefault() as ComboBox;
-			DataGridView BC_CBX_CODE_SET_SHOW_DATAGRIDVIEW = m_oMainFormObject.Controls.Find("BC_CBX_CODE_SET_SHOW_DATAGRIDVIEW", true).FirstOrDefault() as DataGridView;
+			DataGridView BC_CBX_CODE_SET_SHOW_DATAGRIDVIEW = m_oMainFormObject.Controls.Find("dgvBetNumber", true).FirstOrDefault() as DataGridView;
 
 
 			string[] stAstBetNum;

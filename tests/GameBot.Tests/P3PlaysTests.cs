@@ -159,6 +159,48 @@ namespace GameBot.Tests
         }
 
         [Fact]
+        public void CodeTransformProgramSavedAndOpenedAgainShowsItsRows()
+        {
+            string stName = "P3C" + DateTime.Now.Ticks;
+            MainForm frmMain = AddProgram(stName);
+            try
+            {
+                // 直选单式: two converted rows, 1&2|3|4&5&6 (6 notes) and 7|8|9 (1 note)
+                m_oApp.Ui(() =>
+                {
+                    Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "號碼轉換";
+                    Tick(frmMain, "chkDelete", 1, 2);
+                    Tick(frmMain, "chkAddItemNumber", 3);
+                    Tick(frmMain, "chkRemoveItemNumber", 4, 5, 6);
+                    Find<Button>(frmMain, "btnAdd").PerformClick();
+                    Tick(frmMain, "chkDelete", 7);
+                    Tick(frmMain, "chkAddItemNumber", 8);
+                    Tick(frmMain, "chkRemoveItemNumber", 9);
+                    Find<Button>(frmMain, "btnAdd").PerformClick();
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                });
+                lock (m_oApp.m_nLstAlert) Assert.Empty(m_oApp.m_nLstAlert);
+                string stFile = File.ReadAllText(ProgramFile(stName));
+                Assert.Contains("[BET_WIN_CODE]=1&2|3|4&5&6;7|8|9", stFile);
+                Assert.Contains("[BET_RANDOM_COUNT]=6;1", stFile);
+                Assert.Contains("[BET_PLAY_CLASS]=號碼轉換", stFile);
+
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "隨機號碼");
+                OpenAgain(frmMain);
+                m_oApp.Ui(() =>
+                {
+                    Assert.Equal("號碼轉換", Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem);
+                    DataGridView dgvList = Find<DataGridView>(frmMain, "dgvBetNumber");
+                    Assert.Equal(new[] { "1 1&2|3|4&5&6 6", "2 7|8|9 1" }, dgvList.Rows.Cast<DataGridViewRow>().Select(oRow => string.Join(" ", oRow.Cells.Cast<DataGridViewCell>().Take(3).Select(oCell => oCell.Value))));
+                });
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stName));
+            }
+        }
+
+        [Fact]
         public void ThreeStarsDirectDrawsFromEachPositionsTicks()
         {
             MainForm frmMain = Show3D("隨機號碼", "三星");
@@ -201,7 +243,7 @@ namespace GameBot.Tests
         public void CodeTransformDirectAddsTheConvertedRow()
         {
             MainForm frmMain = Show3D("號碼轉換");
-            DataGridView dgvList = m_oApp.Ui(() => Find<DataGridView>(frmMain, "dgvCodeRotationNumberList"));
+            DataGridView dgvList = m_oApp.Ui(() => Find<DataGridView>(frmMain, "dgvBetNumber"));
             m_oApp.Ui(() =>
             {
                 Assert.Equal("直选单式", Find<ComboBox>(frmMain, "cboSelectPlay").SelectedItem);
@@ -232,7 +274,7 @@ namespace GameBot.Tests
             });
             Assert.Single(nLstAlert);
             Assert.Contains("組六需至少選擇3個號碼", nLstAlert[0]);
-            DataGridView dgvList = m_oApp.Ui(() => Find<DataGridView>(frmMain, "dgvCodeRotationNumberList"));
+            DataGridView dgvList = m_oApp.Ui(() => Find<DataGridView>(frmMain, "dgvBetNumber"));
             Assert.Equal(new object[] { "1&2&3&4", 12 }, m_oApp.Ui(() => new[] { dgvList.Rows[0].Cells[1].Value, dgvList.Rows[0].Cells[2].Value }));
         }
 
@@ -240,7 +282,7 @@ namespace GameBot.Tests
         public void CodeTransformSumCountsTheDigitsAddingUpToEachSum()
         {
             MainForm frmMain = Show3D("號碼轉換");
-            DataGridView dgvList = m_oApp.Ui(() => Find<DataGridView>(frmMain, "dgvCodeRotationNumberList"));
+            DataGridView dgvList = m_oApp.Ui(() => Find<DataGridView>(frmMain, "dgvBetNumber"));
             // 直選和值 0,1,27: 000 / 001,010,100 / 999
             m_oApp.Ui(() =>
             {
