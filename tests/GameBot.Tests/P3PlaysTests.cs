@@ -201,6 +201,39 @@ namespace GameBot.Tests
         }
 
         [Fact]
+        public void RandomNumberSaveRefusesAnEmptyPositionAndMoreNumbersThanTicked()
+        {
+            string stName = "P3V" + DateTime.Now.Ticks;
+            MainForm frmMain = AddProgram(stName);
+            try
+            {
+                // the third position has no tick, then the first asks 2 numbers of its 1 tick
+                m_oApp.Ui(() =>
+                {
+                    Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "隨機號碼";
+                    Find<ComboBox>(frmMain, "cboPlayHeader_").SelectedItem = "三星";
+                    Tick(frmMain, "chkWeiAndStar", 1);
+                    Tick(frmMain, "chkWanAndStar", 2);
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                    Tick(frmMain, "chkQianAndStar", 3);
+                    Find<NumericUpDown>(frmMain, "nudRandNumber1").Value = 2;
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                });
+                Assert.DoesNotContain("[BET_WIN_CODE]", File.ReadAllText(ProgramFile(stName)));
+                m_oApp.Ui(() =>
+                {
+                    Find<NumericUpDown>(frmMain, "nudRandNumber1").Value = 1;
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                });
+                Assert.Contains("[BET_WIN_CODE]=1|2|3", File.ReadAllText(ProgramFile(stName)));
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stName));
+            }
+        }
+
+        [Fact]
         public void ThreeStarsDirectDrawsFromEachPositionsTicks()
         {
             MainForm frmMain = Show3D("隨機號碼", "三星");
