@@ -63,6 +63,11 @@ namespace GameBot.Tests
         }
 
         /// <summary>
+        /// Lottery selected before a program test, selected again after it
+        /// </summary>
+        private string m_stLotteryBefore;
+
+        /// <summary>
         /// Selects the 3D lottery 2002 (type SSC) and adds a program through ProgramAction,
         /// answering its name dialog as a user would; the program is then being edited.
         /// </summary>
@@ -70,6 +75,7 @@ namespace GameBot.Tests
         {
             Assert.Equal("", m_oApp.Login("test", "123456"));
             MainForm frmMain = m_oApp.OpenForm<MainForm>();
+            m_stLotteryBefore = UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID;
             ProgramAction oAction = (ProgramAction)typeof(MainForm).GetField("m_oProgramActionObject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frmMain);
             m_oApp.Ui(() =>
             {
@@ -99,6 +105,12 @@ namespace GameBot.Tests
         private static string ProgramFile(string p_stName)
         {
             return Path.Combine(UserData.Instance.P_RW_ST_PROJECT_FOLDER, "2002", p_stName + ".txt");
+        }
+
+        private void RemoveProgram(MainForm p_frmMain, string p_stName)
+        {
+            File.Delete(ProgramFile(p_stName));
+            m_oApp.Ui(() => p_frmMain.SelectLottery(m_stLotteryBefore));
         }
 
         /// <summary>
@@ -154,7 +166,7 @@ namespace GameBot.Tests
             }
             finally
             {
-                File.Delete(ProgramFile(stName));
+                RemoveProgram(frmMain, stName);
             }
         }
 
@@ -196,7 +208,7 @@ namespace GameBot.Tests
             }
             finally
             {
-                File.Delete(ProgramFile(stName));
+                RemoveProgram(frmMain, stName);
             }
         }
 
@@ -229,7 +241,7 @@ namespace GameBot.Tests
             }
             finally
             {
-                File.Delete(ProgramFile(stName));
+                RemoveProgram(frmMain, stName);
             }
         }
 
