@@ -13,7 +13,7 @@ using System.Windows.Forms;
 
 namespace GameBot
 {
-    public class FiveOfElevenDynamicControl
+    public partial class FiveOfElevenDynamicControl
     {
         private MainForm m_oMainFormObject;
 
@@ -40,6 +40,7 @@ namespace GameBot
             FiveOfElevenRandNumberControl(pnlMainContent);
             m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Panel), new object[] { 4, 48, "PlayAreaSetting", 280, 250, 0, BorderStyle.None, m_pnlFiveOfEleven });
             RenewPlayControls();
+            FiveOfElevenSaveControls(m_pnlFiveOfEleven);
         }
 
         /// <summary>

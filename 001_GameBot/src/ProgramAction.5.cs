@@ -27,8 +27,8 @@ namespace GameBot
             bool blnNumberCheck = false;
             int checkCount = 0;
             List<bool> numberCheck = new List<bool>();
-            ComboBox cmbGameType = this.m_oMainFormObject.Controls.Find("cmbFiveOfElevenGameType", true).FirstOrDefault() as ComboBox;
-            ComboBox cmbBetType = this.m_oMainFormObject.Controls.Find("cmbFiveOfElevenBetType", true).FirstOrDefault() as ComboBox;
+            ComboBox cmbGameType = this.m_oMainFormObject.Controls.Find("cboMethodTitle", true).FirstOrDefault() as ComboBox;
+            ComboBox cmbBetType = this.m_oMainFormObject.Controls.Find("cboMethodName", true).FirstOrDefault() as ComboBox;
             CheckBox chkRandNumber;
             Label lblTypeAndLotteryNoInfo = this.m_oMainFormObject.Controls.Find("lblFiveOfElevenTypeAndLotteryNoInfo", true).FirstOrDefault() as Label;
 
@@ -40,13 +40,13 @@ namespace GameBot
                 switch (s)
                 {
                     case 0:
-                        strControlHeader = "chkFiveOfElevenFirstNumberBar";
+                        strControlHeader = "chkFiveOfElevenRandNumberDareHeader";
                         break;
                     case 1:
-                        strControlHeader = "chkFiveOfElevenSecondNumberBar";
+                        strControlHeader = "chkFiveOfElevenRandNumberDareTail";
                         break;
                     case 2:
-                        strControlHeader = "chkFiveOfElevenThirdNumberBar";
+                        strControlHeader = "chkFiveOfElevenRandNumberDareOneFarLeft";
                         break;
                 }
 
@@ -65,15 +65,15 @@ namespace GameBot
                             if (chkRandNumber.Checked)
                             {
                                 // Numbers 1 to 9 are padded to two digits. For example, ticking 3
-                                // and 11 gives "03, 11".
+                                // and 11 gives "03 11".
                                 if (i < 10)
                                 {
-                                    strRandNumber += "0" + i + ", ";
+                                    strRandNumber += "0" + i + " ";
 
                                 }
                                 else
                                 {
-                                    strRandNumber += i + ", ";
+                                    strRandNumber += i + " ";
                                 }
 
                                 checkCount++;
@@ -95,21 +95,22 @@ namespace GameBot
                     // The counter is reset so that each bar is judged only on its own boxes.
                     checkCount = 0;
 
-                    // This replaces the last ", " with "/", so bars come out as "01, 05/03". A bar
+                    // This replaces the last " " with "|", so bars come out as "01 05|03", the form that
+                    // IsSaveProgram and FiveOfElevenLoadTextFile split. A bar
                     // with nothing ticked adds no separator of its own.
-                    if (strRandNumber.LastIndexOf(", ") > -1)
+                    if (strRandNumber.LastIndexOf(" ") > -1)
                     {
-                        strRandNumber = strRandNumber.Substring(0, strRandNumber.LastIndexOf(", "));
-                        strRandNumber += "/";
+                        strRandNumber = strRandNumber.Substring(0, strRandNumber.LastIndexOf(" "));
+                        strRandNumber += "|";
 
                     }
                 }
             }
 
-            // This drops the "/" left after the last bar that has text.
-            if (strRandNumber.LastIndexOf("/") > -1)
+            // This drops the "|" left after the last bar that has text.
+            if (strRandNumber.LastIndexOf("|") > -1)
             {
-                strRandNumber = strRandNumber.Substring(0, strRandNumber.LastIndexOf("/"));
+                strRandNumber = strRandNumber.Substring(0, strRandNumber.LastIndexOf("|"));
             }
 
             // A single visible bar with nothing ticked makes the whole selection invalid, whatever

@@ -2,7 +2,9 @@
 // the plays count notes by.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GameBot;
 using Xunit;
@@ -261,6 +263,154 @@ namespace GameBot.Tests
             // the open-vote layout lists the eleven prize rows
             m_oApp.Ui(() => Find<ComboBox>("cboPlayClass").SelectedItem = "公開投注");
             Assert.Equal(11, m_oApp.Ui(() => Find<DataGridView>("dgvPrize").RowCount));
+        }
+
+        /// <summary>
+        /// Selects the 11选5 lottery 3003 (type CQKL10, the one the save's 11选5 branches name), adds
+        /// a program through ProgramAction, answering its name dialog as a user would, and picks
+        /// the play again on the panel the lottery change rebuilt.
+        /// </summary>
+        private string AddProgram(string p_stPlayClass, string p_stTitle, string p_stMethod)
+        {
+            Open(p_stPlayClass, p_stTitle, p_stMethod);
+            string stName = "11x5" + DateTime.Now.Ticks;
+            m_oApp.Ui(() =>
+            {
+                Find<Button>("btnBot").PerformClick();
+                Find<TabControl>("tctlFunctionSelect").SelectedTab = Find<TabPage>("tpProgramSet");
+                m_frmMain.SelectLottery("3003");
+            });
+            ProgramAction oAction = (ProgramAction)typeof(MainForm).GetField("m_oProgramActionObject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(m_frmMain);
+            m_oApp.Ui(() =>
+            {
+                Timer tmrAnswer = new Timer { Interval = 50 };
+                tmrAnswer.Tick += (sender, e) =>
+                {
+                    Form frmAsk = Application.OpenForms.OfType<AskAddOrCopyForm>().FirstOrDefault();
+                    if (frmAsk != null)
+                    {
+                        tmrAnswer.Stop();
+                        tmrAnswer.Dispose();
+                        frmAsk.Controls.Find("txtInputProgramName", true)[0].Text = stName;
+                        frmAsk.DialogResult = DialogResult.OK;
+                    }
+                };
+                tmrAnswer.Start();
+                oAction.btnAddProgram_Click(null, EventArgs.Empty);
+            });
+            Assert.Equal(stName, m_oApp.Ui(() => Find<DataGridView>("dgvProgramList").CurrentRow.Cells[2].Value));
+            Open(p_stPlayClass, p_stTitle, p_stMethod);
+            return stName;
+        }
+
+        private static string ProgramFile(string p_stName)
+        {
+            return Path.Combine(UserData.Instance.P_RW_ST_PROJECT_FOLDER, "3003", p_stName + ".txt");
+        }
+
+        /// <summary>
+        /// Changes the play class and clicks the program's row as after quitting the edit, so that
+        /// the program opens again through FiveOfElevenLoadTextFile.
+        /// </summary>
+        private void Reopen()
+        {
+            m_oApp.Ui(() =>
+            {
+                Find<ComboBox>("cboPlayClass").SelectedItem = "公開投注";
+                m_frmMain.m_iIsSelectedIndex = -1;
+                DataGridView dgvProgramList = Find<DataGridView>("dgvProgramList");
+                typeof(MainForm).GetMethod("dgvProgramList_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m_frmMain, new object[] { dgvProgramList, new DataGridViewCellEventArgs(2, dgvProgramList.CurrentRow.Index) });
+            });
+        }
+
+        private string[] Plays()
+        {
+            return m_oApp.Ui(() => new[] { "cboPlayClass", "cboMethodTitle", "cboMethodName" }.Select(x => Convert.ToString(Find<ComboBox>(x).SelectedItem)).ToArray());
+        }
+
+        private int[] Ticked(string p_stPrefix)
+        {
+            return m_oApp.Ui(() => Enumerable.Range(1, 11).Where(i => Find<CheckBox>(p_stPrefix + i).Checked).ToArray());
+        }
+
+        [Fact]
+        public void RandomNumberProgramSavedAndOpenedAgainShowsItsSettings()
+        {
+            string stName = AddProgram("隨機號碼", "前三", "前三直選");
+            try
+            {
+                Tick("chkFiveOfElevenRandNumberDareHeader", 1);
+                Tick("chkFiveOfElevenRandNumberDareTail", 2, 3);
+                Tick("chkFiveOfElevenRandNumberDareOneFarLeft", 2, 3, 4);
+                m_oApp.Ui(() => { Find<NumericUpDown>("nudRandNumber2").Value = 2; Find<NumericUpDown>("nudRandNumber3").Value = 3; });
+                m_oApp.Ui(() => Find<Button>("btnSaveProgramSet").PerformClick());
+                string stFile = File.ReadAllText(ProgramFile(stName));
+                Assert.Empty(Alerts());
+                Assert.Contains("[BET_PLAY_CLASS]=隨機號碼", stFile);
+                Assert.Contains("[BET_WIN_NUMBER]=1|2|3", stFile);
+                Assert.Contains("[BET_WIN_CODE]=01|02 03|02 03 04", stFile);
+                Reopen();
+                Assert.Equal(new[] { "隨機號碼", "前三", "前三直選" }, Plays());
+                Assert.Equal(new decimal[] { 1, 2, 3 }, m_oApp.Ui(() => new[] { "nudRandNumber1", "nudRandNumber2", "nudRandNumber3" }.Select(x => Find<NumericUpDown>(x).Value).ToArray()));
+                Assert.Equal(new[] { 1 }, Ticked("chkFiveOfElevenRandNumberDareHeader"));
+                Assert.Equal(new[] { 2, 3 }, Ticked("chkFiveOfElevenRandNumberDareTail"));
+                Assert.Equal(new[] { 2, 3, 4 }, Ticked("chkFiveOfElevenRandNumberDareOneFarLeft"));
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stName));
+            }
+        }
+
+        [Fact]
+        public void CodeTransformProgramSavedAndOpenedAgainShowsItsRows()
+        {
+            string stName = AddProgram("號碼轉換", "任選", "五中五");
+            try
+            {
+                Tick("chkDareCode", 1);
+                Tick("chkGutCode", 2, 3, 4, 5, 6);
+                Press("btnbetTotal");
+                Tick("chkDareCode", 2);
+                Tick("chkGutCode", 3, 4, 5, 6);
+                Press("btnbetTotal");
+                m_oApp.Ui(() => Find<Button>("btnSaveProgramSet").PerformClick());
+                string stFile = File.ReadAllText(ProgramFile(stName));
+                Assert.Empty(Alerts());
+                Assert.Contains("[BET_PLAY_CLASS]=號碼轉換", stFile);
+                Assert.Contains("[BET_WIN_CODE]=01∏02&03&04&05&06;02∏03&04&05&06", stFile);
+                Reopen();
+                Assert.Equal(new[] { "號碼轉換", "任選", "五中五" }, Plays());
+                Assert.Equal(2, m_oApp.Ui(() => Find<DataGridView>("dgvCodeRotationNumberList").RowCount));
+                Assert.Equal(new[] { "02∏03&04&05&06", "1" }, LastRow());
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stName));
+            }
+        }
+
+        [Fact]
+        public void SaveRefusesARowWithoutNumbersOrMoreNumbersThanTicked()
+        {
+            string stName = AddProgram("隨機號碼", "前二", "前二直選");
+            try
+            {
+                // the second row has nothing ticked, then one number fewer than it draws
+                Tick("chkFiveOfElevenRandNumberDareHeader", 1, 2);
+                m_oApp.Ui(() => Find<Button>("btnSaveProgramSet").PerformClick());
+                Tick("chkFiveOfElevenRandNumberDareTail", 3);
+                m_oApp.Ui(() => { Find<NumericUpDown>("nudRandNumber2").Value = 2; Find<Button>("btnSaveProgramSet").PerformClick(); });
+                Assert.DoesNotContain("[BET_WIN_CODE]", File.ReadAllText(ProgramFile(stName)));
+                // with two ticked the program is saved
+                Tick("chkFiveOfElevenRandNumberDareTail", 4);
+                m_oApp.Ui(() => Find<Button>("btnSaveProgramSet").PerformClick());
+                Assert.Contains("[BET_WIN_CODE]=01 02|03 04", File.ReadAllText(ProgramFile(stName)));
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stName));
+            }
         }
 
         /// <summary>
