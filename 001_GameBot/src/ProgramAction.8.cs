@@ -18,6 +18,10 @@ namespace GameBot
             string stValue;
             if (p_nDstContent.TryGetValue("[BET_LOTTERY_NAME]", out stValue)) p_oProject.stlottery = stValue;
             if (p_nDstContent.TryGetValue("[BET_PLAY_CLASS]", out stValue)) p_oProject.stProjectName = stValue;
+            // the play's place in the lottery menu (title, group, play)
+            if (p_nDstContent.TryGetValue("[BET_LOCATION_BIN1]", out stValue)) p_oProject.stMethodTitle = stValue;
+            if (p_nDstContent.TryGetValue("[BET_LOCATION_BIN2]", out stValue)) p_oProject.stMethodType = stValue;
+            if (p_nDstContent.TryGetValue("[BET_LOCATION_BIN3]", out stValue)) p_oProject.stMethodName = stValue;
             // A code-transform save writes its rows' note counts (';' between rows) as
             // [BET_RANDOM_COUNT]; the code-transform loaders read them from iBetNum.
             if (p_oProject.stProjectName == UserData.Instance.NAME_CODETRANSFORM && p_nDstContent.TryGetValue("[BET_RANDOM_COUNT]", out stValue)) p_oProject.iBetNum = stValue;
