@@ -1,7 +1,7 @@
 /*
  * Builds the 时时彩 play panel: every control that the family's play classes, their layouts and
- * strategies, its panel-state changer, its program loader and its select-all handlers look up by
- * name is created here once, under that name (a name with a numeric suffix is created for each
+ * strategies, its panel-state changer, its program loader, ProgramAction's save and its
+ * select-all handlers look up by name is created here once, under that name (a name with a numeric suffix is created for each
  * index its loops walk), on one panel inside the program-detail panel. The layouts then place, show and hide them. The
  * labels of AlwaysColorLabel are made first; the select-all handlers are wired to the controls of
  * their names.
@@ -192,7 +192,7 @@ namespace GameBot
             { "ckbOptionalGroupBetUnit3_1", typeof(CheckBox), 0 },
             { "ckbOptionalGroupBetUnit4_1", typeof(CheckBox), 0 },
             { "ckbOptionalGroupBetUnit5", typeof(CheckBox), 0 },
-            { "numSelectNumber", typeof(NumericUpDown), 10 },
+            { "cbbCurBetType", typeof(ComboBox), 0 },
         };
 
         /// <summary>
@@ -386,6 +386,8 @@ namespace GameBot
             { "cboPlaytType", typeof(ComboBox), 0 },
             { "btnPlayStart", typeof(Button), 0 },
             { "cboPlayParameter", typeof(ComboBox), 0 },
+            { "cmbAlwaysColorGameType", typeof(ComboBox), 0 },
+            { "cmbAlwaysColorBetType", typeof(ComboBox), 0 },
             { Encoding.GetEncoding(28591).GetString(new byte[] { 108, 98, 108, 83, 109, 97, 108, 108, 67, 117, 114, 114, 101, 110, 116, 65, 109, 111, 117, 110, 116 }), typeof(Label), 0 },
             { Encoding.GetEncoding(28591).GetString(new byte[] { 108, 97, 98, 101, 108, 66, 101, 116, 80, 111, 105, 110, 116 }), typeof(Label), 0 },
             { Encoding.GetEncoding(28591).GetString(new byte[] { 108, 97, 98, 101, 108, 80, 111, 105, 110, 116 }), typeof(Label), 0 },

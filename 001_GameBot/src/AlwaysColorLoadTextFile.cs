@@ -313,11 +313,11 @@ namespace GameBot
         {
             string[] nAstCheckRandNumber = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stRandomCount.Split('|');
 
-            // The loop counts from 1 because the control names start at numSelectNumber1. The
-            // array index is therefore i - 1.
+            // The loop counts from 1 because the count boxes the save reads start at
+            // nudRandNumber1. The array index is therefore i - 1.
             for (int i = 1; i <= nAstCheckRandNumber.Length; i++) //部位迴圈,有五的一點一就轉五次迴圈,十就轉十次迴圈
             {
-                NumericUpDown numSelectNumber = m_oMainFormObject.Controls.Find("numSelectNumber" + i, true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown numSelectNumber = m_oMainFormObject.Controls.Find(ConstLibrary.l_strNumericUpDownName_SelectCount + i, true).FirstOrDefault() as NumericUpDown;
                 // Convert.ToInt32 throws on a part that is not a number.
                 int iValue = Convert.ToInt32(nAstCheckRandNumber[i - 1]);
 
@@ -468,19 +468,19 @@ namespace GameBot
                     switch (j) //轉換CheckBox的子字使用  
                     {
                         case 0:
-                            sCheckBox = "ckbSelectNumber";
+                            sCheckBox = ConstLibrary.l_strRadioButtonName_TheOccurredCheckBoxNumber;
                             break;
                         case 1:
-                            sCheckBox = "ckbGalleryNumber";
+                            sCheckBox = ConstLibrary.l_strRadioButtonName_TheOccurredCheckBoxAmount;
                             break;
                         case 2:
-                            sCheckBox = "ckbTenDigits";
+                            sCheckBox = ConstLibrary.l_strRadioButtonName_BigSmallOddEvenBoxNumber;
                             break;
                         case 3:
-                            sCheckBox = "ckbUnitsDigit";
+                            sCheckBox = ConstLibrary.l_strRadioButtonName_GoldSilverBronzeBoxNumber;
                             break;
                         case 4:
-                            sCheckBox = "ckbHundreds";
+                            sCheckBox = ConstLibrary.l_strRadioButtonName_BlueGreenRedBoxNumber;
                             break;
                     }
 

@@ -1,6 +1,6 @@
 /*
  * The 时时彩 part of the play panel: its dynamic controls, panel-state changer and text-file
- * loader, and which play class each menu title gives for each play class.
+ * loader, the save button, and which play class each menu title gives for each play class.
  */
 using System.Linq;
 using System.Windows.Forms;
@@ -19,6 +19,9 @@ namespace GameBot
                 m_oProgramActionObject = new ProgramAction(this);
             }
             ShowPlays(m_oAlwaysColorControl.AlwaysColorPlayPanel, SwitchAlwaysColorPanel, ProduceAlwaysColorPlay);
+            // the save button goes to ProgramAction's save (a random-number play moves it after its strategy)
+            btnSaveProgramSet.Click -= m_oProgramActionObject.btnSaveProgramSet_Click;
+            btnSaveProgramSet.Click += m_oProgramActionObject.btnSaveProgramSet_Click;
         }
 
         /// <summary>

@@ -19,9 +19,9 @@ namespace GameBot
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaveCodeTransformTextFile()
         {
-            // Controls.Find searches child controls. FirstOrDefault with "as" yields null if the
-            // grid is missing.
-            DataGridView l_dgvBetNumber = this.m_oMainFormObject.Controls.Find("dgvBetNumber", true).FirstOrDefault() as DataGridView;
+            // Controls.Find searches child controls. The shown family's code grid is dgvBetNumber
+            // or the code-rotation list (NAME_DGVSELECT). "as" yields null if both are missing.
+            DataGridView l_dgvBetNumber = (this.m_oMainFormObject.Controls.Find("dgvBetNumber", true).FirstOrDefault() ?? this.m_oMainFormObject.Controls.Find(UserData.Instance.NAME_DGVSELECT, true).FirstOrDefault()) as DataGridView;
 
             // The plan name comes from the third cell of the current row. The file path is folder
             // + lottery id + name + the program file extension.
@@ -95,7 +95,7 @@ namespace GameBot
         [MethodImpl(MethodImplOptions.NoInlining)]
         private Tuple<string, string, string> CodeTransformBetNumberInfo()
         {
-            DataGridView l_dgvBetNumber = this.m_oMainFormObject.Controls.Find("dgvBetNumber", true).FirstOrDefault() as DataGridView;
+            DataGridView l_dgvBetNumber = (this.m_oMainFormObject.Controls.Find("dgvBetNumber", true).FirstOrDefault() ?? this.m_oMainFormObject.Controls.Find(UserData.Instance.NAME_DGVSELECT, true).FirstOrDefault()) as DataGridView;
             ComboBox l_cbbCurBetType = this.m_oMainFormObject.Controls.Find("cbbCurBetType", true).FirstOrDefault() as ComboBox;
            
             String l_stBetZhuMa = "",
@@ -251,9 +251,9 @@ namespace GameBot
             if (File.Exists(l_stProjectPathFile))
             {
                 
-                // The first space-separated token of the label is taken as the bet count. A count
-                // equal to the limit is allowed.
-                if (Convert.ToInt32(l_ltBetCount[0]) <= l_nLottoryBetMaxCount)
+                // The first space-separated token of the label ("6注 12元" or "6 注") is taken as
+                // the bet count. A count equal to the limit is allowed.
+                if (Convert.ToInt32(l_ltBetCount[0].TrimEnd('注')) <= l_nLottoryBetMaxCount)
                 {
                     var l_ltNudRandNumber = new List<NumericUpDown>();
 

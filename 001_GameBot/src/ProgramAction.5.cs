@@ -155,8 +155,9 @@ namespace GameBot
         }
 
         /// <summary>
-        /// This returns the digits of each visible bar, and whether each bar is non-empty and the
-        /// bet and game-type flags allow saving.
+        /// This returns the digits of each visible bar (space-separated, bars joined by '|', as
+        /// IsSaveProgram and AlwaysColorLoadTextFile split them), and whether each bar is
+        /// non-empty and the bet and game-type flags allow saving.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)] // 인라인 처리를 할 수 없도록 하는 Attribute
         // 번호 확인
@@ -207,7 +208,7 @@ namespace GameBot
 
                         if (chkRandNumber.Checked)
                         {
-                            strRandNumber += i + ", ";
+                            strRandNumber += i + " ";
                             checkCount++;
                         }
                     }
@@ -225,18 +226,18 @@ namespace GameBot
 
                     checkCount = 0;
 
-                    if (strRandNumber.LastIndexOf(", ") > -1)
+                    if (strRandNumber.LastIndexOf(" ") > -1)
                     {
-                        strRandNumber = strRandNumber.Substring(0, strRandNumber.LastIndexOf(", "));
-                        strRandNumber += "/";
+                        strRandNumber = strRandNumber.Substring(0, strRandNumber.LastIndexOf(" "));
+                        strRandNumber += "|";
 
                     }
                 }
             }
 
-            if (strRandNumber.LastIndexOf("/") > -1)
+            if (strRandNumber.LastIndexOf("|") > -1)
             {
-                strRandNumber = strRandNumber.Substring(0, strRandNumber.LastIndexOf("/"));
+                strRandNumber = strRandNumber.Substring(0, strRandNumber.LastIndexOf("|"));
             }
 
             // A single visible bar with nothing ticked invalidates the whole selection before any

@@ -1,8 +1,11 @@
 // The 时时彩 plays as a user reaches them from the main window: the family button, the play
 // class, the menu title and the method lay out the panel; ticking numbers and pressing the play's
-// button gives random numbers or converted codes with their note counts.
+// button gives random numbers or converted codes with their note counts; a program saved from the
+// panel opens again through AlwaysColorLoadTextFile.
 using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GameBot;
 using Xunit;
@@ -132,17 +135,17 @@ namespace GameBot.Tests
             TabControl tctlFunction = Find<TabControl>(frmMain, "tctlFunctionSelect");
             TabPage tpShown = m_oApp.Ui(() => tctlFunction.SelectedTab);
             m_oApp.Ui(() => tctlFunction.SelectedTab = Find<TabPage>(frmMain, "tpProgramSet"));
-            Tick(frmMain, "chkAlwaysColorGroupNumberA", 1, 2);
-            Tick(frmMain, "chkAlwaysColorGroupNumberB", 3, 4, 5);
-            m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "nudAlwaysColorSelectCount1").Value = 2);
-            m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "nudAlwaysColorSelectCount2").Value = 3);
+            Tick(frmMain, "chkAlwaysColorFirstNumberBar", 1, 2);
+            Tick(frmMain, "chkAlwaysColorSecondNumberBar", 3, 4, 5);
+            m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "nudRandNumber1").Value = 2);
+            m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "nudRandNumber2").Value = 3);
             m_oApp.m_nLstAlert.Clear();
             m_oApp.Click(Find<Button>(frmMain, "btnPlayStart"));
             Assert.Equal("不能有三位选零个", m_oApp.m_nLstAlert.Single());
 
-            Tick(frmMain, "chkAlwaysColorGroupNumberC", 6, 8);
+            Tick(frmMain, "chkAlwaysColorThirdNumberBar", 6, 8);
             m_oApp.Click(Find<Button>(frmMain, "btnPlayStart"));
-            Assert.Equal("6注", m_oApp.Ui(() => Find<Label>(frmMain, "lblAlwaysColorCombinationMessage").Text));
+            Assert.Equal("6注", m_oApp.Ui(() => Find<Label>(frmMain, "lblBetCountAndAmount").Text));
             string[] stPreview = m_oApp.Ui(() => Find<RichTextBox>(frmMain, "rtbAlwaysColorNumberComperative").Text).Split('\n');
             Assert.Equal(6, stPreview.Distinct().Count());
             Assert.All(stPreview, stBet => Assert.Matches("^[12] [345] [68]$", stBet));
@@ -169,20 +172,196 @@ namespace GameBot.Tests
             })
             {
                 m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayParameter").SelectedItem = oCase[0]);
-                Tick(frmMain, "chkAlwaysColorGroupNumberA", (string)oCase[0] == "跨度" ? new[] { 0, 1 } : new[] { 1, 2, 3, 4, 5 });
-                Tick(frmMain, "chkAlwaysColorGroupNumberB", 1, 2, 3);
-                Tick(frmMain, "chkAlwaysColorGroupNumberC", 4, 5, 6);
-                m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "nudAlwaysColorSelectCount1").Value = (int)oCase[1]);
+                Tick(frmMain, "chkAlwaysColorFirstNumberBar", (string)oCase[0] == "跨度" ? new[] { 0, 1 } : new[] { 1, 2, 3, 4, 5 });
+                Tick(frmMain, "chkAlwaysColorSecondNumberBar", 1, 2, 3);
+                Tick(frmMain, "chkAlwaysColorThirdNumberBar", 4, 5, 6);
+                m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "nudRandNumber1").Value = (int)oCase[1]);
                 m_oApp.Click(Find<Button>(frmMain, "btnPlayStart"));
-                Assert.Equal(oCase[2], m_oApp.Ui(() => Find<Label>(frmMain, "lblAlwaysColorCombinationMessage").Text));
+                Assert.Equal(oCase[2], m_oApp.Ui(() => Find<Label>(frmMain, "lblBetCountAndAmount").Text));
             }
 
             m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayParameter").SelectedItem = "組六包號");
-            Tick(frmMain, "chkAlwaysColorGroupNumberA", 1, 2);
+            Tick(frmMain, "chkAlwaysColorFirstNumberBar", 1, 2);
             m_oApp.m_nLstAlert.Clear();
             m_oApp.Click(Find<Button>(frmMain, "btnPlayStart"));
             Assert.Equal("组选六每组至少选择3个号码！", m_oApp.m_nLstAlert.Single());
             m_oApp.Ui(() => tctlFunction.SelectedTab = tpShown);
+        }
+
+        /// <summary>
+        /// Selects the 时时彩 lottery 1007 (type CQKL8), adds a program through ProgramAction,
+        /// answering its name dialog as a user would, and shows the program tab; the lottery and
+        /// tab shown before are handed back.
+        /// </summary>
+        private MainForm AddProgram(string p_stName, out string p_stLotteryBefore, out TabPage p_tpShown)
+        {
+            Assert.Equal("", m_oApp.Login("test", "123456"));
+            MainForm frmMain = m_oApp.OpenForm<MainForm>();
+            p_stLotteryBefore = UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID;
+            TabControl tctlFunction = Find<TabControl>(frmMain, "tctlFunctionSelect");
+            p_tpShown = m_oApp.Ui(() => tctlFunction.SelectedTab);
+            m_oApp.Ui(() =>
+            {
+                frmMain.SelectLottery("1007");
+                tctlFunction.SelectedTab = Find<TabPage>(frmMain, "tpProgramSet");
+            });
+            ProgramAction oAction = (ProgramAction)typeof(MainForm).GetField("m_oProgramActionObject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frmMain);
+            m_oApp.Ui(() =>
+            {
+                Timer tmrAnswer = new Timer { Interval = 50 };
+                tmrAnswer.Tick += (sender, e) =>
+                {
+                    Form frmAsk = Application.OpenForms.OfType<AskAddOrCopyForm>().FirstOrDefault();
+                    if (frmAsk != null)
+                    {
+                        tmrAnswer.Stop();
+                        tmrAnswer.Dispose();
+                        frmAsk.Controls.Find("txtInputProgramName", true)[0].Text = p_stName;
+                        frmAsk.DialogResult = DialogResult.OK;
+                    }
+                };
+                tmrAnswer.Start();
+                oAction.btnAddProgram_Click(null, EventArgs.Empty);
+            });
+            Assert.Equal(p_stName, m_oApp.Ui(() => Find<DataGridView>(frmMain, "dgvProgramList").CurrentRow.Cells[2].Value));
+            lock (m_oApp.m_nLstAlert) m_oApp.m_nLstAlert.Clear();
+            return frmMain;
+        }
+
+        private static string ProgramFile(string p_stName)
+        {
+            return Path.Combine(UserData.Instance.P_RW_ST_PROJECT_FOLDER, "1007", p_stName + ".txt");
+        }
+
+        /// <summary>
+        /// Saves the program, switches to the other play class (the panel is built afresh) and
+        /// opens the program again from its row, as after quitting the edit.
+        /// </summary>
+        private string SaveAndOpenAgain(MainForm p_frmMain, string p_stName, string p_stOtherPlayClass)
+        {
+            m_oApp.Ui(() => Find<Button>(p_frmMain, "btnSaveProgramSet").PerformClick());
+            lock (m_oApp.m_nLstAlert) Assert.Empty(m_oApp.m_nLstAlert);
+            string stFile = File.ReadAllText(ProgramFile(p_stName));
+            m_oApp.Ui(() =>
+            {
+                DataGridView dgvProgramList = Find<DataGridView>(p_frmMain, "dgvProgramList");
+                Find<ComboBox>(p_frmMain, "cboPlayClass").SelectedItem = p_stOtherPlayClass;
+                p_frmMain.m_iIsSelectedIndex = -1;
+                typeof(MainForm).GetMethod("dgvProgramList_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(p_frmMain, new object[] { dgvProgramList, new DataGridViewCellEventArgs(2, dgvProgramList.CurrentRow.Index) });
+            });
+            return stFile;
+        }
+
+        private void CleanUp(MainForm p_frmMain, string p_stName, string p_stLotteryBefore, TabPage p_tpShown)
+        {
+            File.Delete(ProgramFile(p_stName));
+            m_oApp.Ui(() =>
+            {
+                p_frmMain.SelectLottery(p_stLotteryBefore);
+                Find<TabControl>(p_frmMain, "tctlFunctionSelect").SelectedTab = p_tpShown;
+            });
+        }
+
+        [Fact]
+        public void RandNumberProgramSavedAndOpenedAgainShowsItsNumbersAndCounts()
+        {
+            string stName = "AC" + DateTime.Now.Ticks, stLotteryBefore;
+            TabPage tpShown;
+            MainForm frmMain = AddProgram(stName, out stLotteryBefore, out tpShown);
+            try
+            {
+                // 後三複式: two of 1 2, three of 3 4 5, one of 6 8
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "隨機號碼");
+                Assert.Equal("後三複式", m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayParameter").SelectedItem));
+                Tick(frmMain, "chkAlwaysColorFirstNumberBar", 1, 2);
+                Tick(frmMain, "chkAlwaysColorSecondNumberBar", 3, 4, 5);
+                Tick(frmMain, "chkAlwaysColorThirdNumberBar", 6, 8);
+                m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "nudRandNumber1").Value = 2);
+                m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "nudRandNumber2").Value = 3);
+                string stFile = SaveAndOpenAgain(frmMain, stName, "號碼轉換");
+                Assert.Contains("[BET_PLAY_CLASS]=隨機號碼", stFile);
+                Assert.Contains("[BET_WIN_CODE]=1 2|3 4 5|6 8", stFile);
+                Assert.Contains("[BET_WIN_NUMBER]=2|3|1", stFile);
+
+                m_oApp.Ui(() =>
+                {
+                    Assert.Equal("隨機號碼", Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem);
+                    Assert.Equal("後三複式", Find<ComboBox>(frmMain, "cboPlayParameter").SelectedItem);
+                    Assert.Equal(new decimal[] { 2, 3, 1 }, Enumerable.Range(1, 3).Select(i => Find<NumericUpDown>(frmMain, "nudRandNumber" + i).Value));
+                    foreach (string[] stBar in new[] { new[] { "First", "12" }, new[] { "Second", "345" }, new[] { "Third", "68" } })
+                    {
+                        Assert.Equal(stBar[1], string.Concat(Enumerable.Range(0, 10).Where(i => Find<CheckBox>(frmMain, "chkAlwaysColor" + stBar[0] + "NumberBar" + i).Checked)));
+                    }
+                });
+            }
+            finally
+            {
+                CleanUp(frmMain, stName, stLotteryBefore, tpShown);
+            }
+        }
+
+        [Fact]
+        public void CodeTransformProgramSavedAndOpenedAgainShowsItsCodes()
+        {
+            string stName = "AC" + DateTime.Now.Ticks, stLotteryBefore;
+            TabPage tpShown;
+            MainForm frmMain = AddProgram(stName, out stLotteryBefore, out tpShown);
+            try
+            {
+                // 後三複式: one converted row of 1 2 / 3 4 5 / 6
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "號碼轉換");
+                Tick(frmMain, StringTable.Get(16936), 1, 2);
+                Tick(frmMain, StringTable.Get(16958), 3, 4, 5);
+                Tick(frmMain, StringTable.Get(642), 6);
+                m_oApp.Click(Find<Button>(frmMain, "bntAddBet"));
+                string stFile = SaveAndOpenAgain(frmMain, stName, "隨機號碼");
+                Assert.Contains("[BET_PLAY_CLASS]=號碼轉換", stFile);
+                Assert.Contains("[BET_WIN_CODE]=1&2|3&4&5|6", stFile);
+                Assert.Contains("[BET_RANDOM_COUNT]=6", stFile);
+
+                m_oApp.Ui(() =>
+                {
+                    Assert.Equal("號碼轉換", Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem);
+                    DataGridView dgvList = Find<DataGridView>(frmMain, "dgvCodeRotationNumberList");
+                    Assert.Equal(1, dgvList.RowCount);
+                    Assert.Equal("1&2|3&4&5|6", dgvList.Rows[0].Cells[1].Value);
+                    Assert.Equal("6", Convert.ToString(dgvList.Rows[0].Cells[2].Value));
+                    // the row's cell click ticks its codes again
+                    Assert.Equal("12", string.Concat(Enumerable.Range(0, 10).Where(i => Find<CheckBox>(frmMain, StringTable.Get(16936) + i).Checked)));
+                    Assert.Equal("345", string.Concat(Enumerable.Range(0, 10).Where(i => Find<CheckBox>(frmMain, StringTable.Get(16958) + i).Checked)));
+                });
+            }
+            finally
+            {
+                CleanUp(frmMain, stName, stLotteryBefore, tpShown);
+            }
+        }
+
+        /// <summary>
+        /// Nothing is written without codes: an empty code list, and a random play whose third
+        /// group has no ticked number.
+        /// </summary>
+        [Fact]
+        public void SaveRefusesAProgramWithoutCodes()
+        {
+            string stName = "AC" + DateTime.Now.Ticks, stLotteryBefore;
+            TabPage tpShown;
+            MainForm frmMain = AddProgram(stName, out stLotteryBefore, out tpShown);
+            try
+            {
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "號碼轉換");
+                m_oApp.Ui(() => Find<Button>(frmMain, "btnSaveProgramSet").PerformClick());
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "隨機號碼");
+                Tick(frmMain, "chkAlwaysColorFirstNumberBar", 1, 2);
+                Tick(frmMain, "chkAlwaysColorSecondNumberBar", 3);
+                m_oApp.Ui(() => Find<Button>(frmMain, "btnSaveProgramSet").PerformClick());
+                lock (m_oApp.m_nLstAlert) Assert.Equal(new[] { "请先输入投注号码！", "不能有三位选零个" }, m_oApp.m_nLstAlert);
+                Assert.DoesNotContain("[BET_WIN_CODE]", File.ReadAllText(ProgramFile(stName)));
+            }
+            finally
+            {
+                CleanUp(frmMain, stName, stLotteryBefore, tpShown);
+            }
         }
 
         /// <summary>
