@@ -251,9 +251,9 @@ namespace GameBot
             if (File.Exists(l_stProjectPathFile))
             {
                 
-                // The first space-separated token of the label is taken as the bet count. A count
-                // equal to the limit is allowed.
-                if (Convert.ToInt32(l_ltBetCount[0]) <= l_nLottoryBetMaxCount)
+                // The first space-separated token of the label ("6注 12元" or "6 注") is taken as
+                // the bet count. A count equal to the limit is allowed.
+                if (Convert.ToInt32(l_ltBetCount[0].TrimEnd('注')) <= l_nLottoryBetMaxCount)
                 {
                     var l_ltNudRandNumber = new List<NumericUpDown>();
 
