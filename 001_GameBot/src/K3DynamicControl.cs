@@ -39,8 +39,7 @@ namespace GameBot
 
         private const string s_stDataGridViewNames =
             "@196 3DOpenVote类型 K3NumberListDataGridView K3TemporaryListDataGridView dgvCode " +
-            "dgvCodeRotationNumberList dgvCodeRotationNumberList_ dgvCodeRotation_ dgvOrderList numberList_ " +
-            "游戏改码局数组件 ";
+            "dgvCodeRotationNumberList dgvCodeRotationNumberList_ dgvCodeRotation_ dgvOrderList numberList_ dgvBetNumber ";
 
         private const string s_stButtonNames =
             "@2804 @2856 @2910 @2968 K3AddListButton K3AddSelectedListButton K3AddTemporaryListButton " +
@@ -54,7 +53,7 @@ namespace GameBot
             "$dHhidXNyMzg= ";
 
         private const string s_stComboBoxNames =
-            "@112 @160 @4846 @4876 @4904 K3MnemonicLevelOneComboBox K3MnemonicLevelTwoComboBox " +
+            "@112 @160 @4846 @4876 @4904 cbbCurBetType K3MnemonicLevelOneComboBox K3MnemonicLevelTwoComboBox " +
             "$Y2JvUGxheUhlYWRlcl8= $bWVudV8= $cGxheV8= cboAFewPeriodsTop10 cboBankRules cboBetSelectProperty " +
             "cboBetSelectType cboBonusPlan cboChce cboCode cboCodeTransform cboDan cboDenomination cboGameMethod " +
             "cboGroupNumber cboK3CqShiCaiPlayHeader cboK3CqShiCaiPlayKind cboK3CqShiCaiPlayList " +
@@ -126,7 +125,7 @@ namespace GameBot
             "iLbK3DareNumAmount k3Label1 lab2_label_ lab3_label_ lab4_label_ label80 label_betValue_ " +
             "label_multiple_ lableHitTimes lableOdds lbCountNote lbEachAmount lbHowDie lbMultiple lbNumber " +
             "lbOpenBox lbOpenBoxCount lbOpenBoxPeriod lbOpenBoxTime lbOpenBoxTimeCount lbPlayMedium lbWinning " +
-            "lbZonghe lblAccount lblAllTimes lblBetAmount lblBetCostTitle lblBetCountTitle lblBetMessage " +
+            "lbZonghe lblAccount lblAllTimes lblBetAmount lblBetCostTitle lblBetCountAndAmount lblBetCountTitle lblBetMessage " +
             "lblBetMessage2 lblBetNum lblBetNumTitle lblBetNumberPositionAmount lblBetNumberPositionSpacing " +
             "lblBetReward lblBetTotalCount lblBettingOrder_ lblCenter lblChase_K3ErTongRandom lblClickPlay " +
             "lblClickPlayV lblCodeRotationNumberList lblCodeTransformEndAward lblCodeTransformTime lblCollect_SSC " +

@@ -27,7 +27,7 @@ namespace GameBot
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void K3LoadPlayClassTextFile()
 		{
-			ComboBox comboBox = this.m_oMainFormObject.Controls.Find("游戏中奖A组件", true).FirstOrDefault<Control>() as ComboBox;
+			ComboBox comboBox = this.m_oMainFormObject.Controls.Find("comboLocationBin1", true).FirstOrDefault<Control>() as ComboBox;
 			ComboBox comboBox2 = this.m_oMainFormObject.Controls.Find("游戏中奖注数组件", true).FirstOrDefault<Control>() as ComboBox;
 			ComboBox comboBox3 = this.m_oMainFormObject.Controls.Find("玩法类型", true).FirstOrDefault<Control>() as ComboBox;
 			TextBox textBox = this.m_oMainFormObject.Controls.Find("游戏中奖B组件", true).FirstOrDefault<Control>() as TextBox;
@@ -57,8 +57,8 @@ namespace GameBot
 				this.m_oMainFormObject.m_stIsSelectClass = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stProjectName;
 				this.m_oMainFormObject.cboPlayClass.SelectedItem = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stProjectName;
 				comboBox.SelectedItem = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stMethodTitle;
-				ComboBox comboBox4 = this.m_oMainFormObject.Controls.Find("玩法大类组件", true).FirstOrDefault<Control>() as ComboBox;
-				ComboBox comboBox5 = this.m_oMainFormObject.Controls.Find("玩法名称组件", true).FirstOrDefault<Control>() as ComboBox;
+				ComboBox comboBox4 = this.m_oMainFormObject.Controls.Find("comboLocationBin2", true).FirstOrDefault<Control>() as ComboBox;
+				ComboBox comboBox5 = this.m_oMainFormObject.Controls.Find("comboLocationBin3", true).FirstOrDefault<Control>() as ComboBox;
 				comboBox4.SelectedItem = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stMethodType;
 				comboBox5.SelectedItem = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stMethodName;
 				// iBetMode is stored 1-based and the combo is 0-based, so a mode of 1 selects
@@ -170,7 +170,7 @@ namespace GameBot
 		{
 			ComboBox comboBox = this.m_oMainFormObject.Controls.Find("游戏改码规则", true).FirstOrDefault<Control>() as ComboBox;
 			ComboBox comboBox2 = this.m_oMainFormObject.Controls.Find("玩法类型", true).FirstOrDefault<Control>() as ComboBox;
-			DataGridView dataGridView = this.m_oMainFormObject.Controls.Find("游戏改码局数组件", true).FirstOrDefault<Control>() as DataGridView;
+			DataGridView dataGridView = this.m_oMainFormObject.Controls.Find("dgvBetNumber", true).FirstOrDefault<Control>() as DataGridView;
 			// iBetNum and stSelectCode are both ';'-separated lists paired by index. If iBetNum
 			// has fewer entries than stSelectCode, array[i] throws.
 			string[] array = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].iBetNum.ToString().Split(new char[]
@@ -204,8 +204,8 @@ namespace GameBot
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void K3RandNumberLoadTextFile()
 		{
-			ComboBox comboBox = this.m_oMainFormObject.Controls.Find("玩法大类组件", true).FirstOrDefault<Control>() as ComboBox;
-			ComboBox comboBox2 = this.m_oMainFormObject.Controls.Find("玩法名称组件", true).FirstOrDefault<Control>() as ComboBox;
+			ComboBox comboBox = this.m_oMainFormObject.Controls.Find("comboLocationBin2", true).FirstOrDefault<Control>() as ComboBox;
+			ComboBox comboBox2 = this.m_oMainFormObject.Controls.Find("comboLocationBin3", true).FirstOrDefault<Control>() as ComboBox;
 			Label label = this.m_oMainFormObject.Controls.Find("整体下注总数标签组件", true).FirstOrDefault<Control>() as Label;
 			label.Text = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].iBetNum + "位置键盘下注";
 			string[] array = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stRandomCount.Split(new char[]
@@ -214,9 +214,9 @@ namespace GameBot
 			});
 			for (int i = 0; i < array.Length; i++)
 			{
-				// The controls are looked up by index suffix, "…组件0", "…组件1" and so on, one for
-				// each '|'-separated entry.
-				NumericUpDown numericUpDown = this.m_oMainFormObject.Controls.Find("随机代码长度组件" + i, true).FirstOrDefault<Control>() as NumericUpDown;
+				// The controls are looked up by index suffix, nudRandNumber0, nudRandNumber1 and so
+				// on, one for each '|'-separated entry.
+				NumericUpDown numericUpDown = this.m_oMainFormObject.Controls.Find("nudRandNumber" + i, true).FirstOrDefault<Control>() as NumericUpDown;
 				int num = Convert.ToInt32(array[i]);
 				// A stored length outside the control's Minimum..Maximum is skipped and the
 				// control keeps its previous value. A non-numeric entry throws in Convert.ToInt32.
@@ -262,10 +262,10 @@ namespace GameBot
 				case "一码不定位类型":
 					this.K3BarErTongDuplexCheck(array2);
 					break;
-				case "第五个定位胆":
-				case "第四个定位胆":
-				case "五颗色位":
-				case "第三个定位胆":
+				case "猜一码":
+				case "猜二码":
+				case "猜三码":
+				case "猜四码":
 					this.K3BarNumberCaiYiMaCheck(array2);
 					break;
 				case "万定位胆":
@@ -1154,12 +1154,12 @@ namespace GameBot
 					}
 					else if (i == 0)
 					{
-						text = "号码";
+						text = "chkdan";
 					}
 				}
 				else if (i == 0)
 				{
-					text = "号码";
+					text = "chkdan";
 				}
 				if (!string.IsNullOrEmpty(p_nAstCheckBarNumber[i]))
 				{
@@ -1170,7 +1170,7 @@ namespace GameBot
 					for (int j = 0; j < array.Length; j++)
 					{
 						// The box suffix is value − num − 1. Normally num is 0, so "3" gives
-						// "号码2". When num is 1, "3" gives "和值1". Once num is set to 1 it stays 1
+						// "chkdan2". When num is 1, "3" gives "和值1". Once num is set to 1 it stays 1
 						// for the rest of the groups.
 						CheckBox checkBox = this.m_oMainFormObject.Controls.Find(text + (Convert.ToInt32(array[j]) - num - 1), true).FirstOrDefault<Control>() as CheckBox;
 						if (null != checkBox)

@@ -98,7 +98,7 @@ namespace GameBot
 			private void ShowAndModifyLabel()
 			{
 				Label label = this.m_oMainFormObject.Controls.Find("label33", true).FirstOrDefault<Control>() as Label;
-				Label label2 = this.m_oMainFormObject.Controls.Find("lableHitTimes", true).FirstOrDefault<Control>() as Label;
+				Label label2 = this.m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true).FirstOrDefault<Control>() as Label;
 				Label label3 = this.m_oMainFormObject.Controls.Find("lableOdds", true).FirstOrDefault<Control>() as Label;
 				Label label4 = this.m_oMainFormObject.Controls.Find("label75", true).FirstOrDefault<Control>() as Label;
 				Label label5 = this.m_oMainFormObject.Controls.Find("label80", true).FirstOrDefault<Control>() as Label;
@@ -151,7 +151,7 @@ namespace GameBot
 			}
 			private void ShowAndHideNumericUpDown()
 			{
-				NumericUpDown numericUpDown = this.m_oMainFormObject.Controls.Find("nudRandNumber", true).FirstOrDefault<Control>() as NumericUpDown;
+				NumericUpDown numericUpDown = this.m_oMainFormObject.Controls.Find("nudRandNumber0", true).FirstOrDefault<Control>() as NumericUpDown;
 				numericUpDown.Location = new System.Drawing.Point(7, 58);
 				numericUpDown.Visible = true;
 				// The multiple-count input is hidden for this play. The rand-number input is moved
@@ -174,7 +174,7 @@ namespace GameBot
 			/// </summary>
 			private void ClearContent()
 			{
-				Label label = this.m_oMainFormObject.Controls.Find("lableHitTimes", true).FirstOrDefault<Control>() as Label;
+				Label label = this.m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true).FirstOrDefault<Control>() as Label;
 				RichTextBox richTextBox = this.m_oMainFormObject.Controls.Find("rtbTimesBetContent", true).FirstOrDefault<Control>() as RichTextBox;
 				label.Text = "0";
 				richTextBox.Text = "";

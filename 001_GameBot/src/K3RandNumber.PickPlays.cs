@@ -163,7 +163,7 @@ namespace GameBot
         /// </summary>
         public class K3RandNumberCaiYiMaPlay : K3RandNumberPickRule
         {
-            public K3RandNumberCaiYiMaPlay(MainForm p_oMainFormObject) : base(p_oMainFormObject, "chkdan", 6, "nudRandNumber", "rtbTimesBetContent", "lableHitTimes", 1)
+            public K3RandNumberCaiYiMaPlay(MainForm p_oMainFormObject) : base(p_oMainFormObject, "chkdan", 6, "nudRandNumber0", "rtbTimesBetContent", "lblBetCountAndAmount", 1)
             {
             }
         }

@@ -1,7 +1,8 @@
 /*
  * 快三的玩法面板：选中快三彩种时建立快三的动态控件、面板状态切换与方案读取；
  * 玩法类型（號碼轉換 / 隨機號碼）切换面板状态，玩法下拉框经由玩法工厂建立对应的玩法；
- * 点选方案列表的行时由快三的方案读取还原该方案的设定。
+ * 玩法同时给出儲存方案所读的玩法 (cbbCurBetType) 与玩法位置，保存按钮交由 ProgramAction 的儲存；
+ * 点选方案列表的行时依方案切换玩法类型与玩法，再由快三的方案读取还原该方案的设定。
  */
 using System;
 using System.Collections.Generic;
@@ -72,6 +73,9 @@ namespace GameBot
                 cboPlayClass.SelectedIndexChanged += (sender, e) => ShowK3PlayClass();
                 m_oK3Control.m_cboPlayKind.SelectedIndexChanged += (sender, e) => ShowK3PlayKind();
             }
+            ProgramSetControls();
+            btnSaveProgramSet.Click -= m_oProgramActionObject.btnSaveProgramSet_Click;
+            btnSaveProgramSet.Click += m_oProgramActionObject.btnSaveProgramSet_Click;
             foreach (string stPlayClass in new[] { "號碼轉換", "隨機號碼" })
             {
                 if (!cboPlayClass.Items.Contains(stPlayClass))
@@ -131,8 +135,55 @@ namespace GameBot
                 cboHeader.Items.Add(stPlayKind);
                 cboHeader.SelectedIndex = 0;
             }
-            Dictionary<string, iProducePlayClass> ndPlay = cboPlayClass.SelectedItem.ToString() == "隨機號碼" ? s_ndK3RandNumberPlay : s_ndK3CodeTransformPlay;
+            // 儲存方案依玩法 (cbbCurBetType) 选择快三的验证，依玩法位置 (comboLocationBin1..3) 取玩法ID
+            ComboBox cbbCurBetType = Controls.Find("cbbCurBetType", true).FirstOrDefault() as ComboBox;
+            cbbCurBetType.Items.Clear();
+            cbbCurBetType.Items.Add(stPlayKind);
+            cbbCurBetType.SelectedIndex = 0;
+            LotteryMenuData oMenu = BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.title == stPlayKind);
+            if (oMenu != null)
+            {
+                (Controls.Find("comboLocationBin1", true).FirstOrDefault() as ComboBox).SelectedItem = oMenu.title;
+                (Controls.Find("comboLocationBin2", true).FirstOrDefault() as ComboBox).SelectedItem = oMenu.data.gtitle;
+                (Controls.Find("comboLocationBin3", true).FirstOrDefault() as ComboBox).SelectedItem = oMenu.data.realdata[0].app_methodname;
+            }
+            // 各玩法的版面清除其号码列表，保存所读的投注号码列表同样由空白开始
+            (Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView).Rows.Clear();
+            Dictionary<string, iProducePlayClass> ndPlay = s_ndK3CodeTransformPlay;
+            if (cboPlayClass.SelectedItem.ToString() == "隨機號碼")
+            {
+                ndPlay = s_ndK3RandNumberPlay;
+            }
+            else if (m_I_PlayGameStrategy != null)
+            {
+                // 号码转换不经随机号码的策略：其策略离开保存按钮
+                btnSaveProgramSet.Click -= m_I_PlayGameStrategy.Execute;
+            }
             m_I_K3PlayClass = ndPlay[stPlayKind].ProducePlayClass(this);
+        }
+
+        /// <summary>
+        /// 开启方案：依方案的玩法类型与玩法位置切换快三面板，再由快三的方案读取还原其设定
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void K3OpenProgram()
+        {
+            RandomNumberProject oProject;
+            if (m_oK3LoadTextFile == null || dgvProgramList.CurrentRow == null)
+            {
+                return;
+            }
+            // 尚未保存的方案没有玩法类型，只由方案读取还原
+            string stPlayClass = Convert.ToString(dgvProgramList.CurrentRow.Cells[3].Value);
+            if (cboPlayClass.Items.Contains(stPlayClass))
+            {
+                cboPlayClass.SelectedItem = stPlayClass;
+                if (BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST.TryGetValue(Convert.ToString(dgvProgramList.CurrentRow.Cells[2].Value), out oProject) && s_ndK3CodeTransformPlay.ContainsKey(oProject.stMethodTitle ?? ""))
+                {
+                    m_oK3Control.m_cboPlayKind.SelectedItem = oProject.stMethodTitle;
+                }
+            }
+            m_oK3LoadTextFile.K3LoadPlayClassTextFile();
         }
     }
 }

@@ -94,7 +94,7 @@ namespace GameBot
                     }
                     break;
                 case "快三":
-                    m_oK3LoadTextFile?.K3LoadPlayClassTextFile();
+                    K3OpenProgram();
                     break;
                 case "赛车":
                     CGOpenProgram();

@@ -353,7 +353,7 @@ namespace GameBot
                 switch (i)
                 {
                     case 0:
-                        strControlName = "w7c08a37d1d3c";
+                        strControlName = "chkdan";
                         break;
                 }
 

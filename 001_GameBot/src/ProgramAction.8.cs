@@ -18,9 +18,13 @@ namespace GameBot
             string stValue;
             if (p_nDstContent.TryGetValue("[BET_LOTTERY_NAME]", out stValue)) p_oProject.stlottery = stValue;
             if (p_nDstContent.TryGetValue("[BET_PLAY_CLASS]", out stValue)) p_oProject.stProjectName = stValue;
+            if (p_nDstContent.TryGetValue("[BET_LOCATION_BIN1]", out stValue)) p_oProject.stMethodTitle = stValue;
+            if (p_nDstContent.TryGetValue("[BET_LOCATION_BIN2]", out stValue)) p_oProject.stMethodType = stValue;
+            if (p_nDstContent.TryGetValue("[BET_LOCATION_BIN3]", out stValue)) p_oProject.stMethodName = stValue;
             if (p_nDstContent.TryGetValue("[BET_PLAY_METHODID]", out stValue)) p_oProject.stMethodID = stValue;
             if (p_nDstContent.TryGetValue("[BET_PLAY_METHODCODE]", out stValue)) p_oProject.stMethodCode = stValue;
             if (p_nDstContent.TryGetValue("[BET_WIN_NUMBER]", out stValue)) p_oProject.stRandomCount = stValue;
+            if (p_nDstContent.TryGetValue("[BET_RANDOM_COUNT]", out stValue)) p_oProject.iBetNum = stValue;
             if (p_nDstContent.TryGetValue("[BET_WIN_CODE]", out stValue)) p_oProject.stSelectCode = stValue;
             if (p_nDstContent.TryGetValue("[BET_ADDUNIT]", out stValue)) p_oProject.stBetUnit = stValue;
             if (p_nDstContent.TryGetValue("[BET_CHECKED]", out stValue)) p_oProject.isOpen = Convert.ToBoolean(stValue);

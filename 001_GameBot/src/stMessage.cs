@@ -6,9 +6,9 @@ namespace GameBot
     public static partial class stMessage
     {
         /// <summary>
-        /// 号码转换列表（各玩法写入的同一个表格）
+        /// 投注号码列表（方案保存与读取的号码转换表格）
         /// </summary>
-        public const string stDataGridViewBetNumber = "dgvCodeRotationNumberList";
+        public const string stDataGridViewBetNumber = "dgvBetNumber";
 
         /// <summary>
         /// 全选/清除号码的勾选框

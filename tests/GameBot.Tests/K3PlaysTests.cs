@@ -1,8 +1,10 @@
-// 快三 plays: the panel reached from the 快三 button, code transform, random numbers, and the
-// counting rules the plays rest on.
+// 快三 plays: the panel reached from the 快三 button, code transform, random numbers, the
+// counting rules the plays rest on, and programs saved from the panel and opened again.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GameBot;
 using Xunit;
@@ -39,7 +41,7 @@ namespace GameBot.Tests
                 TabPage tpProgramSet = Find<TabPage>(frmMain, "tpProgramSet");
                 ((TabControl)tpProgramSet.Parent).SelectedTab = tpProgramSet;
                 // the program stays open between tests: each test starts from empty bet lists
-                foreach (string stGrid in new[] { "dgvCodeRotationNumberList", "d_dgvBetRecordList" })
+                foreach (string stGrid in new[] { "dgvCodeRotationNumberList", "dgvBetNumber", "d_dgvBetRecordList" })
                 {
                     Find<DataGridView>(frmMain, stGrid).Rows.Clear();
                 }
@@ -139,7 +141,7 @@ namespace GameBot.Tests
             ShowPlay(frmMain, "號碼轉換", "猜一码");
             Tick(frmMain, "chkNum_0", "chkNum_2", "chkNum_5");
             m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnAddData_")));
-            Assert.Equal(new[] { new[] { "1&3&6", "3" } }, Rows(frmMain, "dgvCodeRotationNumberList"));
+            Assert.Equal(new[] { new[] { "1&3&6", "3" } }, Rows(frmMain, "dgvBetNumber"));
         }
 
         [Fact]
@@ -167,13 +169,13 @@ namespace GameBot.Tests
             m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnInvestDelMin")));
             Tick(frmMain, "ckbYBCC_0");
             m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnInvestDelMin")));
-            Assert.Equal(new[] { new[] { "1&2&3&4", "6" } }, Rows(frmMain, "dgvCodeRotationNumberList"));
+            Assert.Equal(new[] { new[] { "1&2&3&4", "6" } }, Rows(frmMain, "dgvBetNumber"));
             Assert.Equal(stMessage.stBetNumberNull, LastAlert());
 
             ShowPlay(frmMain, "號碼轉換", "跨度");
             Tick(frmMain, "chkNumberArray0", "chkNumberArray5");
             m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnRecord")));
-            Assert.Equal(new[] { new[] { "0&5", "2" } }, Rows(frmMain, "dgvCodeRotationNumberList"));
+            Assert.Equal(new[] { new[] { "0&5", "2" } }, Rows(frmMain, "dgvBetNumber"));
         }
 
         [Fact]
@@ -196,7 +198,7 @@ namespace GameBot.Tests
 
             ShowPlay(frmMain, "隨機號碼", "猜一码");
             Tick(frmMain, "chkdan0", "chkdan1", "chkdan4", "chkdan5");
-            m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "nudRandNumber").Value = 2);
+            m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "nudRandNumber0").Value = 2);
             m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnStart")));
             stArrLine = m_oApp.Ui(() => Find<RichTextBox>(frmMain, "rtbTimesBetContent").Text).Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
             Assert.Equal(2, stArrLine.Distinct().Count());
@@ -220,22 +222,131 @@ namespace GameBot.Tests
             Assert.All(stArrCombination, stCombination => Assert.Equal(2, stCombination.Split(' ').Distinct().Count()));
         }
 
-        [Fact]
-        public void OpeningACodeTransformProgramRestoresItsRows()
+        /// <summary>
+        /// Selects the 快三 lottery 5002 (type K3, which the save's 快三 branches name) and adds a
+        /// program through ProgramAction, answering its name dialog as a user would.
+        /// </summary>
+        private void AddProgram(MainForm p_frmMain, string p_stName)
         {
-            MainForm frmMain = ShowK3();
-            BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST["k3open"] = new RandomNumberProject { stProjectFileName = "k3open", stProjectName = "號碼轉換", stSelectCode = "AA&BC;1`3", iBetNum = "2;1", iBetMode = 1 };
+            m_oApp.Ui(() => p_frmMain.SelectLottery("5002"));
+            ProgramAction oAction = (ProgramAction)typeof(MainForm).GetField("m_oProgramActionObject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(p_frmMain);
             m_oApp.Ui(() =>
             {
-                Find<DataGridView>(frmMain, "游戏改码局数组件").Rows.Clear();
-                DataGridView dgvProgramList = Find<DataGridView>(frmMain, "dgvProgramList");
-                int iRow = dgvProgramList.Rows.Add("False", "江苏快三", "k3open", "號碼轉換", "2");
-                dgvProgramList.CurrentCell = dgvProgramList.Rows[iRow].Cells[2];
-                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dgvProgramList, new object[] { new DataGridViewCellEventArgs(2, iRow) });
+                Timer tmrAnswer = new Timer { Interval = 50 };
+                tmrAnswer.Tick += (sender, e) =>
+                {
+                    Form frmAsk = Application.OpenForms.OfType<AskAddOrCopyForm>().FirstOrDefault();
+                    if (frmAsk != null)
+                    {
+                        tmrAnswer.Stop();
+                        tmrAnswer.Dispose();
+                        frmAsk.Controls.Find("txtInputProgramName", true)[0].Text = p_stName;
+                        frmAsk.DialogResult = DialogResult.OK;
+                    }
+                };
+                tmrAnswer.Start();
+                oAction.btnAddProgram_Click(null, EventArgs.Empty);
             });
-            Assert.Equal(new[] { new[] { "AA&BC", "2" }, new[] { "1码3", "1" } }, Rows(frmMain, "游戏改码局数组件"));
-            Assert.Equal("k3open", m_oApp.Ui(() => Find<TextBox>(frmMain, "txtProgramName").Text));
-            Assert.Equal("號碼轉換", m_oApp.Ui(() => Convert.ToString(Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem)));
+            Assert.Equal(p_stName, m_oApp.Ui(() => Find<DataGridView>(p_frmMain, "dgvProgramList").CurrentRow.Cells[2].Value));
+            lock (m_oApp.m_nLstAlert) m_oApp.m_nLstAlert.Clear();
+        }
+
+        private static string ProgramFile(string p_stName)
+        {
+            return Path.Combine(UserData.Instance.P_RW_ST_PROJECT_FOLDER, "5002", p_stName + ".txt");
+        }
+
+        /// <summary>
+        /// Opens the program of the current row again, as after quitting the edit.
+        /// </summary>
+        private void OpenProgram(MainForm p_frmMain)
+        {
+            m_oApp.Ui(() =>
+            {
+                DataGridView dgvProgramList = Find<DataGridView>(p_frmMain, "dgvProgramList");
+                p_frmMain.m_iIsSelectedIndex = -1;
+                typeof(MainForm).GetMethod("dgvProgramList_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(p_frmMain, new object[] { dgvProgramList, new DataGridViewCellEventArgs(2, dgvProgramList.CurrentRow.Index) });
+            });
+        }
+
+        [Fact]
+        public void RandomNumberProgramSavedAndOpenedAgainShowsItsSettings()
+        {
+            MainForm frmMain = ShowK3();
+            string stLotteryBefore = UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID;
+            string stName = "K3" + DateTime.Now.Ticks;
+            try
+            {
+                AddProgram(frmMain, stName);
+                // 猜一码: two of the ticked numbers 1, 3 and 4 are drawn when the program is saved
+                ShowPlay(frmMain, "隨機號碼", "猜一码");
+                Tick(frmMain, "chkdan0", "chkdan2", "chkdan3");
+                m_oApp.Ui(() =>
+                {
+                    Find<NumericUpDown>(frmMain, "nudRandNumber0").Value = 2;
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                });
+                lock (m_oApp.m_nLstAlert) Assert.Empty(m_oApp.m_nLstAlert);
+                Assert.Equal("2 注", m_oApp.Ui(() => Find<Label>(frmMain, "lblBetCountAndAmount").Text));
+                string stFile = File.ReadAllText(ProgramFile(stName));
+                Assert.Contains("[BET_WIN_CODE]=1 3 4", stFile);
+                Assert.Contains("[BET_WIN_NUMBER]=2", stFile);
+                Assert.Contains("[BET_PLAY_CLASS]=隨機號碼", stFile);
+                Assert.Contains("[BET_LOCATION_BIN3]=猜一码", stFile);
+
+                // the inputs are changed, then the program is opened again from its row
+                ShowPlay(frmMain, "號碼轉換", "和值");
+                m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "nudRandNumber0").Value = 0);
+                OpenProgram(frmMain);
+                m_oApp.Ui(() =>
+                {
+                    Assert.Equal("隨機號碼", Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem);
+                    Assert.Equal("猜一码", Find<ComboBox>(frmMain, "cboK3PlayKind").SelectedItem);
+                    Assert.Equal(2, Find<NumericUpDown>(frmMain, "nudRandNumber0").Value);
+                    Assert.Equal(new[] { 0, 2, 3 }, Enumerable.Range(0, 6).Where(i => Find<CheckBox>(frmMain, "chkdan" + i).Checked).ToArray());
+                });
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stName));
+                m_oApp.Ui(() => frmMain.SelectLottery(stLotteryBefore));
+            }
+        }
+
+        [Fact]
+        public void CodeTransformProgramSavedAndOpenedAgainShowsItsRows()
+        {
+            MainForm frmMain = ShowK3();
+            string stLotteryBefore = UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID;
+            string stName = "K3" + DateTime.Now.Ticks;
+            try
+            {
+                AddProgram(frmMain, stName);
+                ShowPlay(frmMain, "號碼轉換", "猜一码");
+                Tick(frmMain, "chkNum_0", "chkNum_2", "chkNum_5");
+                m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnAddData_")));
+                Tick(frmMain, "chkNum_1");
+                m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnAddData_")));
+                lock (m_oApp.m_nLstAlert) m_oApp.m_nLstAlert.Clear();
+                m_oApp.Ui(() => Find<Button>(frmMain, "btnSaveProgramSet").PerformClick());
+                lock (m_oApp.m_nLstAlert) Assert.Empty(m_oApp.m_nLstAlert);
+                string stFile = File.ReadAllText(ProgramFile(stName));
+                Assert.Contains("[BET_WIN_CODE]=1&3&6;2", stFile);
+                Assert.Contains("[BET_RANDOM_COUNT]=3;1", stFile);
+                Assert.Contains("[BET_PLAY_CLASS]=號碼轉換", stFile);
+
+                ShowPlay(frmMain, "隨機號碼", "和值");
+                m_oApp.Ui(() => Find<DataGridView>(frmMain, "dgvBetNumber").Rows.Clear());
+                OpenProgram(frmMain);
+                Assert.Equal("號碼轉換", m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem));
+                Assert.Equal("猜一码", m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboK3PlayKind").SelectedItem));
+                Assert.Equal(new[] { new[] { "1&3&6", "3" }, new[] { "2", "1" } }, Rows(frmMain, "dgvBetNumber"));
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stName));
+                m_oApp.Ui(() => frmMain.SelectLottery(stLotteryBefore));
+            }
         }
     }
 }
