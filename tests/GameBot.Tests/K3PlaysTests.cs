@@ -314,6 +314,32 @@ namespace GameBot.Tests
         }
 
         [Fact]
+        public void RandomNumberSaveRefusesMoreNumbersThanTicked()
+        {
+            MainForm frmMain = ShowK3();
+            string stLotteryBefore = UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID;
+            string stName = "K3" + DateTime.Now.Ticks;
+            try
+            {
+                AddProgram(frmMain, stName);
+                ShowPlay(frmMain, "隨機號碼", "猜一码");
+                Tick(frmMain, "chkdan1", "chkdan4");
+                m_oApp.Ui(() =>
+                {
+                    Find<NumericUpDown>(frmMain, "nudRandNumber0").Value = 3;
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                });
+                Assert.Equal("请检查输入号码是否符合规则!", LastAlert());
+                Assert.DoesNotContain("[BET_WIN_CODE]", File.ReadAllText(ProgramFile(stName)));
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stName));
+                m_oApp.Ui(() => frmMain.SelectLottery(stLotteryBefore));
+            }
+        }
+
+        [Fact]
         public void CodeTransformProgramSavedAndOpenedAgainShowsItsRows()
         {
             MainForm frmMain = ShowK3();
