@@ -486,7 +486,7 @@ namespace GameBot
             /// </summary>
             /// <param name="p_nLnAstCheckedState"></param>
             /// <returns></returns>
-            private bool CheckSelectCount(List<string[]> p_nLnAstCheckedState)
+            protected bool CheckSelectCount(List<string[]> p_nLnAstCheckedState)
             {
                 NumericUpDown nNumericUpDownObject;
 
@@ -508,7 +508,7 @@ namespace GameBot
             /// Draws without repeats from each area in the same way as the other mode. The arrays
             /// in the passed list are replaced by shortened copies.
             /// </summary>
-            private List<string[]> RandSelectNumber(List<string[]> p_nLnAstCheckedState)
+            protected List<string[]> RandSelectNumber(List<string[]> p_nLnAstCheckedState)
             {
                 List<string> nLstTmpRandnubmer = new List<string>();
                 List<string[]> nLstRandNumber = new List<string[]>();
@@ -547,7 +547,7 @@ namespace GameBot
             /// <p>计算排列组合注数</p>
             /// </summary>
             /// <param name="p_nLstCombinations"></param>
-            private void CountNoteAmount(List<string> p_nLstCombinations)
+            protected void CountNoteAmount(List<string> p_nLstCombinations)
             {
                 // Counts the numbers in the first entry, so with NumericUpDownNotesCount1 at 3 the
                 // label reads 3 注.
@@ -560,7 +560,7 @@ namespace GameBot
             /// 生成列表信息
             /// </summary>
             /// <param name="p_nLnAstRandNumber"></param>
-            private void PlayCombinations(List<string[]> p_nLnAstRandNumber)
+            protected void PlayCombinations(List<string[]> p_nLnAstRandNumber)
             {
                 List<string> nLstCombinations = new List<string>();
                 List<string[]> nLstCheckBoxContext = new List<string[]>();
@@ -626,7 +626,7 @@ namespace GameBot
             /// 显示预览号码
             /// </summary>
             /// <param name="p_nLstCombinations"></param>
-            private void DisplayPreviewNumber(List<string> p_nLstCombinations)
+            protected void DisplayPreviewNumber(List<string> p_nLstCombinations)
             {
                 // Joins the entries with the literal separator <span>, adding none after the last
                 // entry.
@@ -642,7 +642,7 @@ namespace GameBot
             /// <summary>
             /// 清空预览里的总数和号码
             /// </summary>
-            private void ClearPreviewNumber()
+            protected void ClearPreviewNumber()
             {
                 // Resets the label to 0 注 and blanks the preview before an alert.
                 Label nLabelObject = this.m_oMainFormObject.Controls.Find("LabelBetNumber", true).FirstOrDefault() as Label;
@@ -654,8 +654,9 @@ namespace GameBot
 
         /// <summary>
         /// ===快三随机选号-三同号-通选===
+        /// 检查设定数、随机抽号、注数、组合与预览沿用三同号单选的方法
         /// </summary>
-        public partial class K3RandNumberSanTongGeneralPlay : iPlayGameStrategy
+        public partial class K3RandNumberSanTongGeneralPlay : K3RandNumberSanTongSinglePlay, iPlayGameStrategy
         {
             /// <summary>
             /// The main form supplying every control this mode looks up. It is assigned in the
@@ -668,7 +669,7 @@ namespace GameBot
             /// 构造函数
             /// </summary>
             /// <param name="p_oMainFormObject"></param>
-            public K3RandNumberSanTongGeneralPlay(MainForm p_oMainFormObject)
+            public K3RandNumberSanTongGeneralPlay(MainForm p_oMainFormObject) : base(p_oMainFormObject)
             {
                 this.m_oMainFormObject = p_oMainFormObject;
                 // Maximum and Minimum are both 1 and Value is set last, so
@@ -686,7 +687,7 @@ namespace GameBot
             /// </summary>
             /// <param name="sender"></param>
             /// <param name="e"></param>
-            public void Execute(object sender, EventArgs e)
+            public new void Execute(object sender, EventArgs e)
             {
                 List<string[]> nLstCheckBoxContext = new List<string[]>();
                 List<string[]> nLnAstRandNumber = new List<string[]>();
