@@ -557,6 +557,7 @@ namespace GameBot
             else if (p_stPlayClass == "隨機號碼")
             {
                 AddPlayControls(pnlPlays, nLstName, s_oRandNumberControls, ref iIndex);
+                AddPlayControls(pnlPlays, nLstName, s_oStarsControls, ref iIndex);
             }
             pnlPlays.ResumeLayout(false);
             m_oMainFormObject.pnlProgramDetail.Controls.Add(pnlPlays);

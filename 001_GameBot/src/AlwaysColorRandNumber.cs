@@ -121,20 +121,20 @@ namespace GameBot
             private MainForm m_oMainFormObject;
 
             /// <summary>
-            /// Sets m_nudPrefixTool_90 to the range 2–10 starting at 2 and m_nudPrefixTool_82 to
+            /// Sets m_nudPrefixTool_1 to the range 2–10 starting at 2 and m_nudPrefixTool_2 to
             /// 1–10 starting at 1. Limits are set before Value, so each start value lies inside its
             /// new range.
             /// </summary>
             public AlwaysColorRandNumberFiveStarsGroup30(MainForm p_oMainFormObject)
             {
                 m_oMainFormObject = p_oMainFormObject;
-                NumericUpDown nudPrefixTool = m_oMainFormObject.Controls.Find("m_nudPrefixTool_90", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudPrefixTool = m_oMainFormObject.Controls.Find("m_nudPrefixTool_1", true).FirstOrDefault() as NumericUpDown;
 
                 nudPrefixTool.Maximum = 10;
                 nudPrefixTool.Minimum = 2;
                 nudPrefixTool.Value = 2;
 
-                nudPrefixTool = m_oMainFormObject.Controls.Find("m_nudPrefixTool_82", true).FirstOrDefault() as NumericUpDown;
+                nudPrefixTool = m_oMainFormObject.Controls.Find("m_nudPrefixTool_2", true).FirstOrDefault() as NumericUpDown;
                 nudPrefixTool.Maximum = 10;
                 nudPrefixTool.Minimum = 1;
                 nudPrefixTool.Value = 1; ;
@@ -467,19 +467,19 @@ namespace GameBot
 
             /// <summary>
             /// Sets the same two spinners as the pair-plus-single strategy with the limits swapped:
-            /// m_nudPrefixTool_90 becomes 1–10 starting at 1, and m_nudPrefixTool_82 becomes 2–10
+            /// m_nudPrefixTool_1 becomes 1–10 starting at 1, and m_nudPrefixTool_2 becomes 2–10
             /// starting at 2.
             /// </summary>
             public AlwaysColorRandNumberFiveStarsGroup20(MainForm p_oMainFormObject)
             {
                 m_oMainFormObject = p_oMainFormObject;
-                NumericUpDown nudPrefixTool = m_oMainFormObject.Controls.Find("m_nudPrefixTool_90", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudPrefixTool = m_oMainFormObject.Controls.Find("m_nudPrefixTool_1", true).FirstOrDefault() as NumericUpDown;
 
                 nudPrefixTool.Maximum = 10;
                 nudPrefixTool.Minimum = 1;
                 nudPrefixTool.Value = 1;
 
-                nudPrefixTool = m_oMainFormObject.Controls.Find("m_nudPrefixTool_82", true).FirstOrDefault() as NumericUpDown;
+                nudPrefixTool = m_oMainFormObject.Controls.Find("m_nudPrefixTool_2", true).FirstOrDefault() as NumericUpDown;
                 nudPrefixTool.Maximum = 10;
                 nudPrefixTool.Minimum = 2;
                 nudPrefixTool.Value = 2;

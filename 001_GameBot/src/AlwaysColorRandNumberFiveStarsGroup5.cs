@@ -33,12 +33,12 @@ namespace GameBot
                 // Both pickers get the range 1 to 10 and start at 1. Maximum and Minimum are set
                 // before Value so the value is checked against the new range, since NumericUpDown
                 // throws when Value falls outside its limits.
-                NumericUpDown t_oFirstNum = this.m_oMainFormObject.Controls.Find("SelectRedCount", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown t_oFirstNum = this.m_oMainFormObject.Controls.Find("selectThisRed1", true).FirstOrDefault() as NumericUpDown;
                 t_oFirstNum.Maximum = 10;
                 t_oFirstNum.Minimum = 1;
                 t_oFirstNum.Value = 1;
 
-                NumericUpDown t_oSecondNum = this.m_oMainFormObject.Controls.Find("SelectBlueCount", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown t_oSecondNum = this.m_oMainFormObject.Controls.Find("selectThisRed2", true).FirstOrDefault() as NumericUpDown;
                 t_oSecondNum.Maximum = 10;
                 t_oSecondNum.Minimum = 1;
                 t_oSecondNum.Value = 1;

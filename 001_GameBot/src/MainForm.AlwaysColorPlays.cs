@@ -58,7 +58,7 @@ namespace GameBot
             {
                 return null;
             }
-            string stTypeCombo = p_stPlayClass == "號碼轉換" ? "cboPlayTypes" : "cboPlaytType";
+            string stTypeCombo = p_stPlayClass == "號碼轉換" || p_stTitle == "四星" ? "cboPlayTypes" : "cboPlaytType";
             ComboBox cboPlayTypes = Controls.Find(stTypeCombo, true).FirstOrDefault() as ComboBox;
             cboPlayTypes.Items.Clear();
             cboPlayTypes.Items.AddRange(MenuGroupTitles(p_stTitle));
@@ -76,6 +76,10 @@ namespace GameBot
                     return new AlwaysColorRandNumber.AlwaysColorRandNumberTheLastThree(this);
                 case "隨機號碼任彩第一球":
                     return new AlwaysColorRandNumber.AlwaysColorRandNumberTheFirstThree(this);
+                case "隨機號碼五星":
+                    return new AlwaysColorRandNumber.AlwaysColorRandNumberFiveStars(this);
+                case "隨機號碼四星":
+                    return new AlwaysColorRandNumber.AlwaysColorRandNumberFourStars(this);
             }
             return null;
         }

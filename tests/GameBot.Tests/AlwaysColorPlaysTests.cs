@@ -186,6 +186,120 @@ namespace GameBot.Tests
         }
 
         /// <summary>
+        /// Sets a count box as a user types it.
+        /// </summary>
+        private void Count(MainForm p_frmMain, string p_stName, int p_iValue)
+        {
+            m_oApp.Ui(() => Find<NumericUpDown>(p_frmMain, p_stName).Value = p_iValue);
+        }
+
+        /// <summary>
+        /// The five-star and four-star random plays draw as many numbers as their counts ask and
+        /// show the note count and preview of the drawn bets.
+        /// </summary>
+        [Fact]
+        public void RandNumberFiveAndFourStarsDrawTheirBets()
+        {
+            MainForm frmMain = ShowPlay("隨機號碼", "五星", "cboPlayParameter", "五星組選60");
+            Tick(frmMain, "m_chkCenter_", 1, 2);
+            Tick(frmMain, "m_chkUnits_", 2, 3, 4, 5);
+            Count(frmMain, "m_nudPrefixTool_1", 2);
+            Count(frmMain, "m_nudPrefixTool_2", 4);
+            m_oApp.Click(Find<Button>(frmMain, "btnPlayStart"));
+            Assert.Equal("5 注", m_oApp.Ui(() => Find<Label>(frmMain, "m_lblValidNote").Text));
+            // the drawn singles keep their draw order: each bet is sorted before it is compared
+            Assert.Equal(new[] { "1-234", "1-235", "1-245", "1-345", "2-345" }, m_oApp.Ui(() => Find<RichTextBox>(frmMain, "m_rtbPreviewNumber").Text).Split(new[] { "  " }, StringSplitOptions.None).Select(stBet => stBet.Substring(0, 2) + string.Concat(stBet.Substring(2).OrderBy(c => c))).OrderBy(stBet => stBet));
+
+            TabControl tctlFunction = Find<TabControl>(frmMain, "tctlFunctionSelect");
+            TabPage tpShown = m_oApp.Ui(() => tctlFunction.SelectedTab);
+            m_oApp.Ui(() => tctlFunction.SelectedTab = Find<TabPage>(frmMain, "tpProgramSet"));
+            SelectTitle(frmMain, "四星");
+            Assert.Equal("4A_1PIAO_LIANG_SHU", m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboStarsGroup").SelectedItem));
+            Tick(frmMain, "chkAlwaysColorGroupNumberA", 1, 2, 3);
+            Tick(frmMain, "chkAlwaysColorGroupNumberB", 4);
+            Tick(frmMain, "chkAlwaysColorGroupNumberC", 5, 6);
+            Tick(frmMain, "chkAlwaysColorGroupNumberD", 7);
+            Count(frmMain, "nudAlwaysColorSelectCount1", 2);
+            Count(frmMain, "nudAlwaysColorSelectCount3", 2);
+            m_oApp.Click(Find<Button>(frmMain, "btnShortcutBetPending"));
+            Assert.Equal("4注", m_oApp.Ui(() => Find<Label>(frmMain, "lblAlwaysColorCombinationMessage").Text));
+            string[] stPreview = m_oApp.Ui(() => Find<RichTextBox>(frmMain, "rtbAlwaysColorNumberComperative").Text).Split('\n');
+            Assert.Equal(4, stPreview.Distinct().Count());
+            Assert.All(stPreview, stBet => Assert.Matches("^[123] 4 [56] 7$", stBet));
+            m_oApp.Ui(() => tctlFunction.SelectedTab = tpShown);
+        }
+
+        /// <summary>
+        /// The five-star groups count by their rules when every ticked number is drawn: 组60 a
+        /// double with three other singles, 组30 two doubles with another single, 组20 a triple
+        /// with two other singles, 组10 a triple with another double, 组5 a quadruple with
+        /// another single.
+        /// </summary>
+        [Fact]
+        public void FiveStarsGroupRulesCountTheirBets()
+        {
+            MainForm frmMain = ShowPlay("隨機號碼", "五星", "cboPlayParameter", "五星組選60");
+            foreach (object[] oCase in new[]
+            {
+                new object[] { "五星組選60", new[] { 1, 2 }, new[] { 2, 3, 4, 5 }, "5 注" },
+                new object[] { "五星組選30", new[] { 1, 2, 3 }, new[] { 3, 4 }, "4 注" },
+                new object[] { "五星組選20", new[] { 1, 2 }, new[] { 1, 2, 3 }, "2 注" },
+                new object[] { "五星組選10", new[] { 1, 2 }, new[] { 2, 3 }, "3 注" },
+                new object[] { "五星組選5", new[] { 1, 2 }, new[] { 2, 3 }, "3注" },
+            })
+            {
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayParameter").SelectedItem = oCase[0]);
+                bool isGroup5 = (string)oCase[0] == "五星組選5";
+                Tick(frmMain, isGroup5 ? "num" : "m_chkCenter_", (int[])oCase[1]);
+                Tick(frmMain, isGroup5 ? "ball" : "m_chkUnits_", (int[])oCase[2]);
+                Count(frmMain, (isGroup5 ? "selectThisRed" : "m_nudPrefixTool_") + 1, ((int[])oCase[1]).Length);
+                Count(frmMain, (isGroup5 ? "selectThisRed" : "m_nudPrefixTool_") + 2, ((int[])oCase[2]).Length);
+                m_oApp.Click(Find<Button>(frmMain, "btnPlayStart"));
+                Assert.Equal(oCase[3], m_oApp.Ui(() => Find<Label>(frmMain, isGroup5 ? "amount_record" : "m_lblValidNote").Text));
+            }
+        }
+
+        /// <summary>
+        /// The four-star groups count by their rules when every ticked number is drawn: 组24
+        /// C(n,4), 组12 a double with two other singles, 组6 C(n,2), 组4 a triple with another
+        /// single; 组24 refuses fewer than four ticks.
+        /// </summary>
+        [Fact]
+        public void FourStarsGroupRulesCountTheirBets()
+        {
+            MainForm frmMain = ShowPlay("隨機號碼", "四星", "cboStarsGroup", "TM_4A_1PIAO_LIANG_SHU");
+            TabControl tctlFunction = Find<TabControl>(frmMain, "tctlFunctionSelect");
+            TabPage tpShown = m_oApp.Ui(() => tctlFunction.SelectedTab);
+            m_oApp.Ui(() => tctlFunction.SelectedTab = Find<TabPage>(frmMain, "tpProgramSet"));
+            foreach (object[] oCase in new[]
+            {
+                new object[] { "TM_4A_1PIAO_LIANG_SHU", new[] { 1, 2, 3, 4, 5 }, new int[0], "5注" },
+                new object[] { "TM_4B_1PIAO_LIANG_SHU", new[] { 1, 2 }, new[] { 2, 3, 4 }, "4注" },
+                new object[] { "TM_3A_1PIAO_LIANG_SHU", new[] { 1, 2, 3, 4 }, new int[0], "6注" },
+                new object[] { "TM_3B_1PIAO_LIANG_SHU", new[] { 1, 2 }, new[] { 2, 3 }, "3注" },
+            })
+            {
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboStarsGroup").SelectedItem = oCase[0]);
+                Tick(frmMain, "chkAlwaysColorGroupNumberA", (int[])oCase[1]);
+                Tick(frmMain, "chkAlwaysColorGroupNumberB", (int[])oCase[2]);
+                Count(frmMain, "nudAlwaysColorSelectCount1", ((int[])oCase[1]).Length);
+                if (((int[])oCase[2]).Length > 0)
+                {
+                    Count(frmMain, "nudAlwaysColorSelectCount2", ((int[])oCase[2]).Length);
+                }
+                m_oApp.Click(Find<Button>(frmMain, "btnShortcutBetPending"));
+                Assert.Equal(oCase[3], m_oApp.Ui(() => Find<Label>(frmMain, "lblAlwaysColorCombinationMessage").Text));
+            }
+
+            m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboStarsGroup").SelectedItem = "TM_4A_1PIAO_LIANG_SHU");
+            Tick(frmMain, "chkAlwaysColorGroupNumberA", 1, 2, 3);
+            m_oApp.m_nLstAlert.Clear();
+            m_oApp.Click(Find<Button>(frmMain, "btnShortcutBetPending"));
+            Assert.Equal("第1组至少选择4个号码", m_oApp.m_nLstAlert.Single());
+            m_oApp.Ui(() => tctlFunction.SelectedTab = tpShown);
+        }
+
+        /// <summary>
         /// The panel's select-all box of a number row ticks and unticks the whole row.
         /// </summary>
         [Fact]
