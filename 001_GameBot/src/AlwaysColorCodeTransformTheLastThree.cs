@@ -24,7 +24,7 @@ namespace GameBot
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void Execute(object sender, EventArgs e)
             {            
-                DataGridView dgvBetList = this.m_oMainFormObject.Controls.Find("dgvBetList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvBetList = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
                 Button button = sender as Button;
                 
                 List<String[]> lstSelectedNumber;
@@ -32,8 +32,8 @@ namespace GameBot
                 List<String> lstCombination = new List<String>();
                 String strBetNumber = "";                
 
-                // Index 0 holds the digits ticked in the cbxHit row and index 1 holds those in the
-                // cbxCombination row, each as strings in ascending order.
+                // Index 0 holds the digits ticked in the colorball row and index 1 holds those in the
+                // rodball row, each as strings in ascending order.
                 lstSelectedNumber = this.SaveCheckedState();
 
                 // Both rows need at least one digit, because UnitCombinations reads element 0 of
@@ -48,7 +48,7 @@ namespace GameBot
                         return;
                     }
 
-                    // For example, hit digits {1,2} and combination digits {1,3} give "1,2|1,3".
+                    // For example, hit digits {1,2} and combination digits {1,3} give "1&2|1&3", the form the row click reads back.
                     strBetNumber = this.BetNumber(lstSelectedNumber);
 
                     //單式號碼
@@ -65,7 +65,7 @@ namespace GameBot
                         // add or edit. Any other caption does nothing.
                         switch (button.Text)
                         {
-                            case "下注":
+                            case "新增":
                                 // The check runs before the add, so the list never grows past 30
                                 // rows through this path.
                                 if (dgvBetList.RowCount < 30)
@@ -99,7 +99,7 @@ namespace GameBot
             [MethodImpl(MethodImplOptions.NoInlining)]
             private void AddBetNumber(String p_stBetnumber, Int32 p_iNoteCount)
             {                
-                DataGridView dgvBetList = this.m_oMainFormObject.Controls.Find("dgvBetList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvBetList = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
                 // The columns are the 1-based row number, the formatted bet string and the bet
                 // count.
@@ -115,7 +115,7 @@ namespace GameBot
             [MethodImpl(MethodImplOptions.NoInlining)]
             private void EditBetNumber(String p_stBetnumber, Int32 p_iNoteCount)
             {                
-                DataGridView dgvBetList = this.m_oMainFormObject.Controls.Find("dgvBetList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvBetList = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
                 if (dgvBetList.RowCount > 0)
                 {
@@ -134,17 +134,17 @@ namespace GameBot
                 List<String> lstNumber = new List<String>();
                 String strCbxPrefix = "";
 
-                // Pass 0 reads the cbxHit0–9 boxes and pass 1 reads the cbxCombination0–9 boxes.
+                // Pass 0 reads the colorball boxes 0–9 and pass 1 reads the rodball boxes 0–9.
                 // The order of the result follows these passes.
                 for (Int32 i = 0; i < 2; i++)
                 {
                     switch (i)
                     {
                         case 0:
-                            strCbxPrefix = "cbxHit";
+                            strCbxPrefix = "colorball_checkBox_";
                             break;
                         case 1:
-                            strCbxPrefix = "cbxCombination";
+                            strCbxPrefix = "rodball_checkBox_";
                             break;
                     }
 
@@ -174,7 +174,7 @@ namespace GameBot
             {
                 String strBetNumber = "";
 
-                // The two rows are written as comma-separated digits, joined by a single "|"
+                // The two rows are written as &-separated digits, joined by a single "|"
                 // placed only between them.
                 for (Int32 group = 0; group < 2; group++)
                 {
@@ -184,7 +184,7 @@ namespace GameBot
 
                         if (i < p_nLnAstSelectedNumber[group].Length - 1)
                         {
-                            strBetNumber += ",";
+                            strBetNumber += "&";
                         }
                     }
                     
@@ -313,23 +313,23 @@ namespace GameBot
             [MethodImpl(MethodImplOptions.NoInlining)]
             private void ClearCheckBoxValue()
             {                               
-                // Both cbxLot and cbxLan are unticked together with the twenty digit boxes, so
+                // Both select-all boxes are unticked together with the twenty digit boxes, so
                 // these controls must exist too.
-                CheckBox oCheckBox = this.m_oMainFormObject.Controls.Find("cbxLot", true).FirstOrDefault() as CheckBox;
+                CheckBox oCheckBox = this.m_oMainFormObject.Controls.Find("acknowledge_all", true).FirstOrDefault() as CheckBox;
                 oCheckBox.Checked = false;
 
-                oCheckBox = this.m_oMainFormObject.Controls.Find("cbxLan", true).FirstOrDefault() as CheckBox;
+                oCheckBox = this.m_oMainFormObject.Controls.Find("roadball_all", true).FirstOrDefault() as CheckBox;
                 oCheckBox.Checked = false;
 
                 for (Int32 i = 0; i < 10; i++)
                 {
-                    oCheckBox = this.m_oMainFormObject.Controls.Find("cbxHit" + i, true).FirstOrDefault() as CheckBox;
+                    oCheckBox = this.m_oMainFormObject.Controls.Find("colorball_checkBox_" + i, true).FirstOrDefault() as CheckBox;
                     oCheckBox.Checked = false;
                 }
 
                 for (Int32 i = 0; i < 10; i++)
                 {
-                    oCheckBox = this.m_oMainFormObject.Controls.Find("cbxCombination" + i, true).FirstOrDefault() as CheckBox;
+                    oCheckBox = this.m_oMainFormObject.Controls.Find("rodball_checkBox_" + i, true).FirstOrDefault() as CheckBox;
                     oCheckBox.Checked = false;
                 }
             }

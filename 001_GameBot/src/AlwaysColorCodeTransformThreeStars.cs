@@ -260,14 +260,14 @@ namespace GameBot
             {
                 string temp_Number = "";
 
-                // Example: color {1,3} and rod {2,5,7} give 1,3|2,5,7, with the digits inside a
-                // group joined by commas.
+                // Example: color {1,3} and rod {2,5,7} give 1&3|2&5&7, with the digits inside a
+                // group joined by &, as the row click splits them.
                 for (int i = 0; i < 2; i++)
                 {
                     for (int j = 0; j < p_nLnAstSelectedNumber[i].Length; j++)
                     {
                         temp_Number += p_nLnAstSelectedNumber[i][j];
-                        if (j < p_nLnAstSelectedNumber[i].Length - 1) temp_Number += ","; //8,9
+                        if (j < p_nLnAstSelectedNumber[i].Length - 1) temp_Number += "&"; //8&9
                     }
                     // Only one '|' is written, between the two groups, so the text always splits
                     // into exactly two parts.

@@ -204,12 +204,12 @@ namespace GameBot
             {
                 string temp_Number = "";
 
-                // Example: picks {1,3,5} give 1,3,5; no '|' is written because there is a single
+                // Example: picks {1,3,5} give 1&3&5, as the row click splits them; no '|' is written because there is a single
                 // group.
                 for (int i = 0; i < p_nLnAstSelectedNumber[0].Length; i++)
                 {
                     temp_Number += p_nLnAstSelectedNumber[0][i];
-                    if (i < p_nLnAstSelectedNumber[0].Length - 1) temp_Number += ","; //8,9
+                    if (i < p_nLnAstSelectedNumber[0].Length - 1) temp_Number += "&"; //8&9
 
                 }
                 return temp_Number;

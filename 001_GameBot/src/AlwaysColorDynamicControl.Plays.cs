@@ -553,6 +553,7 @@ namespace GameBot
             if (p_stPlayClass == "號碼轉換")
             {
                 AddPlayControls(pnlPlays, nLstName, s_oCodeTransformControls, ref iIndex);
+                AddPlayControls(pnlPlays, nLstName, s_oCodeTransformStarsControls, ref iIndex);
             }
             else if (p_stPlayClass == "隨機號碼")
             {

@@ -300,6 +300,43 @@ namespace GameBot.Tests
         }
 
         /// <summary>
+        /// The four-star code transform turns the ticked balls into a row with its group's note
+        /// count (组24 C(n,4), 组12 a double with two other singles, 组6 C(n,2), 组4 a triple
+        /// with another single), and a row click ticks that row's balls again.
+        /// </summary>
+        [Fact]
+        public void CodeTransformFourStarsAddsRowsByGroupRules()
+        {
+            MainForm frmMain = ShowPlay("號碼轉換", "四星", "cboPlayMethod", "TM_4A_1PIAO_LIANG_SHU");
+            DataGridView dgvList = Find<DataGridView>(frmMain, "dgvCodeRotationNumberList");
+            foreach (object[] oCase in new[]
+            {
+                new object[] { "TM_4A_1PIAO_LIANG_SHU", new[] { 1, 2, 3, 4, 5 }, new int[0], "1&2&3&4&5", 5 },
+                new object[] { "TM_4B_1PIAO_LIANG_SHU", new[] { 1 }, new[] { 1, 2, 3 }, "1|1&2&3", 1 },
+                new object[] { "TM_3B_1PIAO_LIANG_SHU", new[] { 1, 2 }, new[] { 2, 3 }, "1&2|2&3", 3 },
+                new object[] { "TM_3A_1PIAO_LIANG_SHU", new[] { 1, 2, 3, 4 }, new int[0], "1&2&3&4", 6 },
+            })
+            {
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayMethod").SelectedItem = oCase[0]);
+                Tick(frmMain, "colorball_checkBox_", (int[])oCase[1]);
+                Tick(frmMain, "rodball_checkBox_", (int[])oCase[2]);
+                m_oApp.Click(Find<Button>(frmMain, "bntAddBet"));
+                Assert.Equal(oCase[3], m_oApp.Ui(() => dgvList.Rows[dgvList.RowCount - 1].Cells[1].Value));
+                Assert.Equal(oCase[4], m_oApp.Ui(() => dgvList.Rows[dgvList.RowCount - 1].Cells[2].Value));
+            }
+
+            // 组6: a second row, then a click on the first ticks its balls again
+            Tick(frmMain, "colorball_checkBox_", 7, 8);
+            m_oApp.Click(Find<Button>(frmMain, "bntAddBet"));
+            m_oApp.Ui(() =>
+            {
+                dgvList.CurrentCell = dgvList.Rows[0].Cells[1];
+                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dgvList, new object[] { new DataGridViewCellEventArgs(1, 0) });
+            });
+            Assert.Equal(new[] { 1, 2, 3, 4 }, Enumerable.Range(0, 10).Where(i => m_oApp.Ui(() => Find<CheckBox>(frmMain, "colorball_checkBox_" + i).Checked)));
+        }
+
+        /// <summary>
         /// The panel's select-all box of a number row ticks and unticks the whole row.
         /// </summary>
         [Fact]
