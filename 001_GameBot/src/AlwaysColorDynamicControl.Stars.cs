@@ -1,6 +1,6 @@
 /*
- * The controls of the 时时彩 five-star and four-star random-number plays that the play panel
- * lacks, under the names their play classes and strategies look up (a name with a count is made
+ * The controls of the 时时彩 five-star, four-star, two-star, positioning-bile and not-positioning
+ * random-number plays that the play panel lacks, under the names their play classes and strategies look up (a name with a count is made
  * for each index their loops walk).
  */
 using System.Windows.Forms;
@@ -10,7 +10,7 @@ namespace GameBot
     public partial class AlwaysColorDynamicControl
     {
         /// <summary>
-        /// 五星、四星隨機號碼的控件：名称、类型、编号个数（0 为不带编号）
+        /// 五星、四星、二星、定位膽、不定位隨機號碼的控件：名称、类型、编号个数（0 为不带编号）
         /// </summary>
         private static readonly object[,] s_oStarsControls = new object[,]
         {
@@ -27,6 +27,76 @@ namespace GameBot
             { "cboPlayTypes", typeof(ComboBox), 0 },
             { "cboStarsGroup", typeof(ComboBox), 0 },
             { "btnShortcutBetPending", typeof(Button), 0 },
+            { "labelNumber1", typeof(Label), 0 },
+            { "labelNumber2", typeof(Label), 0 },
+            { "labelAlwaysColor", typeof(Label), 0 },
+            { "labelRandomNumber", typeof(Label), 0 },
+            { "comboBoxBBR", typeof(ComboBox), 0 },
+            { "numberBlockBettingButton", typeof(Button), 0 },
+            { "richTextBox", typeof(RichTextBox), 0 },
+            { "checkBoxTwoStarsCombination", typeof(CheckBox), 0 },
+            { "checkBoxSecondPrizeOutput", typeof(CheckBox), 0 },
+            { "checkBoxOpenRandomShowLog", typeof(CheckBox), 0 },
+            { "checkBoxR3_", typeof(CheckBox), 11 },
+            { "checkBoxL3_", typeof(CheckBox), 11 },
+            { "checkbox", typeof(CheckBox), 28 },
+            { "numericUpDownBx", typeof(NumericUpDown), 11 },
+            { "labelNumberBlockBetting", typeof(Label), 0 },
+            { "labelAlwaysRandom", typeof(Label), 0 },
+            { "labelAlwaysColorRate", typeof(Label), 0 },
+            { "labelAlwaysColorRateMin", typeof(Label), 0 },
+            { "labelAlwaysColorRateMax", typeof(Label), 0 },
+            { "labelRandomNumberRate", typeof(Label), 0 },
+            { "labelRandomNumberRateMin", typeof(Label), 0 },
+            { "labelRandomNumberRateMax", typeof(Label), 0 },
+            { "labelAlwaysColorAndRandomNumberRate", typeof(Label), 0 },
+            { "checkBox1", typeof(CheckBox), 0 },
+            { "checkBox3", typeof(CheckBox), 0 },
+            { "checkBox5", typeof(CheckBox), 0 },
+            { "checkBoxOpenNumberBlockBetting", typeof(CheckBox), 0 },
+            { "checkBoxOpenSmallDoubleCount", typeof(CheckBox), 0 },
+            { "checkBoxCount", typeof(CheckBox), 0 },
+            { "checkBoxMissBet", typeof(CheckBox), 0 },
+            { "checkBoxOpenLoss", typeof(CheckBox), 0 },
+            { "checkBoxDeBug", typeof(CheckBox), 0 },
+            { "checkBoxLoss", typeof(CheckBox), 0 },
+            { "checkBoxReserved1", typeof(CheckBox), 0 },
+            { "checkBoxReserved2", typeof(CheckBox), 0 },
+            { "checkBoxReserved3", typeof(CheckBox), 0 },
+            { "checkBoxBx", typeof(CheckBox), 11 },
+            { "checkBoxBy", typeof(CheckBox), 11 },
+            { "checkBoxSx", typeof(CheckBox), 11 },
+            { "checkBoxHurdleA", typeof(CheckBox), 11 },
+            { "checkBoxEnableRandom", typeof(CheckBox), 0 },
+            { "checkBoxFloat", typeof(CheckBox), 11 },
+            { "numericUpDownBettingChips", typeof(NumericUpDown), 0 },
+            { "numericUpDownWaitingTimeCount", typeof(NumericUpDown), 0 },
+            { "numericUpDownnumberBlockBetting", typeof(NumericUpDown), 0 },
+            { "numericUpDownStartBettingEveryTime", typeof(NumericUpDown), 0 },
+            { "textBoxAlwaysRandomInfomation", typeof(TextBox), 0 },
+            { "nudCountPairNumber", typeof(NumericUpDown), 11 },
+            { "lblChangeLabelNumber", typeof(Label), 0 },
+            { "tbpreviewNumber", typeof(RichTextBox), 0 },
+            { "cboTabHeadPlayer", typeof(ComboBox), 0 },
+            { "cboTabNavigationPlayer", typeof(ComboBox), 0 },
+            { "cboTabSecondNavigationPlayer", typeof(ComboBox), 0 },
+            { "btnClickRandomNumber", typeof(Button), 0 },
+            { "lblTabHeadPlayerName", typeof(Label), 0 },
+            { "lblLotteriesNavigationName", typeof(Label), 0 },
+            { "lotteriesSecondaryNavigationNameLabel", typeof(Label), 0 },
+            { "lotteriesSecondaryAlertLabel", typeof(Label), 0 },
+            { "lotteriesNoteTextLabel", typeof(Label), 0 },
+            { "lostteriesNumberTextLabel", typeof(Label), 0 },
+            { "lostteriesWinningStopLabel", typeof(Label), 0 },
+            { "lostteriesBetTextLabel", typeof(Label), 0 },
+            { "earlyWarningNumberLabel", typeof(Label), 0 },
+            { "earlyWarningNumberTextLabel", typeof(Label), 0 },
+            { "numberSumLabel", typeof(Label), 0 },
+            { "doubleNumberLabel", typeof(Label), 0 },
+            { "nudNumberBox", typeof(NumericUpDown), 11 },
+            { "lblnoteCount", typeof(Label), 0 },
+            { "numberSelect", typeof(NumericUpDown), 0 },
+            { "rtbParlayNumber", typeof(RichTextBox), 0 },
         };
     }
 }

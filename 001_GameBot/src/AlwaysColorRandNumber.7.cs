@@ -195,9 +195,9 @@ namespace GameBot
                 // The head menu entry is found by the text of the head combo box. If no entry
                 // matches, Find returns null and this line throws. The lookup runs again for each
                 // item.
-                for (int i=0;i< BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(val => val.data.name == oTabHeadPlayer.Text).data.realdata.Count; i++)
+                for (int i=0;i< BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(val => val.data.gtitle == oTabHeadPlayer.Text).data.realdata.Count; i++)
                         {
-                    nLstPlayName.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(val => val.data.name == oTabHeadPlayer.Text).data.realdata[i].app_methodname);
+                    nLstPlayName.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(val => val.data.gtitle == oTabHeadPlayer.Text).data.realdata[i].app_methodname);
                 }
 
                 string[] arrHeapText = nLstPlayName.ToArray();

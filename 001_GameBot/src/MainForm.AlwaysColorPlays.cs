@@ -58,7 +58,7 @@ namespace GameBot
             {
                 return null;
             }
-            string stTypeCombo = p_stPlayClass == "號碼轉換" || p_stTitle == "四星" ? "cboPlayTypes" : "cboPlaytType";
+            string stTypeCombo = p_stPlayClass == "號碼轉換" || p_stTitle == "四星" ? "cboPlayTypes" : p_stTitle == "定位膽" ? "cboTabHeadPlayer" : "cboPlaytType";
             ComboBox cboPlayTypes = Controls.Find(stTypeCombo, true).FirstOrDefault() as ComboBox;
             cboPlayTypes.Items.Clear();
             cboPlayTypes.Items.AddRange(MenuGroupTitles(p_stTitle));
@@ -82,6 +82,14 @@ namespace GameBot
                     return new AlwaysColorRandNumber.AlwaysColorRandNumberFiveStars(this);
                 case "隨機號碼四星":
                     return new AlwaysColorRandNumber.AlwaysColorRandNumberFourStars(this);
+                case "隨機號碼二星":
+                    return new AlwaysColorRandNumber.AlwaysColorRandNumberTwoStars(this);
+                case "隨機號碼定位膽":
+                    // the play lists the methods of the group its head combo shows
+                    cboPlayTypes.SelectedIndex = 0;
+                    return new AlwaysColorRandNumber.AlwaysColorRandNumberPositioningBile(this);
+                case "隨機號碼趣味":
+                    return new AlwaysColorRandNumber.AlwaysColorRandNumberTaste(this);
             }
             return null;
         }

@@ -64,10 +64,11 @@ namespace GameBot.Tests
         public void EveryMenuMethodReachesItsStrategy()
         {
             MainForm frmMain = ShowPlay("號碼轉換", "後三", "cboPlayMethod", "後三複式");
-            foreach (string[] stPlay in new[] { new[] { "號碼轉換", "後三" }, new[] { "號碼轉換", "中三" }, new[] { "號碼轉換", "任彩第一球" }, new[] { "隨機號碼", "後三" }, new[] { "隨機號碼", "中三" }, new[] { "隨機號碼", "任彩第一球" } })
+            foreach (string[] stPlay in new[] { new[] { "號碼轉換", "後三" }, new[] { "號碼轉換", "中三" }, new[] { "號碼轉換", "任彩第一球" }, new[] { "隨機號碼", "後三" }, new[] { "隨機號碼", "中三" }, new[] { "隨機號碼", "任彩第一球" },
+                new[] { "號碼轉換", "四星" }, new[] { "隨機號碼", "五星" }, new[] { "隨機號碼", "四星" }, new[] { "隨機號碼", "二星" }, new[] { "隨機號碼", "定位膽" }, new[] { "隨機號碼", "趣味" } })
             {
                 string stPlayClass = stPlay[0];
-                string stMethodCombo = stPlayClass == "號碼轉換" ? "cboPlayMethod" : "cboPlayParameter";
+                string stMethodCombo = stPlayClass == "號碼轉換" ? "cboPlayMethod" : stPlay[1] == "四星" ? "cboStarsGroup" : stPlay[1] == "定位膽" ? "cboTabSecondNavigationPlayer" : "cboPlayParameter";
                 m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = stPlayClass);
                 foreach (LotteryMenuData oMenu in BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Where(oItem => oItem.title == stPlay[1]))
                 {
