@@ -9,7 +9,7 @@ namespace GameBot
         /// then moving, showing or hiding them. m_oMainFormObject must be set before any method
         /// runs, since every lookup goes through it.
         /// </summary>
-        public class AlwaysColorRandNumberOptional : iPlayClass
+        public partial class AlwaysColorRandNumberOptional : iPlayClass
         {
             private MainForm m_oMainFormObject;
 
