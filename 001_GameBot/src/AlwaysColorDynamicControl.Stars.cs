@@ -1,7 +1,7 @@
 /*
- * The controls of the 时时彩 five-star, four-star, two-star, positioning-bile and not-positioning
- * random-number plays that the play panel lacks, under the names their play classes and strategies look up (a name with a count is made
- * for each index their loops walk).
+ * The controls of the 时时彩 five-star, four-star, two-star, positioning-bile, not-positioning and
+ * size/odd/even random-number plays that the play panel lacks, under the names their play
+ * classes and strategies look up (a name with a count is made for each index their loops walk).
  */
 using System.Windows.Forms;
 
@@ -10,7 +10,7 @@ namespace GameBot
     public partial class AlwaysColorDynamicControl
     {
         /// <summary>
-        /// 五星、四星、二星、定位膽、不定位隨機號碼的控件：名称、类型、编号个数（0 为不带编号）
+        /// 五星、四星、二星、定位膽、不定位、大小單雙隨機號碼的控件：名称、类型、编号个数（0 为不带编号）
         /// </summary>
         private static readonly object[,] s_oStarsControls = new object[,]
         {
@@ -97,6 +97,24 @@ namespace GameBot
             { "lblnoteCount", typeof(Label), 0 },
             { "numberSelect", typeof(NumericUpDown), 0 },
             { "rtbParlayNumber", typeof(RichTextBox), 0 },
+            { "cboPlayGameHead", typeof(ComboBox), 0 },
+            { "cboPlayGame", typeof(ComboBox), 0 },
+            { "btnPlay", typeof(Button), 0 },
+            { "lblStrategyDescription", typeof(Label), 0 },
+            { "lblLastNumberArea", typeof(Label), 0 },
+            { "pnOpenNumberArea", typeof(Panel), 0 },
+            { "lblPlayHead", typeof(Label), 0 },
+            { "label6", typeof(Label), 0 },
+            { "label8", typeof(Label), 0 },
+            { "label15", typeof(Label), 0 },
+            { "lblPlayGameHead", typeof(Label), 0 },
+            { "label10", typeof(Label), 0 },
+            { "label1", typeof(Label), 0 },
+            { "label3", typeof(Label), 0 },
+            { "label4", typeof(Label), 0 },
+            { "lblYuan", typeof(Label), 0 },
+            { "ckbBigSmallBarNumber", typeof(CheckBox), 11 },
+            { "numSelectNumber", typeof(NumericUpDown), 10 },
         };
     }
 }

@@ -35,9 +35,9 @@ namespace GameBot
 
                 // Looks up the menu entry with id "1" on each pass; if it is missing, Find returns
                 // null and the loop throws.
-                for (int i = 0; i < BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x=>x.id=="1").data.realdata.Count; i++)
+                for (int i = 0; i < BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x=>x.prop_no=="1").data.realdata.Count; i++)
                 {
-                    l_nLstPlayGameItem.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.id == "1").data.realdata[i].app_methodname);
+                    l_nLstPlayGameItem.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.prop_no == "1").data.realdata[i].app_methodname);
                 }
                 l_sPlayGameItem = l_nLstPlayGameItem.ToArray();
 

@@ -90,6 +90,8 @@ namespace GameBot
                     return new AlwaysColorRandNumber.AlwaysColorRandNumberPositioningBile(this);
                 case "隨機號碼趣味":
                     return new AlwaysColorRandNumber.AlwaysColorRandNumberTaste(this);
+                case "隨機號碼大小單雙":
+                    return new AlwaysColorRandNumber.AlwaysColorRandNumberSizeOrSingleOrDouble(this);
             }
             return null;
         }

@@ -65,10 +65,10 @@ namespace GameBot.Tests
         {
             MainForm frmMain = ShowPlay("號碼轉換", "後三", "cboPlayMethod", "後三複式");
             foreach (string[] stPlay in new[] { new[] { "號碼轉換", "後三" }, new[] { "號碼轉換", "中三" }, new[] { "號碼轉換", "任彩第一球" }, new[] { "隨機號碼", "後三" }, new[] { "隨機號碼", "中三" }, new[] { "隨機號碼", "任彩第一球" },
-                new[] { "號碼轉換", "四星" }, new[] { "隨機號碼", "五星" }, new[] { "隨機號碼", "四星" }, new[] { "隨機號碼", "二星" }, new[] { "隨機號碼", "定位膽" }, new[] { "隨機號碼", "趣味" } })
+                new[] { "號碼轉換", "四星" }, new[] { "隨機號碼", "五星" }, new[] { "隨機號碼", "四星" }, new[] { "隨機號碼", "二星" }, new[] { "隨機號碼", "定位膽" }, new[] { "隨機號碼", "趣味" }, new[] { "隨機號碼", "大小單雙" } })
             {
                 string stPlayClass = stPlay[0];
-                string stMethodCombo = stPlayClass == "號碼轉換" ? "cboPlayMethod" : stPlay[1] == "四星" ? "cboStarsGroup" : stPlay[1] == "定位膽" ? "cboTabSecondNavigationPlayer" : "cboPlayParameter";
+                string stMethodCombo = stPlayClass == "號碼轉換" ? "cboPlayMethod" : stPlay[1] == "四星" ? "cboStarsGroup" : stPlay[1] == "定位膽" ? "cboTabSecondNavigationPlayer" : stPlay[1] == "大小單雙" ? "cboPlayGame" : "cboPlayParameter";
                 m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = stPlayClass);
                 foreach (LotteryMenuData oMenu in BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Where(oItem => oItem.title == stPlay[1]))
                 {
@@ -335,6 +335,46 @@ namespace GameBot.Tests
                 typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dgvList, new object[] { new DataGridViewCellEventArgs(1, 0) });
             });
             Assert.Equal(new[] { 1, 2, 3, 4 }, Enumerable.Range(0, 10).Where(i => m_oApp.Ui(() => Find<CheckBox>(frmMain, "colorball_checkBox_" + i).Checked)));
+        }
+
+        /// <summary>
+        /// The two-star span, positioning, size/odd/even and taste random plays count their bets
+        /// by their rules when every ticked item is drawn: spans by their table (span 1 has 18
+        /// numbers, span 3 has 14), one bet a drawn digit at its position, one bet a pair of the
+        /// two tracks' items, one bet a drawn digit.
+        /// </summary>
+        [Fact]
+        public void RandNumberSpanPositionSizeAndTasteCountTheirBets()
+        {
+            MainForm frmMain = ShowPlay("隨機號碼", "二星", "cboPlayParameter", "二星跨度");
+            TabControl tctlFunction = Find<TabControl>(frmMain, "tctlFunctionSelect");
+            TabPage tpShown = m_oApp.Ui(() => tctlFunction.SelectedTab);
+            m_oApp.Ui(() => tctlFunction.SelectedTab = Find<TabPage>(frmMain, "tpProgramSet"));
+            Tick(frmMain, "checkbox", 1, 3);
+            Count(frmMain, "nudCountPairNumber1", 2);
+            m_oApp.Click(Find<Button>(frmMain, "btnPlayStart"));
+            Assert.Equal("32注", m_oApp.Ui(() => Find<Label>(frmMain, "lblChangeLabelNumber").Text));
+
+            SelectTitle(frmMain, "定位膽");
+            Tick(frmMain, "chkAlwaysColorGroupNumberA", 1, 2);
+            Tick(frmMain, "chkAlwaysColorGroupNumberC", 5);
+            Count(frmMain, "nudAlwaysColorSelectCount1", 2);
+            Count(frmMain, "nudAlwaysColorSelectCount3", 1);
+            m_oApp.Click(Find<Button>(frmMain, "btnClickRandomNumber"));
+            Assert.Equal("3注", m_oApp.Ui(() => Find<Label>(frmMain, "lblAlwaysColorCombinationMessage").Text));
+
+            SelectTitle(frmMain, "大小單雙");
+            Tick(frmMain, "ckbBigSmallBarNumber", 1, 2, 7);
+            Count(frmMain, "numSelectNumber1", 2);
+            m_oApp.Click(Find<Button>(frmMain, "btnPlay"));
+            Assert.Equal("2注", m_oApp.Ui(() => Find<Label>(frmMain, "lblnoteCount").Text));
+
+            SelectTitle(frmMain, "趣味");
+            Tick(frmMain, StringTable.Get(16936), 1, 2, 3);
+            Count(frmMain, StringTable.Get(3024), 3);
+            m_oApp.Click(Find<Button>(frmMain, "btnPlayStart"));
+            Assert.Equal("3注", m_oApp.Ui(() => Find<Label>(frmMain, StringTable.Get(1728)).Text));
+            m_oApp.Ui(() => tctlFunction.SelectedTab = tpShown);
         }
 
         /// <summary>
