@@ -118,9 +118,9 @@ namespace GameBot
                 List<string> lstComboBoxItem = new List<string>();
                 // Find returns null when no menu header matches, and the loop then throws; the
                 // lookup is repeated on every pass and on every Add.
-                for (int i = 0; i < BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(item => item.header == "代碼轉換").data.realdata.Count; i++)
+                for (int i = 0; i < BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(item => item.name == "代碼轉換").data.realdata.Count; i++)
                 {
-                    lstComboBoxItem.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(item => item.header == "代碼轉換").data.realdata[i].app_methodname);
+                    lstComboBoxItem.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(item => item.name == "代碼轉換").data.realdata[i].app_methodname);
                 }
                 string[] comboxItemlist = lstComboBoxItem.ToArray();
 
