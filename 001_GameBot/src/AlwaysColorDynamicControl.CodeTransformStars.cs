@@ -1,6 +1,7 @@
 /*
- * The controls of the 时时彩 four-star code transform that the play panel lacks, under the names
- * its strategies look up: the colour-ball and rod-ball rows and their select-all boxes.
+ * The controls of the 时时彩 four-star, optional and taste code transforms that the play panel
+ * lacks, under the names their plays and strategies look up: the four-star colour-ball and
+ * rod-ball rows with their select-all boxes, the optional and taste layouts and number rows.
  */
 using System.Windows.Forms;
 
@@ -9,7 +10,7 @@ namespace GameBot
     public partial class AlwaysColorDynamicControl
     {
         /// <summary>
-        /// 四星號碼轉換的控件：名称、类型、编号个数（0 为不带编号）
+        /// 四星、任選、趣味號碼轉換的控件：名称、类型、编号个数（0 为不带编号）
         /// </summary>
         private static readonly object[,] s_oCodeTransformStarsControls = new object[,]
         {
@@ -17,6 +18,88 @@ namespace GameBot
             { "rodball_checkBox_", typeof(CheckBox), 10 },
             { "acknowledge_all", typeof(CheckBox), 0 },
             { "roadball_all", typeof(CheckBox), 0 },
+            { "Map_Seed", typeof(Label), 0 },
+            { "asbendarfasdfsdf_MesType", typeof(ComboBox), 0 },
+            { "asbendarfasdfsdf_DuplexDelay", typeof(ComboBox), 0 },
+            { "asbendarfasdfsdf_TileGridMin", typeof(NumericUpDown), 0 },
+            { "asbendarfasdfsdf_TileGridMax", typeof(NumericUpDown), 0 },
+            { "ZenvetixRangemasdj12eqs_BombsOpened", typeof(NumericUpDown), 0 },
+            { "asbendarfasdfsdf_SaveMap", typeof(TextBox), 0 },
+            { "iLJGKdjsak21UViIulf_LayoutComboBox", typeof(ComboBox), 0 },
+            { "iLJGKdjsak21UViIulf_LayoutPanel", typeof(Panel), 0 },
+            { "iLJGKdjsak21UViIulf_LayoutItemsLabel", typeof(Label), 0 },
+            { "iLJGKdjsak21UViIulf_LayoutItemSpacingLabel", typeof(Label), 0 },
+            { "iLJGKdjsak21UViIulf_LayoutItemSpacingXLabel", typeof(Label), 0 },
+            { "iLJGKdjsak21UViIulf_LayoutColumnsLabel", typeof(Label), 0 },
+            { "iLJGKdjsak21UViIulf_LayoutRowsLabel", typeof(Label), 0 },
+            { "iLJGKdjsak21UViIulf_LayoutContainerSpacingYLabel", typeof(Label), 0 },
+            { "iLJGKdjsak21UViIulf_LayoutContainerMarginXLabel", typeof(Label), 0 },
+            { "iLJGKdjsak21UViIulf_LayoutContainerMarginYLabel", typeof(Label), 0 },
+            { "iLJGKdjsak21UViIulf_LayoutContainerSizeLabel", typeof(Label), 0 },
+            { "iLJGKdjsak21UViIulf_LayoutContainerSizeXLabel", typeof(Label), 0 },
+            { "iLJGKdjsak21UViIulf_LayoutContainerSizeYLabel", typeof(Label), 0 },
+            { "iLJGKdjsak21UViIulf_OrCheckBox6", typeof(CheckBox), 0 },
+            { "iLJGKdjsak21UViIulf_OrCheckBox7", typeof(CheckBox), 0 },
+            { "iLJGKdjsak21UViIulf_OrCheckBox8", typeof(CheckBox), 0 },
+            { "iLJGKdjsak21UViIulf_OrCheckBox1", typeof(CheckBox), 0 },
+            { "iLJGKdjsak21UViIulf_OrCheckBox3", typeof(CheckBox), 0 },
+            { "iLJGKdjsak21UViIulf_OrCheckBox4", typeof(CheckBox), 0 },
+            { "iLJGKdjsak21UViIulf_OrCheckBox5", typeof(CheckBox), 0 },
+            { "iLJGKdjsak21UViIulf_OrCheckBox2", typeof(CheckBox), 0 },
+            { "iLJGKdjsak21UViIulf_OrCheckBox9", typeof(CheckBox), 0 },
+            { "iLJGKdjsak21UViIulf_OrCheckBox0", typeof(CheckBox), 0 },
+            { "iLJGKdjsak21UViIulf_OrCheckBox0A", typeof(CheckBox), 0 },
+            { "iLJGKdjsak21UViIulf_OrCheckBox1A", typeof(CheckBox), 0 },
+            { "iLJGKdjsak21UViIulf_OrCheckBox2A", typeof(CheckBox), 0 },
+            { "iLJGKdjsak21UViIulf_OrCheckBox1", typeof(CheckBox), 11 },
+            { "iLJGKdjsak21UViIulf_OrCheckBox2", typeof(CheckBox), 11 },
+            { "iLJGKdjsak21UViIulf_OrCheckBox0", typeof(CheckBox), 11 },
+            { "iLJGKdjsak21UViIulf_OrCheckBox01", typeof(CheckBox), 11 },
+            { "iLJGKdjsak21UViIulf_OrCheckBox02", typeof(CheckBox), 11 },
+            { "iLJGKdjsak21UViIulf_VarHelperButton", typeof(Button), 0 },
+            { "iLJGKdjsak21UViIulf_LobbyHelperButton", typeof(Button), 0 },
+            { "iLJGKdjsak21UViIulf_HouseHelperButton", typeof(Button), 0 },
+            { "iLJGKdjsak21UViIulf_RoomHelperButton", typeof(Button), 0 },
+            { "iLJGKdjsak21UViIulf_OrCheckBox3X", typeof(CheckBox), 0 },
+            { "iLJGKdjsak21UViIulf_OrCheckBox4X", typeof(CheckBox), 0 },
+            { "iLJGKdjsak21UViIulf_OrCheckBoxS2", typeof(CheckBox), 0 },
+            { "iLJGKdjsak21UViIulf_OrCheckBoxS3", typeof(CheckBox), 11 },
+            { "iLJGKdjsak21UViIulf_OrCheckBox2OpenCount", typeof(CheckBox), 28 },
+            { "iLJGKdjsak21UViIulf_OrCheckBoxS1", typeof(CheckBox), 0 },
+            { "iLJGKdjsak21UViIulf_OrCheckBoxS00", typeof(CheckBox), 11 },
+            { "cbHundred", typeof(CheckBox), 0 },
+            { "cbTen", typeof(CheckBox), 0 },
+            { "cbHundredLVL", typeof(CheckBox), 0 },
+            { "cbTenLVL", typeof(CheckBox), 0 },
+            { "cbOneLVL", typeof(CheckBox), 0 },
+            { "cbHundred", typeof(CheckBox), 11 },
+            { "cbTen", typeof(CheckBox), 11 },
+            { "cbHundredLVL", typeof(CheckBox), 11 },
+            { "cbTenLVL", typeof(CheckBox), 11 },
+            { "cbOneLVL", typeof(CheckBox), 11 },
+            { "cbBundleWayHundredTenOne", typeof(CheckBox), 0 },
+            { "cbBundleWayHundredTenTwo", typeof(CheckBox), 0 },
+            { "cbBundleWayHundredTenThree", typeof(CheckBox), 0 },
+            { "cbBundleWayThreeOfTwo", typeof(CheckBox), 0 },
+            { "cbBundleSprintSummerAutumnWinter", typeof(CheckBox), 0 },
+            { "cboHeader", typeof(ComboBox), 0 },
+            { "cboPlay", typeof(ComboBox), 0 },
+            { "btnConfirm", typeof(Button), 0 },
+            { "btnBet", typeof(Button), 0 },
+            { "labelTip", typeof(Label), 0 },
+            { "dgvSchemeDetailList", typeof(DataGridView), 0 },
+            { "labelHundred", typeof(Label), 0 },
+            { "labelTen", typeof(Label), 0 },
+            { "labelOne", typeof(Label), 0 },
+            { "labelRatios", typeof(Label), 0 },
+            { "labelRatiosPer", typeof(Label), 0 },
+            { "labelNumberOfBits", typeof(Label), 0 },
+            { "labelHundredLVL", typeof(Label), 0 },
+            { "labelTenLVL", typeof(Label), 0 },
+            { "labelOneLVL", typeof(Label), 0 },
+            { "labelOpenBallPlate", typeof(Label), 0 },
+            { "labelWaysList", typeof(Label), 0 },
+            { "labelForm", typeof(Label), 0 },
         };
     }
 }

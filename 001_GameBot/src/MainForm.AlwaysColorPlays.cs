@@ -72,6 +72,8 @@ namespace GameBot
                     return new AlwaysColorCodeTransform.AlwaysColorCodeTransformTheFirstThree(this);
                 case "號碼轉換四星":
                     return new AlwaysColorCodeTransform.AlwaysColorCodeTransformFourStars(this);
+                case "號碼轉換任選":
+                    return new AlwaysColorCodeTransform.AlwaysColorCodeTransformOptional(this);
                 case "隨機號碼中三":
                     return new AlwaysColorRandNumber.AlwaysColorRandNumberMidThree(this);
                 case "隨機號碼後三":

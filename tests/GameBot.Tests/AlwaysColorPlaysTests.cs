@@ -378,6 +378,29 @@ namespace GameBot.Tests
         }
 
         /// <summary>
+        /// The optional code transform makes one row of the ticked positions, its note count the
+        /// product of their ticks, and refuses a single position.
+        /// </summary>
+        [Fact]
+        public void CodeTransformOptionalMultipliesItsPositions()
+        {
+            Assert.Equal("", m_oApp.Login("test", "123456"));
+            MainForm frmMain = m_oApp.OpenForm<MainForm>();
+            m_oApp.Ui(() => Find<Button>(frmMain, "btnAlwaysColor").PerformClick());
+            m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "號碼轉換");
+            SelectTitle(frmMain, "任選");
+            Tick(frmMain, "cbHundredLVL", 1, 2);
+            m_oApp.m_nLstAlert.Clear();
+            m_oApp.Click(Find<Button>(frmMain, "bntAddBet"));
+            Assert.Equal("任選至少選擇兩個位置的號碼！", m_oApp.m_nLstAlert.Single());
+            Tick(frmMain, "cbOneLVL", 3, 4, 5);
+            m_oApp.Click(Find<Button>(frmMain, "bntAddBet"));
+            DataGridView dgvList = Find<DataGridView>(frmMain, "dgvCodeRotationNumberList");
+            Assert.Equal("1&2|3&4&5", m_oApp.Ui(() => dgvList.Rows[dgvList.RowCount - 1].Cells[1].Value));
+            Assert.Equal(6, m_oApp.Ui(() => dgvList.Rows[dgvList.RowCount - 1].Cells[2].Value));
+        }
+
+        /// <summary>
         /// The panel's select-all box of a number row ticks and unticks the whole row.
         /// </summary>
         [Fact]
