@@ -555,10 +555,12 @@ namespace GameBot
             if (p_stPlayClass == "號碼轉換")
             {
                 AddPlayControls(pnlPlays, nLstName, s_oCodeTransformControls, ref iIndex);
+                AddPlayControls(pnlPlays, nLstName, s_oCodeTransformStarsControls, ref iIndex);
             }
             else if (p_stPlayClass == "隨機號碼")
             {
                 AddPlayControls(pnlPlays, nLstName, s_oRandNumberControls, ref iIndex);
+                AddPlayControls(pnlPlays, nLstName, s_oStarsControls, ref iIndex);
             }
             pnlPlays.ResumeLayout(false);
             m_oMainFormObject.pnlProgramDetail.Controls.Add(pnlPlays);

@@ -61,7 +61,7 @@ namespace GameBot
             {
                 return null;
             }
-            string stTypeCombo = p_stPlayClass == "號碼轉換" ? "cboPlayTypes" : "cboPlaytType";
+            string stTypeCombo = p_stPlayClass == "號碼轉換" || p_stTitle == "四星" ? "cboPlayTypes" : p_stTitle == "定位膽" ? "cboTabHeadPlayer" : "cboPlaytType";
             ComboBox cboPlayTypes = Controls.Find(stTypeCombo, true).FirstOrDefault() as ComboBox;
             cboPlayTypes.Items.Clear();
             cboPlayTypes.Items.AddRange(MenuGroupTitles(p_stTitle));
@@ -73,12 +73,30 @@ namespace GameBot
                     return new AlwaysColorCodeTransform.AlwaysColorCodeTransformMidThree(this);
                 case "號碼轉換任彩第一球":
                     return new AlwaysColorCodeTransform.AlwaysColorCodeTransformTheFirstThree(this);
+                case "號碼轉換四星":
+                    return new AlwaysColorCodeTransform.AlwaysColorCodeTransformFourStars(this);
+                case "號碼轉換任選":
+                    return new AlwaysColorCodeTransform.AlwaysColorCodeTransformOptional(this);
                 case "隨機號碼中三":
                     return new AlwaysColorRandNumber.AlwaysColorRandNumberMidThree(this);
                 case "隨機號碼後三":
                     return new AlwaysColorRandNumber.AlwaysColorRandNumberTheLastThree(this);
                 case "隨機號碼任彩第一球":
                     return new AlwaysColorRandNumber.AlwaysColorRandNumberTheFirstThree(this);
+                case "隨機號碼五星":
+                    return new AlwaysColorRandNumber.AlwaysColorRandNumberFiveStars(this);
+                case "隨機號碼四星":
+                    return new AlwaysColorRandNumber.AlwaysColorRandNumberFourStars(this);
+                case "隨機號碼二星":
+                    return new AlwaysColorRandNumber.AlwaysColorRandNumberTwoStars(this);
+                case "隨機號碼定位膽":
+                    // the play lists the methods of the group its head combo shows
+                    cboPlayTypes.SelectedIndex = 0;
+                    return new AlwaysColorRandNumber.AlwaysColorRandNumberPositioningBile(this);
+                case "隨機號碼趣味":
+                    return new AlwaysColorRandNumber.AlwaysColorRandNumberTaste(this);
+                case "隨機號碼大小單雙":
+                    return new AlwaysColorRandNumber.AlwaysColorRandNumberSizeOrSingleOrDouble(this);
             }
             return null;
         }

@@ -67,10 +67,11 @@ namespace GameBot.Tests
         public void EveryMenuMethodReachesItsStrategy()
         {
             MainForm frmMain = ShowPlay("號碼轉換", "後三", "cboPlayMethod", "後三複式");
-            foreach (string[] stPlay in new[] { new[] { "號碼轉換", "後三" }, new[] { "號碼轉換", "中三" }, new[] { "號碼轉換", "任彩第一球" }, new[] { "隨機號碼", "後三" }, new[] { "隨機號碼", "中三" }, new[] { "隨機號碼", "任彩第一球" } })
+            foreach (string[] stPlay in new[] { new[] { "號碼轉換", "後三" }, new[] { "號碼轉換", "中三" }, new[] { "號碼轉換", "任彩第一球" }, new[] { "隨機號碼", "後三" }, new[] { "隨機號碼", "中三" }, new[] { "隨機號碼", "任彩第一球" },
+                new[] { "號碼轉換", "四星" }, new[] { "隨機號碼", "五星" }, new[] { "隨機號碼", "四星" }, new[] { "隨機號碼", "二星" }, new[] { "隨機號碼", "定位膽" }, new[] { "隨機號碼", "趣味" }, new[] { "隨機號碼", "大小單雙" } })
             {
                 string stPlayClass = stPlay[0];
-                string stMethodCombo = stPlayClass == "號碼轉換" ? "cboPlayMethod" : "cboPlayParameter";
+                string stMethodCombo = stPlayClass == "號碼轉換" ? "cboPlayMethod" : stPlay[1] == "四星" ? "cboStarsGroup" : stPlay[1] == "定位膽" ? "cboTabSecondNavigationPlayer" : stPlay[1] == "大小單雙" ? "cboPlayGame" : "cboPlayParameter";
                 m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = stPlayClass);
                 foreach (LotteryMenuData oMenu in BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Where(oItem => oItem.title == stPlay[1]))
                 {
@@ -362,6 +363,220 @@ namespace GameBot.Tests
             {
                 CleanUp(frmMain, stName, stLotteryBefore, tpShown);
             }
+        }
+
+        /// <summary>
+        /// Sets a count box as a user types it.
+        /// </summary>
+        private void Count(MainForm p_frmMain, string p_stName, int p_iValue)
+        {
+            m_oApp.Ui(() => Find<NumericUpDown>(p_frmMain, p_stName).Value = p_iValue);
+        }
+
+        /// <summary>
+        /// The five-star and four-star random plays draw as many numbers as their counts ask and
+        /// show the note count and preview of the drawn bets.
+        /// </summary>
+        [Fact]
+        public void RandNumberFiveAndFourStarsDrawTheirBets()
+        {
+            MainForm frmMain = ShowPlay("隨機號碼", "五星", "cboPlayParameter", "五星組選60");
+            Tick(frmMain, "m_chkCenter_", 1, 2);
+            Tick(frmMain, "m_chkUnits_", 2, 3, 4, 5);
+            Count(frmMain, "m_nudPrefixTool_1", 2);
+            Count(frmMain, "m_nudPrefixTool_2", 4);
+            m_oApp.Click(Find<Button>(frmMain, "btnPlayStart"));
+            Assert.Equal("5 注", m_oApp.Ui(() => Find<Label>(frmMain, "m_lblValidNote").Text));
+            // the drawn singles keep their draw order: each bet is sorted before it is compared
+            Assert.Equal(new[] { "1-234", "1-235", "1-245", "1-345", "2-345" }, m_oApp.Ui(() => Find<RichTextBox>(frmMain, "m_rtbPreviewNumber").Text).Split(new[] { "  " }, StringSplitOptions.None).Select(stBet => stBet.Substring(0, 2) + string.Concat(stBet.Substring(2).OrderBy(c => c))).OrderBy(stBet => stBet));
+
+            TabControl tctlFunction = Find<TabControl>(frmMain, "tctlFunctionSelect");
+            TabPage tpShown = m_oApp.Ui(() => tctlFunction.SelectedTab);
+            m_oApp.Ui(() => tctlFunction.SelectedTab = Find<TabPage>(frmMain, "tpProgramSet"));
+            SelectTitle(frmMain, "四星");
+            Assert.Equal("4A_1PIAO_LIANG_SHU", m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboStarsGroup").SelectedItem));
+            Tick(frmMain, "chkAlwaysColorGroupNumberA", 1, 2, 3);
+            Tick(frmMain, "chkAlwaysColorGroupNumberB", 4);
+            Tick(frmMain, "chkAlwaysColorGroupNumberC", 5, 6);
+            Tick(frmMain, "chkAlwaysColorGroupNumberD", 7);
+            Count(frmMain, "nudAlwaysColorSelectCount1", 2);
+            Count(frmMain, "nudAlwaysColorSelectCount3", 2);
+            m_oApp.Click(Find<Button>(frmMain, "btnShortcutBetPending"));
+            Assert.Equal("4注", m_oApp.Ui(() => Find<Label>(frmMain, "lblAlwaysColorCombinationMessage").Text));
+            string[] stPreview = m_oApp.Ui(() => Find<RichTextBox>(frmMain, "rtbAlwaysColorNumberComperative").Text).Split('\n');
+            Assert.Equal(4, stPreview.Distinct().Count());
+            Assert.All(stPreview, stBet => Assert.Matches("^[123] 4 [56] 7$", stBet));
+            m_oApp.Ui(() => tctlFunction.SelectedTab = tpShown);
+        }
+
+        /// <summary>
+        /// The five-star groups count by their rules when every ticked number is drawn: 组60 a
+        /// double with three other singles, 组30 two doubles with another single, 组20 a triple
+        /// with two other singles, 组10 a triple with another double, 组5 a quadruple with
+        /// another single.
+        /// </summary>
+        [Fact]
+        public void FiveStarsGroupRulesCountTheirBets()
+        {
+            MainForm frmMain = ShowPlay("隨機號碼", "五星", "cboPlayParameter", "五星組選60");
+            foreach (object[] oCase in new[]
+            {
+                new object[] { "五星組選60", new[] { 1, 2 }, new[] { 2, 3, 4, 5 }, "5 注" },
+                new object[] { "五星組選30", new[] { 1, 2, 3 }, new[] { 3, 4 }, "4 注" },
+                new object[] { "五星組選20", new[] { 1, 2 }, new[] { 1, 2, 3 }, "2 注" },
+                new object[] { "五星組選10", new[] { 1, 2 }, new[] { 2, 3 }, "3 注" },
+                new object[] { "五星組選5", new[] { 1, 2 }, new[] { 2, 3 }, "3注" },
+            })
+            {
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayParameter").SelectedItem = oCase[0]);
+                bool isGroup5 = (string)oCase[0] == "五星組選5";
+                Tick(frmMain, isGroup5 ? "num" : "m_chkCenter_", (int[])oCase[1]);
+                Tick(frmMain, isGroup5 ? "ball" : "m_chkUnits_", (int[])oCase[2]);
+                Count(frmMain, (isGroup5 ? "selectThisRed" : "m_nudPrefixTool_") + 1, ((int[])oCase[1]).Length);
+                Count(frmMain, (isGroup5 ? "selectThisRed" : "m_nudPrefixTool_") + 2, ((int[])oCase[2]).Length);
+                m_oApp.Click(Find<Button>(frmMain, "btnPlayStart"));
+                Assert.Equal(oCase[3], m_oApp.Ui(() => Find<Label>(frmMain, isGroup5 ? "amount_record" : "m_lblValidNote").Text));
+            }
+        }
+
+        /// <summary>
+        /// The four-star groups count by their rules when every ticked number is drawn: 组24
+        /// C(n,4), 组12 a double with two other singles, 组6 C(n,2), 组4 a triple with another
+        /// single; 组24 refuses fewer than four ticks.
+        /// </summary>
+        [Fact]
+        public void FourStarsGroupRulesCountTheirBets()
+        {
+            MainForm frmMain = ShowPlay("隨機號碼", "四星", "cboStarsGroup", "TM_4A_1PIAO_LIANG_SHU");
+            TabControl tctlFunction = Find<TabControl>(frmMain, "tctlFunctionSelect");
+            TabPage tpShown = m_oApp.Ui(() => tctlFunction.SelectedTab);
+            m_oApp.Ui(() => tctlFunction.SelectedTab = Find<TabPage>(frmMain, "tpProgramSet"));
+            foreach (object[] oCase in new[]
+            {
+                new object[] { "TM_4A_1PIAO_LIANG_SHU", new[] { 1, 2, 3, 4, 5 }, new int[0], "5注" },
+                new object[] { "TM_4B_1PIAO_LIANG_SHU", new[] { 1, 2 }, new[] { 2, 3, 4 }, "4注" },
+                new object[] { "TM_3A_1PIAO_LIANG_SHU", new[] { 1, 2, 3, 4 }, new int[0], "6注" },
+                new object[] { "TM_3B_1PIAO_LIANG_SHU", new[] { 1, 2 }, new[] { 2, 3 }, "3注" },
+            })
+            {
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboStarsGroup").SelectedItem = oCase[0]);
+                Tick(frmMain, "chkAlwaysColorGroupNumberA", (int[])oCase[1]);
+                Tick(frmMain, "chkAlwaysColorGroupNumberB", (int[])oCase[2]);
+                Count(frmMain, "nudAlwaysColorSelectCount1", ((int[])oCase[1]).Length);
+                if (((int[])oCase[2]).Length > 0)
+                {
+                    Count(frmMain, "nudAlwaysColorSelectCount2", ((int[])oCase[2]).Length);
+                }
+                m_oApp.Click(Find<Button>(frmMain, "btnShortcutBetPending"));
+                Assert.Equal(oCase[3], m_oApp.Ui(() => Find<Label>(frmMain, "lblAlwaysColorCombinationMessage").Text));
+            }
+
+            m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboStarsGroup").SelectedItem = "TM_4A_1PIAO_LIANG_SHU");
+            Tick(frmMain, "chkAlwaysColorGroupNumberA", 1, 2, 3);
+            m_oApp.m_nLstAlert.Clear();
+            m_oApp.Click(Find<Button>(frmMain, "btnShortcutBetPending"));
+            Assert.Equal("第1组至少选择4个号码", m_oApp.m_nLstAlert.Single());
+            m_oApp.Ui(() => tctlFunction.SelectedTab = tpShown);
+        }
+
+        /// <summary>
+        /// The four-star code transform turns the ticked balls into a row with its group's note
+        /// count (组24 C(n,4), 组12 a double with two other singles, 组6 C(n,2), 组4 a triple
+        /// with another single), and a row click ticks that row's balls again.
+        /// </summary>
+        [Fact]
+        public void CodeTransformFourStarsAddsRowsByGroupRules()
+        {
+            MainForm frmMain = ShowPlay("號碼轉換", "四星", "cboPlayMethod", "TM_4A_1PIAO_LIANG_SHU");
+            DataGridView dgvList = Find<DataGridView>(frmMain, "dgvCodeRotationNumberList");
+            foreach (object[] oCase in new[]
+            {
+                new object[] { "TM_4A_1PIAO_LIANG_SHU", new[] { 1, 2, 3, 4, 5 }, new int[0], "1&2&3&4&5", 5 },
+                new object[] { "TM_4B_1PIAO_LIANG_SHU", new[] { 1 }, new[] { 1, 2, 3 }, "1|1&2&3", 1 },
+                new object[] { "TM_3B_1PIAO_LIANG_SHU", new[] { 1, 2 }, new[] { 2, 3 }, "1&2|2&3", 3 },
+                new object[] { "TM_3A_1PIAO_LIANG_SHU", new[] { 1, 2, 3, 4 }, new int[0], "1&2&3&4", 6 },
+            })
+            {
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayMethod").SelectedItem = oCase[0]);
+                Tick(frmMain, "colorball_checkBox_", (int[])oCase[1]);
+                Tick(frmMain, "rodball_checkBox_", (int[])oCase[2]);
+                m_oApp.Click(Find<Button>(frmMain, "bntAddBet"));
+                Assert.Equal(oCase[3], m_oApp.Ui(() => dgvList.Rows[dgvList.RowCount - 1].Cells[1].Value));
+                Assert.Equal(oCase[4], m_oApp.Ui(() => dgvList.Rows[dgvList.RowCount - 1].Cells[2].Value));
+            }
+
+            // 组6: a second row, then a click on the first ticks its balls again
+            Tick(frmMain, "colorball_checkBox_", 7, 8);
+            m_oApp.Click(Find<Button>(frmMain, "bntAddBet"));
+            m_oApp.Ui(() =>
+            {
+                dgvList.CurrentCell = dgvList.Rows[0].Cells[1];
+                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dgvList, new object[] { new DataGridViewCellEventArgs(1, 0) });
+            });
+            Assert.Equal(new[] { 1, 2, 3, 4 }, Enumerable.Range(0, 10).Where(i => m_oApp.Ui(() => Find<CheckBox>(frmMain, "colorball_checkBox_" + i).Checked)));
+        }
+
+        /// <summary>
+        /// The two-star span, positioning, size/odd/even and taste random plays count their bets
+        /// by their rules when every ticked item is drawn: spans by their table (span 1 has 18
+        /// numbers, span 3 has 14), one bet a drawn digit at its position, one bet a pair of the
+        /// two tracks' items, one bet a drawn digit.
+        /// </summary>
+        [Fact]
+        public void RandNumberSpanPositionSizeAndTasteCountTheirBets()
+        {
+            MainForm frmMain = ShowPlay("隨機號碼", "二星", "cboPlayParameter", "二星跨度");
+            TabControl tctlFunction = Find<TabControl>(frmMain, "tctlFunctionSelect");
+            TabPage tpShown = m_oApp.Ui(() => tctlFunction.SelectedTab);
+            m_oApp.Ui(() => tctlFunction.SelectedTab = Find<TabPage>(frmMain, "tpProgramSet"));
+            Tick(frmMain, "checkbox", 1, 3);
+            Count(frmMain, "nudCountPairNumber1", 2);
+            m_oApp.Click(Find<Button>(frmMain, "btnPlayStart"));
+            Assert.Equal("32注", m_oApp.Ui(() => Find<Label>(frmMain, "lblChangeLabelNumber").Text));
+
+            SelectTitle(frmMain, "定位膽");
+            Tick(frmMain, "chkAlwaysColorGroupNumberA", 1, 2);
+            Tick(frmMain, "chkAlwaysColorGroupNumberC", 5);
+            Count(frmMain, "nudAlwaysColorSelectCount1", 2);
+            Count(frmMain, "nudAlwaysColorSelectCount3", 1);
+            m_oApp.Click(Find<Button>(frmMain, "btnClickRandomNumber"));
+            Assert.Equal("3注", m_oApp.Ui(() => Find<Label>(frmMain, "lblAlwaysColorCombinationMessage").Text));
+
+            SelectTitle(frmMain, "大小單雙");
+            Tick(frmMain, "ckbBigSmallBarNumber", 1, 2, 7);
+            Count(frmMain, "numSelectNumber1", 2);
+            m_oApp.Click(Find<Button>(frmMain, "btnPlay"));
+            Assert.Equal("2注", m_oApp.Ui(() => Find<Label>(frmMain, "lblnoteCount").Text));
+
+            SelectTitle(frmMain, "趣味");
+            Tick(frmMain, StringTable.Get(16936), 1, 2, 3);
+            Count(frmMain, StringTable.Get(3024), 3);
+            m_oApp.Click(Find<Button>(frmMain, "btnPlayStart"));
+            Assert.Equal("3注", m_oApp.Ui(() => Find<Label>(frmMain, StringTable.Get(1728)).Text));
+            m_oApp.Ui(() => tctlFunction.SelectedTab = tpShown);
+        }
+
+        /// <summary>
+        /// The optional code transform makes one row of the ticked positions, its note count the
+        /// product of their ticks, and refuses a single position.
+        /// </summary>
+        [Fact]
+        public void CodeTransformOptionalMultipliesItsPositions()
+        {
+            Assert.Equal("", m_oApp.Login("test", "123456"));
+            MainForm frmMain = m_oApp.OpenForm<MainForm>();
+            m_oApp.Ui(() => Find<Button>(frmMain, "btnAlwaysColor").PerformClick());
+            m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "號碼轉換");
+            SelectTitle(frmMain, "任選");
+            Tick(frmMain, "cbHundredLVL", 1, 2);
+            m_oApp.m_nLstAlert.Clear();
+            m_oApp.Click(Find<Button>(frmMain, "bntAddBet"));
+            Assert.Equal("任選至少選擇兩個位置的號碼！", m_oApp.m_nLstAlert.Single());
+            Tick(frmMain, "cbOneLVL", 3, 4, 5);
+            m_oApp.Click(Find<Button>(frmMain, "bntAddBet"));
+            DataGridView dgvList = Find<DataGridView>(frmMain, "dgvCodeRotationNumberList");
+            Assert.Equal("1&2|3&4&5", m_oApp.Ui(() => dgvList.Rows[dgvList.RowCount - 1].Cells[1].Value));
+            Assert.Equal(6, m_oApp.Ui(() => dgvList.Rows[dgvList.RowCount - 1].Cells[2].Value));
         }
 
         /// <summary>
