@@ -395,14 +395,14 @@ namespace GameBot.Tests
             m_oApp.Ui(() => tctlFunction.SelectedTab = Find<TabPage>(frmMain, "tpProgramSet"));
             SelectTitle(frmMain, "四星");
             Assert.Equal("4A_1PIAO_LIANG_SHU", m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboStarsGroup").SelectedItem));
-            Tick(frmMain, "chkAlwaysColorGroupNumberA", 1, 2, 3);
-            Tick(frmMain, "chkAlwaysColorGroupNumberB", 4);
-            Tick(frmMain, "chkAlwaysColorGroupNumberC", 5, 6);
-            Tick(frmMain, "chkAlwaysColorGroupNumberD", 7);
-            Count(frmMain, "nudAlwaysColorSelectCount1", 2);
-            Count(frmMain, "nudAlwaysColorSelectCount3", 2);
+            Tick(frmMain, "chkAlwaysColorFirstNumberBar", 1, 2, 3);
+            Tick(frmMain, "chkAlwaysColorSecondNumberBar", 4);
+            Tick(frmMain, "chkAlwaysColorThirdNumberBar", 5, 6);
+            Tick(frmMain, "chkAlwaysColorFouthNumberBar", 7);
+            Count(frmMain, "nudRandNumber1", 2);
+            Count(frmMain, "nudRandNumber3", 2);
             m_oApp.Click(Find<Button>(frmMain, "btnShortcutBetPending"));
-            Assert.Equal("4注", m_oApp.Ui(() => Find<Label>(frmMain, "lblAlwaysColorCombinationMessage").Text));
+            Assert.Equal("4注", m_oApp.Ui(() => Find<Label>(frmMain, "lblBetCountAndAmount").Text));
             string[] stPreview = m_oApp.Ui(() => Find<RichTextBox>(frmMain, "rtbAlwaysColorNumberComperative").Text).Split('\n');
             Assert.Equal(4, stPreview.Distinct().Count());
             Assert.All(stPreview, stBet => Assert.Matches("^[123] 4 [56] 7$", stBet));
@@ -460,19 +460,19 @@ namespace GameBot.Tests
             })
             {
                 m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboStarsGroup").SelectedItem = oCase[0]);
-                Tick(frmMain, "chkAlwaysColorGroupNumberA", (int[])oCase[1]);
-                Tick(frmMain, "chkAlwaysColorGroupNumberB", (int[])oCase[2]);
-                Count(frmMain, "nudAlwaysColorSelectCount1", ((int[])oCase[1]).Length);
+                Tick(frmMain, "chkAlwaysColorFirstNumberBar", (int[])oCase[1]);
+                Tick(frmMain, "chkAlwaysColorSecondNumberBar", (int[])oCase[2]);
+                Count(frmMain, "nudRandNumber1", ((int[])oCase[1]).Length);
                 if (((int[])oCase[2]).Length > 0)
                 {
-                    Count(frmMain, "nudAlwaysColorSelectCount2", ((int[])oCase[2]).Length);
+                    Count(frmMain, "nudRandNumber2", ((int[])oCase[2]).Length);
                 }
                 m_oApp.Click(Find<Button>(frmMain, "btnShortcutBetPending"));
-                Assert.Equal(oCase[3], m_oApp.Ui(() => Find<Label>(frmMain, "lblAlwaysColorCombinationMessage").Text));
+                Assert.Equal(oCase[3], m_oApp.Ui(() => Find<Label>(frmMain, "lblBetCountAndAmount").Text));
             }
 
             m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboStarsGroup").SelectedItem = "TM_4A_1PIAO_LIANG_SHU");
-            Tick(frmMain, "chkAlwaysColorGroupNumberA", 1, 2, 3);
+            Tick(frmMain, "chkAlwaysColorFirstNumberBar", 1, 2, 3);
             m_oApp.m_nLstAlert.Clear();
             m_oApp.Click(Find<Button>(frmMain, "btnShortcutBetPending"));
             Assert.Equal("第1组至少选择4个号码", m_oApp.m_nLstAlert.Single());
@@ -535,12 +535,12 @@ namespace GameBot.Tests
             Assert.Equal("32注", m_oApp.Ui(() => Find<Label>(frmMain, "lblChangeLabelNumber").Text));
 
             SelectTitle(frmMain, "定位膽");
-            Tick(frmMain, "chkAlwaysColorGroupNumberA", 1, 2);
-            Tick(frmMain, "chkAlwaysColorGroupNumberC", 5);
-            Count(frmMain, "nudAlwaysColorSelectCount1", 2);
-            Count(frmMain, "nudAlwaysColorSelectCount3", 1);
+            Tick(frmMain, "chkAlwaysColorFirstNumberBar", 1, 2);
+            Tick(frmMain, "chkAlwaysColorThirdNumberBar", 5);
+            Count(frmMain, "nudRandNumber1", 2);
+            Count(frmMain, "nudRandNumber3", 1);
             m_oApp.Click(Find<Button>(frmMain, "btnClickRandomNumber"));
-            Assert.Equal("3注", m_oApp.Ui(() => Find<Label>(frmMain, "lblAlwaysColorCombinationMessage").Text));
+            Assert.Equal("3注", m_oApp.Ui(() => Find<Label>(frmMain, "lblBetCountAndAmount").Text));
 
             SelectTitle(frmMain, "大小單雙");
             Tick(frmMain, "ckbBigSmallBarNumber", 1, 2, 7);
