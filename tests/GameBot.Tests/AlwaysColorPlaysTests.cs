@@ -206,25 +206,7 @@ namespace GameBot.Tests
                 frmMain.SelectLottery("1007");
                 tctlFunction.SelectedTab = Find<TabPage>(frmMain, "tpProgramSet");
             });
-            ProgramAction oAction = (ProgramAction)typeof(MainForm).GetField("m_oProgramActionObject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frmMain);
-            m_oApp.Ui(() =>
-            {
-                Timer tmrAnswer = new Timer { Interval = 50 };
-                tmrAnswer.Tick += (sender, e) =>
-                {
-                    Form frmAsk = Application.OpenForms.OfType<AskAddOrCopyForm>().FirstOrDefault();
-                    if (frmAsk != null)
-                    {
-                        tmrAnswer.Stop();
-                        tmrAnswer.Dispose();
-                        frmAsk.Controls.Find("txtInputProgramName", true)[0].Text = p_stName;
-                        frmAsk.DialogResult = DialogResult.OK;
-                    }
-                };
-                tmrAnswer.Start();
-                oAction.btnAddProgram_Click(null, EventArgs.Empty);
-            });
-            Assert.Equal(p_stName, m_oApp.Ui(() => Find<DataGridView>(frmMain, "dgvProgramList").CurrentRow.Cells[2].Value));
+            m_oApp.AddProgram(frmMain, p_stName);
             lock (m_oApp.m_nLstAlert) m_oApp.m_nLstAlert.Clear();
             return frmMain;
         }

@@ -99,6 +99,33 @@ namespace GameBot.Tests
             Ui(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(p_control, new object[] { EventArgs.Empty }));
         }
 
+        /// <summary>
+        /// Adds a program to the selected lottery through ProgramAction, answering its name
+        /// dialog as a user would; the new program is the current row.
+        /// </summary>
+        public void AddProgram(MainForm p_frmMain, string p_stName)
+        {
+            ProgramAction oAction = (ProgramAction)typeof(MainForm).GetField("m_oProgramActionObject", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(p_frmMain);
+            Ui(() =>
+            {
+                System.Windows.Forms.Timer tmrAnswer = new System.Windows.Forms.Timer { Interval = 50 };
+                tmrAnswer.Tick += (sender, e) =>
+                {
+                    Form frmAsk = Application.OpenForms.OfType<AskAddOrCopyForm>().FirstOrDefault();
+                    if (frmAsk != null)
+                    {
+                        tmrAnswer.Stop();
+                        tmrAnswer.Dispose();
+                        frmAsk.Controls.Find("txtInputProgramName", true)[0].Text = p_stName;
+                        frmAsk.DialogResult = DialogResult.OK;
+                    }
+                };
+                tmrAnswer.Start();
+                oAction.btnAddProgram_Click(null, EventArgs.Empty);
+            });
+            Assert.Equal(p_stName, Ui(() => ((DataGridView)p_frmMain.Controls.Find("dgvProgramList", true)[0]).CurrentRow.Cells[2].Value));
+        }
+
         public void Dispose()
         {
             m_oPlatform.Stop();

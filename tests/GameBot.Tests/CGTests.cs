@@ -51,25 +51,7 @@ namespace GameBot.Tests
         {
             m_oApp.Ui(() => p_frmMain.SelectLottery("6002"));
             Assert.Equal("6002", m_oApp.Ui(() => Convert.ToString(Find<ComboBox>(p_frmMain, "comboProjectLottery").SelectedValue)));
-            ProgramAction oAction = (ProgramAction)typeof(MainForm).GetField("m_oProgramActionObject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(p_frmMain);
-            m_oApp.Ui(() =>
-            {
-                Timer tmrAnswer = new Timer { Interval = 50 };
-                tmrAnswer.Tick += (sender, e) =>
-                {
-                    Form frmAsk = Application.OpenForms.OfType<AskAddOrCopyForm>().FirstOrDefault();
-                    if (frmAsk != null)
-                    {
-                        tmrAnswer.Stop();
-                        tmrAnswer.Dispose();
-                        frmAsk.Controls.Find("txtInputProgramName", true)[0].Text = p_stName;
-                        frmAsk.DialogResult = DialogResult.OK;
-                    }
-                };
-                tmrAnswer.Start();
-                oAction.btnAddProgram_Click(null, EventArgs.Empty);
-            });
-            Assert.Equal(p_stName, m_oApp.Ui(() => Find<DataGridView>(p_frmMain, "dgvProgramList").CurrentRow.Cells[2].Value));
+            m_oApp.AddProgram(p_frmMain, p_stName);
         }
 
         private static string ProgramFile(string p_stName)

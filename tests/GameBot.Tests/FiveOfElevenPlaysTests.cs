@@ -280,25 +280,7 @@ namespace GameBot.Tests
                 Find<TabControl>("tctlFunctionSelect").SelectedTab = Find<TabPage>("tpProgramSet");
                 m_frmMain.SelectLottery("3003");
             });
-            ProgramAction oAction = (ProgramAction)typeof(MainForm).GetField("m_oProgramActionObject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(m_frmMain);
-            m_oApp.Ui(() =>
-            {
-                Timer tmrAnswer = new Timer { Interval = 50 };
-                tmrAnswer.Tick += (sender, e) =>
-                {
-                    Form frmAsk = Application.OpenForms.OfType<AskAddOrCopyForm>().FirstOrDefault();
-                    if (frmAsk != null)
-                    {
-                        tmrAnswer.Stop();
-                        tmrAnswer.Dispose();
-                        frmAsk.Controls.Find("txtInputProgramName", true)[0].Text = stName;
-                        frmAsk.DialogResult = DialogResult.OK;
-                    }
-                };
-                tmrAnswer.Start();
-                oAction.btnAddProgram_Click(null, EventArgs.Empty);
-            });
-            Assert.Equal(stName, m_oApp.Ui(() => Find<DataGridView>("dgvProgramList").CurrentRow.Cells[2].Value));
+            m_oApp.AddProgram(m_frmMain, stName);
             Open(p_stPlayClass, p_stTitle, p_stMethod);
             return stName;
         }

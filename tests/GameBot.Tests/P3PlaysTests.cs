@@ -76,28 +76,13 @@ namespace GameBot.Tests
             Assert.Equal("", m_oApp.Login("test", "123456"));
             MainForm frmMain = m_oApp.OpenForm<MainForm>();
             m_stLotteryBefore = UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID;
-            ProgramAction oAction = (ProgramAction)typeof(MainForm).GetField("m_oProgramActionObject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frmMain);
             m_oApp.Ui(() =>
             {
                 Find<Button>(frmMain, "btnBot").PerformClick();
                 Find<TabControl>(frmMain, "tctlFunctionSelect").SelectedTab = Find<TabPage>(frmMain, "tpProgramSet");
                 frmMain.SelectLottery("2002");
-                Timer tmrAnswer = new Timer { Interval = 50 };
-                tmrAnswer.Tick += (sender, e) =>
-                {
-                    Form frmAsk = Application.OpenForms.OfType<AskAddOrCopyForm>().FirstOrDefault();
-                    if (frmAsk != null)
-                    {
-                        tmrAnswer.Stop();
-                        tmrAnswer.Dispose();
-                        frmAsk.Controls.Find("txtInputProgramName", true)[0].Text = p_stName;
-                        frmAsk.DialogResult = DialogResult.OK;
-                    }
-                };
-                tmrAnswer.Start();
-                oAction.btnAddProgram_Click(null, EventArgs.Empty);
             });
-            Assert.Equal(p_stName, m_oApp.Ui(() => Find<DataGridView>(frmMain, "dgvProgramList").CurrentRow.Cells[2].Value));
+            m_oApp.AddProgram(frmMain, p_stName);
             lock (m_oApp.m_nLstAlert) m_oApp.m_nLstAlert.Clear();
             return frmMain;
         }

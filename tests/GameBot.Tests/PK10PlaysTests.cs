@@ -160,25 +160,7 @@ namespace GameBot.Tests
                 m_frmMain.SelectLottery("4002");
                 Find<TabControl>("tctlFunctionSelect").SelectedTab = Find<TabPage>("tpProgramSet");
             });
-            ProgramAction oAction = (ProgramAction)typeof(MainForm).GetField("m_oProgramActionObject", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(m_frmMain);
-            m_oApp.Ui(() =>
-            {
-                Timer tmrAnswer = new Timer { Interval = 50 };
-                tmrAnswer.Tick += (sender, e) =>
-                {
-                    Form frmAsk = Application.OpenForms.OfType<AskAddOrCopyForm>().FirstOrDefault();
-                    if (frmAsk != null)
-                    {
-                        tmrAnswer.Stop();
-                        tmrAnswer.Dispose();
-                        frmAsk.Controls.Find("txtInputProgramName", true)[0].Text = p_stName;
-                        frmAsk.DialogResult = DialogResult.OK;
-                    }
-                };
-                tmrAnswer.Start();
-                oAction.btnAddProgram_Click(null, EventArgs.Empty);
-            });
-            Assert.Equal(p_stName, m_oApp.Ui(() => Find<DataGridView>("dgvProgramList").CurrentRow.Cells[2].Value));
+            m_oApp.AddProgram(m_frmMain, p_stName);
         }
 
         [Fact]
