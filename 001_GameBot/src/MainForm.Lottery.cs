@@ -1,8 +1,9 @@
 /*
  * The lottery display of the main window: the family buttons and the lottery combo switch the
- * selected lottery, the last draw shows on labPreNumber0..4, and the countdown runs to the bet
- * close of the current issue, then the next issue is loaded. Sign-out returns to the log-in;
- * the browser button shows the browser panel.
+ * selected lottery, the last draw shows on labPreNumber0..14 (as many as the draw has numbers),
+ * and the countdown runs to the bet close of the current issue, then the next issue is loaded.
+ * Sign-out returns to the log-in; the browser button shows the browser panel. 更新线路 makes the
+ * route chosen in the domain grid the current one; 隐藏 hides and shows the lottery/period panel.
  */
 using System;
 using System.Collections.Generic;
@@ -29,6 +30,30 @@ namespace GameBot
             btnSignOut.Click += (sender, e) => SignOut();
             btnBrower.Click += (sender, e) => ShowMainPanel(panelBrowser);
             btnBot.Click += (sender, e) => ShowMainPanel(panelBotContent);
+            btnUpdateServerLine.Click += (sender, e) => UpdateServerLine();
+            btnBotHideTopContent.Click += (sender, e) =>
+            {
+                m_isShowTitle = !m_isShowTitle;
+                pnlLotteryPeriods.Visible = m_isShowTitle;
+            };
+        }
+
+        /// <summary>
+        /// 更新线路：the route selected in dataUrlDomain becomes the current one, as InitMgr sets
+        /// it; the grid marks it 当前 and the lottery is loaded from it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void UpdateServerLine()
+        {
+            string stHost;
+            if (dataUrlDomain.CurrentRow == null || !UserData.Instance.P_RW_ND_ST_URL.TryGetValue(Convert.ToString(dataUrlDomain.CurrentRow.Cells[0].Value), out stHost))
+            {
+                return;
+            }
+            UserData.Instance.P_RW_ST_NOW_LINK_WEB_URL = "http://" + stHost;
+            UserData.Instance.P_RW_ST_NOW_LINK_URL = "http://" + stHost + "/login";
+            ViewDetal();
+            ((MainMgr)m_oMgr).LoadLottery();
         }
 
         /// <summary>
@@ -78,7 +103,7 @@ namespace GameBot
             LotteryDetail lotteryDetail = BetData.Instance.P_RW_T_LOTTERY_DETAIL;
             labLotteryName.Text = lotteryDetail.app_lotteryname;
             labLotteryDisplay.Text = lotteryDetail.app_currentissue;
-            Label[] labPreNumber = new Label[] { labPreNumber0, labPreNumber1, labPreNumber2, labPreNumber3, labPreNumber4 };
+            Label[] labPreNumber = new Label[] { labPreNumber0, labPreNumber1, labPreNumber2, labPreNumber3, labPreNumber4, labPreNumber5, labPreNumber6, labPreNumber7, labPreNumber8, labPreNumber9, labPreNumber10, labPreNumber11, labPreNumber12, labPreNumber13, labPreNumber14 };
             string[] stCode = new string[0];
             if (lotteryDetail.app_previouslist != null && lotteryDetail.app_previouslist.Count > 0)
             {
@@ -89,6 +114,15 @@ namespace GameBot
             for (int i = 0; i < labPreNumber.Length; i++)
             {
                 labPreNumber[i].Text = i < stCode.Length ? stCode[i] : "";
+                // Balls past the fifth take the colours of the first five in turn and show only
+                // when the draw has them.
+                if (i >= 5)
+                {
+                    labPreNumber[i].BackColor = labPreNumber[i % 5].BackColor;
+                    labPreNumber[i].ForeColor = labPreNumber[i % 5].ForeColor;
+                    labPreNumber[i].Image = labPreNumber[i % 5].Image;
+                    labPreNumber[i].Visible = i < stCode.Length;
+                }
             }
             labAccountBalance.Text = string.Format("{0:f2}元", Convert.ToDouble(UserData.Instance.P_RW_ST_AVAILABLE_BALANCE));
             StartBetTimesTimer();

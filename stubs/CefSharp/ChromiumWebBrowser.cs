@@ -1,5 +1,6 @@
 // Stand-in for the CefSharp WinForms browser control: renders nothing, shows the address it
-// was asked to load and raises the load events for it. No page is fetched and no script runs.
+// was asked to load and raises the load events for it once the call that asked has returned.
+// No page is fetched and no script runs.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -68,7 +69,17 @@ namespace CefSharp.WinForms
 			}
 		}
 
+		// As the real engine does, the load runs after the call that asked for it has returned:
+		// the events are raised from the control's message queue.
 		private void Navigate(string url)
+		{
+			if (IsHandleCreated && !IsDisposed)
+			{
+				BeginInvoke(new Action<string>(RaiseLoad), url);
+			}
+		}
+
+		private void RaiseLoad(string url)
 		{
 			if (url != m_stAddress)
 			{
