@@ -1,7 +1,11 @@
-// The start path, the log-in against the platform stand-in and the lottery display.
+// The start path, the log-in against the platform stand-in, the lottery display and the route
+// switch.
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using GameBot;
+using Platform;
 using Xunit;
 
 namespace GameBot.Tests
@@ -69,6 +73,62 @@ namespace GameBot.Tests
             m_oApp.Ui(() => ((Button)frmMain.Controls.Find("btnSignOut", true)[0]).PerformClick());
             Assert.NotNull(m_oApp.OpenForm<FrmBindLogin>());
             Assert.Null(m_oApp.OpenForm<MainForm>());
+        }
+
+        [Fact]
+        public void TenNumberDrawFillsTenBalls()
+        {
+            Assert.Equal("", m_oApp.Login("test", "123456"));
+            MainForm frmMain = m_oApp.OpenForm<MainForm>();
+            System.Func<int, Label> labPreNumber = i => (Label)frmMain.Controls.Find("labPreNumber" + i, true)[0];
+            try
+            {
+                m_oApp.Ui(() => ((Button)frmMain.Controls.Find("btnPK10", true)[0]).PerformClick());
+                string[] stCode = BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_previouslist.Last().code.Split(' ');
+                Assert.Equal(10, stCode.Length);
+                Assert.Equal(stCode, m_oApp.Ui(() => Enumerable.Range(0, 10).Select(i => labPreNumber(i).Text).ToArray()));
+                Assert.True(m_oApp.Ui(() => labPreNumber(9).Visible && !labPreNumber(10).Visible));
+                Assert.Equal(m_oApp.Ui(() => labPreNumber(2).BackColor), m_oApp.Ui(() => labPreNumber(7).BackColor));
+            }
+            finally
+            {
+                m_oApp.Ui(() => frmMain.SelectLotteryGroup("时时彩"));
+            }
+            // a five-number draw hides the balls past the fifth again
+            Assert.False(m_oApp.Ui(() => labPreNumber(5).Visible));
+        }
+
+        [Fact]
+        public void UpdateServerLineMakesSelectedRouteCurrent()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int iPort = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            // an hour-long issue: its number differs from the first platform's
+            PlatformServer oPlatform = new PlatformServer(iPort, null, 3600);
+            oPlatform.Start();
+            string stWebUrl = UserData.Instance.P_RW_ST_NOW_LINK_WEB_URL, stLinkUrl = UserData.Instance.P_RW_ST_NOW_LINK_URL;
+            UserData.Instance.P_RW_ND_ST_URL["备用"] = "127.0.0.1:" + iPort;
+            try
+            {
+                Assert.Equal("", m_oApp.Login("test", "123456"));
+                MainForm frmMain = m_oApp.OpenForm<MainForm>();
+                DataGridView dataUrlDomain = (DataGridView)frmMain.Controls.Find("dataUrlDomain", true)[0];
+                m_oApp.Ui(() => dataUrlDomain.CurrentCell = dataUrlDomain.Rows[1].Cells[0]);
+                m_oApp.Ui(() => ((Button)frmMain.Controls.Find("btnUpdateServerLine", true)[0]).PerformClick());
+                Assert.Equal("http://127.0.0.1:" + iPort, UserData.Instance.P_RW_ST_NOW_LINK_WEB_URL);
+                Assert.Equal(new object[] { "", "当前" }, m_oApp.Ui(() => dataUrlDomain.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value).ToArray()));
+                string stIssue = m_oApp.Ui(() => frmMain.Controls.Find("labLotteryDisplay", true)[0].Text);
+                Assert.Contains("\"app_currentissue\":\"" + stIssue + "\"", new WebClient().DownloadString(oPlatform.Url + "lotterydetail?lotteryid=" + BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid));
+            }
+            finally
+            {
+                UserData.Instance.P_RW_ND_ST_URL.Remove("备用");
+                UserData.Instance.P_RW_ST_NOW_LINK_WEB_URL = stWebUrl;
+                UserData.Instance.P_RW_ST_NOW_LINK_URL = stLinkUrl;
+                oPlatform.Stop();
+            }
         }
     }
 }
