@@ -1,8 +1,8 @@
 /*
  * The 时时彩 code-transform strategies of the three-star plays (後三, 中三, 任彩第一球) that the
- * play classes create but the first commit lacks, written after their twins (FourStarsGroup4/12
- * for the add, edit and cell-click handling, the random-number plays for the rules), and the
- * missing halves of the two-star and front-three plays. Each strategy reads the ticked numbers of
+ * play classes create, in the form of their twins (FourStarsGroup4/12 for the add, edit and
+ * cell-click handling, the random-number plays for the rules), and the other parts of the
+ * two-star and front-three plays. Each strategy reads the ticked numbers of
  * its rows, checks them, counts the bets of its rule and adds or edits a row of
  * dgvCodeRotationNumberList (serial, code, bet count): the add button ("下注") adds, the edit
  * button ("修改") rewrites the current row. A cell click ticks the row's numbers again. Codes keep

@@ -1,8 +1,8 @@
 /*
- * The 时时彩 code-transform plays that the factories of AlwaysColorCodeTransform.8.cs create but
- * the first commit lacks: five stars, positioning bile, not positioning and size/odd/even. The
- * first commit names no code-transform strategy for them, so each binds the current strategy, if
- * one is set, to the add and edit buttons.
+ * The 时时彩 code-transform plays that the factories of AlwaysColorCodeTransform.8.cs create:
+ * five stars, positioning bile, not positioning and size/odd/even. No code-transform strategy is
+ * named for them, so each binds the current strategy, if one is set, to the add and edit
+ * buttons.
  */
 using System.Linq;
 using System.Windows.Forms;

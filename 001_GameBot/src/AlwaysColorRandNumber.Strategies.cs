@@ -1,8 +1,8 @@
 /*
- * The 时时彩 random-number strategies of the three-star plays that the play classes create but
- * the first commit lacks: 三星复式 (TheThreeDuplex, after its 3D twin), 跨度 (TheThreeKuaDu, after
- * the sums play TheThreeDirectElectionAddesValue) and the missing half of 和值 (TheThreeMaTzuHe,
- * after TheThreeGroupSix), plus ClearContent of the front-three play and the missing half of
+ * The 时时彩 random-number strategies of the three-star plays that the play classes create:
+ * 三星复式 (TheThreeDuplex, in the form of its 3D twin), 跨度 (TheThreeKuaDu, in the form of the
+ * sums play TheThreeDirectElectionAddesValue) and the other part of 和值 (TheThreeMaTzuHe, in the
+ * form of TheThreeGroupSix), plus ClearContent of the front-three play and the other parts of
  * the back-three and mid-three plays. Each strategy reads the
  * ticked digits of the visible groups, checks them, draws the set counts at random, then shows
  * the note count and a preview of at most fifty bets.

@@ -1,8 +1,8 @@
 /*
- * The missing half of the 时时彩 optional (任選) random-number play: its constructor lays out the
+ * The constructor and layout of the 时时彩 optional (任選) random-number play: it lays out the
  * group-duplex form, and its text box sits under the optional label as in its code-transform twin
- * (AlwaysColorCodeTransformOptional.OptionalGroupDuplexTextBox). The first commit names no
- * strategy of this play, so it binds the current one, if any, to its button.
+ * (AlwaysColorCodeTransformOptional.OptionalGroupDuplexTextBox). No strategy of this play is
+ * named, so it binds the current one, if any, to its button.
  */
 using System.Linq;
 using System.Windows.Forms;

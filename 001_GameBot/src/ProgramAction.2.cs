@@ -458,8 +458,9 @@ namespace GameBot
                 string sProjectFileName = this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString();
                 string sProjectFileNameTextPath = Path.Combine(UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID, sProjectFileName + ConfigData.PROJECT_FILE_EXTENSION_NAME);
                 TextBox text_FreeDouble = this.m_oMainFormObject.Controls.Find("textBox1", true).FirstOrDefault() as TextBox;
-                // This field carries the target name from the save step into
-                // CheckIsRepeatProgramName, ProgramNameModify and SaveProgramStateChanged.
+                // The program's current name: CheckIsRepeatProgramName compares the name in
+                // txtProgramName with it; ProgramNameModify then sets it to that name, which
+                // SaveProgramStateChanged writes to the program list.
                 m_stUpdateProjectFileName = sProjectFileName;
 
                 if (File.Exists(sProjectFileNameTextPath))

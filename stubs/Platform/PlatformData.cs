@@ -1,28 +1,27 @@
 // Stand-in for the betting platform's server: the loader of its small data file (platform.json):
 // accounts, lottery families with their play menus, and lotteries.
 //
-// Values chosen for the stand-in (the first commit's own constants for them are missing):
+// Values chosen for the stand-in, after what the program compares them with:
 // - lotterytype: "ssc" (时时彩), "3d" (3D), "11x5" (11选5), "pk10" (PK10), "k3" (快三), the
-//   keys MainForm.5.cs switches on; "cg" (赛车), which no plain label names; lotteries 1003-1006,
-//   3002 and 4002 carry other plain types that the trend chart classes switch on ("CQSSC",
-//   "SSC", "cqssc", a KTrendDigit key, "SYXW", "PK10"); 1007, 2002, 3003, 5002 and 4002, 6002
-//   carry the types ProgramAction's save switches on per family ("CQKL8" 时时彩, "SSC" 3D,
-//   "CQKL10" 11选5, "K3" 快三, "PK10", "CG"). So a client
+//   keys MainForm.5.cs switches on; "cg" (赛车), which no plain label names. The other lotteries
+//   carry the plain types that the trend chart classes switch on (README, trend charts), and
+//   1007, 2002, 3003, 5002, 4002 and 6002 the types ProgramAction's save switches on per family
+//   ("CQKL8" 时时彩, "SSC" 3D, "CQKL10" 11选5, "K3" 快三, "PK10", "CG"). So a client
 //   constant such as PushType.GameType.SSC / K3 (ProgramAction.cs:196-212) matches with the
-//   values "ssc" / "k3". No lottery has the numeric
-//   types "1" / "3" / "7" that ProgramAction.6.cs tests, so its lookups of the group keys "1" and
-//   "3" are not reached.
+//   values "ssc" / "k3". 20004 carries the numeric type "1" (a chart type); the save's licence
+//   check (ProgramAction.6.cs IsSaveGroupVI, types "1" / "3") is not reached by it, as the
+//   random-number save stops first in RandomCount, which has no count for that type.
 // - group: the family names MainForm.3.cs ViewDetal groups by: 时时彩, 3D, 11选5, PK10, 快三, 赛车.
 // - lotteryid: numeric strings (PK10CodeTransform.cs:156 converts the id with Convert.ToInt32).
 // - Menu entries (LotteryDetail.app_menu) carry title and data.gtitle; each method gets
 //   app_methodid = the family's methodbase + its running number, app_methodcode =
 //   "<lotterytype>_<app_methodid>", app_prize and app_levelprize = [app_prize] from the family.
 //   Keys in "extra" are copied onto the menu entry and keys in "dataextra" onto its data block;
-//   they are the keys the family code looks entries up by: type "Normal" / "DirectBet" / "CQSSC"
-//   (PushType.SubType.*, ProgramAction.cs:196-250), id "1", header "代碼轉換", app_title
-//   "直选玩法", code "threeStarGroup", _type "twoKuaiSan", app_name "北京赛车", name "後三型態",
-//   prop_no "pk10dwd" (PK10 定位胆 looks its menu up by it),
-//   data.classid 84. Every data block also gets data.lotteryid, its lottery's id as a number.
+//   the program looks entries up by type "Normal" / "DirectBet" / "CQSSC"
+//   (PushType.SubType.*, ProgramAction.cs:196-250), code "threeStarGroup", _type "twoKuaiSan",
+//   app_name "北京赛车", name "後三型態", prop_no "pk10dwd" (PK10 定位胆 looks its menu up by it)
+//   and data.classid 84; it reads no other key (id, header, app_title). Every data block also
+//   gets data.lotteryid, its lottery's id as a number.
 // - drawformat: "digits5" (12345), "digits3" (123), "dice3" (three dice 1-6, ascending, "113"),
 //   "pick5of11" (five distinct 01-11 in draw order, "01 05 07 10 11"), "perm10" (01-10 in draw
 //   order, ten numbers, space-separated).
