@@ -61,7 +61,7 @@ namespace GameBot.Tests
 
         /// <summary>
         /// Every method of the menu titles that have a play of the class reaches a strategy:
-        /// choosing it lays the panel out without an error and binds a strategy.
+        /// choosing it lays the panel out without an error and binds a new strategy of its class.
         /// </summary>
         [Fact]
         public void EveryMenuMethodReachesItsStrategy()
@@ -75,12 +75,16 @@ namespace GameBot.Tests
                 m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = stPlayClass);
                 foreach (LotteryMenuData oMenu in BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Where(oItem => oItem.title == stPlay[1]))
                 {
+                    object oStrategyBefore = stPlayClass == "號碼轉換" ? (object)MainForm.m_I_CodeTransformCellClick : MainForm.m_I_PlayGameStrategy;
                     SelectTitle(frmMain, oMenu.title);
                     foreach (MethodDetail oMethod in oMenu.data.realdata)
                     {
                         m_oApp.Ui(() => Find<ComboBox>(frmMain, stMethodCombo).SelectedItem = oMethod.app_methodname);
                         Assert.Equal(oMethod.app_methodname, m_oApp.Ui(() => Find<ComboBox>(frmMain, stMethodCombo).SelectedItem));
-                        Assert.NotNull(stPlayClass == "號碼轉換" ? (object)MainForm.m_I_CodeTransformCellClick : MainForm.m_I_PlayGameStrategy);
+                        object oStrategy = stPlayClass == "號碼轉換" ? (object)MainForm.m_I_CodeTransformCellClick : MainForm.m_I_PlayGameStrategy;
+                        Assert.NotSame(oStrategyBefore, oStrategy);
+                        Assert.Equal(stPlayClass == "號碼轉換" ? "AlwaysColorCodeTransform" : "AlwaysColorRandNumber", oStrategy.GetType().DeclaringType.Name);
+                        oStrategyBefore = oStrategy;
                     }
                 }
             }

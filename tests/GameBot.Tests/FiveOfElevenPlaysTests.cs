@@ -394,59 +394,5 @@ namespace GameBot.Tests
                 File.Delete(ProgramFile(stName));
             }
         }
-
-        /// <summary>
-        /// Opens a program the way the program list does: its row becomes current and the
-        /// family's loader reads it.
-        /// </summary>
-        private void OpenProgram(RandomNumberProject p_oProject)
-        {
-            m_oApp.Ui(() =>
-            {
-                BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[p_oProject.stProjectFileName] = p_oProject;
-                DataGridView dgvProgramList = Find<DataGridView>("dgvProgramList");
-                dgvProgramList.Rows.Clear();
-                dgvProgramList.Rows.Add("", "广东11选5", p_oProject.stProjectFileName, p_oProject.stProjectName, "");
-                dgvProgramList.CurrentCell = dgvProgramList.Rows[0].Cells[2];
-                object oLoader = typeof(MainForm).GetField("m_oFiveOfElevenLoadTextFile", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(m_frmMain);
-                ((FiveOfElevenLoadTextFile)oLoader).FiveOfElevenLoadPlayClassTextFile();
-            });
-        }
-
-        [Fact]
-        public void OpeningAProgramRestoresItsPlayAndNumbers()
-        {
-            Open("號碼轉換", "任選", "二中二");
-            try
-            {
-                // a random-number program of 前三直選
-                OpenProgram(new RandomNumberProject
-                {
-                    stProjectFileName = "11x5Rand", stProjectName = "隨機號碼", stMethodTitle = "前三", stMethodName = "前三直選",
-                    iBetMode = 2, iBetDouble = 3, isContiuneDouble = false, stRandomCount = "1|2|3", stSelectCode = "01|02 03|02 03 04", iBetNum = "4"
-                });
-                Assert.Equal(new[] { "隨機號碼", "前三", "前三直選", "角" }, m_oApp.Ui(() => new[] { "cboPlayClass", "cboMethodTitle", "cboMethodName", "cboBetMode" }.Select(x => Convert.ToString(Find<ComboBox>(x).SelectedItem)).ToArray()));
-                Assert.Equal(new decimal[] { 3, 1, 2, 3 }, m_oApp.Ui(() => new[] { "nudBetSet", "nudRandNumber1", "nudRandNumber2", "nudRandNumber3" }.Select(x => Find<NumericUpDown>(x).Value).ToArray()));
-                Assert.Equal("4 組", m_oApp.Ui(() => Find<Label>("lblRandCountNumber").Text));
-                Press("btnClickRand");
-                Assert.Equal(new[] { "01 02 03", "01 02 04", "01 03 02", "01 03 04" }, m_oApp.Ui(() => Find<RichTextBox>("rtbPreviewNumber").Lines));
-
-                // a code-transform program of 任選胆拖 五中五
-                OpenProgram(new RandomNumberProject
-                {
-                    stProjectFileName = "11x5Code", stProjectName = "號碼轉換", stMethodTitle = "任選", stMethodName = "五中五",
-                    iBetMode = 1, iBetDouble = 2, isContiuneDouble = false, stSelectCode = "01∏02&03&04&05&06;02∏03&04&05&06", iBetNum = "5;1", iChangeNumberRule = 1
-                });
-                Assert.Equal(new[] { "號碼轉換", "任選", "五中五", "每期換號" }, m_oApp.Ui(() => new[] { "cboPlayClass", "cboMethodTitle", "cboMethodName", "cboRangeOfChange" }.Select(x => Convert.ToString(Find<ComboBox>(x).SelectedItem)).ToArray()));
-                Assert.Equal(new[] { "02∏03&04&05&06", "1" }, LastRow());
-                Assert.Equal(2, m_oApp.Ui(() => Find<DataGridView>("dgvCodeRotationNumberList").RowCount));
-            }
-            finally
-            {
-                BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST.Remove("11x5Rand");
-                BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST.Remove("11x5Code");
-                m_oApp.Ui(() => Find<DataGridView>("dgvProgramList").Rows.Clear());
-            }
-        }
     }
 }

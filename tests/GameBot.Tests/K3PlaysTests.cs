@@ -93,12 +93,18 @@ namespace GameBot.Tests
         public void EveryPlayOfBothPlayClassesReachesItsStrategy()
         {
             MainForm frmMain = ShowK3();
+            ShowPlay(frmMain, "號碼轉換", "跨度");
+            object oPlayBefore = m_oApp.Ui(() => frmMain.m_I_K3PlayClass);
             foreach (string stPlayClass in new[] { "號碼轉換", "隨機號碼" })
             {
                 foreach (string stPlay in s_stArrPlay)
                 {
+                    // each choice lays out a new play of its play class, not the one shown before
                     ShowPlay(frmMain, stPlayClass, stPlay);
-                    Assert.NotNull(m_oApp.Ui(() => frmMain.m_I_K3PlayClass));
+                    object oPlay = m_oApp.Ui(() => frmMain.m_I_K3PlayClass);
+                    Assert.NotSame(oPlayBefore, oPlay);
+                    Assert.Equal(stPlayClass == "號碼轉換" ? "K3CodeTransform" : "K3RandNumber", oPlay.GetType().DeclaringType.Name);
+                    oPlayBefore = oPlay;
                 }
             }
         }
