@@ -1,7 +1,7 @@
 /*
  * Names of the 3D panel's controls that the not-positioning play looks up, and the texts of its
  * bet count and preview. The names are those of the controls P3DynamicControl builds; the group
- * rows, count label and preview box are the ones the three-star play lays out at the same places.
+ * rows and their count boxes are the position rows and count boxes the program save reads.
  */
 namespace GameBot
 {
@@ -11,11 +11,11 @@ namespace GameBot
         public const string ODD_SELECT_CHECKBOX_NAME = "chkConsecutive";
         public const string EVEN_SELECT_CHECKBOX_NAME = "chkSingleAndDouble";
         public const string OPPOSITE_SELECT_CHECKBOX_NAME = "chkStage";
-        public const string BAR_NUMBER_GROUP1_CHECKBOX_NAME = "chkA";
-        public const string BAR_NUMBER_GROUP2_CHECKBOX_NAME = "chkB";
-        public const string BAR_NUMBER_GROUP3_CHECKBOX_NAME = "chkC";
+        public const string BAR_NUMBER_GROUP1_CHECKBOX_NAME = "chkWeiAndStar";
+        public const string BAR_NUMBER_GROUP2_CHECKBOX_NAME = "chkWanAndStar";
+        public const string BAR_NUMBER_GROUP3_CHECKBOX_NAME = "chkQianAndStar";
         public const string BAR_COMA_CHECKBOX_NAME = "chkD";
-        public const string NUMERIC_UP_DOWN_GROUP = "nupValue";
+        public const string NUMERIC_UP_DOWN_GROUP = "nudRandNumber";
         public const string NUMERIC_UP_DOWN_SELECT_NUMBER_COUNT = "nudSelectNumberCount";
         public const string GROUP20_LABEL_NAME = "lblGroup20Count";
         public const string GROUP50_LABEL_NAME = "lblGroup50Count";

@@ -62,7 +62,7 @@ namespace GameBot
             switch (cboPlayClass.SelectedItem.ToString())
             {
                 case "號碼轉換":
-                    P3NewPanel();
+                    P3NewPanel("號碼轉換");
                     m_oP3ControlState.P3CodeTransform();
                     m_oP3PlayClass = new P3CodeTransform.P3CodeTransformThreeStars(this);
                     break;
@@ -84,7 +84,7 @@ namespace GameBot
             {
                 return;
             }
-            P3NewPanel();
+            P3NewPanel(cboPlayHeader_.SelectedItem.ToString());
             m_oP3ControlState.P3RandNumber();
             foreach (string stName in new[] { "cboPlayHeader", "QuInterface_ComboBox_HeaderPlayTypeName" })
             {
@@ -96,9 +96,9 @@ namespace GameBot
         }
 
         /// <summary>
-        /// 新的 3D 盤面：舊盤面連同其上的玩法事件一起移除，目前的隨機號碼策略也不再隨儲存方案執行
+        /// 新的 3D 盤面(p_stPlay 的)：舊盤面連同其上的玩法事件一起移除，目前的隨機號碼策略也不再隨儲存方案執行
         /// </summary>
-        private void P3NewPanel()
+        private void P3NewPanel(string p_stPlay)
         {
             Control pnlP3 = Controls.Find(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(938), true).FirstOrDefault();
             if (pnlP3 != null)
@@ -111,7 +111,7 @@ namespace GameBot
                 btnSaveProgramSet.Click -= m_I_PlayGameStrategy.Execute;
                 m_I_PlayGameStrategy = null;
             }
-            m_oP3Control.P3Controls();
+            m_oP3Control.P3Controls(p_stPlay);
             m_oP3ControlState.P3ClearControlsValue();
         }
     }

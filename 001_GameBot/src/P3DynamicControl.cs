@@ -5,9 +5,14 @@
  * stays on its controls. Names given by hidden-string ids are built through the same look-up, so
  * a control created under an id and looked up under that id meet. A name with a number suffix is
  * built for the suffixes the 3D plays loop over (0 to 9, or 0 to 27 for the sum rows); a check box
- * shows its suffix as its number.
+ * shows its suffix as its number. Every control starts hidden: the chosen play's layout shows
+ * what it uses, at the places its layout code gives or, for rows, captions and count boxes it
+ * shows without placing, at fixed places (one number row of two lines of five per position). The
+ * controls P3ControlStateChange names by hidden ids stay in the hidden pnlData; its anchor label
+ * sits on the program-detail panel, where it places this panel.
  */
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -22,11 +27,6 @@ namespace GameBot
 
         private DynamicControlExec m_oDynamicControlExec;
 
-        /// <summary>
-        /// 下一個控制項的位置
-        /// </summary>
-        private int m_iXPoint;
-        private int m_iYPoint;
         private int m_iTabIndex;
 
         private static readonly string[] s_nAstLabel = { "BC_TXT_BET_NUM_SHOW_LABEL", "DrawNote", "DrawWay", "DrawWayNote", "Label_ClearButton", "Label_NoteCount", "label_1", "label_2", "label_3", "lblCalculateResult", "lblChose", "lblChoseNote", "lblContinueBuildAlter", "lblContinueBuildNum", "lblContinueFixedNum", "lblDownLimit", "lblDuplex", "lblG1Number", "lblG2Number", "lblInstantDouble", "lblInstantDoubleNum", "lblMainNotice", "lblBetCountAndAmount", "lblNoteAmountLabel", "lblPlayExampleExplain", "lblPlayMethod", "lblPlayRuleExplain", "lblPlay_NoteCounter", "lblPriceTotal", "lblTotalCount", GameConstant.GROUP20_LABEL_NAME, GameConstant.GROUP50_LABEL_NAME, GameConstant.GROUP150_LABEL_NAME };
@@ -56,31 +56,69 @@ namespace GameBot
         }
 
         /// <summary>
-        /// 建立 3D 盤面；回傳承載所有控制項的 Panel
+        /// 各列號碼：百、十、個三列(隨機號碼與號碼轉換的三列號碼)
+        /// </summary>
+        private static readonly string[][] s_nAnAstRow = { new[] { "chkWeiAndStar", "chkDelete" }, new[] { "chkWanAndStar", "chkAddItemNumber" }, new[] { "chkQianAndStar", "chkRemoveItemNumber" } };
+        /// <summary>
+        /// 各列的標題與全選框(版面只顯示不定位置的)，依列排放
+        /// </summary>
+        private static readonly string[][] s_nAnAstRowCaption = { new[] { "lblMainNotice", "label_1", "百位" }, new[] { "lblG1Number", "label_2", "十位" }, new[] { "lblG2Number", "label_3" } };
+        private static readonly string[][] s_nAnAstRowHeader = { new[] { "chkNotOut", "QuInterface_CheckBox_StartSumUp" }, new[] { "chkConsecutive", "QuInterface_CheckBox_StartAverageValue" }, new[] { "chkSingleAndDouble", "QuInterface_CheckBox_EndSumUp" } };
+        /// <summary>
+        /// 各玩法的選單(第一、第二個)
+        /// </summary>
+        private static readonly string[] s_nAstFirstComboBox = { "PlayTypes", "cboPlayHeader", "cboPlayNumerAssayData", "QuInterface_ComboBox_PlayLimitKindName", "cboPlayTypes" };
+        private static readonly string[] s_nAstSecondComboBox = { "cbbCurBetType", "cboSelectPlay" };
+        /// <summary>
+        /// 玩法用到而其版面不顯示的控制項：選單、執行按鈕、注數與預覽(號碼轉換為注單列表)
+        /// </summary>
+        private static readonly Dictionary<string, string[]> s_ndPlayControls = new Dictionary<string, string[]>
+        {
+            { "三星", new[] { "PlayTypes", "cbbCurBetType", "btnPayment", "lblBetCountAndAmount", "rtbPreviewNumber" } },
+            { "二星", new[] { "cboPlayHeader", "btnPlay", "lblChose", "lblChoseNote", "rtbPreviewNumber" } },
+            { "定位膽", new[] { "cboPlayNumerAssayData", "btnPlaySure", "Label_NoteCount", "QuInterface_RichTextBox_Balls" } },
+            { "不定位", new[] { "QuInterface_ComboBox_PlayLimitKindName", GameConstant.EXECUTE_BUTTON_PROGRAM_SET_NAME, "lblTotalCount", "rtbLottyNumber" } },
+            { "號碼轉換", new[] { "cboPlayTypes", "cboSelectPlay", "btnAdd", "btnBuy", "dgvBetNumber" } },
+        };
+
+        /// <summary>
+        /// 建立 3D 盤面；回傳承載所有控制項的 Panel。p_stPlay 為玩法(隨機號碼的選單群組，或號碼轉換)，
+        /// 盤面只顯示其版面擺放的控制項；P3ControlStateChange 以隱藏字串命名的控制項放在隱藏的 pnlData，
+        /// 其定位標籤在盤面之外
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public Panel P3Controls()
+        public Panel P3Controls(string p_stPlay)
         {
-            m_iXPoint = 0;
-            m_iYPoint = 0;
             Panel pnlP3 = (Panel)m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Panel), new object[] { 4, 48, iAGT7PZUW(938), 280, 250, 0, BorderStyle.None, m_oMainFormObject.pnlProgramDetail });
-            pnlP3.AutoSize = false;
-            pnlP3.AutoScroll = true;
+            pnlP3.AutoSize = true;
+            pnlP3.AutoSizeMode = AutoSizeMode.GrowOnly;
+            Panel pnlData = (Panel)m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Panel), new object[] { 0, 0, "pnlData", 280, 250, m_iTabIndex++, BorderStyle.None, pnlP3 });
+            pnlData.Visible = false;
             Color tColor = UserData.Instance.P_R_D_ST_ALLCOLOR["P_bpl"];
-
-            foreach (string stName in s_nAstLabel.Concat(s_nAiLabel.Select(iId => iAGT7PZUW(iId))))
+            // 盤面位置的定位標籤(P3ControlStateChange 依其位置擺放盤面)
+            if (m_oMainFormObject.pnlProgramDetail.Controls.Find(iAGT7PZUW(760), false).Length == 0)
             {
-                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Label), new object[] { 10.0F, tColor, Next(72), m_iYPoint, stName, 72, 20, m_iTabIndex++, "", pnlP3 });
+                Label lblOffSet = (Label)m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Label), new object[] { 10.0F, tColor, 0, 24, iAGT7PZUW(760), 72, 20, 0, "", m_oMainFormObject.pnlProgramDetail });
+                lblOffSet.Visible = false;
+            }
+
+            foreach (string stName in s_nAstLabel)
+            {
+                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Label), new object[] { 10.0F, tColor, 0, 0, stName, 72, 20, m_iTabIndex++, "", pnlP3 });
+            }
+            foreach (int iId in s_nAiLabel.Where(iId => iId != 760))
+            {
+                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Label), new object[] { 10.0F, tColor, 0, 0, iAGT7PZUW(iId), 72, 20, m_iTabIndex++, "", pnlData });
             }
             foreach (string stName in s_nAstCheckBox.Concat(s_nAiCheckBox.Select(iId => iAGT7PZUW(iId))))
             {
-                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.CheckBox), new object[] { 9.0F, Next(72), m_iYPoint, stName, 72, 20, m_iTabIndex++, stName, pnlP3 });
+                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.CheckBox), new object[] { 9.0F, 0, 0, stName, 72, 20, m_iTabIndex++, stName, s_nAstCheckBox.Contains(stName) ? pnlP3 : pnlData });
             }
             foreach (string stPrefix in s_nAstCheckBoxRow.Concat(s_nAiCheckBoxRow.Select(iId => iAGT7PZUW(iId))))
             {
                 for (int i = 0; i < (s_nAstCheckBoxRow28.Contains(stPrefix) || stPrefix == iAGT7PZUW(704) ? 28 : 10); i++)
                 {
-                    m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.CheckBox), new object[] { 9.0F, Next(40), m_iYPoint, stPrefix + i, 40, 20, m_iTabIndex++, i.ToString(), pnlP3 });
+                    m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.CheckBox), new object[] { 9.0F, 0, 0, stPrefix + i, 40, 20, m_iTabIndex++, i.ToString(), s_nAstCheckBoxRow.Contains(stPrefix) ? pnlP3 : pnlData });
                 }
             }
             foreach (string stName in s_nAstComboBox)
@@ -88,8 +126,8 @@ namespace GameBot
                 ComboBox(pnlP3, stName);
             }
             // 有選項的選單；玩法建構時才選第一項的(PlayTypes、cboPlayTypes)先不選，選第一項才會引發其選擇事件
-            ComboBox(pnlP3, iAGT7PZUW(112), 0, iAGT7PZUW(112));
-            ComboBox(pnlP3, iAGT7PZUW(160), 0, iAGT7PZUW(160));
+            ComboBox(pnlData, iAGT7PZUW(112), 0, iAGT7PZUW(112));
+            ComboBox(pnlData, iAGT7PZUW(160), 0, iAGT7PZUW(160));
             ComboBox(pnlP3, "PlayTypes", -1, "單式", "複式");
             ComboBox(pnlP3, "cbbCurBetType");
             ComboBox(pnlP3, "cboPlayType", 0, "定位", "不定位");
@@ -107,43 +145,132 @@ namespace GameBot
             {
                 // 倍投的倍數與上限 (載入方案時讀入，最大倍投預設 1000)
                 decimal dMaximum = stName == "cboConDouble" || stName.StartsWith("updConDub") ? 99999m : 100m;
-                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.NumericUpDown), new object[] { Next(60), m_iYPoint, dMaximum, 0m, stName, 60, 20, m_iTabIndex++, pnlP3 });
+                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.NumericUpDown), new object[] { 0, 0, dMaximum, 0m, stName, 60, 20, m_iTabIndex++, s_nAstNumericUpDown.Contains(stName) ? pnlP3 : pnlData });
             }
             foreach (string stPrefix in s_nAstNumericUpDownRow.Append(iAGT7PZUW(3138)))
             {
                 for (int i = 0; i < 10; i++)
                 {
-                    NumericUpDown nudCount = (NumericUpDown)m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.NumericUpDown), new object[] { Next(60), m_iYPoint, 100m, 0m, stPrefix + i, 60, 20, m_iTabIndex++, pnlP3 });
-                    // 二星只有百、十兩個號碼盤，其版面只顯示前兩個個數框
-                    nudCount.Visible = !(stPrefix == "Police_cboNum" && i == 3);
+                    m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.NumericUpDown), new object[] { 0, 0, 100m, 0m, stPrefix + i, 50, 20, m_iTabIndex++, s_nAstNumericUpDownRow.Contains(stPrefix) ? pnlP3 : pnlData });
                 }
             }
             // 號碼轉換的新增與修改(轉換玩法依按鈕文字決定動作)
-            m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Button), new object[] { 9.0F, Next(72), m_iYPoint, "btnAdd", 72, 23, m_iTabIndex++, "新增", pnlP3 });
-            m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Button), new object[] { 9.0F, Next(72), m_iYPoint, "btnBuy", 72, 23, m_iTabIndex++, "修改", pnlP3 });
+            m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Button), new object[] { 9.0F, 0, 0, "btnAdd", 72, 23, m_iTabIndex++, "新增", pnlP3 });
+            m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Button), new object[] { 9.0F, 0, 0, "btnBuy", 72, 23, m_iTabIndex++, "修改", pnlP3 });
             foreach (string stName in s_nAstButton.Concat(s_nAiButton.Select(iId => iAGT7PZUW(iId))))
             {
-                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Button), new object[] { 9.0F, Next(72), m_iYPoint, stName, 72, 23, m_iTabIndex++, stName, pnlP3 });
+                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Button), new object[] { 9.0F, 0, 0, stName, 72, 23, m_iTabIndex++, stName, s_nAstButton.Contains(stName) ? pnlP3 : pnlData });
             }
             foreach (string stName in s_nAstRichTextBox.Append(iAGT7PZUW(76)))
             {
-                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.RichtextBox), new object[] { 9.0F, Next(280), m_iYPoint, stName, 270, 60, m_iTabIndex++, "", true, pnlP3 });
+                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.RichtextBox), new object[] { 9.0F, 0, 0, stName, 270, 60, m_iTabIndex++, "", true, s_nAstRichTextBox.Contains(stName) ? pnlP3 : pnlData });
             }
             foreach (string stName in new[] { "BC_TXT_MULTIPLE", iAGT7PZUW(250) })
             {
-                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.TextBox), new object[] { 9.0F, Next(100), m_iYPoint, stName, 100, 20, m_iTabIndex++, pnlP3 });
+                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.TextBox), new object[] { 9.0F, 0, 0, stName, 100, 20, m_iTabIndex++, stName == "BC_TXT_MULTIPLE" ? pnlP3 : pnlData });
             }
             foreach (string stName in s_nAstDataGridView.Concat(new[] { iAGT7PZUW(196), iAGT7PZUW(786) }))
             {
-                DataGridView dgvGrid = new DataGridView { Name = stName, Location = new Point(Next(280), m_iYPoint), Size = new Size(270, 120), AllowUserToAddRows = false, ReadOnly = true, RowHeadersVisible = false };
+                DataGridView dgvGrid = new DataGridView { Name = stName, Location = new Point(0, 0), Size = new Size(270, 120), AllowUserToAddRows = false, ReadOnly = true, RowHeadersVisible = false };
                 dgvGrid.Columns.Add(new DataGridViewCheckBoxColumn());
                 dgvGrid.Columns.Add("Code", "");
                 dgvGrid.Columns.Add("Note", "");
                 dgvGrid.Columns.Add("Mark", "");
-                pnlP3.Controls.Add(dgvGrid);
+                (s_nAstDataGridView.Contains(stName) ? pnlP3 : pnlData).Controls.Add(dgvGrid);
             }
-            m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Panel), new object[] { Next(280), m_iYPoint, "pnlData", 280, 250, m_iTabIndex++, BorderStyle.None, pnlP3 });
+            P3PlayLayout(pnlP3, p_stPlay);
+            P3SaveControls(pnlP3);
             return pnlP3;
+        }
+
+        /// <summary>
+        /// 儲存方案 (ProgramAction) 讀取的玩法 (cbbCurBetType) 與注數 (lblBetCountAndAmount)：二星、定位膽與
+        /// 不定位的玩法選單與注數隨時抄過去(三星直接使用這兩個控制項)
+        /// </summary>
+        private void P3SaveControls(Panel p_pnlP3)
+        {
+            ComboBox cbbCurBetType = p_pnlP3.Controls["cbbCurBetType"] as ComboBox;
+            foreach (string stName in new[] { "cboPlayHeader", "cboPlayNumerAssayData", "QuInterface_ComboBox_PlayLimitKindName" })
+            {
+                ComboBox cboPlay = p_pnlP3.Controls[stName] as ComboBox;
+                cboPlay.SelectedIndexChanged += (sender, e) =>
+                {
+                    cbbCurBetType.Items.Clear();
+                    cbbCurBetType.Items.Add(Convert.ToString(cboPlay.SelectedItem));
+                    cbbCurBetType.SelectedIndex = 0;
+                };
+            }
+            Label lblBetCountAndAmount = p_pnlP3.Controls["lblBetCountAndAmount"] as Label;
+            foreach (string stName in new[] { "lblChose", "Label_NoteCount", GameConstant.PREVIEW_NUMBER_LABEL_NAME })
+            {
+                Label lblCount = p_pnlP3.Controls[stName] as Label;
+                lblCount.TextChanged += (sender, e) => lblBetCountAndAmount.Text = lblCount.Text;
+            }
+        }
+
+        /// <summary>
+        /// 盤面的控制項先隱藏，玩法版面顯示的才看得到；版面顯示而不擺放的(號碼列、列標題、個數框、選單)
+        /// 放在固定位置：每列號碼兩行各五個，個數框在列標題下；p_stPlay 的選單、按鈕、注數與預覽顯示
+        /// </summary>
+        private void P3PlayLayout(Panel p_pnlP3, string p_stPlay)
+        {
+            foreach (Control oControl in p_pnlP3.Controls)
+            {
+                oControl.Visible = false;
+            }
+            for (int iRow = 0; iRow < 3; iRow++)
+            {
+                foreach (string stPrefix in s_nAnAstRow[iRow])
+                {
+                    for (int i = 0; i < 10; i++)
+                    {
+                        p_pnlP3.Controls[stPrefix + i].SetBounds(100 + 38 * (i % 5), 31 + 63 * iRow + 28 * (i / 5), 36, 20);
+                    }
+                }
+                foreach (string stName in s_nAnAstRowCaption[iRow])
+                {
+                    p_pnlP3.Controls[stName].SetBounds(3, 33 + 63 * iRow, 55, 20);
+                }
+                foreach (string stName in s_nAnAstRowHeader[iRow])
+                {
+                    p_pnlP3.Controls[stName].SetBounds(60, 31 + 63 * iRow, 36, 20);
+                    p_pnlP3.Controls[stName].Text = "";
+                }
+                p_pnlP3.Controls["nudRandNumber" + (iRow + 1)].Location = new Point(7, 58 + 63 * iRow);
+            }
+            // 和值的 28 個號碼
+            foreach (string stPrefix in new[] { "chkAddValue", "chkTotalStar" })
+            {
+                for (int i = 0; i < 28; i++)
+                {
+                    p_pnlP3.Controls[stPrefix + i].SetBounds(60 + 34 * (i % 7), 31 + 25 * (i / 7), 34, 20);
+                }
+            }
+            foreach (string stName in s_nAstFirstComboBox)
+            {
+                p_pnlP3.Controls[stName].Location = new Point(4, 4);
+            }
+            foreach (string stName in s_nAstSecondComboBox)
+            {
+                p_pnlP3.Controls[stName].Location = new Point(130, 4);
+            }
+            p_pnlP3.Controls["chkJustOneStar"].Location = new Point(254, 4);
+            p_pnlP3.Controls["DrawWay"].SetBounds(130, 0, 165, 15);
+            p_pnlP3.Controls["DrawWayNote"].SetBounds(130, 15, 165, 15);
+            p_pnlP3.Controls["btnPayment"].Location = new Point(215, 240);
+            // 號碼轉換：選項兩列，其下新增、修改與注單列表
+            string[] nAstOption = { "chkDeleteDuplicateData", "chkDealPair", "chkDealSplit", "chkDeleteUndoOut" };
+            for (int i = 0; i < nAstOption.Length; i++)
+            {
+                p_pnlP3.Controls[nAstOption[i]].SetBounds(4 + 146 * (i % 2), 210 + 22 * (i / 2), 144, 20);
+            }
+            p_pnlP3.Controls["btnAdd"].Location = new Point(4, 256);
+            p_pnlP3.Controls["btnBuy"].Location = new Point(80, 256);
+            p_pnlP3.Controls["dgvBetNumber"].SetBounds(4, 284, 270, 90);
+            foreach (string stName in s_ndPlayControls[p_stPlay])
+            {
+                p_pnlP3.Controls[stName].Visible = true;
+            }
         }
 
         /// <summary>
@@ -157,22 +284,8 @@ namespace GameBot
 
         private void ComboBox(Panel p_pnlContainer, string p_stName, int p_iSelectIndex = -1, params string[] p_nAstItem)
         {
-            m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.ComboBox), new object[] { 9.0F, Next(120), m_iYPoint, p_stName, 120, 20, m_iTabIndex++, ComboBoxStyle.DropDownList, p_iSelectIndex, p_pnlContainer, p_nAstItem.Length > 0 ? p_nAstItem : null });
+            m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.ComboBox), new object[] { 9.0F, 0, 0, p_stName, 120, 20, m_iTabIndex++, ComboBoxStyle.DropDownList, p_iSelectIndex, p_pnlContainer, p_nAstItem.Length > 0 ? p_nAstItem : null });
         }
 
-        /// <summary>
-        /// 由左至右、由上至下排放，回傳這個控制項的 X
-        /// </summary>
-        private int Next(int p_iWidth)
-        {
-            if (m_iXPoint + p_iWidth > 290)
-            {
-                m_iXPoint = 0;
-                m_iYPoint += 25;
-            }
-            int iXPoint = m_iXPoint;
-            m_iXPoint += p_iWidth + 4;
-            return iXPoint;
-        }
     }
 }

@@ -188,27 +188,27 @@ namespace GameBot
                 lblChoseNote.Location = new Point(5, 177);
                 btnPlay.Location = new Point(215, 172);
                 rtbPreviewNumber.Location = new Point(8, 202);
-                // Both position headers and all twenty digit boxes P3_BaiList0 to 9 and
-                // P3_ShiList0 to 9 become visible for picking.
+                // Both position headers and all twenty digit boxes chkWeiAndStar0 to 9 and
+                // chkWanAndStar0 to 9 become visible for picking.
                 cbx = m_oMainFormObject.Controls.Find("百位", true).FirstOrDefault() as CheckBox;
                 cbx.Visible = true;
                 cbx = m_oMainFormObject.Controls.Find("十位", true).FirstOrDefault() as CheckBox;
                 cbx.Visible = true;
                 for (int index = 0; index < 10; index++)
                 {
-                    cbx = m_oMainFormObject.Controls.Find("P3_BaiList" + index, true).FirstOrDefault() as CheckBox;
+                    cbx = m_oMainFormObject.Controls.Find("chkWeiAndStar" + index, true).FirstOrDefault() as CheckBox;
                     cbx.Visible = true;
                 }
                 for (int index = 0; index < 10; index++)
                 {
-                    cbx = m_oMainFormObject.Controls.Find("P3_ShiList" + index, true).FirstOrDefault() as CheckBox;
+                    cbx = m_oMainFormObject.Controls.Find("chkWanAndStar" + index, true).FirstOrDefault() as CheckBox;
                     cbx.Visible = true;
                 }
                 // Two visible counters make SaveCheckedState read two boards, hundreds and then
                 // tens.
                 for (int index = 1; index <= 2; index++)
                 {
-                    NumericUpDown Police_cboNum = m_oMainFormObject.Controls.Find("Police_cboNum" + index, true).FirstOrDefault() as NumericUpDown;
+                    NumericUpDown Police_cboNum = m_oMainFormObject.Controls.Find("nudRandNumber" + index, true).FirstOrDefault() as NumericUpDown;
                     Police_cboNum.Visible = true;
                 }
             }
@@ -240,18 +240,18 @@ namespace GameBot
                 cbx.Visible = false;
                 for (int index = 0; index < 10; index++)
                 {
-                    cbx = m_oMainFormObject.Controls.Find("P3_BaiList" + index, true).FirstOrDefault() as CheckBox;
+                    cbx = m_oMainFormObject.Controls.Find("chkWeiAndStar" + index, true).FirstOrDefault() as CheckBox;
                     cbx.Visible = true;
                 }
                 for (int index = 0; index < 10; index++)
                 {
-                    cbx = m_oMainFormObject.Controls.Find("P3_ShiList" + index, true).FirstOrDefault() as CheckBox;
+                    cbx = m_oMainFormObject.Controls.Find("chkWanAndStar" + index, true).FirstOrDefault() as CheckBox;
                     cbx.Visible = false;
                 }
                 for (int index = 1; index <= 2; index++)
                 {
-                    NumericUpDown Police_cboNum = m_oMainFormObject.Controls.Find("Police_cboNum" + index, true).FirstOrDefault() as NumericUpDown;
-                    // Police_cboNum2 is hidden so the visible-counter count in SaveCheckedState
+                    NumericUpDown Police_cboNum = m_oMainFormObject.Controls.Find("nudRandNumber" + index, true).FirstOrDefault() as NumericUpDown;
+                    // nudRandNumber2 is hidden so the visible-counter count in SaveCheckedState
                     // comes to one.
                     if (index == 1)
                     {
@@ -270,7 +270,7 @@ namespace GameBot
                 DrawNote.Visible = false;
             }
             /// <summary>
-            /// Hides the ones board P3_GeList0 to 9, the 龍 and 形態過濾 boxes and the 28 filter boxes
+            /// Hides the ones board chkQianAndStar0 to 9, the 龍 and 形態過濾 boxes and the 28 filter boxes
             /// SComFilter_cbx0 to 27; neither two-star layout shows any of them again.
             /// </summary>
             private void ShowAndHideBar()
@@ -282,7 +282,7 @@ namespace GameBot
                 cbx.Visible = false;
                 for (int index = 0; index < 10; index++)
                 {
-                    cbx = m_oMainFormObject.Controls.Find("P3_GeList" + index, true).FirstOrDefault() as CheckBox;
+                    cbx = m_oMainFormObject.Controls.Find("chkQianAndStar" + index, true).FirstOrDefault() as CheckBox;
                     cbx.Visible = false;
                 }
                 for (int index = 0; index < 28; index++)
@@ -305,7 +305,7 @@ namespace GameBot
 
             /// <summary>
             /// Resets the summary to zero groups, bets and amount, empties the preview, and
-            /// unchecks both headers and all twenty hundreds and tens boxes; P3_GeList is left as
+            /// unchecks both headers and all twenty hundreds and tens boxes; chkQianAndStar is left as
             /// is because it stays hidden.
             /// </summary>
             private void ClearContent()
@@ -321,12 +321,12 @@ namespace GameBot
                 cbx.Checked = false;
                 for (int index = 0; index < 10; index++)
                 {
-                    cbx = m_oMainFormObject.Controls.Find("P3_BaiList" + index, true).FirstOrDefault() as CheckBox;
+                    cbx = m_oMainFormObject.Controls.Find("chkWeiAndStar" + index, true).FirstOrDefault() as CheckBox;
                     cbx.Checked = false;
                 }
                 for (int index = 0; index < 10; index++)
                 {
-                    cbx = m_oMainFormObject.Controls.Find("P3_ShiList" + index, true).FirstOrDefault() as CheckBox;
+                    cbx = m_oMainFormObject.Controls.Find("chkWanAndStar" + index, true).FirstOrDefault() as CheckBox;
                     cbx.Checked = false;
                 }
             }
@@ -363,7 +363,7 @@ namespace GameBot
                 // counts.
                 for (int i = 1; i <= 2; i++)
                 {
-                    Police_cboNum = m_oMainFormObject.Controls.Find("Police_cboNum" + i, true).FirstOrDefault() as NumericUpDown;
+                    Police_cboNum = m_oMainFormObject.Controls.Find("nudRandNumber" + i, true).FirstOrDefault() as NumericUpDown;
                     Police_cboNum.Maximum = 10;
                     Police_cboNum.Minimum = 1;
                     Police_cboNum.Value = 1;
@@ -443,12 +443,12 @@ namespace GameBot
                 CheckBox oMainFormCheckBox;
                 int p_nLnBoradCount = 0;
                 string str = "";
-                // The board count is the number of visible counters among Police_cboNum1 to 3, so
+                // The board count is the number of visible counters among nudRandNumber1 to 3, so
                 // it follows whichever layout ran last: two for the duplex layout, one for the
                 // group layout.
                 for (int item = 1; item <= 3; item++)
                 {
-                    NumericUpDown Police_cboNum = this.m_oMainFormObject.Controls.Find("Police_cboNum" + item, true).FirstOrDefault() as NumericUpDown;
+                    NumericUpDown Police_cboNum = this.m_oMainFormObject.Controls.Find("nudRandNumber" + item, true).FirstOrDefault() as NumericUpDown;
 
                     if (Police_cboNum.Visible == true)
                     {
@@ -463,13 +463,13 @@ namespace GameBot
                     switch (index)
                     {
                         case 0:
-                            str = "P3_BaiList";
+                            str = "chkWeiAndStar";
                             break;
                         case 1:
-                            str = "P3_ShiList";
+                            str = "chkWanAndStar";
                             break;
                         case 2:
-                            str = "P3_GeList";
+                            str = "chkQianAndStar";
                             break;
                     }
                     #region 每個版塊內以0~9個checkbox進行選取

@@ -3,7 +3,7 @@
  * reaching every control by name through Controls.Find on the shared main form. A strategy reads
  * the ticked digits for each position and checks the counts against the NumericUpDown limits. It
  * then randomly keeps the requested number of digits per position, builds the combination strings,
- * and writes the ticket count to lblPlay_NoteCounter and the lines to rtbPreviewNumber. The
+ * and writes the ticket count to lblChose and the lines to rtbPreviewNumber. The
  * positional class fills the play-type list from BetData. On every selection change it swaps the
  * strategy held in the static MainForm.m_I_PlayGameStrategy and rewires the confirm and save
  * buttons to that strategy's Execute.
@@ -34,7 +34,7 @@ namespace GameBot
                 // reading Value throws.
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
-                    NumericUpDown nudSelectCounter = m_oMainFormObject.Controls.Find("Police_cboNum" + (i + 1), true).FirstOrDefault() as NumericUpDown;
+                    NumericUpDown nudSelectCounter = m_oMainFormObject.Controls.Find("nudRandNumber" + (i + 1), true).FirstOrDefault() as NumericUpDown;
 
                     // Rejects the bet when the requested count is larger than the number of ticked
                     // digits. RandSelectNumber relies on this: with no digits left, Random.Next(0,
@@ -64,7 +64,7 @@ namespace GameBot
                 // Fetches the count controls once, one per position, with suffixes starting at 1.
                 for (int i = 1; i <= p_nLnAstCheckedState.Count; i++)
                 {
-                    nLstNudObject.Add(m_oMainFormObject.Controls.Find("Police_cboNum" + i, true).FirstOrDefault() as NumericUpDown);
+                    nLstNudObject.Add(m_oMainFormObject.Controls.Find("nudRandNumber" + i, true).FirstOrDefault() as NumericUpDown);
                 }
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
@@ -100,7 +100,7 @@ namespace GameBot
                 // Starts at 1 as the neutral product: 3 digits in one position and 4 in another
                 // give 1 × 3 × 4 = 12 tickets. An empty list leaves the count at 1.
                 int amount = 1;
-                Label lblNoteCounter = m_oMainFormObject.Controls.Find("lblPlay_NoteCounter", true).FirstOrDefault() as Label;
+                Label lblNoteCounter = m_oMainFormObject.Controls.Find("lblChose", true).FirstOrDefault() as Label;
 
                 for (int i = 0; i < p_nLnAstRandNumber.Count; i++)
                 {
@@ -180,7 +180,7 @@ namespace GameBot
             [MethodImpl(MethodImplOptions.NoInlining)]
             private void ClearPreviewNumber()
             {
-                Label lblNoteCounter = m_oMainFormObject.Controls.Find("lblPlay_NoteCounter", true).FirstOrDefault() as Label;
+                Label lblNoteCounter = m_oMainFormObject.Controls.Find("lblChose", true).FirstOrDefault() as Label;
                 RichTextBox rtbPreview = m_oMainFormObject.Controls.Find("rtbPreviewNumber", true).FirstOrDefault() as RichTextBox;
 
                 // Resets the view to one ticket and an empty preview, which is the state shown
@@ -269,7 +269,7 @@ namespace GameBot
                 // paired with suffix i + 1.
                 for (int i = 1; i <= 3; i++)
                 {
-                    nudTmp = m_oMainFormObject.Controls.Find("nudLimitChoiceCount" + i, true).FirstOrDefault() as NumericUpDown;
+                    nudTmp = m_oMainFormObject.Controls.Find("nudRandNumber" + i, true).FirstOrDefault() as NumericUpDown;
 
                     if (nudTmp.Visible)
                     {
@@ -284,15 +284,15 @@ namespace GameBot
                     switch (i)
                     {
                         case 0:
-                            targetStrPart = "chkPlayP3RandNumberGroupHundred";
+                            targetStrPart = "chkWeiAndStar";
                             break;
 
                         case 1:
-                            targetStrPart = "chkPlayP3RandNumberGroupTen";
+                            targetStrPart = "chkWanAndStar";
                             break;
 
                         case 2:
-                            targetStrPart = "chkPlayP3RandNumberGroupDigit";
+                            targetStrPart = "chkQianAndStar";
                             break;
                     }
 
@@ -340,7 +340,7 @@ namespace GameBot
             {
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
-                    NumericUpDown nudSelectCounter = m_oMainFormObject.Controls.Find("nudLimitChoiceCount" + (i + 1), true).FirstOrDefault() as NumericUpDown;
+                    NumericUpDown nudSelectCounter = m_oMainFormObject.Controls.Find("nudRandNumber" + (i + 1), true).FirstOrDefault() as NumericUpDown;
 
                     if (nudSelectCounter.Value > p_nLnAstCheckedState[i].Length)
                     {
@@ -364,7 +364,7 @@ namespace GameBot
 
                 for (int i = 1; i <= p_nLnAstCheckedState.Count; i++)
                 {
-                    nLstNudObject.Add(m_oMainFormObject.Controls.Find("nudLimitChoiceCount" + i, true).FirstOrDefault() as NumericUpDown);
+                    nLstNudObject.Add(m_oMainFormObject.Controls.Find("nudRandNumber" + i, true).FirstOrDefault() as NumericUpDown);
                 }
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
@@ -386,7 +386,7 @@ namespace GameBot
             [MethodImpl(MethodImplOptions.NoInlining)]
             private void CountNoteAmount(List<string> p_nLstCombinations)
             {
-                Label lblNoteCounter = m_oMainFormObject.Controls.Find("lblPlay_NoteCounter", true).FirstOrDefault() as Label;
+                Label lblNoteCounter = m_oMainFormObject.Controls.Find("lblChose", true).FirstOrDefault() as Label;
                 // The count is the number of strings actually built, not a product of position
                 // sizes.
                 lblNoteCounter.Text = p_nLstCombinations.Count + "注";
@@ -492,7 +492,7 @@ namespace GameBot
             [MethodImpl(MethodImplOptions.NoInlining)]
             private void ClearPreviewNumber()
             {
-                Label lblNoteCounter = m_oMainFormObject.Controls.Find("lblPlay_NoteCounter", true).FirstOrDefault() as Label;
+                Label lblNoteCounter = m_oMainFormObject.Controls.Find("lblChose", true).FirstOrDefault() as Label;
                 RichTextBox rtbPreview = m_oMainFormObject.Controls.Find("rtbPreviewNumber", true).FirstOrDefault() as RichTextBox;
 
                 lblNoteCounter.Text = "1注";

@@ -231,9 +231,9 @@ namespace GameBot
                 //投注確認按鈕
                 Button btnPayment = (m_oMainFormObject.Controls.Find("btnPayment", true).FirstOrDefault() as Button);
                 //顯示選號
-                RichTextBox rtbLottyNumber = (m_oMainFormObject.Controls.Find("rtbLottyNumber", true).FirstOrDefault() as RichTextBox);
+                RichTextBox rtbLottyNumber = (m_oMainFormObject.Controls.Find("rtbPreviewNumber", true).FirstOrDefault() as RichTextBox);
                 //標籤 - 總注數
-                Label lblTotalCount = (m_oMainFormObject.Controls.Find("lblTotalCount", true).FirstOrDefault() as Label);
+                Label lblTotalCount = (m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true).FirstOrDefault() as Label);
                 //標籤 - 總金額
                 Label lblPriceTotal = (m_oMainFormObject.Controls.Find("lblPriceTotal", true).FirstOrDefault() as Label);
 
@@ -274,17 +274,17 @@ namespace GameBot
                 {
                     // Rows A, B and C hold digits 0 to 9 each; every name chkA0 to chkC9 must
                     // exist on the form or the Visible assignment throws.
-                    chkNumber = (m_oMainFormObject.Controls.Find("chkA" + i, true).FirstOrDefault() as CheckBox);
+                    chkNumber = (m_oMainFormObject.Controls.Find("chkWeiAndStar" + i, true).FirstOrDefault() as CheckBox);
                     chkNumber.Visible = true;
                 }
                 for (int i = 0; i < 10; i++)
                 {
-                    chkNumber = (m_oMainFormObject.Controls.Find("chkB" + i, true).FirstOrDefault() as CheckBox);
+                    chkNumber = (m_oMainFormObject.Controls.Find("chkWanAndStar" + i, true).FirstOrDefault() as CheckBox);
                     chkNumber.Visible = true;
                 }
                 for (int i = 0; i < 10; i++)
                 {
-                    chkNumber = (m_oMainFormObject.Controls.Find("chkC" + i, true).FirstOrDefault() as CheckBox);
+                    chkNumber = (m_oMainFormObject.Controls.Find("chkQianAndStar" + i, true).FirstOrDefault() as CheckBox);
                     chkNumber.Visible = true;
                 }
                 #region 隱藏殘遺選號(已更新故已不使用殘遺)
@@ -301,7 +301,7 @@ namespace GameBot
                 //顯示數值選號
                 for (int i = 1; i <= 3; i++)
                 {
-                    nupValue = (m_oMainFormObject.Controls.Find("nupValue" + i, true).FirstOrDefault() as NumericUpDown);
+                    nupValue = (m_oMainFormObject.Controls.Find("nudRandNumber" + i, true).FirstOrDefault() as NumericUpDown);
                     if (i == 1)
                     {
                         // Only the first value box is repositioned; boxes 2 and 3 keep their
@@ -332,9 +332,9 @@ namespace GameBot
                 //投注確認按鈕
                 Button btnPayment = (m_oMainFormObject.Controls.Find("btnPayment", true).FirstOrDefault() as Button);
                 //顯示選號
-                RichTextBox rtbLottyNumber = (m_oMainFormObject.Controls.Find("rtbLottyNumber", true).FirstOrDefault() as RichTextBox);
+                RichTextBox rtbLottyNumber = (m_oMainFormObject.Controls.Find("rtbPreviewNumber", true).FirstOrDefault() as RichTextBox);
                 //標籤 - 總注數
-                Label lblTotalCount = (m_oMainFormObject.Controls.Find("lblTotalCount", true).FirstOrDefault() as Label);
+                Label lblTotalCount = (m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true).FirstOrDefault() as Label);
                 //標籤 - 總金額
                 Label lblPriceTotal = (m_oMainFormObject.Controls.Find("lblPriceTotal", true).FirstOrDefault() as Label);
 
@@ -366,17 +366,17 @@ namespace GameBot
                 {
                     // A single row of ten digits is enough for group selection; rows B and C are
                     // hidden.
-                    chkNumber = (m_oMainFormObject.Controls.Find("chkA" + i, true).FirstOrDefault() as CheckBox);
+                    chkNumber = (m_oMainFormObject.Controls.Find("chkWeiAndStar" + i, true).FirstOrDefault() as CheckBox);
                     chkNumber.Visible = true;
                 }
                 for (int i = 0; i < 10; i++)
                 {
-                    chkNumber = (m_oMainFormObject.Controls.Find("chkB" + i, true).FirstOrDefault() as CheckBox);
+                    chkNumber = (m_oMainFormObject.Controls.Find("chkWanAndStar" + i, true).FirstOrDefault() as CheckBox);
                     chkNumber.Visible = false;
                 }
                 for (int i = 0; i < 10; i++)
                 {
-                    chkNumber = (m_oMainFormObject.Controls.Find("chkC" + i, true).FirstOrDefault() as CheckBox);
+                    chkNumber = (m_oMainFormObject.Controls.Find("chkQianAndStar" + i, true).FirstOrDefault() as CheckBox);
                     chkNumber.Visible = false;
                 }
                 #region 隱藏殘遺選號(已更新故已不使用殘遺)
@@ -391,9 +391,9 @@ namespace GameBot
                 //顯示數值選號
                 for (int i = 1; i <= 3; i++)
                 {
-                    // Only nupValue1 stays visible in group layouts, matching the single picker
+                    // Only nudRandNumber1 stays visible in group layouts, matching the single picker
                     // row.
-                    nupValue = (m_oMainFormObject.Controls.Find("nupValue" + i, true).FirstOrDefault() as NumericUpDown);
+                    nupValue = (m_oMainFormObject.Controls.Find("nudRandNumber" + i, true).FirstOrDefault() as NumericUpDown);
                     if (i == 1)
                     {
                         //定位數值顯示

@@ -38,7 +38,7 @@ namespace GameBot
                 // 設置上下限
                 for (int i = 1; i <= 3; i++)
                 {
-                    NumericUpDown QuInterface_NumericUpDown_TempPoint = m_oMainFormObject.Controls.Find("QuInterface_NumericUpDown_" + (i), true).FirstOrDefault() as NumericUpDown;
+                    NumericUpDown QuInterface_NumericUpDown_TempPoint = m_oMainFormObject.Controls.Find("nudRandNumber" + (i), true).FirstOrDefault() as NumericUpDown;
                     // A maximum of 10 equals the ten digits in a row, so a count can at most ask
                     // for every digit. Starting at 0 means CheckCheckBoxCount treats the row as
                     // unused until the user raises it.
@@ -123,7 +123,7 @@ namespace GameBot
                 // rows.
                 for (int i = 1; i <= 3; i++)
                 {
-                    QuInterface_NumericUpDown_TempPoint = m_oMainFormObject.Controls.Find("QuInterface_NumericUpDown_" + (i), true).FirstOrDefault() as NumericUpDown;
+                    QuInterface_NumericUpDown_TempPoint = m_oMainFormObject.Controls.Find("nudRandNumber" + (i), true).FirstOrDefault() as NumericUpDown;
                     if (QuInterface_NumericUpDown_TempPoint.Visible)
                     {
                         nNLength++;
@@ -132,19 +132,19 @@ namespace GameBot
 
                 for (int i = 0; i < nNLength; i++)
                 {
-                    // Row index i picks the name prefix: 0 is Sum_, 1 is StartAverageValue_, 2 is
-                    // EndSumUP_. nNLength is at most 3, so i never goes above 2 and the default
+                    // Row index i picks the name prefix: 0 is chkWeiAndStar, 1 is chkWanAndStar, 2 is
+                    // chkQianAndStar. nNLength is at most 3, so i never goes above 2 and the default
                     // case is not reached.
                     switch (i)
                     {
                         case 0:
-                            nStrTmpString = "QuInterface_CheckBox_Sum_";
+                            nStrTmpString = "chkWeiAndStar";
                             break;
                         case 1:
-                            nStrTmpString = "QuInterface_CheckBox_StartAverageValue_";
+                            nStrTmpString = "chkWanAndStar";
                             break;
                         case 2:
-                            nStrTmpString = "QuInterface_CheckBox_EndSumUP_";
+                            nStrTmpString = "chkQianAndStar";
                             break;
                         default:
                             break;
@@ -177,7 +177,7 @@ namespace GameBot
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
                     // Row i of the list pairs with spinner i + 1.
-                    QuInterface_NumericUpDown_TempPoint = m_oMainFormObject.Controls.Find("QuInterface_NumericUpDown_" + (i + 1), true).FirstOrDefault() as NumericUpDown;
+                    QuInterface_NumericUpDown_TempPoint = m_oMainFormObject.Controls.Find("nudRandNumber" + (i + 1), true).FirstOrDefault() as NumericUpDown;
                     //当 膽碼個數大於0個時（存在膽碼 isSelectAll -10會返回真）
                     // 並且 該選號的 膽碼個數大於 0 時 返回真
                     if (p_nLnAstCheckedState[i].Length != 0 && QuInterface_NumericUpDown_TempPoint.Value > 0)
@@ -199,7 +199,7 @@ namespace GameBot
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
-                    QuInterface_NumericUpDown_TempPoint = m_oMainFormObject.Controls.Find("QuInterface_NumericUpDown_" + (i + 1), true).FirstOrDefault() as NumericUpDown;
+                    QuInterface_NumericUpDown_TempPoint = m_oMainFormObject.Controls.Find("nudRandNumber" + (i + 1), true).FirstOrDefault() as NumericUpDown;
 
                     //当 任何一個選號的膽碼個數 大於 他本身選號的個數時
                     if (QuInterface_NumericUpDown_TempPoint.Value > p_nLnAstCheckedState[i].Length)
@@ -232,7 +232,7 @@ namespace GameBot
                 {
                     // Spinners are gathered for the same number of rows as the ticked list,
                     // spinner i + 1 for row i.
-                    nLnNumericUpDown2List_.Add(m_oMainFormObject.Controls.Find("QuInterface_NumericUpDown_" + (i), true).FirstOrDefault() as NumericUpDown);
+                    nLnNumericUpDown2List_.Add(m_oMainFormObject.Controls.Find("nudRandNumber" + (i), true).FirstOrDefault() as NumericUpDown);
                 }
 
 

@@ -69,26 +69,26 @@ namespace GameBot
                 CheckBox_Temp.Visible = false;
 
                 // Each row is ten boxes suffixed 0 to 9, and the suffix is the digit itself.
-                // SaveCheckedState in P3RandNumberLocateBravery reads the Sum_ row as the first
-                // position, StartAverageValue_ as the second and EndSumUP_ as the third, and it
+                // SaveCheckedState in P3RandNumberLocateBravery reads the chkWeiAndStar row as the first
+                // position, chkWanAndStar as the second and chkQianAndStar as the third, and it
                 // turns box j into the string of j.
                 for (int i = 0; i < 10; i++)
                 {
-                    CheckBox_Temp = m_oMainFormObject.Controls.Find("QuInterface_CheckBox_Sum_" + i, true).FirstOrDefault() as CheckBox;
+                    CheckBox_Temp = m_oMainFormObject.Controls.Find("chkWeiAndStar" + i, true).FirstOrDefault() as CheckBox;
                     CheckBox_Temp.Visible = true;
                 }
 
                 // 顯示 值
                 for (int i = 0; i < 10; i++)
                 {
-                    CheckBox_Temp = m_oMainFormObject.Controls.Find("QuInterface_CheckBox_StartAverageValue_" + i, true).FirstOrDefault() as CheckBox;
+                    CheckBox_Temp = m_oMainFormObject.Controls.Find("chkWanAndStar" + i, true).FirstOrDefault() as CheckBox;
                     CheckBox_Temp.Visible = true;
                 }
 
                 // 顯示 值
                 for (int i = 0; i < 10; i++)
                 {
-                    CheckBox_Temp = m_oMainFormObject.Controls.Find("QuInterface_CheckBox_EndSumUP_" + i, true).FirstOrDefault() as CheckBox;
+                    CheckBox_Temp = m_oMainFormObject.Controls.Find("chkQianAndStar" + i, true).FirstOrDefault() as CheckBox;
                     CheckBox_Temp.Visible = true;
                 }
 
@@ -114,7 +114,7 @@ namespace GameBot
                 // three end up visible here.
                 for (int i = 1; i <= 3; i++)
                 {
-                    NumericUpDown NumericUpDown_Temp = m_oMainFormObject.Controls.Find("QuInterface_NumericUpDown_" + (i), true).FirstOrDefault() as NumericUpDown;
+                    NumericUpDown NumericUpDown_Temp = m_oMainFormObject.Controls.Find("nudRandNumber" + (i), true).FirstOrDefault() as NumericUpDown;
                     // 模式
                     if (i == 1)
                     {
@@ -133,7 +133,7 @@ namespace GameBot
             {
                 // Only the bet button is repositioned here, because the clear control is a label
                 // and ShowAndModifyLabel already moved it.
-                Button Button_Bet = m_oMainFormObject.Controls.Find("Button_Bet", true).FirstOrDefault() as Button;
+                Button Button_Bet = m_oMainFormObject.Controls.Find("btnPlaySure", true).FirstOrDefault() as Button;
                 Button_Bet.Location = new Point(215, 240);
             }
             /// <summary>
@@ -179,21 +179,21 @@ namespace GameBot
                 // prompt to pick at least one number.
                 for (int i = 0; i < 10; i++)
                 {
-                    CheckBox_Temp = m_oMainFormObject.Controls.Find("QuInterface_CheckBox_Sum_" + i, true).FirstOrDefault() as CheckBox;
+                    CheckBox_Temp = m_oMainFormObject.Controls.Find("chkWeiAndStar" + i, true).FirstOrDefault() as CheckBox;
                     CheckBox_Temp.Checked = false;
                 }
 
                 // 顯示 值
                 for (int i = 0; i < 10; i++)
                 {
-                    CheckBox_Temp = m_oMainFormObject.Controls.Find("QuInterface_CheckBox_StartAverageValue_" + i, true).FirstOrDefault() as CheckBox;
+                    CheckBox_Temp = m_oMainFormObject.Controls.Find("chkWanAndStar" + i, true).FirstOrDefault() as CheckBox;
                     CheckBox_Temp.Checked = false;
                 }
 
                 // 顯示 值
                 for (int i = 0; i < 10; i++)
                 {
-                    CheckBox_Temp = m_oMainFormObject.Controls.Find("QuInterface_CheckBox_EndSumUP_" + i, true).FirstOrDefault() as CheckBox;
+                    CheckBox_Temp = m_oMainFormObject.Controls.Find("chkQianAndStar" + i, true).FirstOrDefault() as CheckBox;
                     CheckBox_Temp.Checked = false;
                 }
 

@@ -81,11 +81,11 @@ namespace GameBot
                 NumericUpDown nudObject = null;  //選號數量物件
                 CheckBox cbxObject = null;  //號碼物件
                 int iRegionCount = 0;  //區域數量
-                string strRegion = "cbxNumber0_";
+                string strRegion = "chkTotalStar";
 
                 for (int i = 1; i <= 3; i++)  //取得所選的區域數量
                 {
-                    nudObject = m_oMainFormObject.Controls.Find("numericUpDown" + i, true).FirstOrDefault() as NumericUpDown;
+                    nudObject = m_oMainFormObject.Controls.Find("nudRandNumber" + i, true).FirstOrDefault() as NumericUpDown;
                     if (nudObject.Visible == true)
                     {
                         iRegionCount += 1;
@@ -140,7 +140,7 @@ namespace GameBot
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)  //檢查選號數不大於已勾選的號碼數
                 {
-                    nudObject = m_oMainFormObject.Controls.Find("numericUpDown" + (i + 1), true).FirstOrDefault() as NumericUpDown;
+                    nudObject = m_oMainFormObject.Controls.Find("nudRandNumber" + (i + 1), true).FirstOrDefault() as NumericUpDown;
                     if (nudObject.Value > p_nLnAstCheckedState[i].Length)
                     {
                         return false;

@@ -35,7 +35,7 @@ namespace GameBot
                 // count of 2 reads regions 1 and 2.
                 for (int i = 1; i <= 3; i++)  //取得所選的區域數量
                 {
-                    nudObject = m_oMainFormObject.Controls.Find("numericUpDown" + i, true).FirstOrDefault() as NumericUpDown;
+                    nudObject = m_oMainFormObject.Controls.Find("nudRandNumber" + i, true).FirstOrDefault() as NumericUpDown;
                     if (nudObject.Visible == true)
                     {
                         iRegionCount += 1;
@@ -48,17 +48,17 @@ namespace GameBot
                     {
                         case 0:
                             {
-                                strRegion = "cbxNumber1_";
+                                strRegion = "chkWeiAndStar";
                                 break;
                             }
                         case 1:
                             {
-                                strRegion = "cbxNumber2_";
+                                strRegion = "chkWanAndStar";
                                 break;
                             }
                         case 2:
                             {
-                                strRegion = "cbxNumber3_";
+                                strRegion = "chkQianAndStar";
                                 break;
                             }
                     }
@@ -111,7 +111,7 @@ namespace GameBot
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)  //檢查選號數不大於已勾選的號碼數
                 {
-                    nudObject = m_oMainFormObject.Controls.Find("numericUpDown" + (i + 1), true).FirstOrDefault() as NumericUpDown;
+                    nudObject = m_oMainFormObject.Controls.Find("nudRandNumber" + (i + 1), true).FirstOrDefault() as NumericUpDown;
                     if (nudObject.Value > p_nLnAstCheckedState[i].Length)
                     {
                         return false;
@@ -140,7 +140,7 @@ namespace GameBot
 
                 for (int i = 1; i <= p_nLnAstCheckedState.Count; i++)  //紀錄有幾個區有哪些
                 {
-                    nLstNud.Add(m_oMainFormObject.Controls.Find("numericUpDown" + (i), true).FirstOrDefault() as NumericUpDown);
+                    nLstNud.Add(m_oMainFormObject.Controls.Find("nudRandNumber" + (i), true).FirstOrDefault() as NumericUpDown);
                 }
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)  //重複選號

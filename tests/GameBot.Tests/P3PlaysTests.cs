@@ -156,6 +156,43 @@ namespace GameBot.Tests
         }
 
         [Fact]
+        public void TwoStarsProgramSavedAndOpenedAgainKeepsItsTicksAndCounts()
+        {
+            string stName = "P3T" + DateTime.Now.Ticks;
+            MainForm frmMain = AddProgram(stName);
+            try
+            {
+                // 二星 雙赴單式: 0,4,8 / 3,7, drawing 2 and 1 of them; the third row isn't the play's
+                m_oApp.Ui(() =>
+                {
+                    Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "隨機號碼";
+                    Find<ComboBox>(frmMain, "cboPlayHeader_").SelectedItem = "二星";
+                    Tick(frmMain, "chkWeiAndStar", 0, 4, 8);
+                    Tick(frmMain, "chkWanAndStar", 3, 7);
+                    Find<NumericUpDown>(frmMain, "nudRandNumber1").Value = 2;
+                    Find<NumericUpDown>(frmMain, "nudRandNumber2").Value = 1;
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                });
+                lock (m_oApp.m_nLstAlert) Assert.Empty(m_oApp.m_nLstAlert);
+                string stFile = File.ReadAllText(ProgramFile(stName));
+                Assert.Contains("[BET_WIN_CODE]=0 4 8|3 7", stFile);
+                Assert.Contains("[BET_WIN_NUMBER]=2|1", stFile);
+
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "號碼轉換");
+                OpenAgain(frmMain);
+                m_oApp.Ui(() =>
+                {
+                    Assert.Equal(new[] { 2m, 1m }, new[] { 1, 2 }.Select(i => Find<NumericUpDown>(frmMain, "nudRandNumber" + i).Value));
+                    Assert.Equal(new[] { "0 4 8", "3 7" }, new[] { "chkWeiAndStar", "chkWanAndStar" }.Select(stPrefix => string.Join(" ", Enumerable.Range(0, 10).Where(i => Find<CheckBox>(frmMain, stPrefix + i).Checked))));
+                });
+            }
+            finally
+            {
+                RemoveProgram(frmMain, stName);
+            }
+        }
+
+        [Fact]
         public void CodeTransformProgramSavedAndOpenedAgainShowsItsRows()
         {
             string stName = "P3C" + DateTime.Now.Ticks;
@@ -339,13 +376,13 @@ namespace GameBot.Tests
             List<string> nLstAlert = Alerts(() =>
             {
                 Assert.Equal("雙赴單式", Find<ComboBox>(frmMain, "cboPlayHeader").SelectedItem);
-                Tick(frmMain, "P3_BaiList", 0, 4, 8);
-                Tick(frmMain, "P3_ShiList", 3, 7);
-                Find<NumericUpDown>(frmMain, "Police_cboNum1").Value = 2;
-                Find<NumericUpDown>(frmMain, "Police_cboNum2").Value = 2;
+                Tick(frmMain, "chkWeiAndStar", 0, 4, 8);
+                Tick(frmMain, "chkWanAndStar", 3, 7);
+                Find<NumericUpDown>(frmMain, "nudRandNumber1").Value = 2;
+                Find<NumericUpDown>(frmMain, "nudRandNumber2").Value = 2;
                 Find<Button>(frmMain, "btnPlay").PerformClick();
             });
-            Assert.Equal("4注", m_oApp.Ui(() => Find<Label>(frmMain, "lblPlay_NoteCounter").Text));
+            Assert.Equal("4注", m_oApp.Ui(() => Find<Label>(frmMain, "lblChose").Text));
             string[] nAstPreview = m_oApp.Ui(() => Find<RichTextBox>(frmMain, "rtbPreviewNumber").Text).Split('\n');
             Assert.Equal(4, nAstPreview.Distinct().Count());
             Assert.All(nAstPreview, stLine => Assert.Matches("^[048],[37]$", stLine));
@@ -357,19 +394,19 @@ namespace GameBot.Tests
             MainForm frmMain = Show3D("隨機號碼", "定位膽");
             List<string> nLstAlert = Alerts(() =>
             {
-                Tick(frmMain, "QuInterface_CheckBox_Sum_", 1, 2, 3);
-                Tick(frmMain, "QuInterface_CheckBox_StartAverageValue_", 4);
-                Tick(frmMain, "QuInterface_CheckBox_EndSumUP_", 6, 7, 8, 9);
-                Find<NumericUpDown>(frmMain, "QuInterface_NumericUpDown_1").Value = 2;
-                Find<NumericUpDown>(frmMain, "QuInterface_NumericUpDown_2").Value = 2;
+                Tick(frmMain, "chkWeiAndStar", 1, 2, 3);
+                Tick(frmMain, "chkWanAndStar", 4);
+                Tick(frmMain, "chkQianAndStar", 6, 7, 8, 9);
+                Find<NumericUpDown>(frmMain, "nudRandNumber1").Value = 2;
+                Find<NumericUpDown>(frmMain, "nudRandNumber2").Value = 2;
                 Find<Button>(frmMain, "btnPlaySure").PerformClick();
             });
             Assert.Equal(new[] { "任何位置的勾选號碼數量，至少要比該位置的膽碼個數多一個" }, nLstAlert);
             Assert.Equal("0注", m_oApp.Ui(() => Find<Label>(frmMain, "Label_NoteCount").Text));
             m_oApp.Ui(() =>
             {
-                Find<NumericUpDown>(frmMain, "QuInterface_NumericUpDown_2").Value = 1;
-                Find<NumericUpDown>(frmMain, "QuInterface_NumericUpDown_3").Value = 3;
+                Find<NumericUpDown>(frmMain, "nudRandNumber2").Value = 1;
+                Find<NumericUpDown>(frmMain, "nudRandNumber3").Value = 3;
                 Find<Button>(frmMain, "btnPlaySure").PerformClick();
             });
             Assert.Equal("6注", m_oApp.Ui(() => Find<Label>(frmMain, "Label_NoteCount").Text));
