@@ -59,6 +59,8 @@ namespace GameBot
             {
                 return;
             }
+            // 選單群組只屬隨機號碼
+            Controls.Find("cboPlayHeader_", true).FirstOrDefault().Visible = cboPlayClass.SelectedItem.ToString() == "隨機號碼";
             switch (cboPlayClass.SelectedItem.ToString())
             {
                 case "號碼轉換":
@@ -93,6 +95,41 @@ namespace GameBot
                 cboHeader.SelectedIndex = 0;
             }
             m_oP3PlayClass = s_ndP3RandNumberPlayClass[cboPlayHeader_.SelectedItem.ToString()].ProducePlayClass(this);
+            // 儲存方案：玩法位置 (大類、玩法組、玩法) 隨所選的選單群組與玩法
+            ComboBox cbbCurBetType = Controls.Find("cbbCurBetType", true).FirstOrDefault() as ComboBox;
+            cbbCurBetType.SelectedIndexChanged += (oSender, oArgs) => P3ProgramPosition(cboPlayHeader_, cbbCurBetType);
+            P3ProgramPosition(cboPlayHeader_, cbbCurBetType);
+        }
+
+        private void P3ProgramPosition(ComboBox p_cboPlayHeader_, ComboBox p_cbbCurBetType)
+        {
+            ProgramSetControls();
+            string stTitle = p_cboPlayHeader_.SelectedItem.ToString();
+            string[] nAstBin = { stTitle, BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.title == stTitle).data.gtitle, Convert.ToString(p_cbbCurBetType.SelectedItem) };
+            for (int i = 0; i < nAstBin.Length; i++)
+            {
+                (Controls.Find("comboLocationBin" + (i + 1), true)[0] as ComboBox).SelectedItem = nAstBin[i];
+            }
+        }
+
+        /// <summary>
+        /// 開啟 3D 方案：隨機號碼方案先換到其選單群組 (儲存的大類) 的新盤面，再由方案讀取還原
+        /// </summary>
+        private void P3OpenProgram()
+        {
+            RandomNumberProject oProject;
+            if (m_oP3LoadTextFile == null || dgvProgramList.CurrentRow == null)
+            {
+                return;
+            }
+            ComboBox cboPlayHeader_ = Controls.Find("cboPlayHeader_", true).FirstOrDefault() as ComboBox;
+            if (BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST.TryGetValue(Convert.ToString(dgvProgramList.CurrentRow.Cells[2].Value), out oProject) && oProject.stProjectName == "隨機號碼" && cboPlayHeader_.Items.Contains(oProject.stMethodTitle ?? ""))
+            {
+                cboPlayClass.SelectedItem = "隨機號碼";
+                cboPlayHeader_.SelectedIndex = -1;
+                cboPlayHeader_.SelectedItem = oProject.stMethodTitle;
+            }
+            m_oP3LoadTextFile.P3LoadPlayClassTextFile();
         }
 
         /// <summary>

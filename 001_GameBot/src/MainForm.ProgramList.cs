@@ -82,7 +82,7 @@ namespace GameBot
                     m_oAlwaysColorLoadTextFile?.AlwaysColorLoadPlayClassTextFile();
                     break;
                 case "3D":
-                    m_oP3LoadTextFile?.P3LoadPlayClassTextFile();
+                    P3OpenProgram();
                     break;
                 case "11选5":
                     m_oFiveOfElevenLoadTextFile?.FiveOfElevenLoadPlayClassTextFile();

@@ -29,21 +29,21 @@ namespace GameBot
 
         private int m_iTabIndex;
 
-        private static readonly string[] s_nAstLabel = { "BC_TXT_BET_NUM_SHOW_LABEL", "DrawNote", "DrawWay", "DrawWayNote", "Label_ClearButton", "Label_NoteCount", "label_1", "label_2", "label_3", "lblCalculateResult", "lblChose", "lblChoseNote", "lblContinueBuildAlter", "lblContinueBuildNum", "lblContinueFixedNum", "lblDownLimit", "lblDuplex", "lblG1Number", "lblG2Number", "lblInstantDouble", "lblInstantDoubleNum", "lblMainNotice", "lblBetCountAndAmount", "lblNoteAmountLabel", "lblPlayExampleExplain", "lblPlayMethod", "lblPlayRuleExplain", "lblPlay_NoteCounter", "lblPriceTotal", "lblTotalCount", GameConstant.GROUP20_LABEL_NAME, GameConstant.GROUP50_LABEL_NAME, GameConstant.GROUP150_LABEL_NAME };
+        private static readonly string[] s_nAstLabel = { "BC_TXT_BET_NUM_SHOW_LABEL", "DrawNote", "DrawWay", "DrawWayNote", "Label_ClearButton", "Label_NoteCount", "label_1", "label_2", "label_3", "lblCalculateResult", "lblChose", "lblChoseNote", "lblContinueBuildAlter", "lblContinueBuildNum", "lblContinueFixedNum", "lblDownLimit", "lblDuplex", "lblG1Number", "lblG2Number", "lblInstantDouble", "lblInstantDoubleNum", "lblMainNotice", "lblBetCountAndAmount", "lblNoteAmountLabel", "lblPlayExampleExplain", "lblPlayMethod", "lblPlayRuleExplain", "lblPriceTotal", "lblTotalCount", GameConstant.GROUP20_LABEL_NAME, GameConstant.GROUP50_LABEL_NAME, GameConstant.GROUP150_LABEL_NAME };
         private static readonly int[] s_nAiLabel = { 284, 734, 760, 864, 900, 1336, 1360, 1376, 1410, 1448, 1490, 1520, 1552, 1592, 1640, 1682, 1728, 1768 };
         private static readonly string[] s_nAstCheckBox = { "BC_CKB_MARK_COLOR", "QuInterface_CheckBox_EndAverageValue", "QuInterface_CheckBox_EndSumUp", "QuInterface_CheckBox_StartAverageValue", "QuInterface_CheckBox_StartSumUp", "chkConsecutive", "chkDealPair", "chkDealSplit", "chkDeleteDuplicateData", "chkDeleteUndoOut", "chkGewei", "chkIsContinue", "chkIsFloat", "chkIsRandom", "chkJustOneStar", "chkNotOut", "chkShiwei", "chkSingleAndDouble", "chkStage", "chkWeishu", "十位", "形態過濾", "百位", "龍" };
         private static readonly int[] s_nAiCheckBox = { 326, 370, 412, 446, 486, 534, 566, 604, 1828, 1860, 1892, 1924, 1956, 1988, 2020, 2052, 2084, 2116, 2148, 2182, 2216, 2250, 2284, 2318, 2352, 2386, 2420, 2454, 2488, 2522, 2556, 2590, 2624, 2658, 2692, 2726 };
-        private static readonly string[] s_nAstCheckBoxRow = { "P3_BaiList", "P3_ShiList", "P3_GeList", "QuInterface_CheckBox_EndSumUP_", "QuInterface_CheckBox_Group_Sum_", "QuInterface_CheckBox_StartAverageValue_", "QuInterface_CheckBox_Sum_", "SComFilter_cbx", "chkDelete", "chkAddItemNumber", "chkRemoveItemNumber", "chkAddValue", "chkA", "chkB", "chkC", "chkD", "chkQianAndStar", "chkTotalStar", "chkWanAndStar", "chkWeiAndStar", "cbxNumber0_", "cbxNumber1_", "cbxNumber2_", "cbxNumber3_", "chkPlayP3RandNumberGroupHundred", "chkPlayP3RandNumberGroupTen", "chkPlayP3RandNumberGroupDigit", "SP3" };
+        private static readonly string[] s_nAstCheckBoxRow = { "QuInterface_CheckBox_Group_Sum_", "SComFilter_cbx", "chkDelete", "chkAddItemNumber", "chkRemoveItemNumber", "chkAddValue", "chkD", "chkQianAndStar", "chkTotalStar", "chkWanAndStar", "chkWeiAndStar", "SP3" };
         private static readonly int[] s_nAiCheckBoxRow = { 642, 666, 682, 704 };
         /// <summary>
         /// 有 0-27 的號碼列(和值、跨度)；其餘為 0-9
         /// </summary>
-        private static readonly string[] s_nAstCheckBoxRow28 = { "QuInterface_CheckBox_Group_Sum_", "SComFilter_cbx", "chkAddValue", "chkD", "chkTotalStar", "cbxNumber0_" };
+        private static readonly string[] s_nAstCheckBoxRow28 = { "QuInterface_CheckBox_Group_Sum_", "SComFilter_cbx", "chkAddValue", "chkD", "chkTotalStar" };
         private static readonly string[] s_nAstComboBox = { "BC_CBX_METHODNAME", "BC_CBX_METHODTITLE", "BC_CBX_METHODTYPE", "QuInterface_ComboBox_PlayLimitKindName", "cboPlayHeader", "cboPlayNumerAssayData", "cboSelectPlay" };
         private static readonly string[] s_nAstNumericUpDown = { "Police_cboChongHao", "Police_cboZUSanKey", "cboConDouble", "nmudSingleGroup", "nudLimitChoiceCount", "udcNumberAmount", "updConDubAdd", "updConDubFixedAdd", "updConDubLimit", GameConstant.NUMERIC_UP_DOWN_SELECT_NUMBER_COUNT };
         private static readonly int[] s_nAiNumericUpDown = { 838, 3024, 3050, 3096 };
-        private static readonly string[] s_nAstNumericUpDownRow = { "Police_cboNum", "QuInterface_NumericUpDown_", "nudRandNumber", "nudLimitChoiceCount", "numericUpDown", "nupValue" };
-        private static readonly string[] s_nAstButton = { "Button_Bet", "btnAddToTicket", "btnPayment", "btnPlay", "btnPlaySure", GameConstant.EXECUTE_BUTTON_PROGRAM_SET_NAME };
+        private static readonly string[] s_nAstNumericUpDownRow = { "nudRandNumber" };
+        private static readonly string[] s_nAstButton = { "btnAddToTicket", "btnPayment", "btnPlay", "btnPlaySure", GameConstant.EXECUTE_BUTTON_PROGRAM_SET_NAME };
         private static readonly int[] s_nAiButton = { 2760, 2804, 2856, 2910, 2968 };
         private static readonly string[] s_nAstRichTextBox = { "BC_TXTBOX_NUMBER", "QuInterface_RichTextBox_Balls", "rtbLottyNumber", "rtbPreviewNumber" };
         private static readonly string[] s_nAstDataGridView = { "dgvBetNumber", "splVotePoll" };
@@ -172,7 +172,8 @@ namespace GameBot
             foreach (string stName in s_nAstDataGridView.Concat(new[] { iAGT7PZUW(196), iAGT7PZUW(786) }))
             {
                 DataGridView dgvGrid = new DataGridView { Name = stName, Location = new Point(0, 0), Size = new Size(270, 120), AllowUserToAddRows = false, ReadOnly = true, RowHeadersVisible = false };
-                dgvGrid.Columns.Add(new DataGridViewCheckBoxColumn());
+                // 注單列表的第一欄是序號，其餘列表的是勾選
+                dgvGrid.Columns.Add(stName == "dgvBetNumber" ? new DataGridViewTextBoxColumn() : new DataGridViewCheckBoxColumn());
                 dgvGrid.Columns.Add("Code", "");
                 dgvGrid.Columns.Add("Note", "");
                 dgvGrid.Columns.Add("Mark", "");
@@ -255,8 +256,12 @@ namespace GameBot
                 p_pnlP3.Controls[stName].Location = new Point(130, 4);
             }
             p_pnlP3.Controls["chkJustOneStar"].Location = new Point(254, 4);
-            p_pnlP3.Controls["DrawWay"].SetBounds(130, 0, 165, 15);
-            p_pnlP3.Controls["DrawWayNote"].SetBounds(130, 15, 165, 15);
+            foreach (string stName in new[] { "DrawWay", "DrawWayNote" })
+            {
+                p_pnlP3.Controls[stName].Font = new Font(p_pnlP3.Controls[stName].Font.FontFamily, 8.0F);
+            }
+            p_pnlP3.Controls["DrawWay"].SetBounds(130, 0, 165, 14);
+            p_pnlP3.Controls["DrawWayNote"].SetBounds(130, 14, 165, 14);
             p_pnlP3.Controls["btnPayment"].Location = new Point(215, 240);
             // 號碼轉換：選項兩列，其下新增、修改與注單列表
             string[] nAstOption = { "chkDeleteDuplicateData", "chkDealPair", "chkDealSplit", "chkDeleteUndoOut" };
@@ -264,8 +269,8 @@ namespace GameBot
             {
                 p_pnlP3.Controls[nAstOption[i]].SetBounds(4 + 146 * (i % 2), 210 + 22 * (i / 2), 144, 20);
             }
-            p_pnlP3.Controls["btnAdd"].Location = new Point(4, 256);
-            p_pnlP3.Controls["btnBuy"].Location = new Point(80, 256);
+            p_pnlP3.Controls["btnAdd"].SetBounds(4, 254, 72, 28);
+            p_pnlP3.Controls["btnBuy"].SetBounds(80, 254, 72, 28);
             p_pnlP3.Controls["dgvBetNumber"].SetBounds(4, 284, 270, 90);
             foreach (string stName in s_ndPlayControls[p_stPlay])
             {

@@ -182,6 +182,8 @@ namespace GameBot.Tests
                 OpenAgain(frmMain);
                 m_oApp.Ui(() =>
                 {
+                    Assert.Equal("二星", Find<ComboBox>(frmMain, "cboPlayHeader_").SelectedItem);
+                    Assert.Equal("雙赴單式", Find<ComboBox>(frmMain, "cbbCurBetType").SelectedItem);
                     Assert.Equal(new[] { 2m, 1m }, new[] { 1, 2 }.Select(i => Find<NumericUpDown>(frmMain, "nudRandNumber" + i).Value));
                     Assert.Equal(new[] { "0 4 8", "3 7" }, new[] { "chkWeiAndStar", "chkWanAndStar" }.Select(stPrefix => string.Join(" ", Enumerable.Range(0, 10).Where(i => Find<CheckBox>(frmMain, stPrefix + i).Checked))));
                 });
