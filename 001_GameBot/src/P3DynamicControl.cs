@@ -60,7 +60,7 @@ namespace GameBot
         /// </summary>
         private static readonly string[][] s_nAnAstRow = { new[] { "chkWeiAndStar", "chkDelete" }, new[] { "chkWanAndStar", "chkAddItemNumber" }, new[] { "chkQianAndStar", "chkRemoveItemNumber" } };
         /// <summary>
-        /// 各列的標題與全選框(版面只顯示不定位置的)，依列排放
+        /// 各列的標題，與標題旁的勾選框，依列排放
         /// </summary>
         private static readonly string[][] s_nAnAstRowCaption = { new[] { "lblMainNotice", "label_1", "百位" }, new[] { "lblG1Number", "label_2", "十位" }, new[] { "lblG2Number", "label_3" } };
         private static readonly string[][] s_nAnAstRowHeader = { new[] { "chkNotOut", "QuInterface_CheckBox_StartSumUp" }, new[] { "chkConsecutive", "QuInterface_CheckBox_StartAverageValue" }, new[] { "chkSingleAndDouble", "QuInterface_CheckBox_EndSumUp" } };
