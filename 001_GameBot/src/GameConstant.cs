@@ -14,7 +14,7 @@ namespace GameBot
         public const string BAR_NUMBER_GROUP1_CHECKBOX_NAME = "chkWeiAndStar";
         public const string BAR_NUMBER_GROUP2_CHECKBOX_NAME = "chkWanAndStar";
         public const string BAR_NUMBER_GROUP3_CHECKBOX_NAME = "chkQianAndStar";
-        public const string BAR_COMA_CHECKBOX_NAME = "chkD";
+        public const string BAR_COMA_CHECKBOX_NAME = "chkTotalStar";
         public const string NUMERIC_UP_DOWN_GROUP = "nudRandNumber";
         public const string NUMERIC_UP_DOWN_SELECT_NUMBER_COUNT = "nudSelectNumberCount";
         public const string GROUP20_LABEL_NAME = "lblGroup20Count";

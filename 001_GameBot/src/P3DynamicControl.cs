@@ -29,18 +29,18 @@ namespace GameBot
 
         private int m_iTabIndex;
 
-        private static readonly string[] s_nAstLabel = { "BC_TXT_BET_NUM_SHOW_LABEL", "DrawNote", "DrawWay", "DrawWayNote", "Label_ClearButton", "Label_NoteCount", "label_1", "label_2", "label_3", "lblCalculateResult", "lblChose", "lblChoseNote", "lblContinueBuildAlter", "lblContinueBuildNum", "lblContinueFixedNum", "lblDownLimit", "lblDuplex", "lblG1Number", "lblG2Number", "lblInstantDouble", "lblInstantDoubleNum", "lblMainNotice", "lblBetCountAndAmount", "lblNoteAmountLabel", "lblPlayExampleExplain", "lblPlayMethod", "lblPlayRuleExplain", "lblPriceTotal", "lblTotalCount", GameConstant.GROUP20_LABEL_NAME, GameConstant.GROUP50_LABEL_NAME, GameConstant.GROUP150_LABEL_NAME };
+        private static readonly string[] s_nAstLabel = { "BC_TXT_BET_NUM_SHOW_LABEL", "DrawNote", "DrawWay", "DrawWayNote", "Label_ClearButton", "Label_NoteCount", "label_1", "label_2", "label_3", "lblChose", "lblChoseNote", "lblContinueBuildAlter", "lblContinueBuildNum", "lblContinueFixedNum", "lblDownLimit", "lblDuplex", "lblG1Number", "lblG2Number", "lblInstantDouble", "lblInstantDoubleNum", "lblMainNotice", "lblBetCountAndAmount", "lblNoteAmountLabel", "lblPlayExampleExplain", "lblPlayMethod", "lblPlayRuleExplain", "lblPriceTotal", "lblTotalCount", GameConstant.GROUP20_LABEL_NAME, GameConstant.GROUP50_LABEL_NAME, GameConstant.GROUP150_LABEL_NAME };
         private static readonly int[] s_nAiLabel = { 284, 734, 760, 864, 900, 1336, 1360, 1376, 1410, 1448, 1490, 1520, 1552, 1592, 1640, 1682, 1728, 1768 };
         private static readonly string[] s_nAstCheckBox = { "BC_CKB_MARK_COLOR", "QuInterface_CheckBox_EndAverageValue", "QuInterface_CheckBox_EndSumUp", "QuInterface_CheckBox_StartAverageValue", "QuInterface_CheckBox_StartSumUp", "chkConsecutive", "chkDealPair", "chkDealSplit", "chkDeleteDuplicateData", "chkDeleteUndoOut", "chkGewei", "chkIsContinue", "chkIsFloat", "chkIsRandom", "chkJustOneStar", "chkNotOut", "chkShiwei", "chkSingleAndDouble", "chkStage", "chkWeishu", "十位", "形態過濾", "百位", "龍" };
         private static readonly int[] s_nAiCheckBox = { 326, 370, 412, 446, 486, 534, 566, 604, 1828, 1860, 1892, 1924, 1956, 1988, 2020, 2052, 2084, 2116, 2148, 2182, 2216, 2250, 2284, 2318, 2352, 2386, 2420, 2454, 2488, 2522, 2556, 2590, 2624, 2658, 2692, 2726 };
-        private static readonly string[] s_nAstCheckBoxRow = { "QuInterface_CheckBox_Group_Sum_", "SComFilter_cbx", "chkDelete", "chkAddItemNumber", "chkRemoveItemNumber", "chkAddValue", "chkD", "chkQianAndStar", "chkTotalStar", "chkWanAndStar", "chkWeiAndStar", "SP3" };
+        private static readonly string[] s_nAstCheckBoxRow = { "QuInterface_CheckBox_Group_Sum_", "SComFilter_cbx", "chkDelete", "chkAddItemNumber", "chkRemoveItemNumber", "chkAddValue", "chkQianAndStar", "chkTotalStar", "chkWanAndStar", "chkWeiAndStar", "SP3" };
         private static readonly int[] s_nAiCheckBoxRow = { 642, 666, 682, 704 };
         /// <summary>
         /// 有 0-27 的號碼列(和值、跨度)；其餘為 0-9
         /// </summary>
-        private static readonly string[] s_nAstCheckBoxRow28 = { "QuInterface_CheckBox_Group_Sum_", "SComFilter_cbx", "chkAddValue", "chkD", "chkTotalStar" };
+        private static readonly string[] s_nAstCheckBoxRow28 = { "QuInterface_CheckBox_Group_Sum_", "SComFilter_cbx", "chkAddValue", "chkTotalStar" };
         private static readonly string[] s_nAstComboBox = { "BC_CBX_METHODNAME", "BC_CBX_METHODTITLE", "BC_CBX_METHODTYPE", "QuInterface_ComboBox_PlayLimitKindName", "cboPlayHeader", "cboPlayNumerAssayData", "cboSelectPlay" };
-        private static readonly string[] s_nAstNumericUpDown = { "Police_cboChongHao", "Police_cboZUSanKey", "cboConDouble", "nmudSingleGroup", "nudLimitChoiceCount", "udcNumberAmount", "updConDubAdd", "updConDubFixedAdd", "updConDubLimit", GameConstant.NUMERIC_UP_DOWN_SELECT_NUMBER_COUNT };
+        private static readonly string[] s_nAstNumericUpDown = { "Police_cboChongHao", "Police_cboZUSanKey", "cboConDouble", "nudLimitChoiceCount", "updConDubAdd", "updConDubFixedAdd", "updConDubLimit", GameConstant.NUMERIC_UP_DOWN_SELECT_NUMBER_COUNT };
         private static readonly int[] s_nAiNumericUpDown = { 838, 3024, 3050, 3096 };
         private static readonly string[] s_nAstNumericUpDownRow = { "nudRandNumber" };
         private static readonly string[] s_nAstButton = { "btnAddToTicket", "btnPayment", "btnPlay", "btnPlaySure", GameConstant.EXECUTE_BUTTON_PROGRAM_SET_NAME };
@@ -239,13 +239,11 @@ namespace GameBot
                 }
                 p_pnlP3.Controls["nudRandNumber" + (iRow + 1)].Location = new Point(7, 58 + 63 * iRow);
             }
-            // 和值的 28 個號碼
-            foreach (string stPrefix in new[] { "chkAddValue", "chkTotalStar" })
+            // 和值的 28 個號碼：號碼轉換的一行七個，三星的在號碼列的位置一行五個
+            for (int i = 0; i < 28; i++)
             {
-                for (int i = 0; i < 28; i++)
-                {
-                    p_pnlP3.Controls[stPrefix + i].SetBounds(60 + 34 * (i % 7), 31 + 25 * (i / 7), 34, 20);
-                }
+                p_pnlP3.Controls["chkAddValue" + i].SetBounds(60 + 34 * (i % 7), 31 + 25 * (i / 7), 34, 20);
+                p_pnlP3.Controls["chkTotalStar" + i].SetBounds(100 + 38 * (i % 5), 31 + 25 * (i / 5), 36, 20);
             }
             foreach (string stName in s_nAstFirstComboBox)
             {

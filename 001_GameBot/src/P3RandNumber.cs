@@ -288,11 +288,11 @@ namespace GameBot
                     chkNumber.Visible = true;
                 }
                 #region 隱藏殘遺選號(已更新故已不使用殘遺)
-                // The D row runs 0 through 27 inclusive, 28 boxes, and is always hidden in both
-                // layouts.
+                // The sum row chkTotalStar runs 0 through 27, 28 boxes; the sum layout shows it
+                // and both duplex layouts hide it.
                 for (int i = 0; i <= 27; i++)
                 {
-                    chkNumber = (m_oMainFormObject.Controls.Find("chkD" + i, true).FirstOrDefault() as CheckBox);
+                    chkNumber = (m_oMainFormObject.Controls.Find("chkTotalStar" + i, true).FirstOrDefault() as CheckBox);
                     chkNumber.Visible = false;
                 }
                 #endregion
@@ -382,7 +382,7 @@ namespace GameBot
                 #region 隱藏殘遺選號(已更新故已不使用殘遺)
                 for (int i = 0; i <= 27; i++)
                 {
-                    chkNumber = (m_oMainFormObject.Controls.Find("chkD" + i, true).FirstOrDefault() as CheckBox);
+                    chkNumber = (m_oMainFormObject.Controls.Find("chkTotalStar" + i, true).FirstOrDefault() as CheckBox);
                     chkNumber.Visible = false;
                 }
                 #endregion

@@ -1,5 +1,5 @@
 /*
- * Sets up and runs a play whose numbers go from 0 to 27: the constructor sets udcNumberAmount to
+ * Sets up and runs a play whose numbers go from 0 to 27: the constructor sets nudRandNumber1 to
  * the range 1–28, and Execute reads the ticked boxes, checks them, and only when both checks pass
  * draws numbers, counts bets and previews the draw. Each failed check clears the outputs and
  * raises one of two alerts, "Check Select amount" when too many numbers are asked for and "Reset
@@ -28,7 +28,7 @@ namespace GameBot
 
                 // Minimum 1 is the tick count CheckCheckBoxCount asks of each entry, so a single
                 // tick is enough; Value starts at 1 inside the new range.
-                NumericUpDown nudObject = m_oMainFormObject.Controls.Find("udcNumberAmount", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudObject = m_oMainFormObject.Controls.Find("nudRandNumber1", true).FirstOrDefault() as NumericUpDown;
 
                 nudObject.Maximum = 28;  //最多可購買
                 nudObject.Minimum = 1;  //最少可購買
@@ -118,7 +118,7 @@ namespace GameBot
             /// </summary>
             private bool CheckCheckBoxCount(List<string[]> p_nLnAstCheckedState)
             {
-                NumericUpDown nudObject = m_oMainFormObject.Controls.Find("udcNumberAmount", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudObject = m_oMainFormObject.Controls.Find("nudRandNumber1", true).FirstOrDefault() as NumericUpDown;
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {

@@ -17,7 +17,7 @@ namespace GameBot
     partial class P3RandNumber
     {
         /// <summary>
-        /// Strategy whose constructor fixes udcNumberAmount's range, which later decides how many
+        /// Strategy whose constructor fixes nudRandNumber1's range, which later decides how many
         /// ticks each region needs.
         /// </summary>
         public class P3RandNumberTheThreeGroupSix : iPlayGameStrategy
@@ -34,7 +34,7 @@ namespace GameBot
 
                 // Minimum 3 becomes the tick count CheckCheckBoxCount demands of every region;
                 // Value is reset to 3 so it sits inside the new range.
-                NumericUpDown nudObject = m_oMainFormObject.Controls.Find("udcNumberAmount", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudObject = m_oMainFormObject.Controls.Find("nudRandNumber1", true).FirstOrDefault() as NumericUpDown;
 
                 nudObject.Maximum = 10;  //最多可購買
                 nudObject.Minimum = 3;  //最少可購買
@@ -146,7 +146,7 @@ namespace GameBot
             /// </summary>
             private bool CheckCheckBoxCount(List<string[]> p_nLnAstCheckedState)
             {
-                NumericUpDown nudObject = m_oMainFormObject.Controls.Find("udcNumberAmount", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudObject = m_oMainFormObject.Controls.Find("nudRandNumber1", true).FirstOrDefault() as NumericUpDown;
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
@@ -219,14 +219,14 @@ namespace GameBot
 
             /// <summary>
             /// Returns C(n,3) for the n digits drawn in region 0 and writes it to
-            /// lblCalculateResult: n!/(n−3)! counts ordered triples and dividing by 6 = 3! removes
+            /// lblBetCountAndAmount: n!/(n−3)! counts ordered triples and dividing by 6 = 3! removes
             /// their orderings. Example: n = 5 gives 120, then 120/1/2 = 60, then 60/6 = 10; n = 3
             /// gives 6/6 = 1.
             /// </summary>
             private int CountNoteAmount(List<string[]> p_nLnAstRandNumber)
             {
                 int iNoteAmount = 1;  //有幾注
-                Label lblObject = m_oMainFormObject.Controls.Find("lblCalculateResult", true).FirstOrDefault() as Label;
+                Label lblObject = m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true).FirstOrDefault() as Label;
 
                 for (int i = 1; i <= p_nLnAstRandNumber[0].Length; i++)
                 {
@@ -354,7 +354,7 @@ namespace GameBot
             /// </summary>
             private void ClearPreviewNumber()
             {
-                Label lblObject = m_oMainFormObject.Controls.Find("lblCalculateResult", true).FirstOrDefault() as Label;
+                Label lblObject = m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true).FirstOrDefault() as Label;
                 RichTextBox rtbObject = m_oMainFormObject.Controls.Find("rtbPreviewNumber", true).FirstOrDefault() as RichTextBox;
     
                 lblObject.Text = "xx 注";

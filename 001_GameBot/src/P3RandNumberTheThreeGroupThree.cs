@@ -83,12 +83,12 @@ namespace GameBot
             }
 
             /// <summary>
-            /// True only when every region has at least udcNumberAmount.Minimum ticks; an empty
+            /// True only when every region has at least nudRandNumber1.Minimum ticks; an empty
             /// region list passes.
             /// </summary>
             private bool CheckCheckBoxCount(List<string[]> p_nLnAstCheckedState)
             {
-                NumericUpDown nudObject = m_oMainFormObject.Controls.Find("udcNumberAmount", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudObject = m_oMainFormObject.Controls.Find("nudRandNumber1", true).FirstOrDefault() as NumericUpDown;
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
@@ -164,13 +164,13 @@ namespace GameBot
 
             /// <summary>
             /// Computes n!/(n−2)! = n·(n−1) for the n digits drawn in region 0, writes it to
-            /// lblCalculateResult and returns it. Example: n = 4 gives 24, then 24/1/2 = 12.
+            /// lblBetCountAndAmount and returns it. Example: n = 4 gives 24, then 24/1/2 = 12.
             /// Dividing one step at a time stays exact, since each partial result is n!/k!.
             /// </summary>
             private int CountNoteAmount(List<string[]> p_nLnAstRandNumber)
             {
                 int iNoteAmount = 1;  //有幾注
-                Label lblObject = m_oMainFormObject.Controls.Find("lblCalculateResult", true).FirstOrDefault() as Label;
+                Label lblObject = m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true).FirstOrDefault() as Label;
 
                 for (int i = 1; i <= p_nLnAstRandNumber[0].Length; i++)  //總號碼 x (總號碼 - 1)
                 {
@@ -245,7 +245,7 @@ namespace GameBot
             /// </summary>
             private void ClearPreviewNumber()
             {
-                Label lblObject = m_oMainFormObject.Controls.Find("lblCalculateResult", true).FirstOrDefault() as Label;
+                Label lblObject = m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true).FirstOrDefault() as Label;
                 RichTextBox rtbObject = m_oMainFormObject.Controls.Find("rtbPreviewNumber", true).FirstOrDefault() as RichTextBox;
     
                 lblObject.Text = "xx 注";

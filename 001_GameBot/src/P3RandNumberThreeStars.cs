@@ -488,7 +488,7 @@ namespace GameBot
             MainForm m_oMainFormObject;
 
             /// <summary>
-            /// Sets the single nmudSingleGroup spinner to the range 2 to 10 and resets it to 2, so
+            /// Sets the single nudRandNumber1 spinner to the range 2 to 10 and resets it to 2, so
             /// at least two digits are requested.
             /// </summary>
             public P3RandNumberTheThreeGroupThree(MainForm p_oMainFormObject)
@@ -497,7 +497,7 @@ namespace GameBot
 
                 NumericUpDown nmudWeiAmount;
 
-                    nmudWeiAmount = m_oMainFormObject.Controls.Find("nmudSingleGroup", true).FirstOrDefault() as NumericUpDown;
+                    nmudWeiAmount = m_oMainFormObject.Controls.Find("nudRandNumber1", true).FirstOrDefault() as NumericUpDown;
                     nmudWeiAmount.Maximum = new Decimal(new int[] { 10, 0, 0, 0 });
                     nmudWeiAmount.Minimum = new Decimal(new int[] { 2, 0, 0, 0 });
                     nmudWeiAmount.Value = new decimal(2);
