@@ -101,6 +101,9 @@ namespace GameBot
             P3ProgramPosition(cboPlayHeader_, cbbCurBetType);
         }
 
+        /// <summary>
+        /// 玩法位置：選單群組、其玩法組與目前的玩法
+        /// </summary>
         private void P3ProgramPosition(ComboBox p_cboPlayHeader_, ComboBox p_cbbCurBetType)
         {
             ProgramSetControls();
