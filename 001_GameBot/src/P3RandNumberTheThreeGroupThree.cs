@@ -35,7 +35,7 @@ namespace GameBot
                 // count of 2 reads regions 1 and 2.
                 for (int i = 1; i <= 3; i++)  //取得所選的區域數量
                 {
-                    nudObject = m_oMainFormObject.Controls.Find("numericUpDown" + i, true).FirstOrDefault() as NumericUpDown;
+                    nudObject = m_oMainFormObject.Controls.Find("nudRandNumber" + i, true).FirstOrDefault() as NumericUpDown;
                     if (nudObject.Visible == true)
                     {
                         iRegionCount += 1;
@@ -48,17 +48,17 @@ namespace GameBot
                     {
                         case 0:
                             {
-                                strRegion = "cbxNumber1_";
+                                strRegion = "chkWeiAndStar";
                                 break;
                             }
                         case 1:
                             {
-                                strRegion = "cbxNumber2_";
+                                strRegion = "chkWanAndStar";
                                 break;
                             }
                         case 2:
                             {
-                                strRegion = "cbxNumber3_";
+                                strRegion = "chkQianAndStar";
                                 break;
                             }
                     }
@@ -83,12 +83,12 @@ namespace GameBot
             }
 
             /// <summary>
-            /// True only when every region has at least udcNumberAmount.Minimum ticks; an empty
+            /// True only when every region has at least nudRandNumber1.Minimum ticks; an empty
             /// region list passes.
             /// </summary>
             private bool CheckCheckBoxCount(List<string[]> p_nLnAstCheckedState)
             {
-                NumericUpDown nudObject = m_oMainFormObject.Controls.Find("udcNumberAmount", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudObject = m_oMainFormObject.Controls.Find("nudRandNumber1", true).FirstOrDefault() as NumericUpDown;
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
@@ -111,7 +111,7 @@ namespace GameBot
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)  //檢查選號數不大於已勾選的號碼數
                 {
-                    nudObject = m_oMainFormObject.Controls.Find("numericUpDown" + (i + 1), true).FirstOrDefault() as NumericUpDown;
+                    nudObject = m_oMainFormObject.Controls.Find("nudRandNumber" + (i + 1), true).FirstOrDefault() as NumericUpDown;
                     if (nudObject.Value > p_nLnAstCheckedState[i].Length)
                     {
                         return false;
@@ -140,7 +140,7 @@ namespace GameBot
 
                 for (int i = 1; i <= p_nLnAstCheckedState.Count; i++)  //紀錄有幾個區有哪些
                 {
-                    nLstNud.Add(m_oMainFormObject.Controls.Find("numericUpDown" + (i), true).FirstOrDefault() as NumericUpDown);
+                    nLstNud.Add(m_oMainFormObject.Controls.Find("nudRandNumber" + (i), true).FirstOrDefault() as NumericUpDown);
                 }
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)  //重複選號
@@ -164,13 +164,13 @@ namespace GameBot
 
             /// <summary>
             /// Computes n!/(n−2)! = n·(n−1) for the n digits drawn in region 0, writes it to
-            /// lblCalculateResult and returns it. Example: n = 4 gives 24, then 24/1/2 = 12.
+            /// lblBetCountAndAmount and returns it. Example: n = 4 gives 24, then 24/1/2 = 12.
             /// Dividing one step at a time stays exact, since each partial result is n!/k!.
             /// </summary>
             private int CountNoteAmount(List<string[]> p_nLnAstRandNumber)
             {
                 int iNoteAmount = 1;  //有幾注
-                Label lblObject = m_oMainFormObject.Controls.Find("lblCalculateResult", true).FirstOrDefault() as Label;
+                Label lblObject = m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true).FirstOrDefault() as Label;
 
                 for (int i = 1; i <= p_nLnAstRandNumber[0].Length; i++)  //總號碼 x (總號碼 - 1)
                 {
@@ -245,7 +245,7 @@ namespace GameBot
             /// </summary>
             private void ClearPreviewNumber()
             {
-                Label lblObject = m_oMainFormObject.Controls.Find("lblCalculateResult", true).FirstOrDefault() as Label;
+                Label lblObject = m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true).FirstOrDefault() as Label;
                 RichTextBox rtbObject = m_oMainFormObject.Controls.Find("rtbPreviewNumber", true).FirstOrDefault() as RichTextBox;
     
                 lblObject.Text = "xx 注";
