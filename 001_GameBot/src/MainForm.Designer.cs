@@ -2406,7 +2406,7 @@ namespace GameBot
             // btnSaveProgramSet
             // 
             this.btnSaveProgramSet.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnSaveProgramSet.Location = new System.Drawing.Point(6, 61);
+            this.btnSaveProgramSet.Location = new System.Drawing.Point(162, 31);
             this.btnSaveProgramSet.Name = "btnSaveProgramSet";
             this.btnSaveProgramSet.Size = new System.Drawing.Size(80, 28);
             this.btnSaveProgramSet.TabIndex = 6;
@@ -2416,7 +2416,7 @@ namespace GameBot
             // btnQuitProgramSet
             // 
             this.btnQuitProgramSet.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnQuitProgramSet.Location = new System.Drawing.Point(92, 61);
+            this.btnQuitProgramSet.Location = new System.Drawing.Point(248, 31);
             this.btnQuitProgramSet.Name = "btnQuitProgramSet";
             this.btnQuitProgramSet.Size = new System.Drawing.Size(80, 28);
             this.btnQuitProgramSet.TabIndex = 7;
