@@ -36,11 +36,34 @@ namespace GameBot
             FiveOfElevenSettingControl(m_pnlFiveOfEleven);
             Panel pnlSetPlay = m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Panel), new object[] { 4, 48, "pnlSetPlay", 280, 250, 0, BorderStyle.None, m_pnlFiveOfEleven });
             FiveOfElevenCodeTransformControl(pnlSetPlay);
-            Panel pnlMainContent = m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Panel), new object[] { 4, 48, "pnlMainContent", 298, 210, 0, BorderStyle.None, m_pnlFiveOfEleven });
+            // 隨機號碼面板放在隨機號碼排版放玩法面板的位置 (lblPointLabel + (4, 27))
+            Panel pnlMainContent = m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Panel), new object[] { 8, 31, "pnlMainContent", 298, 210, 0, BorderStyle.None, m_pnlFiveOfEleven });
             FiveOfElevenRandNumberControl(pnlMainContent);
             m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Panel), new object[] { 4, 48, "PlayAreaSetting", 280, 250, 0, BorderStyle.None, m_pnlFiveOfEleven });
+            string[] nAstCodeRow = { "chkDareCode1", "chkGutCode1", "chkDanNumber1" };
+            string[] nAstRandRow = { "chkFiveOfElevenRandNumberDareHeader1", "chkFiveOfElevenRandNumberDareTail1", "chkFiveOfElevenRandNumberDareOneFarLeft1" };
+            string[] nAstCaption = { "lblFirstPosition", "lblSecondPosition", "lblThirdPosition" };
+            string[] nAstHeader = { "chkTheFirstPosition", "chkTheSecondPosition", "chkTheThirdPosition" };
+            for (int iRow = 0; iRow < 3; iRow++)
+            {
+                FollowRow(pnlSetPlay.Controls[nAstCaption[iRow]], pnlSetPlay.Controls[nAstCodeRow[iRow]], pnlMainContent.Controls[nAstRandRow[iRow]]);
+                FollowRow(pnlSetPlay.Controls[nAstHeader[iRow]], pnlSetPlay.Controls[nAstCodeRow[iRow]], pnlMainContent.Controls[nAstRandRow[iRow]]);
+            }
+            FollowRow(pnlSetPlay.Controls["chkNxD_"], pnlSetPlay.Controls["chkNxD_0"], pnlSetPlay.Controls["chkNxD_0"]);
+            FollowRow(pnlSetPlay.Controls["chkNxD_Null"], pnlSetPlay.Controls["lblNxD_1"], pnlSetPlay.Controls["lblNxD_1"]);
             RenewPlayControls();
             FiveOfElevenSaveControls(m_pnlFiveOfEleven);
+        }
+
+        /// <summary>
+        /// 排名稱與排首的框隨所在面板那一排號碼顯示或隱藏，玩法沒用到的排不留名稱
+        /// </summary>
+        private static void FollowRow(Control p_oFollower, Control p_oCodeRow, Control p_oRandRow)
+        {
+            EventHandler dgFollow = (sender, e) => p_oFollower.Visible = (p_oFollower.Parent == p_oCodeRow.Parent ? p_oCodeRow : p_oRandRow).Visible;
+            p_oCodeRow.VisibleChanged += dgFollow;
+            p_oRandRow.VisibleChanged += dgFollow;
+            p_oFollower.VisibleChanged += dgFollow;
         }
 
         /// <summary>
@@ -62,6 +85,22 @@ namespace GameBot
         }
 
         /// <summary>
+        /// 方案明細面板上各彩種共用的方案設定元件(儲存方案讀取)移進十一選五面板並隱藏，
+        /// 面板不因它們而捲動
+        /// </summary>
+        public void KeepProgramSetControls()
+        {
+            foreach (Control oControl in m_oMainFormObject.pnlProgramDetail.Controls.Cast<Control>().ToArray())
+            {
+                if (oControl != m_pnlFiveOfEleven)
+                {
+                    oControl.Visible = false;
+                    m_pnlFiveOfEleven.Controls.Add(oControl);
+                }
+            }
+        }
+
+        /// <summary>
         /// 十一選五面板移出方案明細面板(保留，再選十一選五時放回)
         /// </summary>
         public void Detach()
@@ -71,7 +110,7 @@ namespace GameBot
 
         /// <summary>
         /// 建立玩法前：玩法下拉選單換新(舊玩法物件掛在上面的 StartLayout 隨舊選單一併移除)，
-        /// 只有任選隨機玩法用的號碼框先隱藏
+        /// 只有某些玩法排版才顯示的元件先隱藏、放回預設位置，各排說明標籤放進所選玩法類別的面板
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RenewPlayControls()
@@ -79,6 +118,26 @@ namespace GameBot
             for (int i = 1; i <= 11; i++)
             {
                 m_pnlFiveOfEleven.Controls.Find("ckb紅色" + i, true)[0].Visible = false;
+            }
+            foreach (string stName in new string[] { "nudRandNumber", "nudFiveOfElevenRandNumberDareMinSelectCount", "numNumericForRandNumber", "btnMoreOne", "rtbPreviewResultText", "lblAwardText",
+                "lblShowMessage", "lblShowFirstClick", "pnlCodeTransFormLabelNeedCount", "pnlCodeTransFormLabelBuyCount", CSecretDataCenter.ObfuscationStr("NumericUpDown] = oMacthNumericUpDown.Label"),
+                CSecretDataCenter.ObfuscationStr("FiveOfEleven_Form_TextBox_ComputeNumberOutputObj") })
+            {
+                m_pnlFiveOfEleven.Controls.Find(stName, true)[0].Visible = false;
+            }
+            m_pnlFiveOfEleven.Controls.Find("rtbPreviewNumber", true)[0].Visible = true;
+            m_pnlFiveOfEleven.Controls.Find("btnClickRand", true)[0].Location = new Point(213, 248);
+            m_pnlFiveOfEleven.Controls.Find("rtbPreviewNumber", true)[0].Location = new Point(7, 278);
+            m_pnlFiveOfEleven.Controls.Find("lblNumbers", true)[0].Location = new Point(3, 200);
+            foreach (string stName in new string[] { "btnbetTotal", "btnCodeRotationChaseBetNumber", "btnMoveUpCodeRotationDager", "btnMoveDownCodeRotationDager" })
+            {
+                Control oButton = m_pnlFiveOfEleven.Controls.Find(stName, true)[0];
+                oButton.Location = new Point(oButton.Location.X, 352);
+            }
+            Control oPanel = m_pnlFiveOfEleven.Controls.Find(m_oMainFormObject.cboPlayClass.Text == "隨機號碼" ? "pnlMainContent" : "pnlSetPlay", true)[0];
+            foreach (string stName in new string[] { "lblFirstPosition", "lblSecondPosition", "lblThirdPosition" })
+            {
+                oPanel.Controls.Add(m_pnlFiveOfEleven.Controls.Find(stName, true)[0]);
             }
             string[] nAstName = { "cboLotteryPlay", "cboPlayChoice", "cboPlayHeader", "cboPlayName", "cboPlaylottery", "cboPlayKindList" };
             for (int i = 0; i < nAstName.Length; i++)
@@ -101,7 +160,14 @@ namespace GameBot
 
         private CheckBox NewCheckBox(int p_iXPoint, int p_iYPoint, string p_stName, string p_stText, Panel p_pnlContainer)
         {
-            return m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.CheckBox), new object[] { 9.0F, p_iXPoint, p_iYPoint, p_stName, 40, 20, 0, p_stText, p_pnlContainer });
+            CheckBox chk = m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.CheckBox), new object[] { 9.0F, p_iXPoint, p_iYPoint, p_stName, 40, 20, 0, p_stText, p_pnlContainer });
+            // 號碼框(01~11)排版間距 40，固定 40 寬，不蓋住下一個號碼的框
+            if (p_stText.Length == 2 && char.IsDigit(p_stText[0]))
+            {
+                chk.AutoSize = false;
+                chk.Size = new Size(40, 20);
+            }
+            return chk;
         }
 
         private ComboBox NewComboBox(int p_iXPoint, int p_iYPoint, string p_stName, string[] p_nAstItem, Panel p_pnlContainer)
@@ -116,7 +182,9 @@ namespace GameBot
 
         private Button NewButton(int p_iXPoint, int p_iYPoint, string p_stName, string p_stText, Panel p_pnlContainer)
         {
-            return m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Button), new object[] { 9.0F, p_iXPoint, p_iYPoint, p_stName, 64, 24, 0, p_stText, p_pnlContainer });
+            Button btn = m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Button), new object[] { 9.0F, p_iXPoint, p_iYPoint, p_stName, 64, 28, 0, p_stText, p_pnlContainer });
+            btn.ForeColor = SystemColors.ControlText;
+            return btn;
         }
 
         private RichTextBox NewRichTextBox(int p_iXPoint, int p_iYPoint, string p_stName, Panel p_pnlContainer)
@@ -161,9 +229,10 @@ namespace GameBot
             NewComboBox(294, 231, "cboKindTypeList", new string[] { "" }, p_pnlContainer);
             NewLabel(294, 267, "lblBartimes", "倍數", p_pnlContainer);
             NewNumericUpDown(294, 289, "nudBetSet", 9999, 0, p_pnlContainer);
-            NewComboBox(70, 359, "cboRangeOfChange", new string[] { "不換號", "每期換號" }, p_pnlContainer);
-            NewComboBox(70, 389, "cboNumberVariation", new string[] { "倍投", "加倍" }, p_pnlContainer);
-            NewLabel(4, 389, "lblDoubleUpNumberName", "倍投方式", p_pnlContainer);
+            // 號碼轉換面板(三排號碼與按鈕)之下
+            NewComboBox(70, 434, "cboRangeOfChange", new string[] { "不換號", "每期換號" }, p_pnlContainer);
+            NewComboBox(70, 464, "cboNumberVariation", new string[] { "倍投", "加倍" }, p_pnlContainer);
+            NewLabel(4, 464, "lblDoubleUpNumberName", "倍投方式", p_pnlContainer).Visible = false;
             NewCheckBox(294, 319, "ckbContiuneDouble", "連續倍投", p_pnlContainer);
             NewCheckBox(434, 319, "ckbContiuneDistory", "中獎重置", p_pnlContainer);
             NewCheckBox(294, 339, "ckbFreeDouble", "自由倍數", p_pnlContainer);
@@ -176,16 +245,18 @@ namespace GameBot
             NewNumericUpDown(389, 366, "nudContiuneAddNum", 9999, 0, p_pnlContainer);
             NewNumericUpDown(342, 397, "nudDoubleUp", 9999, 0, p_pnlContainer);
             NewCheckBox(294, 430, "ckbAllBet", "全部", p_pnlContainer);
-            foreach (string stName in new string[] { "lblLabeler", "lblDescription", "lblMaximumBonus", "lblMaximum", "lblFirstPosition", "lblSecondPosition", "lblThirdPosition",
-                "lblRandCountNumber", "textCodeTransformBuyCount", "textCodeTransformSumOfWinnings", "textCodeTransformNeedCount", "label_text_1", "pnlCodeTransFormLabelNeedCount",
-                "pnlCodeTransFormLabelBuyCount", "lblShowMessage", "lblShowFirstClick", "lblNumbers", "lblPreview", "lblAwardText", "lblSelectACode", "lblPreviewLabel", "lblCurrency", "lblDenomination" })
+            foreach (string stName in new string[] { "lblLabeler", "lblDescription", "lblMaximumBonus", "lblMaximum",
+                "textCodeTransformBuyCount", "textCodeTransformSumOfWinnings", "textCodeTransformNeedCount", "label_text_1", "lblSelectACode", "lblCurrency", "lblDenomination" })
             {
                 NewLabel(4, 4, stName, "", p_pnlContainer);
             }
-            NewComboBox(70, 359, "cboPlayChoiceText", new string[] { "元", "角", "分" }, p_pnlContainer);
-            NewComboBox(70, 389, "cboCodeTransForm", new string[] { "1", "2", "5", "10" }, p_pnlContainer);
-            NewComboBox(70, 359, "cboLDenomination", new string[] { "元", "角", "分" }, p_pnlContainer);
-            NewComboBox(70, 389, "cboInvoiceAmplification", new string[] { "1", "2", "5", "10" }, p_pnlContainer);
+            NewLabel(4, 372, "pnlCodeTransFormLabelNeedCount", "", p_pnlContainer);
+            NewLabel(140, 372, "pnlCodeTransFormLabelBuyCount", "", p_pnlContainer);
+            // 元角分、倍數已在右欄(cboBetMode、nudBetSet)，這四個選單沒有程式讀取，不顯示
+            NewComboBox(70, 359, "cboPlayChoiceText", new string[] { "元", "角", "分" }, p_pnlContainer).Visible = false;
+            NewComboBox(70, 389, "cboCodeTransForm", new string[] { "1", "2", "5", "10" }, p_pnlContainer).Visible = false;
+            NewComboBox(70, 359, "cboLDenomination", new string[] { "元", "角", "分" }, p_pnlContainer).Visible = false;
+            NewComboBox(70, 389, "cboInvoiceAmplification", new string[] { "1", "2", "5", "10" }, p_pnlContainer).Visible = false;
             NewDataGridView(294, 460, "dgvPrize", p_pnlContainer, new DataGridViewCheckBoxColumn(), TextColumn("獎項"), TextColumn("號碼"), TextColumn("不買號碼"));
         }
 
@@ -198,9 +269,12 @@ namespace GameBot
             string[] nAstRow = { "chkDareCode", "chkGutCode", "chkDanNumber" };
             string[] nAstHeader = { "chkTheFirstPosition", "chkTheSecondPosition", "chkTheThirdPosition" };
             string[] nAstHeaderText = { "第一位", "第二位", "第三位" };
+            string[] nAstCaption = { "lblFirstPosition", "lblSecondPosition", "lblThirdPosition" };
             for (int iRow = 0; iRow < nAstRow.Length; iRow++)
             {
-                NewCheckBox(100, 150 + 70 * iRow, nAstHeader[iRow], nAstHeaderText[iRow], p_pnlContainer);
+                // 排名稱由 lblFirstPosition… 標在排左邊，排首的框不帶文字，不蓋住 01
+                NewCheckBox(100, 150 + 70 * iRow, nAstHeader[iRow], "", p_pnlContainer);
+                NewLabel(10, 155 + 70 * iRow, nAstCaption[iRow], nAstHeaderText[iRow], p_pnlContainer);
                 for (int i = 1; i <= 11; i++)
                 {
                     NewCheckBox(100 + 45 * ((i - 1) % 4), 150 + 70 * iRow + 20 * ((i - 1) / 4), nAstRow[iRow] + i, i.ToString("00"), p_pnlContainer);
@@ -218,15 +292,16 @@ namespace GameBot
             }
             foreach (string stName in new string[] { "chkIsMultiPage", "chkNoModel", "chkNoPanImageChange", "chkIsShowAllCutNumberCheckBox", "chkIsMergeBetButton" })
             {
-                NewCheckBox(10, 10, stName, "", p_pnlContainer).Visible = false;
+                NewCheckBox(258, 0, stName, "", p_pnlContainer).Visible = false;
             }
             NewNumericUpDown(10, 40, "nudReboundGameTheFirstPeriodNumber", 11, 0, p_pnlContainer).Visible = false;
             NewNumericUpDown(80, 40, "nudReboundGameTheSecondPeriodNumber", 11, 0, p_pnlContainer).Visible = false;
-            NewButton(4, 220, "btnbetTotal", "加 入", p_pnlContainer);
-            NewButton(72, 220, "btnCodeRotationChaseBetNumber", "修 改", p_pnlContainer);
-            NewButton(140, 220, "btnMoveUpCodeRotationDager", "上移", p_pnlContainer);
-            NewButton(208, 220, "btnMoveDownCodeRotationDager", "下移", p_pnlContainer);
-            NewDataGridView(4, 0, "dgvCodeRotationNumberList", p_pnlContainer, TextColumn("序號"), TextColumn("號碼"), TextColumn("注數"));
+            NewButton(4, 352, "btnbetTotal", "加 入", p_pnlContainer);
+            NewButton(72, 352, "btnCodeRotationChaseBetNumber", "修 改", p_pnlContainer);
+            NewButton(140, 352, "btnMoveUpCodeRotationDager", "上移", p_pnlContainer);
+            NewButton(208, 352, "btnMoveDownCodeRotationDager", "下移", p_pnlContainer);
+            // 注單列表在號碼排(150 起)之上
+            NewDataGridView(4, 0, "dgvCodeRotationNumberList", p_pnlContainer, TextColumn("序號"), TextColumn("號碼"), TextColumn("注數")).Size = new Size(250, 145);
             foreach (string stName in new string[] { "btnOpenVoteAllBet", "btnOpenVoteSelect", "btnOpenVoteClear", "btnOpenVoteRefresh", "btnOpenVoteSave" })
             {
                 NewButton(4, 250, stName, "", p_pnlContainer).Visible = false;
@@ -263,21 +338,32 @@ namespace GameBot
             {
                 NewCheckBox(i < 6 ? 60 + 40 * i : 60 + 40 * (i - 6), 27 + (i < 6 ? 0 : 25), "ckb紅色" + i, i.ToString("00"), p_pnlContainer);
             }
-            NewNumericUpDown(4, 190, "nudRandNumber", 11, 1, p_pnlContainer);
+            // 玩法說明在號碼排之上，下注位置與組數在第三排之下，選號數與隨機按鈕再下，預覽最下
+            NewLabel(3, 4, "lblShowMessage", "", p_pnlContainer);
+            NewLabel(100, 4, "lblShowFirstClick", "", p_pnlContainer);
+            NewLabel(3, 140, "lblAwardText", "", p_pnlContainer);
+            NewLabel(3, 160, "lblPreviewLabel", "", p_pnlContainer);
+            NewLabel(3, 200, "lblNumbers", "", p_pnlContainer);
+            NewLabel(3, 225, "lblPreview", "", p_pnlContainer);
+            NewLabel(100, 140, CSecretDataCenter.ObfuscationStr("NumericUpDown] = oMacthNumericUpDown.Label"), "", p_pnlContainer);
             for (int i = 1; i <= 3; i++)
             {
-                NewNumericUpDown(4 + 64 * i, 190, "nudRandNumber" + i, 11, 1, p_pnlContainer);
+                NewNumericUpDown(4 + 64 * (i - 1), 250, "nudRandNumber" + i, 11, 1, p_pnlContainer);
             }
-            NewNumericUpDown(4, 215, "nudFiveOfElevenRandNumberDareMinSelectCount", 11, 1, p_pnlContainer);
-            NewNumericUpDown(68, 215, "numNumericForRandNumber", 11, 1, p_pnlContainer);
-            NewNumericUpDown(132, 215, CSecretDataCenter.ObfuscationStr("FiveOfEleven_Form_TextBox_SelectNumberCountObj"), 11, 0, p_pnlContainer);
-            NewButton(213, 155, "btnClickRand", "隨 機", p_pnlContainer);
+            NewNumericUpDown(132, 250, "nudRandNumber", 11, 1, p_pnlContainer);
+            NewNumericUpDown(196, 250, "nudFiveOfElevenRandNumberDareMinSelectCount", 11, 1, p_pnlContainer);
+            NewNumericUpDown(140, 156, "numNumericForRandNumber", 11, 1, p_pnlContainer);
+            NewNumericUpDown(132, 215, CSecretDataCenter.ObfuscationStr("FiveOfEleven_Form_TextBox_SelectNumberCountObj"), 11, 0, p_pnlContainer).Visible = false;
+            NewButton(213, 248, "btnClickRand", "隨 機", p_pnlContainer);
             NewButton(213, 185, "btnMoreOne", "隨 機", p_pnlContainer);
-            NewRichTextBox(7, 245, "rtbPreviewNumber", p_pnlContainer);
+            RichTextBox rtbPreviewNumber = NewRichTextBox(7, 278, "rtbPreviewNumber", p_pnlContainer);
             NewRichTextBox(7, 310, "rtbPreviewResultText", p_pnlContainer);
-            NewRichTextBox(7, 375, CSecretDataCenter.ObfuscationStr("FiveOfEleven_Form_TextBox_ComputeNumberOutputObj"), p_pnlContainer);
-            NewRichTextBox(7, 440, "rtBetCode", p_pnlContainer);
-            NewLabel(200, 245, CSecretDataCenter.ObfuscationStr("NumericUpDown] = oMacthNumericUpDown.Label"), "", p_pnlContainer);
+            // 面單的預覽寫在這個框，放在排版放預覽區(rtbPreviewNumber)的位置
+            RichTextBox rtbComputeNumberOutput = NewRichTextBox(7, 278, CSecretDataCenter.ObfuscationStr("FiveOfEleven_Form_TextBox_ComputeNumberOutputObj"), p_pnlContainer);
+            rtbPreviewNumber.LocationChanged += (sender, e) => rtbComputeNumberOutput.Location = rtbPreviewNumber.Location;
+            NewRichTextBox(7, 440, "rtBetCode", p_pnlContainer).Visible = false;
+            // 組數在預覽之後建立，面單預覽蓋過它的空白
+            NewLabel(150, 200, "lblRandCountNumber", "", p_pnlContainer);
         }
 
         /// <summary>

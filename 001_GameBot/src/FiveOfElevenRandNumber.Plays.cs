@@ -99,6 +99,11 @@ namespace GameBot
                 {
                     oControl.Visible = oControl.Name.StartsWith("ckb紅色");
                 }
+                // 任選的選號數、獎金組數、隨機按鈕與預覽
+                foreach (string stName in new string[] { "numNumericForRandNumber", "lblAwardText", "btnMoreOne", "rtbPreviewResultText" })
+                {
+                    m_oMainFormObject.Controls.Find(stName, true)[0].Visible = true;
+                }
                 m_oMainFormObject.m_isSaveFiveOfElevenDuplex = false;
                 PlayDenomination();
             }

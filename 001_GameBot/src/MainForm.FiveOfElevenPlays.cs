@@ -157,6 +157,7 @@ namespace GameBot
             }
             // 儲存方案：玩法位置 (大類、玩法組、玩法) 隨所選玩法，儲存按鈕接上方案儲存 (在玩法策略之後)
             ProgramSetControls();
+            m_oFiveOfElevenControl.KeepProgramSetControls();
             string[] nAstBin = { stTitle, BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.title == stTitle).data.gtitle, stMethod };
             for (int i = 0; i < nAstBin.Length; i++)
             {

@@ -175,14 +175,18 @@ namespace GameBot.Tests
             Open("隨機號碼", "面單", "落尾三面單");
             Tick("chkFiveOfElevenRandNumberDareHeader", 1, 2);
             Tick("chkFiveOfElevenRandNumberDareTail", 3, 4, 5, 6, 7, 8);
-            m_oApp.Ui(() => { Find<NumericUpDown>("nudRandNumber1").Value = 1; Find<NumericUpDown>("nudRandNumber2").Value = 5; });
+            // the play's rule holds banker + drag counts to the five a bet needs: with one banker at
+            // least four drags, and the draw takes the counts from those boxes
+            m_oApp.Ui(() => { Find<NumericUpDown>("nudRandNumber").Value = 3; Find<NumericUpDown>("nudFiveOfElevenRandNumberDareMinSelectCount").Value = 2; Find<NumericUpDown>("nudRandNumber").Value = 1; });
+            Assert.Equal(4, m_oApp.Ui(() => Find<NumericUpDown>("nudFiveOfElevenRandNumberDareMinSelectCount").Value));
+            m_oApp.Ui(() => Find<NumericUpDown>("nudFiveOfElevenRandNumberDareMinSelectCount").Value = 5);
             Press("btnClickRand");
             Assert.Empty(Alerts());
             Assert.True(MainForm.m_I_PlayGameStrategy is FiveOfElevenRandNumber.FiveOfElevenRandNumberDare);
             Assert.StartsWith("5", m_oApp.Ui(() => Find<Label>("NumericUpDown] = oMacthNumericUpDown.Label").Text));
             Assert.True(m_frmMain.m_isSaveFiveOfElevenDare);
             // drawing more bankers than are ticked is refused
-            m_oApp.Ui(() => Find<NumericUpDown>("nudRandNumber1").Value = 3);
+            m_oApp.Ui(() => Find<NumericUpDown>("nudRandNumber").Value = 3);
             Press("btnClickRand");
             Assert.Contains("落码组数过大，请重新选择！", Alerts());
             // fewer ticked numbers than a bet needs is refused
