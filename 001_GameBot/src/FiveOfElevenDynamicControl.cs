@@ -120,12 +120,13 @@ namespace GameBot
                 m_pnlFiveOfEleven.Controls.Find("ckb紅色" + i, true)[0].Visible = false;
             }
             foreach (string stName in new string[] { "nudRandNumber", "nudFiveOfElevenRandNumberDareMinSelectCount", "numNumericForRandNumber", "btnMoreOne", "rtbPreviewResultText", "lblAwardText",
-                "lblShowMessage", "lblShowFirstClick", "pnlCodeTransFormLabelNeedCount", "pnlCodeTransFormLabelBuyCount", CSecretDataCenter.ObfuscationStr("NumericUpDown] = oMacthNumericUpDown.Label"),
+                "lblShowMessage", "lblShowFirstClick", "chkNoModel", "pnlCodeTransFormLabelNeedCount", "pnlCodeTransFormLabelBuyCount", CSecretDataCenter.ObfuscationStr("NumericUpDown] = oMacthNumericUpDown.Label"),
                 CSecretDataCenter.ObfuscationStr("FiveOfEleven_Form_TextBox_ComputeNumberOutputObj") })
             {
                 m_pnlFiveOfEleven.Controls.Find(stName, true)[0].Visible = false;
             }
             m_pnlFiveOfEleven.Controls.Find("rtbPreviewNumber", true)[0].Visible = true;
+            m_pnlFiveOfEleven.Controls.Find("lblRandCountNumber", true)[0].Text = "";
             m_pnlFiveOfEleven.Controls.Find("btnClickRand", true)[0].Location = new Point(213, 248);
             m_pnlFiveOfEleven.Controls.Find("rtbPreviewNumber", true)[0].Location = new Point(7, 278);
             m_pnlFiveOfEleven.Controls.Find("lblNumbers", true)[0].Location = new Point(3, 200);
@@ -257,7 +258,8 @@ namespace GameBot
             NewComboBox(70, 389, "cboCodeTransForm", new string[] { "1", "2", "5", "10" }, p_pnlContainer).Visible = false;
             NewComboBox(70, 359, "cboLDenomination", new string[] { "元", "角", "分" }, p_pnlContainer).Visible = false;
             NewComboBox(70, 389, "cboInvoiceAmplification", new string[] { "1", "2", "5", "10" }, p_pnlContainer).Visible = false;
-            NewDataGridView(294, 460, "dgvPrize", p_pnlContainer, new DataGridViewCheckBoxColumn(), TextColumn("獎項"), TextColumn("號碼"), TextColumn("不買號碼"));
+            // 公開投注的獎項表放在公開投注排版放玩法面板的位置 (lblPointLabel + (4, 20))
+            NewDataGridView(8, 24, "dgvPrize", p_pnlContainer, new DataGridViewCheckBoxColumn(), TextColumn("獎項"), TextColumn("號碼"), TextColumn("不買號碼")).Size = new Size(280, 250);
         }
 
         /// <summary>
@@ -280,12 +282,13 @@ namespace GameBot
                     NewCheckBox(100 + 45 * ((i - 1) % 4), 150 + 70 * iRow + 20 * ((i - 1) / 4), nAstRow[iRow] + i, i.ToString("00"), p_pnlContainer);
                 }
             }
-            NewCheckBox(10, 160, "chkNxD_", "定單雙", p_pnlContainer);
+            // 趣味的組框與排首的框一樣不帶文字，不蓋住排版放在它右邊的第一個選項
+            NewCheckBox(10, 160, "chkNxD_", "", p_pnlContainer);
             for (int i = 0; i <= 5; i++)
             {
                 NewCheckBox(50 + 70 * (i % 3), 160 + 25 * (i / 3), "chkNxD_" + i, (5 - i) + "單" + i + "雙", p_pnlContainer);
             }
-            NewCheckBox(10, 160, "chkNxD_Null", "猜中位", p_pnlContainer);
+            NewCheckBox(10, 160, "chkNxD_Null", "", p_pnlContainer);
             for (int i = 1; i <= 7; i++)
             {
                 NewCheckBox(10 + 60 * (i < 4 ? i : i - 4), i < 4 ? 160 : 185, "lblNxD_" + i, (i + 2).ToString(), p_pnlContainer);
@@ -324,12 +327,13 @@ namespace GameBot
                     NewCheckBox(i < 6 ? 60 + 40 * i : 60 + 40 * (i - 6), 27 + 56 * iRow + (i < 6 ? 0 : 25), nAstRow[iRow] + i, i.ToString("00"), p_pnlContainer);
                 }
             }
-            NewCheckBox(60, 27, "chkFiveOfElevenRandNumberDareOneFarRightSelectAll", "定單雙", p_pnlContainer);
+            // 趣味的組框不帶文字，不蓋住排版放在它右邊的第一個選項
+            NewCheckBox(60, 27, "chkFiveOfElevenRandNumberDareOneFarRightSelectAll", "", p_pnlContainer);
             for (int j = 0; j < 6; j++)
             {
                 NewCheckBox(100 + 70 * (j % 3), 27 + 23 * (j / 3), "chkFiveOfElevenRandNumberDareOneFarRightNumber" + j, (5 - j) + "單" + j + "雙", p_pnlContainer);
             }
-            NewCheckBox(60, 27, "chkFiveOfElevenRandNumberDareTwoFarLeftSelectAll", "猜中位", p_pnlContainer);
+            NewCheckBox(60, 27, "chkFiveOfElevenRandNumberDareTwoFarLeftSelectAll", "", p_pnlContainer);
             for (int j = 1; j <= 7; j++)
             {
                 NewCheckBox(j < 4 ? 60 + 50 * j : 60 + 50 * (j - 4), j < 4 ? 27 : 50, "chkFiveOfElevenRandNumberDareTwoFarLeft" + j, (j + 2).ToString(), p_pnlContainer);
@@ -345,7 +349,10 @@ namespace GameBot
             NewLabel(3, 160, "lblPreviewLabel", "", p_pnlContainer);
             NewLabel(3, 200, "lblNumbers", "", p_pnlContainer);
             NewLabel(3, 225, "lblPreview", "", p_pnlContainer);
-            NewLabel(100, 140, CSecretDataCenter.ObfuscationStr("NumericUpDown] = oMacthNumericUpDown.Label"), "", p_pnlContainer);
+            // 面單的組數：寬度固定在隨機按鈕之前，文字再長也不把面板撐到右欄上
+            Label lblMatchCount = NewLabel(100, 140, CSecretDataCenter.ObfuscationStr("NumericUpDown] = oMacthNumericUpDown.Label"), "", p_pnlContainer);
+            lblMatchCount.AutoSize = false;
+            lblMatchCount.Size = new Size(110, 20);
             for (int i = 1; i <= 3; i++)
             {
                 NewNumericUpDown(4 + 64 * (i - 1), 250, "nudRandNumber" + i, 11, 1, p_pnlContainer);

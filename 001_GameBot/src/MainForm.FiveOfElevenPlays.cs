@@ -90,6 +90,7 @@ namespace GameBot
             }
             ComboBox cboMethodTitle = Controls.Find("cboMethodTitle", true).FirstOrDefault() as ComboBox;
             m_oFiveOfElevenControlState.FiveOfElevenClearControlsValue();
+            m_oFiveOfElevenControl.RenewPlayControls();
             Dictionary<string, iProducePlayClass> nDicFactory = null;
             switch (cboPlayClass.SelectedItem.ToString())
             {
