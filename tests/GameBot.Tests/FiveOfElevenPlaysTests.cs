@@ -115,6 +115,55 @@ namespace GameBot.Tests
             }
         }
 
+        /// <summary>
+        /// The controls shown on the 11选5 panel after a play is chosen, with their bounds on the
+        /// panel; labels without text show nothing and are left out.
+        /// </summary>
+        private List<KeyValuePair<string, System.Drawing.Rectangle>> Shown()
+        {
+            return m_oApp.Ui(() =>
+            {
+                Control pnlFiveOfEleven = Find<Panel>("pnlFiveOfEleven");
+                List<KeyValuePair<string, System.Drawing.Rectangle>> nLstShown = new List<KeyValuePair<string, System.Drawing.Rectangle>>();
+                Stack<Control> oStack = new Stack<Control>(pnlFiveOfEleven.Controls.Cast<Control>());
+                while (oStack.Count > 0)
+                {
+                    Control oControl = oStack.Pop();
+                    if (!oControl.Visible)
+                    {
+                        continue;
+                    }
+                    if (oControl is Panel)
+                    {
+                        foreach (Control oChild in oControl.Controls) oStack.Push(oChild);
+                    }
+                    else if (!(oControl is Label) || oControl.Text != "")
+                    {
+                        nLstShown.Add(new KeyValuePair<string, System.Drawing.Rectangle>(oControl.Name, pnlFiveOfEleven.RectangleToClient(oControl.RectangleToScreen(oControl.ClientRectangle))));
+                    }
+                }
+                return nLstShown;
+            });
+        }
+
+        [Fact]
+        public void EachPlayShowsItsRowsCountsButtonsAndPreviewUncoveredWithinThePanel()
+        {
+            foreach (string[] nAstPlay in new[] { new[] { "隨機號碼", "前三", "前三直選" }, new[] { "號碼轉換", "前三", "前三直選" } })
+            {
+                Open(nAstPlay[0], nAstPlay[1], nAstPlay[2]);
+                m_oApp.Ui(() => { Find<Button>("btnBot").PerformClick(); Find<TabControl>("tctlFunctionSelect").SelectedTab = Find<TabPage>("tpProgramSet"); });
+                List<KeyValuePair<string, System.Drawing.Rectangle>> nLstShown = Shown();
+                string[] nAstUsed = nAstPlay[0] == "隨機號碼"
+                    ? new[] { "chkFiveOfElevenRandNumberDareOneFarLeft11", "lblThirdPosition", "nudRandNumber3", "btnClickRand", "rtbPreviewNumber" }
+                    : new[] { "chkDanNumber11", "chkDanNumber1", "lblThirdPosition", "btnbetTotal", "btnMoveDownCodeRotationDager", "dgvCodeRotationNumberList", "cboRangeOfChange" };
+                Assert.Empty(nAstUsed.Except(nLstShown.Select(x => x.Key)));
+                // no two shown controls overlap, and all lie within the panel's own height
+                Assert.Empty(from a in nLstShown from b in nLstShown where string.CompareOrdinal(a.Key, b.Key) < 0 && a.Value.IntersectsWith(b.Value) select a.Key + "/" + b.Key);
+                Assert.True(nLstShown.Max(x => x.Value.Bottom) <= m_oApp.Ui(() => Find<Panel>("pnlProgramDetail").ClientSize.Height));
+            }
+        }
+
         [Fact]
         public void CodeTransformAddsBankerDragDuplexAndFirstThreeRowsWithTheirNoteCounts()
         {
