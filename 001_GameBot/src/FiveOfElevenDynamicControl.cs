@@ -127,6 +127,7 @@ namespace GameBot
             }
             m_pnlFiveOfEleven.Controls.Find("rtbPreviewNumber", true)[0].Visible = true;
             m_pnlFiveOfEleven.Controls.Find("lblRandCountNumber", true)[0].Text = "";
+            m_pnlFiveOfEleven.Controls.Find("lblNumbers", true)[0].Text = "";
             m_pnlFiveOfEleven.Controls.Find("btnClickRand", true)[0].Location = new Point(213, 248);
             m_pnlFiveOfEleven.Controls.Find("rtbPreviewNumber", true)[0].Location = new Point(7, 278);
             m_pnlFiveOfEleven.Controls.Find("lblNumbers", true)[0].Location = new Point(3, 200);
