@@ -24,6 +24,11 @@ namespace GameBot
         /// </summary>
         protected internal Panel m_pnlFiveOfEleven;
 
+        /// <summary>
+        /// 排名稱、排首的框跟隨號碼排顯示的處理
+        /// </summary>
+        private EventHandler m_dgFollowRows;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FiveOfElevenDynamicControl(MainForm p_oMainFormObject)
         {
@@ -57,13 +62,31 @@ namespace GameBot
 
         /// <summary>
         /// 排名稱與排首的框隨所在面板那一排號碼顯示或隱藏，玩法沒用到的排不留名稱
+        /// (面板本身看不見時排的顯示無從判斷，不動)
         /// </summary>
-        private static void FollowRow(Control p_oFollower, Control p_oCodeRow, Control p_oRandRow)
+        private void FollowRow(Control p_oFollower, Control p_oCodeRow, Control p_oRandRow)
         {
-            EventHandler dgFollow = (sender, e) => p_oFollower.Visible = (p_oFollower.Parent == p_oCodeRow.Parent ? p_oCodeRow : p_oRandRow).Visible;
-            p_oCodeRow.VisibleChanged += dgFollow;
-            p_oRandRow.VisibleChanged += dgFollow;
-            p_oFollower.VisibleChanged += dgFollow;
+            EventHandler dgFollow = (sender, e) =>
+            {
+                Control oRow = p_oFollower.Parent == p_oCodeRow.Parent ? p_oCodeRow : p_oRandRow;
+                if (oRow.Parent.Visible)
+                {
+                    p_oFollower.Visible = oRow.Visible;
+                }
+            };
+            foreach (Control oControl in new Control[] { p_oCodeRow, p_oRandRow, p_oFollower, p_oCodeRow.Parent, p_oRandRow.Parent })
+            {
+                oControl.VisibleChanged += dgFollow;
+            }
+            m_dgFollowRows += dgFollow;
+        }
+
+        /// <summary>
+        /// 玩法排版後：排名稱、排首的框再對一次號碼排
+        /// </summary>
+        public void FollowRows()
+        {
+            m_dgFollowRows(this, EventArgs.Empty);
         }
 
         /// <summary>
@@ -92,7 +115,8 @@ namespace GameBot
         {
             foreach (Control oControl in m_oMainFormObject.pnlProgramDetail.Controls.Cast<Control>().ToArray())
             {
-                if (oControl != m_pnlFiveOfEleven)
+                // 其他彩種的面板(Panel)不動
+                if (!(oControl is Panel))
                 {
                     oControl.Visible = false;
                     m_pnlFiveOfEleven.Controls.Add(oControl);

@@ -156,6 +156,7 @@ namespace GameBot
                     cbo.SelectedItem = stMethod;
                 }
             }
+            m_oFiveOfElevenControl.FollowRows();
             // 儲存方案：玩法位置 (大類、玩法組、玩法) 隨所選玩法，儲存按鈕接上方案儲存 (在玩法策略之後)
             ProgramSetControls();
             m_oFiveOfElevenControl.KeepProgramSetControls();
