@@ -90,6 +90,7 @@ namespace GameBot
             }
             ComboBox cboMethodTitle = Controls.Find("cboMethodTitle", true).FirstOrDefault() as ComboBox;
             m_oFiveOfElevenControlState.FiveOfElevenClearControlsValue();
+            m_oFiveOfElevenControl.RenewPlayControls();
             Dictionary<string, iProducePlayClass> nDicFactory = null;
             switch (cboPlayClass.SelectedItem.ToString())
             {
@@ -155,8 +156,10 @@ namespace GameBot
                     cbo.SelectedItem = stMethod;
                 }
             }
+            m_oFiveOfElevenControl.FollowRows();
             // 儲存方案：玩法位置 (大類、玩法組、玩法) 隨所選玩法，儲存按鈕接上方案儲存 (在玩法策略之後)
             ProgramSetControls();
+            m_oFiveOfElevenControl.KeepProgramSetControls();
             string[] nAstBin = { stTitle, BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.title == stTitle).data.gtitle, stMethod };
             for (int i = 0; i < nAstBin.Length; i++)
             {
