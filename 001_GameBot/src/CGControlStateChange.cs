@@ -52,6 +52,18 @@ namespace GameBot
                 oControlsCheckBox = this.m_oMainFormObject.Controls.Find("暨礱" + inx, true).FirstOrDefault() as CheckBox;
                 oControlsCheckBox.Checked = false;
             }
+
+            //清除隨機號碼的車號、數量與注數
+            NumericUpDown oControlsNumericUpDown;
+            foreach (string stSuffix in new string[] { "One", "Two", "Three" })
+            {
+                oControlsCheckBox = this.m_oMainFormObject.Controls.Find("ckbCheckBarNum" + stSuffix, true).FirstOrDefault() as CheckBox;
+                oControlsCheckBox.Checked = false;
+                oControlsNumericUpDown = this.m_oMainFormObject.Controls.Find("nudNumberAmount" + stSuffix, true).FirstOrDefault() as NumericUpDown;
+                oControlsNumericUpDown.Value = oControlsNumericUpDown.Minimum;
+            }
+            oControlsNumericUpDown = this.m_oMainFormObject.Controls.Find("nudRandNumber1", true).FirstOrDefault() as NumericUpDown;
+            oControlsNumericUpDown.Value = oControlsNumericUpDown.Minimum;
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void CGCodeTransform()

@@ -92,6 +92,9 @@ namespace GameBot.Tests
                     Find<CheckBox>(frmMain, "暨礱1").Checked = true;
                     Find<CheckBox>(frmMain, "暨複樣聽詖").Checked = true;
                     Find<ComboBox>(frmMain, "暨耯罙罥羇睗").SelectedIndex = 2;
+                    Find<CheckBox>(frmMain, "ckbCheckBarNumTwo").Checked = true;
+                    Find<NumericUpDown>(frmMain, "nudNumberAmountTwo").Value = 5;
+                    Find<NumericUpDown>(frmMain, "nudRandNumber1").Value = 2;
                 });
 
                 // random numbers: the rich text box shows, the grids and the code-transform buttons do not
@@ -108,6 +111,9 @@ namespace GameBot.Tests
                     Assert.False(Find<CheckBox>(frmMain, "暨礱1").Checked);
                     Assert.False(Find<CheckBox>(frmMain, "暨複樣聽詖").Checked);
                     Assert.Equal(0, Find<ComboBox>(frmMain, "暨耯罙罥羇睗").SelectedIndex);
+                    Assert.False(Find<CheckBox>(frmMain, "ckbCheckBarNumTwo").Checked);
+                    Assert.Equal(0, Find<NumericUpDown>(frmMain, "nudNumberAmountTwo").Value);
+                    Assert.Equal(0, Find<NumericUpDown>(frmMain, "nudRandNumber1").Value);
                 });
 
                 // open vote: its grid shows, the check boxes and all five buttons do not
