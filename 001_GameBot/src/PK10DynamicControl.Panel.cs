@@ -76,13 +76,14 @@ namespace GameBot
         }
 
         /// <summary>
-        /// 一行号码复选框：名称为前缀加 p_iFrom..p_iTo，文字为两位号码（或 p_nAstText 的文字）
+        /// 一行号码复选框：名称为前缀加 p_iFrom..p_iTo，文字为两位号码（或 p_nAstText 的文字）；
+        /// 每五个一排，十个号码分两排，都在 280 宽的玩法面板之内
         /// </summary>
         private void AddNumberRow(string p_stName, int p_iFrom, int p_iTo, int p_iY, Panel p_pnlContainer, string[] p_nAstText = null)
         {
             for (int i = p_iFrom; i <= p_iTo; i++)
             {
-                AddCheckBox(p_stName + i, p_nAstText == null ? i.ToString("00") : p_nAstText[i - p_iFrom], 60 + 44 * (i - p_iFrom), p_iY, p_pnlContainer);
+                AddCheckBox(p_stName + i, p_nAstText == null ? i.ToString("00") : p_nAstText[i - p_iFrom], 60 + 44 * ((i - p_iFrom) % 5), p_iY + 20 * ((i - p_iFrom) / 5), p_pnlContainer);
             }
         }
 
@@ -243,7 +244,7 @@ namespace GameBot
             foreach (int iId in new int[] { 10508, 10554, 10602, 10648, 10696 })
             {
                 AddNumberRow(StringTable.Get(iId), 1, 10, iY, p_pnlPlay);
-                iY += 30;
+                iY += 45;
             }
         }
 
@@ -266,13 +267,13 @@ namespace GameBot
             }
             for (int i = 1; i <= 5; i++)
             {
-                AddCheckBox("chk_Num_0" + i, "", 4, 30 + 30 * i, p_pnlPlay);
+                AddCheckBox("chk_Num_0" + i, "", 4, 15 + 45 * i, p_pnlPlay);
             }
             int iY = 60;
             foreach (string stName in new string[] { "chk_WDNum_0", "chk_CDNum_0", "chk_CDNum_01_0", "chk_CDNum_02_0", "chk_CDNum_03_0" })
             {
                 AddNumberRow(stName, 1, 10, iY, p_pnlPlay);
-                iY += 30;
+                iY += 45;
             }
         }
 
@@ -299,13 +300,13 @@ namespace GameBot
             }
             for (int i = 0; i <= 4; i++)
             {
-                AddCheckBox("chk_ArryMoneyTWA_" + i, "", 4, 60 + 30 * i, p_pnlPlay);
+                AddCheckBox("chk_ArryMoneyTWA_" + i, "", 4, 60 + 45 * i, p_pnlPlay);
             }
             int iY = 60;
             foreach (string stName in new string[] { "chk_ArryMoneyGG", "chk_ArryMoneyWW", "chk_ArryMoneyHH", "chk_ArryMoneyBB", "chk_ArryMoneyCC" })
             {
                 AddNumberRow(stName, 1, 10, iY, p_pnlPlay);
-                iY += 30;
+                iY += 45;
             }
         }
 
@@ -397,12 +398,12 @@ namespace GameBot
             foreach (string stName in new string[] { "定位膽第一個選項號碼", "定位膽第二個選項號碼", "定位膽第三個選項號碼", "定位膽第四個選項號碼", "定位膽第五個選項號碼" })
             {
                 AddNumberRow(stName, 1, 10, iY, p_pnlPlay);
-                iY += 30;
+                iY += 45;
             }
             int iX = 4;
             foreach (string stName in new string[] { "定位膽清除", "定位膽大", "定位膽小", "定位膽單", "定位膽雙" })
             {
-                AddCheckBox(stName, stName.Substring(3), iX, 190, p_pnlPlay);
+                AddCheckBox(stName, stName.Substring(3), iX, 255, p_pnlPlay);
                 iX += 50;
             }
         }

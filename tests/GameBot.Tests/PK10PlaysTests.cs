@@ -236,5 +236,30 @@ namespace GameBot.Tests
             m_oApp.Ui(() => Find<Button>("btnK3").PerformClick());
             Assert.Empty(m_oApp.Ui(() => m_frmMain.Controls.Find("pnlPK10Plays", true)));
         }
+
+        [Fact]
+        public void AllTenCarsOfEachPlaysRowLieInsideItsPanelClearOfItsGrid()
+        {
+            OpenPlay("前一");
+            string[] nAstPlay = { "前一", "前二", "前三", "定位胆" };
+            string[] nAstRow = { "10508", "chk_WDNum_0", "chk_ArryMoneyGG", "定位膽第一個選項號碼" };
+            string[] nAstGrid = { "196", "dgvRotationList", "dgvNumberList0_", "dgvCodeRotationNumberList" };
+            for (int i = 0; i < nAstPlay.Length; i++)
+            {
+                m_oApp.Ui(() =>
+                {
+                    Find<ComboBox>("cbbCurBetType").SelectedItem = nAstPlay[i];
+                    DataGridView dgvGrid = Find<DataGridView>(nAstGrid[i]);
+                    for (int iCar = 1; iCar <= 10; iCar++)
+                    {
+                        CheckBox chkCar = Find<CheckBox>(nAstRow[i] + iCar);
+                        Assert.True(chkCar.Parent.ClientRectangle.Contains(chkCar.Bounds), nAstPlay[i] + " " + iCar);
+                        System.Drawing.Rectangle rctCar = chkCar.Bounds;
+                        rctCar.Offset(chkCar.Parent.Location);
+                        Assert.False(rctCar.IntersectsWith(dgvGrid.Bounds), nAstPlay[i] + " " + iCar);
+                    }
+                });
+            }
+        }
     }
 }
