@@ -4,6 +4,8 @@
  * 这里依名称表建立这些控件（放在方案明细面板内的快三面板中），并给按钮、号码框和下拉框
  * 其玩法所需的文字与初始项目。名称表中 "@n" 是隐藏字串 n 的名称，"$x" 是编码字串 x 的名称，
  * "#n" 表示 0 至 n-1 的一组。
+ * 选定玩法时先全部隐藏，由玩法的版面显示或移动它所用的控件（移动即显示），版面只显示而未摆放的
+ * 控件再依序排进面板的空位，版面没有显示的控件移到面板之外。
  */
 using System;
 using System.Collections.Generic;
@@ -29,9 +31,24 @@ namespace GameBot
         protected internal ComboBox m_cboPlayKind;
 
         /// <summary>
-        /// 已建立的列表数
+        /// 自上次隐藏以来玩法版面摆放过的控件
         /// </summary>
-        private int m_iGridCount;
+        private readonly HashSet<Control> m_nHsPlaced = new HashSet<Control>();
+
+        /// <summary>
+        /// 隐藏控件并移回原点时，不算作版面的摆放
+        /// </summary>
+        private bool m_isHiding;
+
+        /// <summary>
+        /// 玩法版面执行中：记下版面显示的控件
+        /// </summary>
+        private bool m_isLayingOut;
+
+        /// <summary>
+        /// 玩法版面显示的控件
+        /// </summary>
+        private readonly HashSet<Control> m_nHsShown = new HashSet<Control>();
 
         private const string s_stPanelNames =
             "@938 K3ChangePanel chkNumberArea panClassics panLtWinCode panPlayGame panel panel2TongXuanFeiJiDan " +
@@ -208,7 +225,7 @@ namespace GameBot
             {
                 return;
             }
-            m_pnlK3Play = new Panel { Name = "pnlK3Play", Location = new Point(0, 0), Size = new Size(900, 2000), AutoScroll = true };
+            m_pnlK3Play = new Panel { Name = "pnlK3Play", Dock = DockStyle.Fill };
             m_pnlK3Play.SuspendLayout();
             int iIndex = 0;
             CreateGroup<Panel>(s_stPanelNames, ref iIndex);
@@ -222,6 +239,7 @@ namespace GameBot
             CreateGroup<TextBox>(s_stTextBoxNames, ref iIndex);
             m_oMainFormObject.d_dgvBetRecordList = CreateControl<DataGridView>(nameof(m_oMainFormObject.d_dgvBetRecordList), 0, ref iIndex);
             m_cboPlayKind = CreateControl<ComboBox>("cboK3PlayKind", 0, ref iIndex);
+            m_cboPlayKind.Location = new Point(430, 4);
             m_pnlK3Play.ResumeLayout(false);
             m_oMainFormObject.pnlProgramDetail.Controls.Add(m_pnlK3Play);
         }
@@ -251,6 +269,7 @@ namespace GameBot
                     string[] stArrText;
                     if (oControl is CheckBox)
                     {
+                        oControl.Width = 44;
                         oControl.Text = s_ndCheckBoxText.TryGetValue(stName, out stArrText) && i < stArrText.Length ? stArrText[i] : (i + 1).ToString();
                     }
                 }
@@ -267,12 +286,41 @@ namespace GameBot
             {
                 return oControl;
             }
-            oControl = new T { Name = p_stName, Location = new Point(4 + (p_iIndex % 8) * 110, 4 + (p_iIndex / 8) * 26), Size = new Size(104, 22) };
+            // 控件由玩法的版面摆放（以其锚点为准），未摆放时不显示
+            oControl = new T { Name = p_stName, Location = new Point(0, 0), Size = new Size(104, 22), Visible = false };
+            oControl.LocationChanged += (sender, e) =>
+            {
+                if (!m_isHiding)
+                {
+                    m_nHsPlaced.Add(oControl);
+                    oControl.Visible = true;
+                }
+            };
+            // 版面执行中每次显示状态的改变都是版面所为（面板本身此时不改变显示）
+            oControl.VisibleChanged += (sender, e) =>
+            {
+                if (m_isLayingOut && !m_nHsShown.Remove(oControl))
+                {
+                    m_nHsShown.Add(oControl);
+                }
+            };
             p_iIndex++;
             string stText;
             if (oControl is Button && s_ndButtonText.TryGetValue(p_stName, out stText))
             {
                 oControl.Text = stText;
+            }
+            if (oControl is Button)
+            {
+                oControl.Size = new Size(60, 24);
+            }
+            if (oControl is Label)
+            {
+                ((Label)(object)oControl).AutoSize = true;
+            }
+            if (oControl is RichTextBox)
+            {
+                oControl.Size = new Size(240, 100);
             }
             ComboBox cboControl = oControl as ComboBox;
             if (cboControl != null)
@@ -283,9 +331,7 @@ namespace GameBot
             DataGridView dgvControl = oControl as DataGridView;
             if (dgvControl != null)
             {
-                // 列表够高，可容下 30 行而不必卷动
-                dgvControl.Location = new Point(900 + m_iGridCount++ * 330, 4);
-                dgvControl.Size = new Size(320, 720);
+                dgvControl.Size = new Size(240, 200);
                 dgvControl.RowHeadersVisible = false;
                 dgvControl.AllowUserToAddRows = false;
                 dgvControl.ColumnCount = 3;
@@ -300,6 +346,61 @@ namespace GameBot
             }
             m_pnlK3Play.Controls.Add(oControl);
             return oControl;
+        }
+
+        /// <summary>
+        /// 选定玩法之前：隐藏面板上的所有控件（玩法下拉框除外）并移回原点，由新玩法的版面重新摆放、显示
+        /// </summary>
+        public void BeginPlayLayout()
+        {
+            // 两千多个控件逐一隐藏、显示时不让面板每次重新排版
+            m_pnlK3Play.SuspendLayout();
+            m_isHiding = true;
+            foreach (Control oControl in m_pnlK3Play.Controls)
+            {
+                if (oControl != m_cboPlayKind)
+                {
+                    oControl.Visible = false;
+                    oControl.Location = Point.Empty;
+                }
+            }
+            m_isHiding = false;
+            m_nHsPlaced.Clear();
+            m_nHsShown.Clear();
+            m_isLayingOut = true;
+        }
+
+        /// <summary>
+        /// 选定玩法之后：版面显示而未摆放的控件，依建立的次序（列表最后）由上而下排进不与其他显示的控件重叠的空位；
+        /// 版面没有显示的控件移到面板之外，看不到也点不到（其玩法仍可依是否显示读取它们）
+        /// </summary>
+        public void EndPlayLayout()
+        {
+            m_isLayingOut = false;
+            List<Rectangle> nLstTaken = m_nHsShown.Where(c => m_nHsPlaced.Contains(c)).Select(c => c.Bounds).Concat(new[] { m_cboPlayKind.Bounds }).ToList();
+            int iWidth = Math.Max(m_pnlK3Play.ClientSize.Width, 540);
+            foreach (Control oControl in m_pnlK3Play.Controls.Cast<Control>().Where(c => m_nHsShown.Contains(c) && !m_nHsPlaced.Contains(c)).OrderBy(c => c is DataGridView).ToList())
+            {
+                Rectangle rctFree = new Rectangle(4, 4, oControl.Width, oControl.Height);
+                while (nLstTaken.Any(r => r.IntersectsWith(Rectangle.Inflate(rctFree, 2, 2))))
+                {
+                    rctFree.X += 4;
+                    if (rctFree.Right > iWidth && rctFree.X > 4)
+                    {
+                        rctFree.Location = new Point(4, rctFree.Y + 2);
+                    }
+                }
+                oControl.Location = rctFree.Location;
+                nLstTaken.Add(rctFree);
+            }
+            m_isHiding = true;
+            foreach (Control oControl in m_pnlK3Play.Controls.Cast<Control>().Where(c => c != m_cboPlayKind && !m_nHsShown.Contains(c)))
+            {
+                oControl.Location = new Point(0, 5000);
+                oControl.Visible = true;
+            }
+            m_isHiding = false;
+            m_pnlK3Play.ResumeLayout(false);
         }
     }
 }

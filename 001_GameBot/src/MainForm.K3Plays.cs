@@ -128,6 +128,7 @@ namespace GameBot
         {
             // 各玩法以其玩法标题下拉框的选项在 app_menu 中寻找自己的玩法组
             string stPlayKind = m_oK3Control.m_cboPlayKind.SelectedItem.ToString();
+            m_oK3Control.BeginPlayLayout();
             foreach (string stHeader in new[] { "cboPlayHeader", "cboPlayHeader_", "cboK3CqShiCaiPlayHeader", "cmbLotteryMethodHeader", StringEncrypt.Base64Decode("Y2JvUGxheUhlYWRlcl8="), StringResource.Get(4846) })
             {
                 ComboBox cboHeader = Controls.Find(stHeader, true).FirstOrDefault() as ComboBox;
@@ -147,12 +148,15 @@ namespace GameBot
                 (Controls.Find("comboLocationBin2", true).FirstOrDefault() as ComboBox).SelectedItem = oMenu.data.gtitle;
                 (Controls.Find("comboLocationBin3", true).FirstOrDefault() as ComboBox).SelectedItem = oMenu.data.realdata[0].app_methodname;
             }
-            // 各玩法的版面清除其号码列表，保存所读的投注号码列表同样由空白开始
-            (Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView).Rows.Clear();
+            // 各玩法的版面清除其号码列表，保存所读的投注号码列表同样由空白开始；号码转换时显示它
+            DataGridView dgvBetNumber = Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
+            dgvBetNumber.Rows.Clear();
+            dgvBetNumber.Visible = true;
             Dictionary<string, iProducePlayClass> ndPlay = s_ndK3CodeTransformPlay;
             if (cboPlayClass.SelectedItem.ToString() == "隨機號碼")
             {
                 ndPlay = s_ndK3RandNumberPlay;
+                dgvBetNumber.Visible = false;
             }
             else if (m_I_PlayGameStrategy != null)
             {
@@ -160,6 +164,7 @@ namespace GameBot
                 btnSaveProgramSet.Click -= m_I_PlayGameStrategy.Execute;
             }
             m_I_K3PlayClass = ndPlay[stPlayKind].ProducePlayClass(this);
+            m_oK3Control.EndPlayLayout();
         }
 
         /// <summary>

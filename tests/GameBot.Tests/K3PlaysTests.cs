@@ -356,5 +356,34 @@ namespace GameBot.Tests
                 m_oApp.Ui(() => frmMain.SelectLottery(stLotteryBefore));
             }
         }
+
+        [Fact]
+        public void CaiYiMaOfBothPlayClassesShowsWhatItUsesUncoveredWithinThePanel()
+        {
+            MainForm frmMain = ShowK3();
+            IEnumerable<string> nIeDan = Enumerable.Range(0, 6).Select(i => "chkdan" + i);
+            IEnumerable<string> nIeNum = Enumerable.Range(0, 6).Select(i => "chkNum_" + i);
+            Dictionary<string, string[]> ndUsed = new Dictionary<string, string[]>
+            {
+                { "隨機號碼", nIeDan.Concat(new[] { "nudRandNumber0", "btnStart", "rtbTimesBetContent", "lblBetCountAndAmount" }).ToArray() },
+                { "號碼轉換", nIeNum.Concat(new[] { "btnAddData_", "btnRandom_", "dgvBetNumber" }).ToArray() },
+            };
+            foreach (KeyValuePair<string, string[]> pair in ndUsed)
+            {
+                ShowPlay(frmMain, pair.Key, "猜一码");
+                m_oApp.Ui(() =>
+                {
+                    Panel pnlK3Play = Find<Panel>(frmMain, "pnlK3Play");
+                    Control[] arrShown = pnlK3Play.Controls.Cast<Control>().Where(c => c.Visible).ToArray();
+                    foreach (string stName in pair.Value)
+                    {
+                        Control oControl = Find<Control>(frmMain, stName);
+                        Assert.True(oControl.Visible, stName);
+                        Assert.True(pnlK3Play.ClientRectangle.Contains(oControl.Bounds), stName);
+                        Assert.DoesNotContain(arrShown, c => c != oControl && c.Bounds.IntersectsWith(oControl.Bounds));
+                    }
+                });
+            }
+        }
     }
 }
