@@ -52,24 +52,24 @@ namespace GameBot
             m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Label), new object[] { 10.0F, UserData.Instance.P_R_D_ST_ALLCOLOR["P_at"], 10, 20, "暨粬埭示秨瘉瞯", 72, 20, 0, "", p_pnlContainer });
             Panel pnlNumber = m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Panel), new object[] { 14, 68, "暨粭樣聾玞瘉瞯", 280, 250, 1, BorderStyle.FixedSingle, p_pnlContainer });
             pnlNumber.AutoSize = false;
-            RichTextBox rtbNumber = m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.RichtextBox), new object[] { 10.0F, 0, 0, "暨耩罙罥羇睗", 280, 100, 2, "", false, pnlNumber });
-            rtbNumber.Dock = DockStyle.Fill;
-            this.CGCreateDataGridView("暨耱罙罥羇睗", 3, false, pnlNumber).Dock = DockStyle.Fill;
+            //面板內：隨機號碼的預覽在勾選列 (y = 31) 之下，號碼轉換的清單在勾選列 (y = 153) 與按鈕 (y = 220) 之上
+            m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.RichtextBox), new object[] { 10.0F, 0, 56, "暨耩罙罥羇睗", 298, 44, 2, "", false, pnlNumber });
+            this.CGCreateDataGridView("暨耱罙罥羇睗", 3, false, pnlNumber).SetBounds(0, 0, 280, 150);
             this.CGCreateDataGridView("暨耲罙罥羇睗", 3, true, pnlNumber).Dock = DockStyle.Fill;
 
-            //Label_1、Label_3 至 Label_10
+            //Label_1 (與勾選列同在面板內)、Label_3 至 Label_10
             string[] nAstLabelName = { "暨粪罥扚詄", "暨粬璃羶羡羦芗詄", "暨粬璃羦羧羦鎡詄", "暨粬璃羥罆羘羧詄", "暨粬璃羦羧羍羰肂詄", "暨粬璃羦羧羍群肂詄", "暨粬璃羥罆羘羧肂詄", "暨粬羨羼羮羪羬羣羼螕詄", "暨粬羨羼羮羪羬羝羞羣羶詄" };
             for (int i = 0; i < nAstLabelName.Length; i++)
             {
-                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Label), new object[] { 10.0F, UserData.Instance.P_R_D_ST_ALLCOLOR["P_bpl"], 4, 330 + i * 22, nAstLabelName[i], 72, 20, 0, "", p_pnlContainer });
+                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Label), new object[] { 10.0F, UserData.Instance.P_R_D_ST_ALLCOLOR["P_bpl"], 4, 330 + i * 22, nAstLabelName[i], 72, 20, 0, "", i == 0 ? pnlNumber : p_pnlContainer });
             }
 
-            //開獎投注與隨機號碼的 CheckBox，以及三個猜號 CheckBox
+            //開獎投注與隨機號碼的 CheckBox，以及三個猜號 CheckBox (後四個在面板內)
             m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.CheckBox), new object[] { 10.0F, 28, 4, "暨噇澣鈙罧芓詄", 40, 20, 3, "", p_pnlContainer });
-            m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.CheckBox), new object[] { 10.0F, 28, 153, "暨複樣聽詖", 40, 20, 4, "", p_pnlContainer });
+            m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.CheckBox), new object[] { 10.0F, 28, 153, "暨複樣聽詖", 40, 20, 4, "", pnlNumber });
             for (int i = 0; i < 3; i++)
             {
-                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.CheckBox), new object[] { 10.0F, 68 + i * 60, 153, "暨礱" + i, 40, 20, 5 + i, "", p_pnlContainer });
+                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.CheckBox), new object[] { 10.0F, 68 + i * 60, 153, "暨礱" + i, 40, 20, 5 + i, "", pnlNumber });
             }
 
             //數字 NumericUpDown
@@ -79,11 +79,11 @@ namespace GameBot
                 m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.NumericUpDown), new object[] { 68 + i * 60, 180, 99m, 0m, "暨礉簩簻繿媔" + i, 50, 20, 9 + i, p_pnlContainer });
             }
 
-            //Button_1 至 Button_5
+            //Button_1 (隨機號碼時在勾選列右端) 至 Button_5 (號碼轉換時在面板下方一列)，都在面板內
             string[] nAstButtonName = { "暨蒱聣筕聏莤", "暨蒱聣筕纻聎膧罽茻", "暨蒱聣筕聑約茿", "暨蒱聣筕联孴茿", "暨蒱聣筕纻聎聿綝纘聂眕茻" };
             for (int i = 0; i < nAstButtonName.Length; i++)
             {
-                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Button), new object[] { 9.0F, 4 + i * 58, 220, nAstButtonName[i], 54, 24, 12 + i, "", p_pnlContainer });
+                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Button), new object[] { 9.0F, i == 0 ? 236 : 4 + (i - 1) * 58, i == 0 ? 29 : 220, nAstButtonName[i], 54, 24, 12 + i, "", pnlNumber });
             }
 
             //Fee 與 Bet ComboBox：選項為彩種玩法清單的大類與玩法
