@@ -86,6 +86,10 @@ namespace GameBot.Tests
                     Assert.False(Find<Button>(frmMain, "暨蒱聣筕聏莤").Visible);
                     Assert.True(Find<CheckBox>(frmMain, "暨礱2").Visible);
                     Assert.Equal(188, Find<CheckBox>(frmMain, "暨礱2").Left);
+                    // the guess boxes and buttons lie in the number panel, clear of its list
+                    Assert.Same(Find<DataGridView>(frmMain, "暨耱罙罥羇睗").Parent, Find<CheckBox>(frmMain, "暨礱2").Parent);
+                    Assert.False(Find<DataGridView>(frmMain, "暨耱罙罥羇睗").Bounds.IntersectsWith(Find<CheckBox>(frmMain, "暨礱2").Bounds));
+                    Assert.False(Find<DataGridView>(frmMain, "暨耱罙罥羇睗").Bounds.IntersectsWith(Find<Button>(frmMain, "暨蒱聣筕聑約茿").Bounds));
                     // inputs to be cleared by the next switch
                     Find<DataGridView>(frmMain, "暨耱罙罥羇睗").Rows.Add("1", "2", "3");
                     Find<RichTextBox>(frmMain, "暨耩罙罥羇睗").Text = "1 2 3";
@@ -106,6 +110,8 @@ namespace GameBot.Tests
                     Assert.False(Find<Button>(frmMain, "暨蒱聣筕聑約茿").Visible);
                     Assert.True(Find<Button>(frmMain, "暨蒱聣筕聏莤").Visible);
                     Assert.Equal(185, Find<CheckBox>(frmMain, "暨礱2").Left);
+                    Assert.False(Find<RichTextBox>(frmMain, "暨耩罙罥羇睗").Bounds.IntersectsWith(Find<CheckBox>(frmMain, "暨礱2").Bounds));
+                    Assert.False(Find<RichTextBox>(frmMain, "暨耩罙罥羇睗").Bounds.IntersectsWith(Find<Button>(frmMain, "暨蒱聣筕聏莤").Bounds));
                     Assert.Empty(Find<DataGridView>(frmMain, "暨耱罙罥羇睗").Rows.Cast<DataGridViewRow>());
                     Assert.Equal("", Find<RichTextBox>(frmMain, "暨耩罙罥羇睗").Text);
                     Assert.False(Find<CheckBox>(frmMain, "暨礱1").Checked);
