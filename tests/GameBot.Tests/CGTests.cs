@@ -86,12 +86,19 @@ namespace GameBot.Tests
                     Assert.False(Find<Button>(frmMain, "暨蒱聣筕聏莤").Visible);
                     Assert.True(Find<CheckBox>(frmMain, "暨礱2").Visible);
                     Assert.Equal(188, Find<CheckBox>(frmMain, "暨礱2").Left);
+                    // the guess boxes and buttons lie in the number panel, clear of its list
+                    Assert.Same(Find<DataGridView>(frmMain, "暨耱罙罥羇睗").Parent, Find<CheckBox>(frmMain, "暨礱2").Parent);
+                    Assert.False(Find<DataGridView>(frmMain, "暨耱罙罥羇睗").Bounds.IntersectsWith(Find<CheckBox>(frmMain, "暨礱2").Bounds));
+                    Assert.False(Find<DataGridView>(frmMain, "暨耱罙罥羇睗").Bounds.IntersectsWith(Find<Button>(frmMain, "暨蒱聣筕聑約茿").Bounds));
                     // inputs to be cleared by the next switch
                     Find<DataGridView>(frmMain, "暨耱罙罥羇睗").Rows.Add("1", "2", "3");
                     Find<RichTextBox>(frmMain, "暨耩罙罥羇睗").Text = "1 2 3";
                     Find<CheckBox>(frmMain, "暨礱1").Checked = true;
                     Find<CheckBox>(frmMain, "暨複樣聽詖").Checked = true;
                     Find<ComboBox>(frmMain, "暨耯罙罥羇睗").SelectedIndex = 2;
+                    Find<CheckBox>(frmMain, "ckbCheckBarNumTwo").Checked = true;
+                    Find<NumericUpDown>(frmMain, "nudNumberAmountTwo").Value = 5;
+                    Find<NumericUpDown>(frmMain, "nudRandNumber1").Value = 2;
                 });
 
                 // random numbers: the rich text box shows, the grids and the code-transform buttons do not
@@ -103,11 +110,16 @@ namespace GameBot.Tests
                     Assert.False(Find<Button>(frmMain, "暨蒱聣筕聑約茿").Visible);
                     Assert.True(Find<Button>(frmMain, "暨蒱聣筕聏莤").Visible);
                     Assert.Equal(185, Find<CheckBox>(frmMain, "暨礱2").Left);
+                    Assert.False(Find<RichTextBox>(frmMain, "暨耩罙罥羇睗").Bounds.IntersectsWith(Find<CheckBox>(frmMain, "暨礱2").Bounds));
+                    Assert.False(Find<RichTextBox>(frmMain, "暨耩罙罥羇睗").Bounds.IntersectsWith(Find<Button>(frmMain, "暨蒱聣筕聏莤").Bounds));
                     Assert.Empty(Find<DataGridView>(frmMain, "暨耱罙罥羇睗").Rows.Cast<DataGridViewRow>());
                     Assert.Equal("", Find<RichTextBox>(frmMain, "暨耩罙罥羇睗").Text);
                     Assert.False(Find<CheckBox>(frmMain, "暨礱1").Checked);
                     Assert.False(Find<CheckBox>(frmMain, "暨複樣聽詖").Checked);
                     Assert.Equal(0, Find<ComboBox>(frmMain, "暨耯罙罥羇睗").SelectedIndex);
+                    Assert.False(Find<CheckBox>(frmMain, "ckbCheckBarNumTwo").Checked);
+                    Assert.Equal(0, Find<NumericUpDown>(frmMain, "nudNumberAmountTwo").Value);
+                    Assert.Equal(0, Find<NumericUpDown>(frmMain, "nudRandNumber1").Value);
                 });
 
                 // open vote: its grid shows, the check boxes and all five buttons do not
