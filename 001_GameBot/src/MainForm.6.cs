@@ -75,6 +75,13 @@ namespace GameBot
                 case eMainForm_Set.UpdateFakeRealChangeCash:
                     labFakeRealChangeCash.Text = string.Format("{0:f2}", (double)p_oVal[0]);
                     break;
+                case eMainForm_Set.UpdateOnTimeWin:
+                    labOnTimeFakeWin.Text = string.Format("{0:f2}", (double)p_oVal[0]);
+                    labOnTimeRealWin.Text = string.Format("{0:f2}", (double)p_oVal[1]);
+                    break;
+                case eMainForm_Set.UpdateAccountBalance:
+                    labAccountBalance.Text = string.Format("{0:f2}元", Convert.ToDouble(UserData.Instance.P_RW_ST_AVAILABLE_BALANCE));
+                    break;
             }
         }
 
@@ -108,7 +115,7 @@ namespace GameBot
                     RandomNumberProject oProject = (RandomNumberProject)p_oValue;
                     string stLotteryName = "";
                     BetData.Instance.P_RW_ND_ST_LOTTERYNAME_BY_ID.TryGetValue(UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID, out stLotteryName);
-                    ((DataGridView)p_ctlControl).Rows.Add(oProject.isOpen.ToString(), stLotteryName, oProject.stProjectFileName, oProject.stMethodTitle, oProject.iBetNum);
+                    ((DataGridView)p_ctlControl).Rows.Add(oProject.isOpen.ToString(), stLotteryName, oProject.stProjectFileName, oProject.stProjectName, oProject.iBetNum);
                     break;
             }
         }

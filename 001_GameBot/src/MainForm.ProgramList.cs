@@ -1,8 +1,9 @@
 /*
  * The bet programs (方案) of the main window: the program tool strip and the edit buttons go to
- * ProgramAction, the selected lottery's programs are read from their files whenever the project
- * lottery changes, a click on the status cell ticks a program open or closed, and a row click
- * opens the program in its family's panel through the family's LoadTextFile.
+ * ProgramAction, the selected lottery's programs are read from their files at log-in and
+ * whenever the project lottery changes, a click on the status cell ticks a program open or
+ * closed, and a row click opens the program in its family's panel through the family's
+ * LoadTextFile.
  */
 using System;
 using System.Collections.Generic;
@@ -34,6 +35,14 @@ namespace GameBot
                     m_oProgramActionObject.LoadProgramList();
                 }
             };
+        }
+
+        /// <summary>
+        /// 读取所选彩种的方案
+        /// </summary>
+        public void LoadProgramList()
+        {
+            m_oProgramActionObject.LoadProgramList();
         }
 
         /// <summary>

@@ -34,6 +34,8 @@ namespace GameBot
             if (p_isShow)
             {
                 LoadLottery();
+                // 登入绑定彩种列表时不触发方案彩种的选择事件，此处读取所选彩种的方案
+                m_ovMainForm.LoadProgramList();
             }
         }
 

@@ -35,6 +35,11 @@ namespace GameBot
         private double m_dOnTimeRealWin = 0.0, m_dMoreThanOnTimeRealWin = 0.0, m_dLossThanOnTimeRealWin = 0.0;
 
         /// <summary>
+        /// 假投注累计输赢
+        /// </summary>
+        private double m_dOnTimeFakeWin = 0.0;
+
+        /// <summary>
         /// 假/真投注切换：当前模式累计输赢达到止盈或止损（正值，比较时取负）即切换模式；0 为不切换
         /// </summary>
         private double m_dFakeRealChangeCash = 0.0, m_dFakeWinLimit = 0.0, m_dFakeLoseLimit = 0.0, m_dRealWinLimit = 0.0, m_dRealLoseLimit = 0.0;
@@ -50,7 +55,7 @@ namespace GameBot
         private Dictionary<string, OtherBetUse> m_nDoOtherBet_ = new Dictionary<string, OtherBetUse>();
 
         /// <summary>
-        /// 已下注的 彩种ID|期号，每期只下注一次
+        /// 已下注的 彩种ID|期号，每期只下注一次（停止再开始也不再下注）
         /// </summary>
         private HashSet<string> m_nHsBetIssue = new HashSet<string>();
 
@@ -72,9 +77,9 @@ namespace GameBot
             m_dRealWinLimit = (double)p_oVal[5];
             m_dRealLoseLimit = (double)p_oVal[6];
             m_dOnTimeRealWin = 0.0;
+            m_dOnTimeFakeWin = 0.0;
             m_dFakeRealChangeCash = 0.0;
             m_isFakeBetOnTime = m_isFakeBet;
-            m_nHsBetIssue.Clear();
             AutoBetIssue();
         }
 
@@ -150,6 +155,7 @@ namespace GameBot
                 if (!string.IsNullOrEmpty(betResponseInfo.availablebalance))
                 {
                     UserData.Instance.P_RW_ST_AVAILABLE_BALANCE = betResponseInfo.availablebalance;
+                    m_ovMainForm.Set(eMainForm_Set.UpdateAccountBalance);
                 }
                 RecodeBetCardGameLU(betResponseInfo.app_message, "", p_stLotteryID, p_oProject.stProjectFileName, stCodes.Length, stTotalAmount, stSelectCode, p_oProject.stBetUnit);
                 return;
@@ -213,6 +219,10 @@ namespace GameBot
             if (betResponseHistory.stBetType == "真實下注")
             {
                 m_dOnTimeRealWin += betResponseHistory.dWinAmount;
+            }
+            else
+            {
+                m_dOnTimeFakeWin += betResponseHistory.dWinAmount;
             }
             UpdateBetRecordFile(betResponseHistory, p_stLotteryID);
             m_ovMainForm.Set(eMainForm_Set.UpdateBetList, betResponseHistory);

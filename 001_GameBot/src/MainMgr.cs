@@ -218,6 +218,7 @@ namespace GameBot
 					CheckWinDetail(i, stLotteryID);
 				}
 			}
+			m_ovMainForm.Set(eMainForm_Set.UpdateOnTimeWin, m_dOnTimeFakeWin, m_dOnTimeRealWin);
 			// Profit/loss lock: a threshold of zero disables it. Auto-bet stops when
 			// m_dOnTimeRealWin reaches the upper value or falls to the lower value, which is
 			// compared as stored, without negation.

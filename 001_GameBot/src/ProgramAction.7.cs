@@ -223,36 +223,35 @@ namespace GameBot
             p_nDstTextContent.Add("[BET_WIN_BIN5]", oBin5.SelectedIndex.ToString());
             p_nDstTextContent.Add("[BET_WIN_BIN6]", oBin6.SelectedIndex.ToString());
             p_nDstTextContent.Add("[BET_ADDUNIT]", SaveAlwaysColorOptionalUnit());
-            // Only a plan whose selected row still shows "等待中" can be marked as checked. Any other
-            // status writes "false".
-            if (m_oMainFormObject.dgvProgramList.CurrentRow.Cells[0].Value.ToString() == "等待中")
+            // Only a plan whose row shows it open (the status the program list writes,
+            // bool.TrueString) stays checked. Any other status writes "false".
+            if (m_oMainFormObject.dgvProgramList.CurrentRow.Cells[0].Value.ToString() == bool.TrueString)
             {
-                // The waiting-plan limit applies only to this one combination: lottery type "1",
-                // lottery value "1" and positions P / K / 和. Every other waiting plan is accepted
+                // The open-plan limit applies only to this one combination: lottery type "1",
+                // lottery value "1" and positions P / K / 和. Every other open plan is accepted
                 // without counting.
                 if (BetData.Instance.P_RW_ND_ST_LOTTERYTYPE_BY_ID[m_oMainFormObject.comboProjectLottery.SelectedValue.ToString()] == "1" && m_oMainFormObject.comboProjectLottery.SelectedValue.ToString() == "1" && oBin1.SelectedItem.ToString() == "P" && oBin2.SelectedItem.ToString() == "K" && oBin3.SelectedItem.ToString() == "和")
                 {
                     int iResult = 0;
-                    // This counts every waiting row whose project has method ID "7". The selected
-                    // row is already "等待中", so it is counted too if its project uses that method.
+                    // This counts every open row whose project has method ID "7". The selected
+                    // row is open, so it is counted too if its project uses that method.
                     for (int i = 0; i < m_oMainFormObject.dgvProgramList.RowCount; i++)
                     {
-                        if (m_oMainFormObject.dgvProgramList.Rows[i].Cells[0].Value.ToString() == "等待中" && BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.Rows[i].Cells[2].Value.ToString()].stMethodID == "7")
+                        if (m_oMainFormObject.dgvProgramList.Rows[i].Cells[0].Value.ToString() == bool.TrueString && BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.Rows[i].Cells[2].Value.ToString()].stMethodID == "7")
                         {
                             iResult += 1;
                         }
                     }
-                    // Example: four matching waiting rows give "true". A fifth gives "false". So
-                    // at most five such plans, this one included, can wait at once.
+                    // Example: four matching open rows give "true". A fifth gives "false". So
+                    // at most five such plans, this one included, can be open at once.
                     if (iResult < 5)
                     {
                         p_nDstTextContent.Add("[BET_CHECKED]", "true");
                     }
                     else
                     {
-                        // Clearing the status cell takes this row out of the waiting state, so
-                        // later counts no longer include it.
-                        m_oMainFormObject.dgvProgramList.CurrentRow.Cells[0].Value = "";
+                        // The row shows the program closed, so later counts no longer include it.
+                        m_oMainFormObject.dgvProgramList.CurrentRow.Cells[0].Value = bool.FalseString;
                         p_nDstTextContent.Add("[BET_CHECKED]", "false");
                     }
                 }

@@ -35,6 +35,8 @@ namespace GameBot
             {
                 m_oMainFormObject.UpdateUI(m_oMainFormObject.dgvProgramList, eUpdateUI.AddProject, pair.Value);
             }
+            // 列表重建后没有正在编辑的方案
+            m_oMainFormObject.ProgramDetailControlsEnable();
             m_oMainFormObject.m_iIsSelectedIndex = -1;
             m_oMainFormObject.txtProgramName.Text = "";
             m_oMainFormObject.btnEditProgram.Enabled = m_oMainFormObject.dgvProgramList.RowCount > 0;

@@ -63,7 +63,9 @@ namespace GameBot
         StopAutoBet,
         UpdateFakeOrReal,
         UpdateFakeRealChangeCash,
-        UpdateBetList
+        UpdateBetList,
+        UpdateOnTimeWin,
+        UpdateAccountBalance
     }
 
     public enum eUpdateUI
