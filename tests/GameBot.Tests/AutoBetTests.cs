@@ -1,26 +1,65 @@
-// Automatic betting through MainMgr against the platform stand-in: recording simulated and real
-// bets, settling them when their draw is in, the profit lock, the simulated/real switch, the
-// schedule checks and the bet-record viewer.
+// Automatic betting through MainMgr against a platform stand-in with short issues: programs saved
+// in the lottery's program folder and read by the program list, simulated and real bets, their
+// settling when the stand-in draws the issue, the profit labels, one bet per issue, the profit
+// lock, the simulated/real switch, the schedule checks and the bet-record viewer.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using GameBot;
+using Platform;
 using Xunit;
 
 namespace GameBot.Tests
 {
+    /// <summary>
+    /// The platform stand-in of the automatic-betting tests: a new issue every few seconds.
+    /// </summary>
+    public class ShortIssuePlatform : IDisposable
+    {
+        public const int ISSUE_SECONDS = 6;
+        public readonly string m_stUrl;
+        private readonly PlatformServer m_oPlatform;
+
+        public ShortIssuePlatform()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int iPort = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            m_oPlatform = new PlatformServer(iPort, null, ISSUE_SECONDS);
+            m_oPlatform.Start();
+            m_stUrl = "http://127.0.0.1:" + iPort;
+        }
+
+        public void Dispose()
+        {
+            m_oPlatform.Stop();
+        }
+    }
+
     [Collection("App")]
-    public class AutoBetTests
+    public class AutoBetTests : IClassFixture<ShortIssuePlatform>, IDisposable
     {
         private readonly AppFixture m_oApp;
+        private readonly string m_stUrlBefore;
 
-        public AutoBetTests(AppFixture p_oApp)
+        public AutoBetTests(AppFixture p_oApp, ShortIssuePlatform p_oPlatform)
         {
             m_oApp = p_oApp;
+            m_stUrlBefore = UserData.Instance.P_RW_ST_NOW_LINK_WEB_URL;
+            UserData.Instance.P_RW_ST_NOW_LINK_WEB_URL = p_oPlatform.m_stUrl;
+        }
+
+        public void Dispose()
+        {
+            UserData.Instance.P_RW_ST_NOW_LINK_WEB_URL = m_stUrlBefore;
         }
 
         private T Find<T>(Form p_frm, string p_stName) where T : Control
@@ -29,19 +68,23 @@ namespace GameBot.Tests
         }
 
         /// <summary>
-        /// Logs in, selects the lottery with some seconds of its issue left, in simulated or real
-        /// mode, with the lock and limit boxes empty.
+        /// Logs in, selects the lottery with some seconds of its issue left and no programs, in
+        /// simulated or real mode, with the lock and limit boxes empty.
         /// </summary>
         private MainForm Open(string p_stLotteryID, bool p_isFake)
         {
             Assert.Equal("", m_oApp.Login("test", "123456"));
             MainForm frmMain = m_oApp.OpenForm<MainForm>();
+            if (Directory.Exists(ProgramFolder(p_stLotteryID)))
+            {
+                Directory.Delete(ProgramFolder(p_stLotteryID), true);
+            }
             m_oApp.Ui(() => frmMain.SelectLottery(p_stLotteryID));
             LotteryDetail lotteryDetail = BetData.Instance.P_RW_T_LOTTERY_DETAIL;
             double dRest = (DateTime.Parse(lotteryDetail.app_salestoptime) - DateTime.Parse(lotteryDetail.app_currenttime)).TotalSeconds;
-            if (dRest < 10)
+            if (dRest < 3)
             {
-                Thread.Sleep(TimeSpan.FromSeconds(dRest + 2));
+                Thread.Sleep(TimeSpan.FromSeconds(dRest + 1));
                 m_oApp.Ui(() => frmMain.SelectLottery(p_stLotteryID));
             }
             SetCheck(Find<CheckBox>(frmMain, p_isFake ? "chkFakeBet" : "chkRealBet"), true);
@@ -70,22 +113,34 @@ namespace GameBot.Tests
             Assert.Equal(p_isChecked, m_oApp.Ui(() => p_chk.Checked));
         }
 
-        /// <summary>
-        /// An open program of the selected lottery on its first method, as the program list keeps it.
-        /// </summary>
-        private void AddProgram(string p_stName, string p_stCodes, double p_dDouble)
+        private static string ProgramFolder(string p_stLotteryID)
         {
-            RandomNumberProject oProject = new RandomNumberProject();
-            oProject.isOpen = true;
-            oProject.stProjectFileName = p_stName;
-            oProject.stlottery = BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryname;
-            oProject.stMethodID = BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu[0].data.realdata[0].app_methodid;
-            oProject.stSelectCode = p_stCodes;
-            oProject.iBetDouble = p_dDouble;
-            BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[p_stName] = oProject;
+            return Path.Combine(UserData.Instance.P_RW_ST_PROJECT_FOLDER, p_stLotteryID);
         }
 
-        private void Cleanup(MainForm p_frmMain, params string[] p_stPrograms)
+        /// <summary>
+        /// Saved, open programs of the selected lottery on its first method (name, codes,
+        /// multiple), read by the program list as at log-in.
+        /// </summary>
+        private void AddPrograms(MainForm p_frmMain, params object[] p_oPrograms)
+        {
+            LotteryDetail lotteryDetail = BetData.Instance.P_RW_T_LOTTERY_DETAIL;
+            Directory.CreateDirectory(ProgramFolder(lotteryDetail.app_lotteryid));
+            for (int i = 0; i < p_oPrograms.Length; i += 3)
+            {
+                File.WriteAllLines(Path.Combine(ProgramFolder(lotteryDetail.app_lotteryid), p_oPrograms[i] + ".txt"), new[]
+                {
+                    "[BET_LOTTERY_NAME]=" + lotteryDetail.app_lotteryname,
+                    "[BET_PLAY_METHODID]=" + lotteryDetail.app_menu[0].data.realdata[0].app_methodid,
+                    "[BET_WIN_CODE]=" + p_oPrograms[i + 1],
+                    Resource.PROJECT_LIST_BET_DOUBLE + "=" + p_oPrograms[i + 2],
+                    Resource.PROJECT_LIST_PROJECT_OPEN + "=true"
+                }, Encoding.UTF8);
+            }
+            m_oApp.Ui(() => p_frmMain.LoadProgramList());
+        }
+
+        private void Cleanup(MainForm p_frmMain)
         {
             m_oApp.Ui(() =>
             {
@@ -93,30 +148,48 @@ namespace GameBot.Tests
                 {
                     p_frmMain.StopAutoBet();
                 }
-                foreach (string stName in p_stPrograms)
-                {
-                    BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST.Remove(stName);
-                }
-                p_frmMain.SelectLottery("1001");
+                Directory.Delete(ProgramFolder(UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID), true);
+                p_frmMain.LoadProgramList();
             });
         }
 
-        private static BetResponseHistory Record(string p_stProject)
+        private void ClickAutoBet(MainForm p_frmMain)
         {
-            return BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST.First(p => p.stProject == p_stProject);
+            m_oApp.Ui(() => Find<Button>(p_frmMain, "btnAutoBet").PerformClick());
+        }
+
+        private List<BetResponseHistory> Records(string p_stProject, string p_stIssue = null)
+        {
+            return m_oApp.Ui(() => BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST.Where(p => p.stProject == p_stProject && (p_stIssue == null || p.stIssue == p_stIssue)).ToList());
         }
 
         /// <summary>
-        /// The draw that comes: the records of these programs are moved to the last drawn issue,
-        /// then the lottery is loaded as at a new issue.
+        /// Waits, as the program's countdown loads each new issue, until the condition holds.
         /// </summary>
-        private void DrawComes(MainForm p_frmMain, BeforeIssue p_oDraw, params string[] p_stPrograms)
+        private void WaitFor(string p_stWhat, Func<bool> p_dgDone)
         {
-            foreach (BetResponseHistory oRecord in BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST.Where(p => p_stPrograms.Contains(p.stProject) && p.iBetState == (int)eBetState.WaitBet))
+            DateTime dtEnd = DateTime.Now.AddSeconds(ShortIssuePlatform.ISSUE_SECONDS * 3);
+            while (true)
             {
-                oRecord.stIssue = p_oDraw.issue;
+                try
+                {
+                    if (m_oApp.Ui(p_dgDone))
+                    {
+                        return;
+                    }
+                }
+                catch (Exception)
+                {
+                    // the countdown's load changed the record list while it was read
+                }
+                Assert.True(DateTime.Now < dtEnd, "no " + p_stWhat);
+                Thread.Sleep(200);
             }
-            m_oApp.Ui(() => ((MainMgr)p_frmMain.m_oMgr).LoadLottery());
+        }
+
+        private string LabelText(MainForm p_frmMain, string p_stName)
+        {
+            return m_oApp.Ui(() => Find<Label>(p_frmMain, p_stName).Text);
         }
 
         private static double Prize()
@@ -124,24 +197,31 @@ namespace GameBot.Tests
             return double.Parse(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu[0].data.realdata[0].app_prize, CultureInfo.InvariantCulture);
         }
 
-        private static string LoseCode(BeforeIssue p_oDraw)
+        /// <summary>
+        /// The code the platform stand-in draws for the current issue.
+        /// </summary>
+        private static string Draw(string p_stDrawFormat)
         {
-            return "0123456789".First(c => !p_oDraw.code.Contains(c)).ToString();
+            LotteryDetail lotteryDetail = BetData.Instance.P_RW_T_LOTTERY_DETAIL;
+            return DrawMaker.DrawCode(lotteryDetail.app_lotteryid, lotteryDetail.app_currentissue, p_stDrawFormat);
+        }
+
+        private static string LoseCode(string p_stDraw)
+        {
+            return "0123456789".First(c => !p_stDraw.Contains(c)).ToString();
         }
 
         [Fact]
         public void SimulatedAutoBetRecordsEachProgramAndSettlesWinAndLoss()
         {
             MainForm frmMain = Open("1001", true);
-            BeforeIssue oDraw = BetData.Instance.P_RW_ISSUE_INFO.Last();
-            AddProgram("模拟中", oDraw.code.Substring(0, 1), 1);
-            AddProgram("模拟不中", LoseCode(oDraw), 2);
+            string stIssue = BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_currentissue, stDraw = Draw("digits5");
+            AddPrograms(frmMain, "模拟中", stDraw.Substring(0, 1), 1, "模拟不中", LoseCode(stDraw), 2);
             try
             {
-                string stIssue = BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_currentissue;
-                m_oApp.Ui(() => Find<Button>(frmMain, "btnAutoBet").PerformClick());
-                Assert.Equal("运作中", m_oApp.Ui(() => Find<Label>(frmMain, "labProjectBetRunState").Text));
-                BetResponseHistory oWin = Record("模拟中"), oLose = Record("模拟不中");
+                ClickAutoBet(frmMain);
+                Assert.Equal("运作中", LabelText(frmMain, "labProjectBetRunState"));
+                BetResponseHistory oWin = Records("模拟中").Single(), oLose = Records("模拟不中").Single();
                 foreach (BetResponseHistory oRecord in new[] { oWin, oLose })
                 {
                     Assert.Equal("測試下注", oRecord.stBetType);
@@ -152,25 +232,28 @@ namespace GameBot.Tests
                 DataGridView dgvBetList = Find<DataGridView>(frmMain, "dataPlayBetList");
                 Assert.Equal(new[] { oWin, oLose }.OrderBy(p => p.stProject), m_oApp.Ui(() => new[] { dgvBetList.Rows[0].Tag, dgvBetList.Rows[1].Tag }).Cast<BetResponseHistory>().OrderBy(p => p.stProject));
 
-                // loading the lottery again within the issue bets nothing more
-                m_oApp.Ui(() => ((MainMgr)frmMain.m_oMgr).LoadLottery());
-                Assert.Equal(2, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST.Count(p => p.stProject.StartsWith("模拟") && p.stIssue == stIssue));
+                // stopping and starting again within the issue bets nothing more
+                ClickAutoBet(frmMain);
+                Assert.Equal("停止", LabelText(frmMain, "labProjectBetRunState"));
+                ClickAutoBet(frmMain);
+                Assert.Equal(2, Records("模拟中", stIssue).Count + Records("模拟不中", stIssue).Count);
 
-                DrawComes(frmMain, oDraw, "模拟中", "模拟不中");
+                WaitFor("settled simulated records", () => oLose.iBetState == (int)eBetState.NoneCheck && oWin.iBetState == (int)eBetState.NoneCheck && Find<Label>(frmMain, "labOnTimeFakeWin").Text != "0.00");
                 Assert.Equal("中獎", oWin.stWinOrLose);
                 Assert.Equal(Prize() - 2, oWin.dWinAmount);
                 Assert.Equal("未中獎", oLose.stWinOrLose);
                 Assert.Equal(-4, oLose.dWinAmount);
-                Assert.Equal((int)eBetState.NoneCheck, oLose.iBetState);
-                Assert.Equal(oDraw.code, oLose.stPrizeCode);
-                Assert.Equal((Prize() - 6).ToString("f2"), m_oApp.Ui(() => Find<Label>(frmMain, "labFakeRealChangeCash").Text));
+                Assert.Equal(stDraw, oLose.stPrizeCode);
+                Assert.Equal((Prize() - 6).ToString("f2"), LabelText(frmMain, "labOnTimeFakeWin"));
+                Assert.Equal("0.00", LabelText(frmMain, "labOnTimeRealWin"));
+                Assert.Equal((Prize() - 6).ToString("f2"), LabelText(frmMain, "labFakeRealChangeCash"));
                 Assert.Equal("未中獎 -4.00", m_oApp.Ui(() => dgvBetList.Rows.Cast<DataGridViewRow>().First(p => p.Tag == oLose).Cells[5].Value));
                 string stFile = Path.Combine(SETTING.cst_EXE_PATH, "Data", "BetData", "test", "1001", oWin.stFileName);
                 Assert.Contains("|模拟中|" + oWin.stMyCode + "=", File.ReadAllText(stFile));
             }
             finally
             {
-                Cleanup(frmMain, "模拟中", "模拟不中");
+                Cleanup(frmMain);
             }
         }
 
@@ -178,29 +261,39 @@ namespace GameBot.Tests
         public void RealAutoBetRecordsPlatformAnswersAndStopsOnRefusal()
         {
             MainForm frmMain = Open("2001", false);
-            AddProgram("真实", "1", 1);
-            AddProgram("真实超额", "2", 100000);
+            string stIssue = BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_currentissue;
+            AddPrograms(frmMain, "真实", Draw("digits3").Substring(0, 1), 1, "真实超额", "2", 100000);
             CheckBox chkFailStop = Find<CheckBox>(frmMain, "chkFailStop");
             SetCheck(chkFailStop, true);
             try
             {
                 double dBalance = double.Parse(UserData.Instance.P_RW_ST_AVAILABLE_BALANCE, CultureInfo.InvariantCulture);
-                m_oApp.Ui(() => Find<Button>(frmMain, "btnAutoBet").PerformClick());
-                BetResponseHistory oAccepted = Record("真实"), oRefused = Record("真实超额");
+                ClickAutoBet(frmMain);
+                BetResponseHistory oAccepted = Records("真实").Single(), oRefused = Records("真实超额").Single();
                 Assert.Equal("真實下注", oAccepted.stBetType);
                 Assert.Equal("投注成功 (bet accepted)", oAccepted.stWinOrLose);
                 Assert.Equal((int)eBetState.WaitBet, oAccepted.iBetState);
                 Assert.Equal(dBalance - 2, double.Parse(UserData.Instance.P_RW_ST_AVAILABLE_BALANCE, CultureInfo.InvariantCulture), 2);
+                Assert.Equal(string.Format("{0:f2}元", dBalance - 2), LabelText(frmMain, "labAccountBalance"));
                 Assert.Equal("取消下注", oRefused.stWinOrLose);
                 Assert.Equal((int)eBetState.Error, oRefused.iBetState);
                 Assert.StartsWith("下注無法，余额不足", oRefused.stPrizeCode);
                 Assert.False(m_oApp.Ui(() => frmMain.m_isOpenAutoPlay));
-                Assert.Equal("停止", m_oApp.Ui(() => Find<Label>(frmMain, "labProjectBetRunState").Text));
+                Assert.Equal("停止", LabelText(frmMain, "labProjectBetRunState"));
+
+                // starting again within the issue bets it no second time
+                ClickAutoBet(frmMain);
+                Assert.Single(Records("真实", stIssue));
+                Assert.Equal(string.Format("{0:f2}元", dBalance - 2), LabelText(frmMain, "labAccountBalance"));
+
+                WaitFor("settled real record", () => oAccepted.iBetState == (int)eBetState.NoneCheck && Find<Label>(frmMain, "labOnTimeRealWin").Text != "0.00");
+                Assert.Equal((Prize() - 2).ToString("f2"), LabelText(frmMain, "labOnTimeRealWin"));
+                Assert.Equal("0.00", LabelText(frmMain, "labOnTimeFakeWin"));
             }
             finally
             {
                 SetCheck(chkFailStop, false);
-                Cleanup(frmMain, "真实", "真实超额");
+                Cleanup(frmMain);
             }
         }
 
@@ -208,21 +301,20 @@ namespace GameBot.Tests
         public void PauseStopPlacesNoBetsUntilCleared()
         {
             MainForm frmMain = Open("5001", true);
-            AddProgram("暂停", "1", 1);
+            AddPrograms(frmMain, "暂停", "1", 1);
             CheckBox chkPauseStop = Find<CheckBox>(frmMain, "chkPauseStop");
             SetCheck(chkPauseStop, true);
             try
             {
-                m_oApp.Ui(() => Find<Button>(frmMain, "btnAutoBet").PerformClick());
-                Assert.DoesNotContain(BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST, p => p.stProject == "暂停");
+                ClickAutoBet(frmMain);
+                Assert.Empty(Records("暂停"));
                 SetCheck(chkPauseStop, false);
-                m_oApp.Ui(() => ((MainMgr)frmMain.m_oMgr).LoadLottery());
-                Assert.Equal(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_currentissue, Record("暂停").stIssue);
+                WaitFor("bet after the pause", () => BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST.Any(p => p.stProject == "暂停" && p.stIssue == BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_currentissue));
             }
             finally
             {
                 SetCheck(chkPauseStop, false);
-                Cleanup(frmMain, "暂停");
+                Cleanup(frmMain);
             }
         }
 
@@ -230,29 +322,28 @@ namespace GameBot.Tests
         public void ProfitLockStopsAutoBetOnlyWhenReached()
         {
             MainForm frmMain = Open("1002", false);
-            BeforeIssue oDraw = BetData.Instance.P_RW_ISSUE_INFO.Last();
-            AddProgram("锁盈", oDraw.code.Substring(0, 1), 1);
+            AddPrograms(frmMain, "锁盈", Draw("digits5").Substring(0, 1), 1);
             try
             {
                 Func<int> dgAlerts = () => { lock (m_oApp.m_nLstAlert) return m_oApp.m_nLstAlert.Count(p => p == "觸發鎖盈虧條件"); };
                 int iAlerts = dgAlerts();
                 m_oApp.Ui(() => Find<TextBox>(frmMain, "txtProfitMoreThan").Text = (Prize() - 2).ToString(CultureInfo.CurrentCulture));
-                m_oApp.Ui(() => Find<Button>(frmMain, "btnAutoBet").PerformClick());
-                DrawComes(frmMain, oDraw, "锁盈");
-                Assert.Equal(iAlerts + 1, dgAlerts());
+                ClickAutoBet(frmMain);
+                WaitFor("lock", () => dgAlerts() == iAlerts + 1);
                 Assert.False(m_oApp.Ui(() => frmMain.m_isOpenAutoPlay));
-                Assert.Equal("停止", m_oApp.Ui(() => Find<Label>(frmMain, "labProjectBetRunState").Text));
+                Assert.Equal("停止", LabelText(frmMain, "labProjectBetRunState"));
 
                 m_oApp.Ui(() => Find<TextBox>(frmMain, "txtProfitMoreThan").Text = Prize().ToString(CultureInfo.CurrentCulture));
-                m_oApp.Ui(() => Find<Button>(frmMain, "btnAutoBet").PerformClick());
-                DrawComes(frmMain, oDraw, "锁盈");
-                Assert.Equal(2, BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST.Count(p => p.stProject == "锁盈" && p.stWinOrLose == "中獎"));
+                ClickAutoBet(frmMain);
+                BetResponseHistory oSecond = Records("锁盈").First();
+                WaitFor("second settled record", () => oSecond.iBetState == (int)eBetState.NoneCheck);
+                Assert.Equal(2, Records("锁盈").Count(p => p.iBetState == (int)eBetState.NoneCheck));
                 Assert.Equal(iAlerts + 1, dgAlerts());
-                Assert.Equal("运作中", m_oApp.Ui(() => Find<Label>(frmMain, "labProjectBetRunState").Text));
+                Assert.Equal("运作中", LabelText(frmMain, "labProjectBetRunState"));
             }
             finally
             {
-                Cleanup(frmMain, "锁盈");
+                Cleanup(frmMain);
             }
         }
 
@@ -260,8 +351,7 @@ namespace GameBot.Tests
         public void FakeLoseLimitSwitchesToRealBetting()
         {
             MainForm frmMain = Open("3001", true);
-            BeforeIssue oDraw = BetData.Instance.P_RW_ISSUE_INFO.Last();
-            AddProgram("假转真", LoseCode(oDraw), 1);
+            AddPrograms(frmMain, "假转真", LoseCode(Draw("pick5of11")), 1);
             try
             {
                 m_oApp.Ui(() =>
@@ -270,17 +360,15 @@ namespace GameBot.Tests
                     Find<TextBox>(frmMain, "txtFakeLoseLimit").Text = "2";
                     Find<Button>(frmMain, "btnAutoBet").PerformClick();
                 });
-                DrawComes(frmMain, oDraw, "假转真");
-                Assert.True(m_oApp.Ui(() => Find<CheckBox>(frmMain, "chkRealBet").Checked));
-                Assert.Equal("真投注", m_oApp.Ui(() => Find<Label>(frmMain, "labFakeOrReal").Text));
-                Assert.Equal("0.00", m_oApp.Ui(() => Find<Label>(frmMain, "labFakeRealChangeCash").Text));
-                // the manager bets for real from now on
-                m_oApp.Ui(() => { frmMain.StopAutoBet(); frmMain.StartAutoBet(); });
-                Assert.Equal("真實下注", Record("假转真").stBetType);
+                WaitFor("switch to real betting", () => Find<CheckBox>(frmMain, "chkRealBet").Checked);
+                Assert.Equal("真投注", LabelText(frmMain, "labFakeOrReal"));
+                Assert.Equal("0.00", LabelText(frmMain, "labFakeRealChangeCash"));
+                // the manager bets the next issue for real
+                WaitFor("real bet", () => BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST.Any(p => p.stProject == "假转真" && p.stBetType == "真實下注"));
             }
             finally
             {
-                Cleanup(frmMain, "假转真");
+                Cleanup(frmMain);
                 SetCheck(Find<CheckBox>(frmMain, "chkFakeBet"), true);
             }
         }
@@ -326,14 +414,13 @@ namespace GameBot.Tests
             {
                 Directory.Delete(stFolder, true);
             }
-            string[] stPrograms = Enumerable.Range(0, 11).Select(i => "记录" + i).ToArray();
-            foreach (string stName in stPrograms)
-            {
-                AddProgram(stName, "0123456789", 3);
-            }
+            string stIssue = BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_currentissue;
+            AddPrograms(frmMain, Enumerable.Range(0, 11).SelectMany(i => new object[] { "记录" + i, "0123456789", 3 }).ToArray());
             try
             {
-                m_oApp.Ui(() => Find<Button>(frmMain, "btnAutoBet").PerformClick());
+                // one issue's bets: 110 records
+                ClickAutoBet(frmMain);
+                ClickAutoBet(frmMain);
                 Assert.Equal(2, Directory.GetFiles(stFolder).Length);
                 ComboBox cboPage = Find<ComboBox>(frmMain, "cboBetRecordPageNum");
                 DataGridView dgvBetting = Find<DataGridView>(frmMain, "dgvBettingList");
@@ -348,7 +435,7 @@ namespace GameBot.Tests
                 Assert.Equal(100, m_oApp.Ui(() => dgvBetting.RowCount));
                 DataGridViewRow dgvRow = m_oApp.Ui(() => dgvBetting.Rows[0]);
                 Assert.Equal(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryname, dgvRow.Cells[0].Value);
-                Assert.Equal(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_currentissue, dgvRow.Cells[3].Value);
+                Assert.Equal(stIssue, dgvRow.Cells[3].Value);
                 Assert.Equal("3", dgvRow.Cells[11].Value);
                 Assert.Equal("測試下注", dgvRow.Cells[10].Value);
                 m_oApp.Ui(() => Find<Button>(frmMain, "btnBetRecordNext").PerformClick());
@@ -359,7 +446,7 @@ namespace GameBot.Tests
             }
             finally
             {
-                Cleanup(frmMain, stPrograms);
+                Cleanup(frmMain);
             }
         }
     }
