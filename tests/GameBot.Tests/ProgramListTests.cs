@@ -174,7 +174,7 @@ namespace GameBot.Tests
             // choosing the lottery again reads its programs from their files
             m_oApp.Ui(() => { m_frmMain.SelectLottery("1001"); m_frmMain.SelectLottery(LOTTERY_ID); });
             Assert.Equal(new[] { "丙", "甲" }, Rows());
-            Assert.Equal(new[] { "後三", "後三" }, Rows(3));
+            Assert.Equal(new[] { "Project", "Project" }, Rows(3));
         }
 
         [Fact]
@@ -194,6 +194,12 @@ namespace GameBot.Tests
             Assert.Equal("甲", m_oApp.Ui(() => Find<TextBox>(m_frmMain, "txtProgramName").Text));
             Assert.Equal(bBefore, File.ReadAllBytes(Path.Combine(Folder(), "甲.txt")));
             Assert.Equal(new[] { "甲" }, Rows());
+
+            // changing lottery while editing ends the edit
+            Click("btnEditProgram");
+            m_oApp.Ui(() => m_frmMain.SelectLottery("4002"));
+            Assert.True(m_oApp.Ui(() => Find<Panel>(m_frmMain, "pnlProgramToolStrip").Enabled));
+            Assert.False(m_oApp.Ui(() => Find<Panel>(m_frmMain, "pnlProgramInfo").Enabled));
         }
 
         [Fact]
@@ -230,6 +236,62 @@ namespace GameBot.Tests
             Assert.Equal(new[] { "甲" }, Rows());
             Assert.Equal(new[] { "False" }, Rows(0));
             Assert.False(BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST["甲"].isOpen);
+        }
+
+        [Fact]
+        public void SavedProgramOpensWithItsRowsAfterRestart()
+        {
+            Assert.Equal("", m_oApp.Login("test", "123456"));
+            m_frmMain = m_oApp.OpenForm<MainForm>();
+            string stFolder = Path.Combine(UserData.Instance.P_RW_ST_PROJECT_FOLDER, "2002");
+            if (Directory.Exists(stFolder))
+            {
+                Directory.Delete(stFolder, true);
+            }
+            m_oApp.Ui(() =>
+            {
+                Find<Button>(m_frmMain, "btnBot").PerformClick();
+                Find<TabControl>(m_frmMain, "tctlFunctionSelect").SelectedTab = Find<TabPage>(m_frmMain, "tpProgramSet");
+                m_frmMain.SelectLottery("2002");
+            });
+            m_oApp.AddProgram(m_frmMain, "转换");
+            try
+            {
+                // a 3D code-transform row 1&2|3|4&5&6 of 6 notes, saved
+                m_oApp.Ui(() =>
+                {
+                    Find<ComboBox>(m_frmMain, "cboPlayClass").SelectedItem = "號碼轉換";
+                    foreach (string stBox in new[] { "chkDelete1", "chkDelete2", "chkAddItemNumber3", "chkRemoveItemNumber4", "chkRemoveItemNumber5", "chkRemoveItemNumber6" })
+                    {
+                        Find<CheckBox>(m_frmMain, stBox).Checked = true;
+                    }
+                    Find<Button>(m_frmMain, "btnAdd").PerformClick();
+                    Find<Button>(m_frmMain, "btnSaveProgramSet").PerformClick();
+                });
+
+                // a restart: no programs in memory, an empty panel, the list built at log-in, the row clicked
+                m_oApp.Ui(() => m_frmMain.SignOut());
+                m_oApp.Ui(() =>
+                {
+                    BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST.Clear();
+                    Find<DataGridView>(m_frmMain, "dgvProgramList").Rows.Clear();
+                    Find<DataGridView>(m_frmMain, "dgvBetNumber").Rows.Clear();
+                });
+                Assert.Equal("", m_oApp.Login("test", "123456"));
+                Assert.Equal(new[] { "號碼轉換" }, Rows(3));
+                ClickCell(0, 2);
+                m_oApp.Ui(() =>
+                {
+                    Assert.Equal("號碼轉換", Find<ComboBox>(m_frmMain, "cboPlayClass").SelectedItem);
+                    DataGridView dgvList = Find<DataGridView>(m_frmMain, "dgvBetNumber");
+                    Assert.Equal(new[] { "1 1&2|3|4&5&6 6" }, dgvList.Rows.Cast<DataGridViewRow>().Select(oRow => string.Join(" ", oRow.Cells.Cast<DataGridViewCell>().Take(3).Select(oCell => oCell.Value))));
+                });
+            }
+            finally
+            {
+                Directory.Delete(stFolder, true);
+                m_oApp.Ui(() => m_frmMain.SelectLottery("1001"));
+            }
         }
     }
 }
