@@ -279,6 +279,8 @@ namespace GameBot.Tests
                 });
                 Assert.Equal("", m_oApp.Login("test", "123456"));
                 Assert.Equal(new[] { "號碼轉換" }, Rows(3));
+                // saved while open, it stays open
+                Assert.Equal(new[] { "True" }, Rows(0));
                 ClickCell(0, 2);
                 m_oApp.Ui(() =>
                 {
