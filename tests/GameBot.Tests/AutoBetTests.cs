@@ -23,7 +23,7 @@ namespace GameBot.Tests
     /// </summary>
     public class ShortIssuePlatform : IDisposable
     {
-        public const int ISSUE_SECONDS = 6;
+        public const int ISSUE_SECONDS = 10;
         public readonly string m_stUrl;
         private readonly PlatformServer m_oPlatform;
 
@@ -82,7 +82,7 @@ namespace GameBot.Tests
             m_oApp.Ui(() => frmMain.SelectLottery(p_stLotteryID));
             LotteryDetail lotteryDetail = BetData.Instance.P_RW_T_LOTTERY_DETAIL;
             double dRest = (DateTime.Parse(lotteryDetail.app_salestoptime) - DateTime.Parse(lotteryDetail.app_currenttime)).TotalSeconds;
-            if (dRest < 3)
+            if (dRest < 6)
             {
                 Thread.Sleep(TimeSpan.FromSeconds(dRest + 1));
                 m_oApp.Ui(() => frmMain.SelectLottery(p_stLotteryID));
