@@ -15,6 +15,7 @@ namespace GameBot
 
         public void AlwaysColorLoadPlayClassTextFile()
         {
+            AlwaysColorProgramPlay();
             ComboBox cboMethodTitle = m_oMainFormObject.Controls.Find("cboMethodTitle", true).FirstOrDefault() as ComboBox; //玩法標題
             ComboBox cboBetMode = m_oMainFormObject.Controls.Find("cboBetMode", true).FirstOrDefault() as ComboBox; //投注模式
             ComboBox cboDoubleType = m_oMainFormObject.Controls.Find("cboDoubleType", true).FirstOrDefault() as ComboBox; //倍率 
@@ -130,9 +131,9 @@ namespace GameBot
                 numContiuneAdd.Value = Convert.ToDecimal(BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].iContiuneAddNum);
                 numRepeatDoubleMax.Value = Convert.ToDecimal(BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].dNowMaxBetDouble);
 
-                // Column 3 holds the play class the save wrote there (cboPlayClass). Any other
-                // class restores only the common settings above.
-                switch (m_oMainFormObject.dgvProgramList.CurrentRow.Cells[3].Value.ToString())
+                // The program's saved play class (cboPlayClass). Any other class restores only
+                // the common settings above.
+                switch (BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stProjectName)
                 {
                     // Code rotation.
                     case "號碼轉換":                        
@@ -151,6 +152,24 @@ namespace GameBot
                 }
             }
             #endregion
+        }
+        /// <summary>
+        /// 方案的玩法類別與玩法：面板依其重建 (只顯示此方案的號碼)，再選回方案的玩法
+        /// </summary>
+        private void AlwaysColorProgramPlay()
+        {
+            RandomNumberProject oProject;
+            if (!BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST.TryGetValue(Convert.ToString(m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value), out oProject))
+            {
+                return;
+            }
+            m_oMainFormObject.m_stIsSelectClass = oProject.stProjectName;
+            m_oMainFormObject.cboPlayClass.SelectedItem = oProject.stProjectName;
+            m_oMainFormObject.ProducePlay(oProject.stMethodTitle);
+            if (m_oMainFormObject.m_cboAlwaysColorMethod != null)
+            {
+                m_oMainFormObject.m_cboAlwaysColorMethod.SelectedItem = oProject.stMethodName;
+            }
         }
         /// <summary>
         /// 1-碼轉玩法

@@ -2,6 +2,8 @@
  * The 时时彩 part of the play panel: its dynamic controls, panel-state changer and text-file
  * loader, the save button, and which play class each menu title gives for each play class.
  */
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -45,10 +47,52 @@ namespace GameBot
         }
 
         /// <summary>
+        /// 時時彩玩法的玩法下拉框 (所選玩法)
+        /// </summary>
+        internal ComboBox m_cboAlwaysColorMethod;
+
+        /// <summary>
+        /// The play of a menu title; its method combo keeps the program's play position
+        /// (comboLocationBin1..3: title, group, method) on the chosen method.
+        /// </summary>
+        private iPlayClass ProduceAlwaysColorPlay(string p_stPlayClass, string p_stTitle)
+        {
+            iPlayClass oPlay = NewAlwaysColorPlay(p_stPlayClass, p_stTitle);
+            string stMethodCombo = p_stPlayClass == "號碼轉換" ? "cboPlayMethod" : p_stTitle == "四星" ? "cboStarsGroup" : p_stTitle == "定位膽" ? "cboTabSecondNavigationPlayer" : p_stTitle == "大小單雙" ? "cboPlayGame" : "cboPlayParameter";
+            m_cboAlwaysColorMethod = oPlay == null ? null : Controls.Find(stMethodCombo, true).FirstOrDefault() as ComboBox;
+            if (m_cboAlwaysColorMethod != null)
+            {
+                m_cboAlwaysColorMethod.SelectedIndexChanged += (sender, e) => AlwaysColorLocationBin(p_stTitle);
+                AlwaysColorLocationBin(p_stTitle);
+            }
+            return oPlay;
+        }
+
+        /// <summary>
+        /// 儲存方案的玩法位置：所選玩法所在的菜單 (先找此標題) 的大類、玩法組與玩法
+        /// </summary>
+        private void AlwaysColorLocationBin(string p_stTitle)
+        {
+            ProgramSetControls();
+            string stMethod = Convert.ToString(m_cboAlwaysColorMethod.SelectedItem);
+            List<LotteryMenuData> nLstMenu = BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Where(oMenu => oMenu.data.realdata.Any(oMethod => oMethod.app_methodname == stMethod)).ToList();
+            LotteryMenuData oMethodMenu = nLstMenu.FirstOrDefault(oMenu => oMenu.title == p_stTitle) ?? nLstMenu.FirstOrDefault();
+            if (oMethodMenu == null)
+            {
+                return;
+            }
+            string[] nAstBin = { oMethodMenu.title, oMethodMenu.data.gtitle, stMethod };
+            for (int i = 0; i < nAstBin.Length; i++)
+            {
+                (Controls.Find("comboLocationBin" + (i + 1), true)[0] as ComboBox).SelectedItem = nAstBin[i];
+            }
+        }
+
+        /// <summary>
         /// The play of a menu title: its type combo gets the title's groups, then the play is
         /// created; a title without a play of this class gives none.
         /// </summary>
-        private iPlayClass ProduceAlwaysColorPlay(string p_stPlayClass, string p_stTitle)
+        private iPlayClass NewAlwaysColorPlay(string p_stPlayClass, string p_stTitle)
         {
             if (m_I_PlayGameStrategy != null)
             {

@@ -321,6 +321,72 @@ namespace GameBot.Tests
         }
 
         /// <summary>
+        /// Opens the program of a row as a user clicks it.
+        /// </summary>
+        private void OpenProgram(MainForm p_frmMain, string p_stName)
+        {
+            m_oApp.Ui(() =>
+            {
+                DataGridView dgvProgramList = Find<DataGridView>(p_frmMain, "dgvProgramList");
+                int iRow = dgvProgramList.Rows.Cast<DataGridViewRow>().First(oRow => Convert.ToString(oRow.Cells[2].Value) == p_stName).Index;
+                dgvProgramList.CurrentCell = dgvProgramList.Rows[iRow].Cells[2];
+                p_frmMain.m_iIsSelectedIndex = -1;
+                typeof(MainForm).GetMethod("dgvProgramList_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(p_frmMain, new object[] { dgvProgramList, new DataGridViewCellEventArgs(2, iRow) });
+            });
+        }
+
+        /// <summary>
+        /// A 組六包號 program is saved with 組六包號's method id, which automatic betting takes from
+        /// the program; opening it after a 後三複式 program shows its play, method and numbers
+        /// alone, and opening the other again shows that one's.
+        /// </summary>
+        [Fact]
+        public void ProgramKeepsItsMethodAndOpensAlone()
+        {
+            string stNameA = "AC" + DateTime.Now.Ticks, stNameB = stNameA + "B", stLotteryBefore;
+            TabPage tpShown;
+            MainForm frmMain = AddProgram(stNameA, out stLotteryBefore, out tpShown);
+            try
+            {
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "隨機號碼");
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayParameter").SelectedItem = "組六包號");
+                Tick(frmMain, "chkAlwaysColorFirstNumberBar", 1, 2, 3, 4, 5);
+                Tick(frmMain, "chkAlwaysColorSecondNumberBar", 1, 2, 3);
+                Tick(frmMain, "chkAlwaysColorThirdNumberBar", 4, 5, 6);
+                Count(frmMain, "nudRandNumber1", 4);
+                m_oApp.Ui(() => Find<Button>(frmMain, "btnSaveProgramSet").PerformClick());
+                string stMethodId = BetData.Instance.P_RW_ND_ST_PROJECT_LOTTERY_METHOD["1007"]["後三後三組六包號"].oSelectMethodData.stMethodID;
+                Assert.Contains("[BET_PLAY_METHODID]=" + stMethodId + "\n", File.ReadAllText(ProgramFile(stNameA)).Replace("\r", ""));
+                Assert.Equal(stMethodId, BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[stNameA].stMethodID);
+
+                m_oApp.AddProgram(frmMain, stNameB);
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "隨機號碼");
+                Tick(frmMain, "chkAlwaysColorFirstNumberBar", 7, 8);
+                Tick(frmMain, "chkAlwaysColorSecondNumberBar", 3);
+                Tick(frmMain, "chkAlwaysColorThirdNumberBar", 6);
+                Count(frmMain, "nudRandNumber1", 2);
+                m_oApp.Ui(() => Find<Button>(frmMain, "btnSaveProgramSet").PerformClick());
+                lock (m_oApp.m_nLstAlert) Assert.Empty(m_oApp.m_nLstAlert);
+
+                foreach (string[] stProgram in new[] { new[] { stNameA, "組六包號", "12345" }, new[] { stNameB, "後三複式", "78" }, new[] { stNameA, "組六包號", "12345" } })
+                {
+                    OpenProgram(frmMain, stProgram[0]);
+                    m_oApp.Ui(() =>
+                    {
+                        Assert.Equal(stProgram[1], Find<ComboBox>(frmMain, "cboPlayParameter").SelectedItem);
+                        Assert.Equal(stProgram[1], Find<ComboBox>(frmMain, "comboLocationBin3").SelectedItem);
+                        Assert.Equal(stProgram[2], string.Concat(Enumerable.Range(0, 10).Where(i => Find<CheckBox>(frmMain, "chkAlwaysColorFirstNumberBar" + i).Checked)));
+                    });
+                }
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stNameB));
+                CleanUp(frmMain, stNameA, stLotteryBefore, tpShown);
+            }
+        }
+
+        /// <summary>
         /// Nothing is written without codes: an empty code list, and a random play whose third
         /// group has no ticked number.
         /// </summary>
