@@ -2,7 +2,8 @@
  * Builds the 时时彩 play panel: every control that the family's play classes, their layouts and
  * strategies, its panel-state changer, its program loader, ProgramAction's save and its
  * select-all handlers look up by name is created here once, under that name (a name with a numeric suffix is created for each
- * index its loops walk), on one panel inside the program-detail panel. The layouts then place, show and hide them. The
+ * index its loops walk), on one panel inside the program-detail panel, out of sight. The layouts of the chosen play then
+ * place, show and hide them. The
  * labels of AlwaysColorLabel are made first; the select-all handlers are wired to the controls of
  * their names.
  */
@@ -536,9 +537,16 @@ namespace GameBot
         private static readonly string[] s_stDuplexSubmitModes = new string[] { "固定模式", "除400略去後三" };
 
         /// <summary>
-        /// Captions of the buttons whose strategies switch on their text: add and edit a code row.
+        /// Captions of the buttons whose strategies switch on their text: add and edit a code row;
+        /// and of the random-number start button.
         /// </summary>
-        private static readonly Dictionary<string, string> s_ndButtonText = new Dictionary<string, string> { { "bntAddBet", "下注" }, { "bntEditBet", "修改" } };
+        private static readonly Dictionary<string, string> s_ndButtonText = new Dictionary<string, string> { { "bntAddBet", "下注" }, { "bntEditBet", "修改" }, { "btnPlayStart", "隨機" } };
+
+        /// <summary>
+        /// Where a control stands until a layout places it: outside the panel, so it neither
+        /// shows nor stretches the panel's scroll range.
+        /// </summary>
+        internal static readonly System.Drawing.Point s_ptOutOfSight = new System.Drawing.Point(-10000, -10000);
 
         /// <summary>
         /// Builds the panel with the family's controls of the play class and returns it.
@@ -548,19 +556,26 @@ namespace GameBot
         {
             Panel pnlPlays = new Panel { Name = "pnlAlwaysColorPlays", AutoScroll = true, Dock = DockStyle.Fill };
             pnlPlays.SuspendLayout();
+            List<Control> nLstBefore = m_oMainFormObject.pnlProgramDetail.Controls.Cast<Control>().ToList();
             AlwaysColorLabel(pnlPlays);
+            // its labels too stand out of sight until a layout places them, but for the anchor
+            // label that the layouts measure from
+            foreach (Control ctlLabel in pnlPlays.Controls.Cast<Control>().Concat(m_oMainFormObject.pnlProgramDetail.Controls.Cast<Control>().Except(nLstBefore)).Where(ctl => ctl.Name != StringTable.Get(760)))
+            {
+                ctlLabel.Location = s_ptOutOfSight;
+            }
             HashSet<string> nLstName = new HashSet<string>(pnlPlays.Controls.Cast<Control>().Concat(m_oMainFormObject.pnlProgramDetail.Controls.Cast<Control>()).Select(ctl => ctl.Name));
-            int iIndex = 0;
-            AddPlayControls(pnlPlays, nLstName, s_oCommonControls, ref iIndex);
+            AddPlayControl(pnlPlays, nLstName, typeof(Panel), "AlwaysColorTabPanel", "");
+            AddPlayControls(pnlPlays, nLstName, s_oCommonControls);
             if (p_stPlayClass == "號碼轉換")
             {
-                AddPlayControls(pnlPlays, nLstName, s_oCodeTransformControls, ref iIndex);
-                AddPlayControls(pnlPlays, nLstName, s_oCodeTransformStarsControls, ref iIndex);
+                AddPlayControls(pnlPlays, nLstName, s_oCodeTransformControls);
+                AddPlayControls(pnlPlays, nLstName, s_oCodeTransformStarsControls);
             }
             else if (p_stPlayClass == "隨機號碼")
             {
-                AddPlayControls(pnlPlays, nLstName, s_oRandNumberControls, ref iIndex);
-                AddPlayControls(pnlPlays, nLstName, s_oStarsControls, ref iIndex);
+                AddPlayControls(pnlPlays, nLstName, s_oRandNumberControls);
+                AddPlayControls(pnlPlays, nLstName, s_oStarsControls);
             }
             pnlPlays.ResumeLayout(false);
             m_oMainFormObject.pnlProgramDetail.Controls.Add(pnlPlays);
@@ -571,7 +586,7 @@ namespace GameBot
         /// <summary>
         /// Creates the controls of a table, a name with a count once for each index.
         /// </summary>
-        private void AddPlayControls(Panel p_pnlPlays, HashSet<string> p_nLstName, object[,] p_oControls, ref int p_iIndex)
+        private void AddPlayControls(Panel p_pnlPlays, HashSet<string> p_nLstName, object[,] p_oControls)
         {
             for (int i = 0; i < p_oControls.GetLength(0); i++)
             {
@@ -579,22 +594,20 @@ namespace GameBot
                 int iCount = (int)p_oControls[i, 2];
                 if (iCount == 0)
                 {
-                    AddPlayControl(p_pnlPlays, p_nLstName, (Type)p_oControls[i, 1], stName, "", ref p_iIndex);
+                    AddPlayControl(p_pnlPlays, p_nLstName, (Type)p_oControls[i, 1], stName, "");
                     continue;
                 }
-                p_iIndex += 8 - p_iIndex % 8;
                 for (int j = 0; j < iCount; j++)
                 {
-                    AddPlayControl(p_pnlPlays, p_nLstName, (Type)p_oControls[i, 1], stName + j, j.ToString(), ref p_iIndex);
+                    AddPlayControl(p_pnlPlays, p_nLstName, (Type)p_oControls[i, 1], stName + j, j.ToString());
                 }
-                p_iIndex += 8 - p_iIndex % 8;
             }
         }
 
         /// <summary>
         /// Creates one control under its name unless one of that name is already made.
         /// </summary>
-        private void AddPlayControl(Panel p_pnlPlays, HashSet<string> p_nLstName, Type p_oType, string p_stName, string p_stText, ref int p_iIndex)
+        private void AddPlayControl(Panel p_pnlPlays, HashSet<string> p_nLstName, Type p_oType, string p_stName, string p_stText)
         {
             if (!p_nLstName.Add(p_stName))
             {
@@ -603,7 +616,8 @@ namespace GameBot
             Control ctlPlay = (Control)Activator.CreateInstance(p_oType);
             ctlPlay.Name = p_stName;
             ctlPlay.Text = s_ndButtonText.ContainsKey(p_stName) ? s_ndButtonText[p_stName] : p_stText;
-            ctlPlay.Location = new System.Drawing.Point(4 + p_iIndex % 8 * 60, 4 + p_iIndex / 8 * 26);
+            // out of sight until a layout of the chosen play places it
+            ctlPlay.Location = s_ptOutOfSight;
             ctlPlay.Size = new System.Drawing.Size(58, 22);
             if (ctlPlay is ComboBox)
             {
@@ -630,15 +644,15 @@ namespace GameBot
                 {
                     dgvPlay.Columns.Add("col" + dgvPlay.ColumnCount, "");
                 }
-                p_iIndex += 32;
             }
             else if (ctlPlay is RichTextBox)
             {
                 ctlPlay.Size = new System.Drawing.Size(238, 96);
-                p_iIndex += 32;
             }
-            p_pnlPlays.Controls.Add(ctlPlay);
-            p_iIndex++;
+            // the panel-state controls stand on the tab panel that the panel-state changer places
+            // by its anchor label (outside the tab panel); the plays' controls on the play panel
+            Control ctlTab = p_pnlPlays.Controls["AlwaysColorTabPanel"];
+            (ctlTab != null && p_stName.StartsWith("AlwaysColor") && p_stName != "AlwaysColorCodeTransformLabel" ? ctlTab : p_pnlPlays).Controls.Add(ctlPlay);
         }
 
         /// <summary>

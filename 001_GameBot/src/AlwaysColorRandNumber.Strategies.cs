@@ -325,7 +325,8 @@ namespace GameBot
 
         /// <summary>
         /// Sets the count boxes of the first p_iGroupCount groups visible, from 1 to 10 at 1, and
-        /// hides the rest.
+        /// hides the rest; each shown group's digits stand in a row by the layout's group label
+        /// (y = 33, 93, 153, ...), its count box below them.
         /// </summary>
         internal static void SetGroupCount(MainForm p_oMainFormObject, int p_iGroupCount)
         {
@@ -336,6 +337,13 @@ namespace GameBot
                 nudSelectCount.Minimum = 1;
                 nudSelectCount.Value = 1;
                 nudSelectCount.Visible = i <= p_iGroupCount;
+                nudSelectCount.SetBounds(70, 57 + (i - 1) * 60, 50, 20);
+                for (int j = 0; j < 10; j++)
+                {
+                    Control chkNumber = p_oMainFormObject.Controls.Find(GroupNames[i - 1] + j, true)[0];
+                    chkNumber.SetBounds(70 + j * 27, 33 + (i - 1) * 60, 27, 22);
+                    chkNumber.Visible = i <= p_iGroupCount;
+                }
             }
         }
 

@@ -64,8 +64,38 @@ namespace GameBot
             {
                 m_cboAlwaysColorMethod.SelectedIndexChanged += (sender, e) => AlwaysColorLocationBin(p_stTitle);
                 AlwaysColorLocationBin(p_stTitle);
+                AlwaysColorPlayLayout(p_stPlayClass, p_stTitle);
             }
             return oPlay;
+        }
+
+        /// <summary>
+        /// 玩法面板的排版：標題、類型與玩法下拉框在頂端；號碼轉換的號碼行在版面各組標籤 (y = 155,
+        /// 215, 275) 右側，號碼列表在其下；隨機號碼的開始鈕、注數與預覽，號碼轉換的下注/修改在右欄
+        /// </summary>
+        private void AlwaysColorPlayLayout(string p_stPlayClass, string p_stTitle)
+        {
+            string stTypeCombo = p_stPlayClass == "號碼轉換" || p_stTitle == "四星" ? "cboPlayTypes" : p_stTitle == "定位膽" ? "cboTabHeadPlayer" : "cboPlaytType";
+            Controls.Find("cboPlayHeader", true)[0].SetBounds(80, 4, 80, 22);
+            Controls.Find(stTypeCombo, true)[0].SetBounds(165, 4, 70, 22);
+            m_cboAlwaysColorMethod.SetBounds(240, 4, 140, 22);
+            string[] nAstRight = p_stPlayClass == "隨機號碼" ? new string[] { "btnPlayStart", ConstLibrary.l_strLabelName_CombinationMessage, ConstLibrary.l_strRichTextBoxName_NumberComperative } : new string[] { "bntAddBet", "bntEditBet" };
+            for (int i = 0; i < nAstRight.Length; i++)
+            {
+                Controls.Find(nAstRight[i], true)[0].SetBounds(400, 29 + i * 28, 120, i == 2 ? 220 : 24);
+            }
+            if (p_stPlayClass == "號碼轉換" && new string[] { "後三", "中三", "任彩第一球" }.Contains(p_stTitle))
+            {
+                string[] nAstRow = { StringTable.Get(16936), StringTable.Get(16958), StringTable.Get(642) };
+                for (int i = 0; i < nAstRow.Length; i++)
+                {
+                    for (int j = 0; j < 10; j++)
+                    {
+                        Controls.Find(nAstRow[i] + j, true)[0].SetBounds(70 + j * 27, 155 + i * 60, 27, 22);
+                    }
+                }
+                Controls.Find("dgvCodeRotationNumberList", true)[0].SetBounds(3, 305, 310, 120);
+            }
         }
 
         /// <summary>
