@@ -32,6 +32,8 @@ namespace GameBot
                 l_oNumericUpDown.Maximum = 10;
                 l_oNumericUpDown.Minimum = 3;
                 l_oNumericUpDown.Value = 3;
+                // The bets are the triples of the first group's draw, so its count starts at three.
+                (m_oMainFormObject.Controls.Find(ConstLibrary.l_strNumericUpDownName_SelectCount + 1, true).FirstOrDefault() as NumericUpDown).Minimum = 3;
             }
             /// <summary>
             /// The sender and e arguments are not read. The draw, count and preview steps run only
