@@ -2,10 +2,9 @@
  * Builds the 时时彩 play panel: every control that the family's play classes, their layouts and
  * strategies, its panel-state changer, its program loader, ProgramAction's save and its
  * select-all handlers look up by name is created here once, under that name (a name with a numeric suffix is created for each
- * index its loops walk), on one panel inside the program-detail panel, out of sight. The layouts of the chosen play then
- * place, show and hide them. The
- * labels of AlwaysColorLabel are made first; the select-all handlers are wired to the controls of
- * their names.
+ * index its loops walk), on one panel inside the program-detail panel, out of sight: the layouts of the chosen play then
+ * place, show and hide them. The labels of AlwaysColorLabel are made first; the select-all handlers are wired to the
+ * controls of their names.
  */
 using System;
 using System.Collections.Generic;

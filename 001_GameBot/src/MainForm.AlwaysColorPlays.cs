@@ -52,8 +52,8 @@ namespace GameBot
         internal ComboBox m_cboAlwaysColorMethod;
 
         /// <summary>
-        /// The play of a menu title; its method combo keeps the program's play position
-        /// (comboLocationBin1..3: title, group, method) on the chosen method.
+        /// The play of a menu title, laid out on the panel; its method combo keeps the program's
+        /// play position (comboLocationBin1..3: title, group, method) on the chosen method.
         /// </summary>
         private iPlayClass ProduceAlwaysColorPlay(string p_stPlayClass, string p_stTitle)
         {
@@ -70,8 +70,26 @@ namespace GameBot
         }
 
         /// <summary>
-        /// 玩法面板的排版：標題、類型與玩法下拉框在頂端；號碼轉換的號碼行在版面各組標籤 (y = 155,
-        /// 215, 275) 右側，號碼列表在其下；隨機號碼的開始鈕、注數與預覽，號碼轉換的下注/修改在右欄
+        /// 各玩法讀取的控件：號碼行 (各十個，0 至 9)、個數框、右欄 (開始鈕、注數、預覽或下注、修改)；
+        /// 未列的隨機號碼玩法其號碼行與個數框由 SetGroupCount 排在版面各組標籤右側
+        /// </summary>
+        private static readonly Dictionary<string, string[][]> s_ndAlwaysColorPlayControls = new Dictionary<string, string[][]>
+        {
+            { "隨機號碼", new string[][] { new string[0], new string[0], new string[] { "btnPlayStart", ConstLibrary.l_strLabelName_CombinationMessage, ConstLibrary.l_strRichTextBoxName_NumberComperative } } },
+            { "隨機號碼四星", new string[][] { new string[0], new string[0], new string[] { "btnShortcutBetPending", ConstLibrary.l_strLabelName_CombinationMessage, ConstLibrary.l_strRichTextBoxName_NumberComperative } } },
+            { "隨機號碼定位膽", new string[][] { new string[0], new string[0], new string[] { "btnClickRandomNumber", ConstLibrary.l_strLabelName_CombinationMessage, ConstLibrary.l_strRichTextBoxName_NumberComperative } } },
+            { "隨機號碼五星", new string[][] { new string[] { Global.STR_CheckboxObjPrefix_1Track, Global.STR_CheckboxObjPrefix_2Track }, new string[] { Global.STR_RandCountObjPrefix + 1, Global.STR_RandCountObjPrefix + 2 }, new string[] { "btnPlayStart", Global.STR_DisplayPlayNoteAmountLabel, Global.STR_DisplayPreviewNumberRichBox } } },
+            { "隨機號碼二星", new string[][] { new string[0], new string[0], new string[] { "btnPlayStart", "lblChangeLabelNumber" } } },
+            { "隨機號碼趣味", new string[][] { new string[] { StringTable.Get(16936) }, new string[0], new string[] { "btnPlayStart", StringTable.Get(1728) } } },
+            { "隨機號碼大小單雙", new string[][] { new string[0], new string[0], new string[0] } },
+            { "號碼轉換", new string[][] { new string[] { StringTable.Get(16936), StringTable.Get(16958), StringTable.Get(642) }, new string[0], new string[] { "bntAddBet", "bntEditBet" } } },
+            { "號碼轉換四星", new string[][] { new string[] { "colorball_checkBox_", "rodball_checkBox_" }, new string[0], new string[] { "bntAddBet", "bntEditBet" } } },
+        };
+
+        /// <summary>
+        /// 玩法面板的排版：標題、類型與玩法下拉框在頂端；號碼行在版面各組標籤 (隨機號碼 y = 33, 93,
+        /// ...；號碼轉換 y = 155, 215, ...) 右側，個數框在其下，號碼轉換的號碼列表在號碼行下方；右欄
+        /// 為開始鈕、注數與預覽或下注/修改
         /// </summary>
         private void AlwaysColorPlayLayout(string p_stPlayClass, string p_stTitle)
         {
@@ -79,22 +97,35 @@ namespace GameBot
             Controls.Find("cboPlayHeader", true)[0].SetBounds(80, 4, 80, 22);
             Controls.Find(stTypeCombo, true)[0].SetBounds(165, 4, 70, 22);
             m_cboAlwaysColorMethod.SetBounds(240, 4, 140, 22);
-            string[] nAstRight = p_stPlayClass == "隨機號碼" ? new string[] { "btnPlayStart", ConstLibrary.l_strLabelName_CombinationMessage, ConstLibrary.l_strRichTextBoxName_NumberComperative } : new string[] { "bntAddBet", "bntEditBet" };
-            for (int i = 0; i < nAstRight.Length; i++)
+            string[][] nAstControls;
+            if (!s_ndAlwaysColorPlayControls.TryGetValue(p_stPlayClass + p_stTitle, out nAstControls))
             {
-                Controls.Find(nAstRight[i], true)[0].SetBounds(400, 29 + i * 28, 120, i == 2 ? 220 : 24);
-            }
-            if (p_stPlayClass == "號碼轉換" && new string[] { "後三", "中三", "任彩第一球" }.Contains(p_stTitle))
-            {
-                string[] nAstRow = { StringTable.Get(16936), StringTable.Get(16958), StringTable.Get(642) };
-                for (int i = 0; i < nAstRow.Length; i++)
+                // 號碼轉換的三行號碼只有後三、中三、任彩第一球的玩法勾選
+                nAstControls = s_ndAlwaysColorPlayControls[p_stPlayClass];
+                if (p_stPlayClass == "號碼轉換" && !new string[] { "後三", "中三", "任彩第一球" }.Contains(p_stTitle))
                 {
-                    for (int j = 0; j < 10; j++)
-                    {
-                        Controls.Find(nAstRow[i] + j, true)[0].SetBounds(70 + j * 27, 155 + i * 60, 27, 22);
-                    }
+                    nAstControls = new string[][] { new string[0], new string[0], nAstControls[2] };
                 }
-                Controls.Find("dgvCodeRotationNumberList", true)[0].SetBounds(3, 305, 310, 120);
+            }
+            int iTop = p_stPlayClass == "號碼轉換" ? 155 : 33;
+            for (int i = 0; i < nAstControls[0].Length; i++)
+            {
+                for (int j = 0; j < 10; j++)
+                {
+                    Controls.Find(nAstControls[0][i] + j, true)[0].SetBounds(70 + j * 27, iTop + i * 60, 27, 22);
+                }
+            }
+            for (int i = 0; i < nAstControls[1].Length; i++)
+            {
+                Controls.Find(nAstControls[1][i], true)[0].SetBounds(70, iTop + 24 + i * 60, 50, 20);
+            }
+            for (int i = 0; i < nAstControls[2].Length; i++)
+            {
+                Controls.Find(nAstControls[2][i], true)[0].SetBounds(400, 29 + i * 28, 120, i == 2 ? 220 : 24);
+            }
+            if (nAstControls[0].Length > 0 && p_stPlayClass == "號碼轉換")
+            {
+                Controls.Find("dgvCodeRotationNumberList", true)[0].SetBounds(3, iTop + nAstControls[0].Length * 60 - 30, 310, 120);
             }
         }
 

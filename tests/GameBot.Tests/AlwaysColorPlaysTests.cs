@@ -321,6 +321,42 @@ namespace GameBot.Tests
         }
 
         /// <summary>
+        /// Choosing a play shows what the user needs of it (the title and method combos, number
+        /// rows, counts, start button, note count and preview, or code rows, 下注/修改 and code
+        /// list) within the panel's own size, none covered by another shown control; a control no
+        /// layout of the play places, such as the code-transform grid (196), stays out of sight.
+        /// </summary>
+        [Fact]
+        public void ChosenPlayShowsItsControlsUncoveredWithinThePanel()
+        {
+            foreach (object[] oCase in new[]
+            {
+                new object[] { "隨機號碼", "cboPlayParameter", new[] { "chkAlwaysColorFirstNumberBar", "chkAlwaysColorSecondNumberBar", "chkAlwaysColorThirdNumberBar" }, new[] { "nudRandNumber1", "nudRandNumber2", "nudRandNumber3", "btnPlayStart", "lblBetCountAndAmount", "rtbAlwaysColorNumberComperative" } },
+                new object[] { "號碼轉換", "cboPlayMethod", new[] { StringTable.Get(16936), StringTable.Get(16958), StringTable.Get(642) }, new[] { "bntAddBet", "bntEditBet", "dgvCodeRotationNumberList" } },
+            })
+            {
+                MainForm frmMain = ShowPlay((string)oCase[0], "後三", (string)oCase[1], "後三複式");
+                TabControl tctlFunction = Find<TabControl>(frmMain, "tctlFunctionSelect");
+                TabPage tpShown = m_oApp.Ui(() => tctlFunction.SelectedTab);
+                m_oApp.Ui(() =>
+                {
+                    tctlFunction.SelectedTab = Find<TabPage>(frmMain, "tpProgramSet");
+                    Panel pnlPlays = Find<Panel>(frmMain, "pnlAlwaysColorPlays");
+                    System.Drawing.Rectangle rcPanel = new System.Drawing.Rectangle(System.Drawing.Point.Empty, pnlPlays.Parent.ClientSize);
+                    Control[] arrShown = pnlPlays.Controls.Cast<Control>().Concat(pnlPlays.Parent.Controls.Cast<Control>()).Where(ctl => ctl.Visible && ctl != pnlPlays).ToArray();
+                    foreach (string stName in new[] { "cboPlayHeader", (string)oCase[1] }.Concat(((string[])oCase[2]).SelectMany(stRow => Enumerable.Range(0, 10).Select(i => stRow + i))).Concat((string[])oCase[3]))
+                    {
+                        Control ctlPlay = Find<Control>(frmMain, stName);
+                        Assert.True(ctlPlay.Visible && rcPanel.Contains(ctlPlay.Bounds), stName + " " + ctlPlay.Bounds);
+                        Assert.Empty(arrShown.Where(ctl => ctl != ctlPlay && ctl.Bounds.IntersectsWith(ctlPlay.Bounds)).Select(ctl => stName + " under " + ctl.Name));
+                    }
+                    Assert.DoesNotContain(frmMain.Controls.Find(StringTable.Get(196), true), ctl => rcPanel.IntersectsWith(ctl.Bounds));
+                    tctlFunction.SelectedTab = tpShown;
+                });
+            }
+        }
+
+        /// <summary>
         /// Opens the program of a row as a user clicks it.
         /// </summary>
         private void OpenProgram(MainForm p_frmMain, string p_stName)
