@@ -2,6 +2,8 @@
  * The 时时彩 part of the play panel: its dynamic controls, panel-state changer and text-file
  * loader, the save button, and which play class each menu title gives for each play class.
  */
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -45,10 +47,113 @@ namespace GameBot
         }
 
         /// <summary>
+        /// 時時彩玩法的玩法下拉框 (所選玩法)
+        /// </summary>
+        internal ComboBox m_cboAlwaysColorMethod;
+
+        /// <summary>
+        /// The play of a menu title, laid out on the panel; its method combo keeps the program's
+        /// play position (comboLocationBin1..3: title, group, method) on the chosen method.
+        /// </summary>
+        private iPlayClass ProduceAlwaysColorPlay(string p_stPlayClass, string p_stTitle)
+        {
+            iPlayClass oPlay = NewAlwaysColorPlay(p_stPlayClass, p_stTitle);
+            string stMethodCombo = p_stPlayClass == "號碼轉換" ? "cboPlayMethod" : p_stTitle == "四星" ? "cboStarsGroup" : p_stTitle == "定位膽" ? "cboTabSecondNavigationPlayer" : p_stTitle == "大小單雙" ? "cboPlayGame" : "cboPlayParameter";
+            m_cboAlwaysColorMethod = oPlay == null ? null : Controls.Find(stMethodCombo, true).FirstOrDefault() as ComboBox;
+            if (m_cboAlwaysColorMethod != null)
+            {
+                m_cboAlwaysColorMethod.SelectedIndexChanged += (sender, e) => AlwaysColorLocationBin(p_stTitle);
+                AlwaysColorLocationBin(p_stTitle);
+                AlwaysColorPlayLayout(p_stPlayClass, p_stTitle);
+            }
+            return oPlay;
+        }
+
+        /// <summary>
+        /// 各玩法讀取的控件：號碼行 (各十個，0 至 9)、個數框、右欄 (開始鈕、注數、預覽或下注、修改)；
+        /// 未列的隨機號碼玩法其號碼行與個數框由 SetGroupCount 排在版面各組標籤右側
+        /// </summary>
+        private static readonly Dictionary<string, string[][]> s_ndAlwaysColorPlayControls = new Dictionary<string, string[][]>
+        {
+            { "隨機號碼", new string[][] { new string[0], new string[0], new string[] { "btnPlayStart", ConstLibrary.l_strLabelName_CombinationMessage, ConstLibrary.l_strRichTextBoxName_NumberComperative } } },
+            { "隨機號碼四星", new string[][] { new string[0], new string[0], new string[] { "btnShortcutBetPending", ConstLibrary.l_strLabelName_CombinationMessage, ConstLibrary.l_strRichTextBoxName_NumberComperative } } },
+            { "隨機號碼定位膽", new string[][] { new string[0], new string[0], new string[] { "btnClickRandomNumber", ConstLibrary.l_strLabelName_CombinationMessage, ConstLibrary.l_strRichTextBoxName_NumberComperative } } },
+            { "隨機號碼五星", new string[][] { new string[] { Global.STR_CheckboxObjPrefix_1Track, Global.STR_CheckboxObjPrefix_2Track }, new string[] { Global.STR_RandCountObjPrefix + 1, Global.STR_RandCountObjPrefix + 2 }, new string[] { "btnPlayStart", Global.STR_DisplayPlayNoteAmountLabel, Global.STR_DisplayPreviewNumberRichBox } } },
+            { "隨機號碼二星", new string[][] { new string[0], new string[0], new string[] { "btnPlayStart", "lblChangeLabelNumber" } } },
+            { "隨機號碼趣味", new string[][] { new string[] { StringTable.Get(16936) }, new string[0], new string[] { "btnPlayStart", StringTable.Get(1728) } } },
+            { "隨機號碼大小單雙", new string[][] { new string[0], new string[0], new string[0] } },
+            { "號碼轉換", new string[][] { new string[] { StringTable.Get(16936), StringTable.Get(16958), StringTable.Get(642) }, new string[0], new string[] { "bntAddBet", "bntEditBet" } } },
+            { "號碼轉換四星", new string[][] { new string[] { "colorball_checkBox_", "rodball_checkBox_" }, new string[0], new string[] { "bntAddBet", "bntEditBet" } } },
+        };
+
+        /// <summary>
+        /// 玩法面板的排版：標題、類型與玩法下拉框在頂端；號碼行在版面各組標籤 (隨機號碼 y = 33, 93,
+        /// ...；號碼轉換 y = 155, 215, ...) 右側，個數框在其下，號碼轉換的號碼列表在號碼行下方；右欄
+        /// 為開始鈕、注數與預覽或下注/修改
+        /// </summary>
+        private void AlwaysColorPlayLayout(string p_stPlayClass, string p_stTitle)
+        {
+            string stTypeCombo = p_stPlayClass == "號碼轉換" || p_stTitle == "四星" ? "cboPlayTypes" : p_stTitle == "定位膽" ? "cboTabHeadPlayer" : "cboPlaytType";
+            Controls.Find("cboPlayHeader", true)[0].SetBounds(80, 4, 80, 22);
+            Controls.Find(stTypeCombo, true)[0].SetBounds(165, 4, 70, 22);
+            m_cboAlwaysColorMethod.SetBounds(240, 4, 140, 22);
+            string[][] nAstControls;
+            if (!s_ndAlwaysColorPlayControls.TryGetValue(p_stPlayClass + p_stTitle, out nAstControls))
+            {
+                // 號碼轉換的三行號碼只有後三、中三、任彩第一球的玩法勾選
+                nAstControls = s_ndAlwaysColorPlayControls[p_stPlayClass];
+                if (p_stPlayClass == "號碼轉換" && !new string[] { "後三", "中三", "任彩第一球" }.Contains(p_stTitle))
+                {
+                    nAstControls = new string[][] { new string[0], new string[0], nAstControls[2] };
+                }
+            }
+            int iTop = p_stPlayClass == "號碼轉換" ? 155 : 33;
+            for (int i = 0; i < nAstControls[0].Length; i++)
+            {
+                for (int j = 0; j < 10; j++)
+                {
+                    Controls.Find(nAstControls[0][i] + j, true)[0].SetBounds(70 + j * 27, iTop + i * 60, 27, 22);
+                }
+            }
+            for (int i = 0; i < nAstControls[1].Length; i++)
+            {
+                Controls.Find(nAstControls[1][i], true)[0].SetBounds(70, iTop + 24 + i * 60, 50, 20);
+            }
+            for (int i = 0; i < nAstControls[2].Length; i++)
+            {
+                Controls.Find(nAstControls[2][i], true)[0].SetBounds(400, 29 + i * 28, 120, i == 2 ? 220 : 24);
+            }
+            if (nAstControls[0].Length > 0 && p_stPlayClass == "號碼轉換")
+            {
+                Controls.Find("dgvCodeRotationNumberList", true)[0].SetBounds(3, iTop + nAstControls[0].Length * 60 - 30, 310, 120);
+            }
+        }
+
+        /// <summary>
+        /// 儲存方案的玩法位置：所選玩法所在的菜單 (先找此標題) 的大類、玩法組與玩法
+        /// </summary>
+        private void AlwaysColorLocationBin(string p_stTitle)
+        {
+            ProgramSetControls();
+            string stMethod = Convert.ToString(m_cboAlwaysColorMethod.SelectedItem);
+            List<LotteryMenuData> nLstMenu = BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Where(oMenu => oMenu.data.realdata.Any(oMethod => oMethod.app_methodname == stMethod)).ToList();
+            LotteryMenuData oMethodMenu = nLstMenu.FirstOrDefault(oMenu => oMenu.title == p_stTitle) ?? nLstMenu.FirstOrDefault();
+            if (oMethodMenu == null)
+            {
+                return;
+            }
+            string[] nAstBin = { oMethodMenu.title, oMethodMenu.data.gtitle, stMethod };
+            for (int i = 0; i < nAstBin.Length; i++)
+            {
+                (Controls.Find("comboLocationBin" + (i + 1), true)[0] as ComboBox).SelectedItem = nAstBin[i];
+            }
+        }
+
+        /// <summary>
         /// The play of a menu title: its type combo gets the title's groups, then the play is
         /// created; a title without a play of this class gives none.
         /// </summary>
-        private iPlayClass ProduceAlwaysColorPlay(string p_stPlayClass, string p_stTitle)
+        private iPlayClass NewAlwaysColorPlay(string p_stPlayClass, string p_stTitle)
         {
             if (m_I_PlayGameStrategy != null)
             {
