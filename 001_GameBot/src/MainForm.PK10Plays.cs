@@ -116,8 +116,9 @@ namespace GameBot
             {
                 m_oPK10ControlState.PK10CodeTransform();
             }
+            // 号码转换的玩法不读状态面板的号码行：号码转换时只显示玩法区
             Controls.Find("pnlPK10PlayArea", true).First().Visible = stPlayClass == UserData.Instance.NAME_CODETRANSFORM;
-            Controls.Find("cbbCurBetType", true).First().Visible = stPlayClass == UserData.Instance.NAME_CODETRANSFORM;
+            Controls.Find("pnlPK10State", true).First().Visible = stPlayClass != UserData.Instance.NAME_CODETRANSFORM;
         }
 
         /// <summary>

@@ -93,11 +93,15 @@ namespace GameBot
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Panel PK10Panel()
         {
-            Panel pnlRoot = AddPanel("pnlPK10Plays", 0, 0, 540, 1160, m_oMainFormObject.pnlProgramDetail);
-            PK10StatePanel(AddPanel("pnlPK10State", 0, 0, 540, 520, pnlRoot));
-            AddComboBox("cbbCurBetType", 4, 530, pnlRoot);
-            Panel pnlPlayArea = AddPanel("pnlPK10PlayArea", 0, 560, 540, 600, pnlRoot);
-            PK10SelectAllPanel(AddPanel("pnlPK10SelectAll", 290, 210, 250, 370, pnlPlayArea));
+            // 状态面板（随机号码、开票验对）与号码转换的玩法区同处面板顶端，同时只显示一个
+            Panel pnlRoot = AddPanel("pnlPK10Plays", 0, 0, 540, 440, m_oMainFormObject.pnlProgramDetail);
+            PK10StatePanel(AddPanel("pnlPK10State", 0, 0, 540, 440, pnlRoot));
+            Panel pnlPlayArea = AddPanel("pnlPK10PlayArea", 0, 0, 540, 440, pnlRoot);
+            AddComboBox("cbbCurBetType", 290, 210, pnlPlayArea);
+            // 名次全选面板不在任何玩法的版面上：不显示
+            Panel pnlSelectAll = AddPanel("pnlPK10SelectAll", 290, 240, 250, 200, pnlPlayArea);
+            pnlSelectAll.Visible = false;
+            PK10SelectAllPanel(pnlSelectAll);
             for (int i = 0; i < s_nAstPlayGrid.Length; i++)
             {
                 PK10PlayPanel(i);
@@ -122,7 +126,8 @@ namespace GameBot
             {
                 oControl.Dispose();
             }
-            Panel pnlPlay = AddPanel(stPanelName, 0, 0, 280, 450, pnlPlayArea);
+            // 大小单双的版面把按键放在 450，号码行从 153 开始：面板上移 20 以容下按键
+            Panel pnlPlay = AddPanel(stPanelName, 0, p_iPlay == 3 ? -20 : 0, 280, 450, pnlPlayArea);
             new Action<Panel>[] { PK10TheFirstOnePanel, PK10TheFirstTwoPanel, PK10TheFirstThreePanel, PK10BSSDPanel, PK10PositioningBilePanel }[p_iPlay](pnlPlay);
             AddGrid(s_nAstPlayGrid[p_iPlay], 290, 0, pnlPlayArea).BringToFront();
         }
@@ -132,7 +137,8 @@ namespace GameBot
         /// </summary>
         private void PK10StatePanel(Panel p_pnlState)
         {
-            AddPanel("UIGroup_PK10Classes", 4, 48, 280, 250, p_pnlState);
+            // 状态切换依 UI_LB_NumberPlace 摆放的空面板，在号码行之下
+            AddPanel("UIGroup_PK10Classes", 4, 48, 280, 250, p_pnlState).SendToBack();
             foreach (string stName in new string[] { "UI_LB_Place", "UI_LB_NumberPlace", "UI_LB_Explain1", "UI_LB_Explain2", "UI_LB_Explain3_2", "UI_LB_NumberExchange", "UI_LB_Separator", "UI_LB_Message1", "UI_LB_Message2", "UI_LB_Required1", "UI_LB_Required2", "UI_LB_Required3", "UI_LB_Required4", "UI_LB_Act23", "UI_LB_Act24", "UI_LB_Act1184", "UI_LB_Act2955", "UI_LB_Act3309", "UI_LB_Act3464", "UI_LB_Act3505", "UI_LB_Act3928", "UI_LB_Act6789", "UI_LB_Act10655", "UI_LB_Act10784", "UI_LB_Act14707", "UI_LB_Act14727", "UI_LB_Act15244", "UI_LB_Act18720", "UI_LB_Act18881", "UI_LB_Act19240", "UI_LB_Act19242", "UI_LB_Act19648", "UI_LB_Act22298", "UI_LB_Act22669" })
             {
                 AddLabel(stName, "", 4, 4, p_pnlState).Visible = false;
@@ -170,10 +176,10 @@ namespace GameBot
             }
             foreach (string stName in new string[] { "UI_BTN_Publish", "UI_BTN_VT", "UI_BTN_OV", "UI_BTN_RN", "UI_BTN_PR" })
             {
-                AddButton(stName, "", 4, 490, p_pnlState);
+                AddButton(stName, "", 4, 320, p_pnlState);
             }
             Exec(eExec_DynamicControl.TextBox, 9.0F, 290, 4, "UI_TB_Separator", 60, 20, 0, p_pnlState);
-            Exec(eExec_DynamicControl.RichtextBox, 9.0F, 290, 4, "UI_RTB_PostMessage", 240, 120, 0, "", true, p_pnlState);
+            Exec(eExec_DynamicControl.RichtextBox, 9.0F, 290, 345, "UI_RTB_PostMessage", 240, 90, 0, "", true, p_pnlState);
             AddGrid("UI_DGV_NumberArrange", 290, 250, p_pnlState);
             // 开票验对：勾选、球位、范围、奖项
             DataGridView dgvOpenVote = AddGrid("UI_DGV_OpenVote", 290, 250, p_pnlState);
@@ -217,6 +223,11 @@ namespace GameBot
             Exec(eExec_DynamicControl.TextBox, 9.0F, 420, 475, oUserData.NAME_TXTFREENOW, 100, 20, 0, p_pnlState);
             Exec(eExec_DynamicControl.RichtextBox, 9.0F, 4, 4, oUserData.NAME_RTBMESSAGE, 240, 40, 0, "", true, p_pnlState).Visible = false;
             AddGrid(oUserData.NAME_DGVOPENVOTE, 290, 250, p_pnlState).Visible = false;
+            // 方案读入的倍投设定不在状态面板的版面上：不显示
+            foreach (Control oControl in p_pnlState.Controls.Cast<Control>().Where(c => c.Location.X >= 290 && c.Location.Y >= 300 && !c.Name.StartsWith("UI_")).ToList())
+            {
+                oControl.Visible = false;
+            }
         }
 
         /// <summary>
@@ -236,9 +247,10 @@ namespace GameBot
             {
                 AddLabel(StringTable.Get(iId), "", 4, 30, p_pnlPlay);
             }
+            int iRow = 0;
             foreach (int iId in new int[] { 9754, 9798, 9844, 9888, 9934 })
             {
-                AddCheckBox(StringTable.Get(iId), "", 4, 30, p_pnlPlay);
+                AddCheckBox(StringTable.Get(iId), "", 4, 60 + 45 * iRow++, p_pnlPlay);
             }
             int iY = 40;
             foreach (int iId in new int[] { 10508, 10554, 10602, 10648, 10696 })
@@ -265,6 +277,9 @@ namespace GameBot
             {
                 AddLabel(stName, "", 4, 30, p_pnlPlay);
             }
+            // 万位、仟位的标题在其号码行左方
+            p_pnlPlay.Controls["lbl_WD"].Top = 60;
+            p_pnlPlay.Controls["lbl_CD_One"].Top = 105;
             for (int i = 1; i <= 5; i++)
             {
                 AddCheckBox("chk_Num_0" + i, "", 4, 15 + 45 * i, p_pnlPlay);
@@ -294,6 +309,9 @@ namespace GameBot
             {
                 AddLabel(stName, "", 4, 30, p_pnlPlay);
             }
+            // 版面把下拉框放在 lblArr0 下方 421：lblArr0 在面板之上，下拉框落在号码行与按键之间
+            p_pnlPlay.Controls["lblArr0"].Top = -160;
+            p_pnlPlay.Controls["lblArrNumber_"].Top = 4;
             for (int i = 1; i <= 10; i++)
             {
                 AddLabel("lbl_ArryMoneyCO" + i, "", 4, 30, p_pnlPlay);
@@ -321,7 +339,8 @@ namespace GameBot
             AddComboBox("cboCodeTransformCaiLottery", 70, 4, p_pnlPlay);
             AddLabel("lblCodeTransformNumber", "名次", 4, 4, p_pnlPlay);
             AddLabel("lblCodeTransformCaiLottery", "玩法", 4, 4, p_pnlPlay);
-            AddLabel("lblSelectorDepartment", "大小单双", 4, 4, p_pnlPlay);
+            // 版面把下拉框放在此标签下方 510：标签在面板之上，下拉框落在号码行之上
+            AddLabel("lblSelectorDepartment", "大小单双", 4, -400, p_pnlPlay);
             AddButton("btnCodeTransformPlay", "新增", 4, 450, p_pnlPlay);
             AddButton("btnCodeTransformSelector", "修改", 70, 450, p_pnlPlay);
             AddCheckBox("chkCodeTransformNumber", nAstRankText[0], 4, 153, p_pnlPlay);
@@ -404,7 +423,7 @@ namespace GameBot
             foreach (string stName in new string[] { "定位膽清除", "定位膽大", "定位膽小", "定位膽單", "定位膽雙" })
             {
                 AddCheckBox(stName, stName.Substring(3), iX, 255, p_pnlPlay);
-                iX += 50;
+                iX += 55;
             }
         }
 

@@ -224,21 +224,22 @@ namespace GameBot.Tests
         {
             OpenPlay("前一");
             m_oApp.Ui(() => Find<TabControl>("tctlFunctionSelect").SelectedTab = Find<TabPage>("tpProgramSet"));
+            // code transform shows the play area only, the other two the state panel only
             Func<bool[]> dgState = () => new[] { Find<DataGridView>("UI_DGV_NumberArrange").Visible, Find<RichTextBox>("UI_RTB_PostMessage").Visible, Find<DataGridView>("UI_DGV_OpenVote").Visible, Find<Panel>("pnlPK10PlayArea").Visible };
-            Assert.Equal(new[] { true, false, false, true }, m_oApp.Ui(dgState));
+            Assert.Equal(new[] { false, false, false, true }, m_oApp.Ui(dgState));
             m_oApp.Ui(() => Find<ComboBox>("cboPlayClass").SelectedItem = UserData.Instance.NAME_RANDOMNUMBER);
             Assert.Equal(new[] { false, true, false, false }, m_oApp.Ui(dgState));
             m_oApp.Ui(() => Find<ComboBox>("cboPlayClass").SelectedItem = UserData.Instance.NAME_OPENVOTE);
             Assert.Equal(new[] { false, false, true, false }, m_oApp.Ui(dgState));
             m_oApp.Ui(() => Find<ComboBox>("cboPlayClass").SelectedItem = UserData.Instance.NAME_CODETRANSFORM);
-            Assert.Equal(new[] { true, false, false, true }, m_oApp.Ui(dgState));
+            Assert.Equal(new[] { false, false, false, true }, m_oApp.Ui(dgState));
             // another family's lottery takes the PK10 panel off
             m_oApp.Ui(() => Find<Button>("btnK3").PerformClick());
             Assert.Empty(m_oApp.Ui(() => m_frmMain.Controls.Find("pnlPK10Plays", true)));
         }
 
         [Fact]
-        public void AllTenCarsOfEachPlaysRowLieInsideItsPanelClearOfItsGrid()
+        public void AllTenCarsOfEachPlaysRowLieInsideItsPanelClearOfItsGridWithinTheDetailPanelsHeight()
         {
             OpenPlay("前一");
             string[] nAstPlay = { "前一", "前二", "前三", "定位胆" };
@@ -254,6 +255,8 @@ namespace GameBot.Tests
                     {
                         CheckBox chkCar = Find<CheckBox>(nAstRow[i] + iCar);
                         Assert.True(chkCar.Parent.ClientRectangle.Contains(chkCar.Bounds), nAstPlay[i] + " " + iCar);
+                        // the play's panel, buttons and combos included, needs no scrolling
+                        Assert.True(chkCar.Parent.Bottom <= Find<Panel>("pnlProgramDetail").ClientSize.Height, nAstPlay[i]);
                         System.Drawing.Rectangle rctCar = chkCar.Bounds;
                         rctCar.Offset(chkCar.Parent.Location);
                         Assert.False(rctCar.IntersectsWith(dgvGrid.Bounds), nAstPlay[i] + " " + iCar);
