@@ -41,9 +41,12 @@ namespace GameBot
             return (ComboBox)Exec(eExec_DynamicControl.ComboBox, 9.0F, p_iX, p_iY, p_stName, 120, 20, 0, ComboBoxStyle.DropDownList, p_nAstItem.Length > 0 ? 0 : -1, p_pnlContainer, p_nAstItem);
         }
 
+        /// <summary>
+        /// 按键高 26：再矮则按键文字的行高放不下，文字不显示
+        /// </summary>
         private Button AddButton(string p_stName, string p_stText, int p_iX, int p_iY, Panel p_pnlContainer)
         {
-            return (Button)Exec(eExec_DynamicControl.Button, 9.0F, p_iX, p_iY, p_stName, 60, 24, 0, p_stText, p_pnlContainer);
+            return (Button)Exec(eExec_DynamicControl.Button, 9.0F, p_iX, p_iY, p_stName, 60, 26, 0, p_stText, p_pnlContainer);
         }
 
         private NumericUpDown AddNumericUpDown(string p_stName, int p_iX, int p_iY, Panel p_pnlContainer)
@@ -63,7 +66,7 @@ namespace GameBot
         {
             DataGridView dgvNumber = new DataGridView();
             dgvNumber.Name = p_stName;
-            dgvNumber.SetBounds(p_iX, p_iY, 240, 200);
+            dgvNumber.SetBounds(p_iX, p_iY, 230, 200);
             dgvNumber.AllowUserToAddRows = false;
             dgvNumber.ReadOnly = true;
             dgvNumber.RowHeadersVisible = false;
@@ -106,6 +109,10 @@ namespace GameBot
             {
                 PK10PlayPanel(i);
             }
+            // 面板窄于方案设定面板出现纵向卷轴时的宽度，也不遮住其下方的共用方案控件
+            pnlRoot.AutoSize = false;
+            pnlRoot.Width = 526;
+            pnlRoot.Height = 450;
             return pnlRoot;
         }
 
@@ -126,8 +133,8 @@ namespace GameBot
             {
                 oControl.Dispose();
             }
-            // 大小单双的版面把按键放在 450，号码行从 153 开始：面板上移 20 以容下按键
-            Panel pnlPlay = AddPanel(stPanelName, 0, p_iPlay == 3 ? -20 : 0, 280, 450, pnlPlayArea);
+            // 大小单双的版面把按键放在 450，号码行从 153 开始：面板上移 26 以容下按键
+            Panel pnlPlay = AddPanel(stPanelName, 0, p_iPlay == 3 ? -26 : 0, 280, 450, pnlPlayArea);
             new Action<Panel>[] { PK10TheFirstOnePanel, PK10TheFirstTwoPanel, PK10TheFirstThreePanel, PK10BSSDPanel, PK10PositioningBilePanel }[p_iPlay](pnlPlay);
             AddGrid(s_nAstPlayGrid[p_iPlay], 290, 0, pnlPlayArea).BringToFront();
         }
@@ -179,7 +186,7 @@ namespace GameBot
                 AddButton(stName, "", 4, 320, p_pnlState);
             }
             Exec(eExec_DynamicControl.TextBox, 9.0F, 290, 4, "UI_TB_Separator", 60, 20, 0, p_pnlState);
-            Exec(eExec_DynamicControl.RichtextBox, 9.0F, 290, 345, "UI_RTB_PostMessage", 240, 90, 0, "", true, p_pnlState);
+            Exec(eExec_DynamicControl.RichtextBox, 9.0F, 290, 345, "UI_RTB_PostMessage", 230, 90, 0, "", true, p_pnlState);
             AddGrid("UI_DGV_NumberArrange", 290, 250, p_pnlState);
             // 开票验对：勾选、球位、范围、奖项
             DataGridView dgvOpenVote = AddGrid("UI_DGV_OpenVote", 290, 250, p_pnlState);
@@ -340,13 +347,14 @@ namespace GameBot
             AddLabel("lblCodeTransformNumber", "名次", 4, 4, p_pnlPlay);
             AddLabel("lblCodeTransformCaiLottery", "玩法", 4, 4, p_pnlPlay);
             // 版面把下拉框放在此标签下方 510：标签在面板之上，下拉框落在号码行之上
-            AddLabel("lblSelectorDepartment", "大小单双", 4, -400, p_pnlPlay);
+            AddLabel("lblSelectorDepartment", "大小单双", 4, -420, p_pnlPlay);
             AddButton("btnCodeTransformPlay", "新增", 4, 450, p_pnlPlay);
             AddButton("btnCodeTransformSelector", "修改", 70, 450, p_pnlPlay);
-            AddCheckBox("chkCodeTransformNumber", nAstRankText[0], 4, 153, p_pnlPlay);
+            // 名次框只有 40 宽（其后是大小单双）：文字为名次数
+            AddCheckBox("chkCodeTransformNumber", "1", 4, 153, p_pnlPlay);
             for (int i = 1; i <= 9; i++)
             {
-                AddCheckBox("chkCodeTransformNumber" + i, nAstRankText[i], 4, 153 + 30 * i, p_pnlPlay);
+                AddCheckBox("chkCodeTransformNumber" + i, (i + 1).ToString(), 4, 153 + 30 * i, p_pnlPlay);
             }
             foreach (string stName in new string[] { "chkCodeTransformBit", "chkCodeTransformBitSub", "chkCodeTransformNC", "chkCodeTransformNCSub", "chkCodeTransformNCSum", "chkCodeTransformNCPM", "chkCodeTransformNCBSSum", "chkCodeTransformNCBSSumSub", "chkCodeTransformNCSDX", "chkCodeTransformNCDW" })
             {
