@@ -8,8 +8,9 @@
  * shows its suffix as its number. Every control starts hidden: the chosen play's layout shows
  * what it uses, at the places its layout code gives or, for rows, captions and count boxes it
  * shows without placing, at fixed places (one number row of two lines of five per position). The
- * controls P3ControlStateChange names by hidden ids stay in the hidden pnlData; its anchor label
- * sits on the program-detail panel, where it places this panel.
+ * controls P3ControlStateChange names by hidden ids stay in the hidden pnlData, as do the doubling
+ * controls P3LoadTextFile shows or hides on opening a program; the anchor label of
+ * P3ControlStateChange sits on the program-detail panel, where it places this panel.
  */
 using System;
 using System.Collections.Generic;
@@ -47,6 +48,10 @@ namespace GameBot
         private static readonly int[] s_nAiButton = { 2760, 2804, 2856, 2910, 2968 };
         private static readonly string[] s_nAstRichTextBox = { "BC_TXTBOX_NUMBER", "QuInterface_RichTextBox_Balls", "rtbLottyNumber", "rtbPreviewNumber" };
         private static readonly string[] s_nAstDataGridView = { "dgvBetNumber", "splVotePoll" };
+        /// <summary>
+        /// 載入方案時顯示或隱藏的倍投控制項(沒有玩法版面擺放)
+        /// </summary>
+        private static readonly string[] s_nAstProgramSet = { "chkIsRandom", "chkIsFloat", "lblContinueFixedNum", "lblDownLimit", "lblContinueBuildAlter", "lblInstantDouble", "lblInstantDoubleNum", "lblContinueBuildNum", "cboConDouble", "updConDubFixedAdd", "updConDubAdd", "updConDubLimit", "BC_TXT_MULTIPLE", "BC_CBX_DO_TYPE" };
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public P3DynamicControl(MainForm p_oMainFormObject)
@@ -178,6 +183,10 @@ namespace GameBot
                 dgvGrid.Columns.Add("Note", "");
                 dgvGrid.Columns.Add("Mark", "");
                 (s_nAstDataGridView.Contains(stName) ? pnlP3 : pnlData).Controls.Add(dgvGrid);
+            }
+            foreach (string stName in s_nAstProgramSet)
+            {
+                pnlData.Controls.Add(pnlP3.Controls[stName]);
             }
             P3PlayLayout(pnlP3, p_stPlay);
             P3SaveControls(pnlP3);
