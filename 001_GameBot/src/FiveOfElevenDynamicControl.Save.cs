@@ -1,8 +1,11 @@
 /*
  * The controls that ProgramAction's save reads by name when a program is saved from the 11选5
  * panel (btnSaveProgramSet → SaveRandNumberTextFile / SaveCodeTransformTextFile): the play
- * (cbbCurBetType), the random-number count (lblBetCountAndAmount) and the code-transform rows
- * (dgvBetNumber), kept in step with the panel's own play, count label and grid.
+ * (cbbCurBetType), the random-number count (lblBetCountAndAmount, from lblRandCountNumber or the
+ * 任選 plays' lblAwardText) and the code-transform rows
+ * (dgvBetNumber), kept in step with the panel's own play, count label and grid; the 任選 plays
+ * read the number boxes and pick count the save reads (first row, nudRandNumber1) through
+ * ckb紅色 and numNumericForRandNumber, kept in step with them.
  */
 using System;
 using System.Linq;
@@ -33,10 +36,23 @@ namespace GameBot
             };
             Label lblRandCountNumber = p_pnlContainer.Controls.Find("lblRandCountNumber", true)[0] as Label;
             lblRandCountNumber.TextChanged += (sender, e) => lblBetCountAndAmount.Text = lblRandCountNumber.Text;
+            // 任選玩法的組數 ("N組數"，預覽清除時為 "獎金")
+            Label lblAwardText = p_pnlContainer.Controls.Find("lblAwardText", true)[0] as Label;
+            lblAwardText.TextChanged += (sender, e) => lblBetCountAndAmount.Text = (lblAwardText.Text.EndsWith("組數") ? lblAwardText.Text.Replace("組數", "") : "0") + " 組";
             DataGridView dgvCodeRotationNumberList = p_pnlContainer.Controls.Find("dgvCodeRotationNumberList", true)[0] as DataGridView;
             dgvCodeRotationNumberList.RowsAdded += (sender, e) => CopyBetNumber(dgvCodeRotationNumberList, dgvBetNumber);
             dgvCodeRotationNumberList.RowsRemoved += (sender, e) => CopyBetNumber(dgvCodeRotationNumberList, dgvBetNumber);
             dgvCodeRotationNumberList.CellValueChanged += (sender, e) => CopyBetNumber(dgvCodeRotationNumberList, dgvBetNumber);
+            // 任選玩法讀取的號碼框與選號數 (ckb紅色、numNumericForRandNumber) 隨版面顯示、儲存方案讀取的第一排
+            for (int i = 1; i <= 11; i++)
+            {
+                CheckBox chkDareHeader = p_pnlContainer.Controls.Find("chkFiveOfElevenRandNumberDareHeader" + i, true)[0] as CheckBox;
+                CheckBox ckb紅色 = p_pnlContainer.Controls.Find("ckb紅色" + i, true)[0] as CheckBox;
+                chkDareHeader.CheckedChanged += (sender, e) => ckb紅色.Checked = chkDareHeader.Checked;
+            }
+            NumericUpDown nudRandNumber1 = p_pnlContainer.Controls.Find("nudRandNumber1", true)[0] as NumericUpDown;
+            NumericUpDown numNumericForRandNumber = p_pnlContainer.Controls.Find("numNumericForRandNumber", true)[0] as NumericUpDown;
+            nudRandNumber1.ValueChanged += (sender, e) => numNumericForRandNumber.Value = Math.Max(nudRandNumber1.Value, numNumericForRandNumber.Minimum);
         }
 
         /// <summary>

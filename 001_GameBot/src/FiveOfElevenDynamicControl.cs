@@ -143,13 +143,16 @@ namespace GameBot
             {
                 m_pnlFiveOfEleven.Controls.Find("ckb紅色" + i, true)[0].Visible = false;
             }
-            foreach (string stName in new string[] { "nudRandNumber", "nudFiveOfElevenRandNumberDareMinSelectCount", "numNumericForRandNumber", "btnMoreOne", "rtbPreviewResultText", "lblAwardText",
+            foreach (string stName in new string[] { "nudRandNumber", "nudRandNumber1", "nudRandNumber2", "nudRandNumber3", "nudFiveOfElevenRandNumberDareMinSelectCount", "numNumericForRandNumber", "btnMoreOne", "rtbPreviewResultText", "lblAwardText",
                 "lblShowMessage", "lblShowFirstClick", "chkNoModel", "pnlCodeTransFormLabelNeedCount", "pnlCodeTransFormLabelBuyCount", CSecretDataCenter.ObfuscationStr("NumericUpDown] = oMacthNumericUpDown.Label"),
                 CSecretDataCenter.ObfuscationStr("FiveOfEleven_Form_TextBox_ComputeNumberOutputObj") })
             {
                 m_pnlFiveOfEleven.Controls.Find(stName, true)[0].Visible = false;
             }
             m_pnlFiveOfEleven.Controls.Find("rtbPreviewNumber", true)[0].Visible = true;
+            NumericUpDown nudRandNumber1 = m_pnlFiveOfEleven.Controls.Find("nudRandNumber1", true)[0] as NumericUpDown;
+            nudRandNumber1.Minimum = 1;
+            nudRandNumber1.Location = new Point(4, 250);
             m_pnlFiveOfEleven.Controls.Find("lblRandCountNumber", true)[0].Text = "";
             m_pnlFiveOfEleven.Controls.Find("lblNumbers", true)[0].Text = "";
             m_pnlFiveOfEleven.Controls.Find("btnClickRand", true)[0].Location = new Point(213, 248);

@@ -91,21 +91,27 @@ namespace GameBot
             }
 
             /// <summary>
-            /// 只顯示任選號碼框 ckb紅色1~11，其餘號碼排與全選框隱藏
+            /// 任選號碼只顯示儲存方案讀取的第一排號碼框 (在 ckb紅色1~11 的位置)，其餘號碼排與全選框隱藏；
+            /// 選號數顯示儲存方案讀取的 nudRandNumber1 (在 numNumericForRandNumber 的位置，範圍隨玩法)
             /// </summary>
             private void StartLayout(object sender, EventArgs e)
             {
                 foreach (Control oControl in (m_oMainFormObject.Controls.Find("pnlMainContent", true)[0]).Controls.OfType<CheckBox>())
                 {
-                    oControl.Visible = oControl.Name.StartsWith("ckb紅色");
+                    oControl.Visible = oControl.Name.StartsWith("chkFiveOfElevenRandNumberDareHeader") && !oControl.Name.EndsWith("SelectAll");
                 }
                 // 任選的選號數、獎金組數、隨機按鈕與預覽
-                foreach (string stName in new string[] { "numNumericForRandNumber", "lblAwardText", "btnMoreOne", "rtbPreviewResultText" })
+                foreach (string stName in new string[] { "nudRandNumber1", "lblAwardText", "btnMoreOne", "rtbPreviewResultText" })
                 {
                     m_oMainFormObject.Controls.Find(stName, true)[0].Visible = true;
                 }
                 m_oMainFormObject.m_isSaveFiveOfElevenDuplex = false;
                 PlayDenomination();
+                NumericUpDown numNumericForRandNumber = m_oMainFormObject.Controls.Find("numNumericForRandNumber", true)[0] as NumericUpDown;
+                NumericUpDown nudRandNumber1 = m_oMainFormObject.Controls.Find("nudRandNumber1", true)[0] as NumericUpDown;
+                nudRandNumber1.Location = numNumericForRandNumber.Location;
+                nudRandNumber1.Minimum = numNumericForRandNumber.Minimum;
+                nudRandNumber1.Value = numNumericForRandNumber.Value;
             }
         }
         #endregion

@@ -246,13 +246,13 @@ namespace GameBot.Tests
 
             // 前一任選 任五: seven of 01..09 drawn -> C(7,5) = 21 bets
             Open("隨機號碼", "前一任選", "任五");
-            Tick("ckb紅色", 1, 2, 3, 4, 5, 6, 7, 8, 9);
-            m_oApp.Ui(() => Find<NumericUpDown>("numNumericForRandNumber").Value = 7);
+            Tick("chkFiveOfElevenRandNumberDareHeader", 1, 2, 3, 4, 5, 6, 7, 8, 9);
+            m_oApp.Ui(() => Find<NumericUpDown>("nudRandNumber1").Value = 7);
             Press("btnMoreOne");
             Assert.Equal("21組數", m_oApp.Ui(() => Find<Label>("lblAwardText").Text));
             Assert.Equal(21, m_oApp.Ui(() => Find<RichTextBox>("rtbPreviewResultText").Lines.Length));
             // drawing more numbers than are ticked is refused
-            m_oApp.Ui(() => Find<NumericUpDown>("numNumericForRandNumber").Value = 10);
+            m_oApp.Ui(() => Find<NumericUpDown>("nudRandNumber1").Value = 10);
             Press("btnMoreOne");
             Assert.Contains("將選號碼不足，請增加選號或改變型態！", Alerts());
 
@@ -390,6 +390,28 @@ namespace GameBot.Tests
                 Assert.Equal(new[] { 1 }, Ticked("chkFiveOfElevenRandNumberDareHeader"));
                 Assert.Equal(new[] { 2, 3 }, Ticked("chkFiveOfElevenRandNumberDareTail"));
                 Assert.Equal(new[] { 2, 3, 4 }, Ticked("chkFiveOfElevenRandNumberDareOneFarLeft"));
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stName));
+            }
+        }
+
+        [Fact]
+        public void PickAnyProgramSavedAndOpenedAgainKeepsItsNumbersAndCountForItsPlay()
+        {
+            string stName = AddProgram("隨機號碼", "前一任選", "任二");
+            try
+            {
+                Tick("chkFiveOfElevenRandNumberDareHeader", 1, 3, 5);
+                m_oApp.Ui(() => { Find<NumericUpDown>("nudRandNumber1").Value = 3; Find<Button>("btnSaveProgramSet").PerformClick(); });
+                string stFile = File.ReadAllText(ProgramFile(stName));
+                Assert.Contains("[BET_WIN_NUMBER]=3", stFile);
+                Assert.Contains("[BET_WIN_CODE]=01 03 05", stFile);
+                Reopen();
+                Assert.Equal(new[] { "隨機號碼", "前一任選", "任二" }, Plays());
+                Assert.Equal(3, m_oApp.Ui(() => Find<NumericUpDown>("numNumericForRandNumber").Value));
+                Assert.Equal(new[] { 1, 3, 5 }, Ticked("ckb紅色"));
             }
             finally
             {
