@@ -128,6 +128,12 @@ namespace GameBot
         protected internal void OpenPK10Program()
         {
             ComboBox cboPlayType = Controls.Find("cbbCurBetType", true).FirstOrDefault() as ComboBox;
+            // 方案的玩法位置 (comboLocationBin1) 是所选的玩法时，先换回该玩法
+            RandomNumberProject oProject;
+            if (BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST.TryGetValue(System.Convert.ToString(dgvProgramList.CurrentRow.Cells[2].Value), out oProject) && cboPlayType.Items.Contains(oProject.stMethodTitle ?? ""))
+            {
+                cboPlayType.SelectedItem = oProject.stMethodTitle;
+            }
             SelectPK10Play(cboPlayType.SelectedItem.ToString());
             cboPlayClass.SelectedItem = System.Convert.ToString(dgvProgramList.CurrentRow.Cells[3].Value);
             ChangePK10PlayClass();
@@ -142,6 +148,15 @@ namespace GameBot
         {
             m_oPK10Control.PK10PlayPanel(s_nDstPK10PlayClass.Keys.ToList().IndexOf(p_stPlay));
             m_I_PK10PlayClass = s_nDstPK10PlayClass[p_stPlay].ProducePlayClass(this);
+            // 儲存方案依玩法位置 (comboLocationBin1..3) 取玩法ID：菜单有同名玩法时随所选玩法
+            LotteryMenuData oMenu = BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.title == p_stPlay);
+            if (oMenu != null)
+            {
+                ProgramSetControls();
+                (Controls.Find("comboLocationBin1", true)[0] as ComboBox).SelectedItem = oMenu.title;
+                (Controls.Find("comboLocationBin2", true)[0] as ComboBox).SelectedItem = oMenu.data.gtitle;
+                (Controls.Find("comboLocationBin3", true)[0] as ComboBox).SelectedItem = oMenu.data.realdata[0].app_methodname;
+            }
         }
     }
 }

@@ -194,18 +194,21 @@ namespace GameBot.Tests
                 Assert.Contains("[BET_PLAY_CLASS]=號碼轉換", stContent);
                 Assert.Contains("[BET_WIN_CODE]=01,10--05--;---02-", stContent);
                 Assert.Contains("[BET_RANDOM_COUNT]=3;1", stContent);
+                Assert.Contains("[BET_LOCATION_BIN1]=定位胆", stContent);
                 Assert.Equal(UserData.Instance.NAME_CODETRANSFORM, m_oApp.Ui(() => Find<DataGridView>("dgvProgramList").CurrentRow.Cells[3].Value));
 
                 // the inputs are changed, then the program is opened again from its row
                 m_oApp.Ui(() =>
                 {
                     Find<DataGridView>("dgvCodeRotationNumberList").Rows.Clear();
+                    Find<ComboBox>("cbbCurBetType").SelectedItem = "前一";
                     Find<ComboBox>("cboPlayClass").SelectedItem = UserData.Instance.NAME_OPENVOTE;
                     m_frmMain.m_iIsSelectedIndex = -1;    // no program open, as after quitting the edit
                     DataGridView dgvProgramList = Find<DataGridView>("dgvProgramList");
                     typeof(MainForm).GetMethod("dgvProgramList_CellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(m_frmMain, new object[] { dgvProgramList, new DataGridViewCellEventArgs(2, dgvProgramList.CurrentRow.Index) });
                 });
                 Assert.Equal(UserData.Instance.NAME_CODETRANSFORM, m_oApp.Ui(() => Find<ComboBox>("cboPlayClass").SelectedItem));
+                Assert.Equal("定位胆", m_oApp.Ui(() => Find<ComboBox>("cbbCurBetType").SelectedItem));
                 Assert.Equal(new object[] { 1, "01,10--05--", "3" }, Row("dgvCodeRotationNumberList", 0));
                 Assert.Equal(new object[] { 2, "---02-", "1" }, Row("dgvCodeRotationNumberList", 1));
                 Assert.Equal(stName, m_oApp.Ui(() => Find<TextBox>("txtProgramName").Text));
