@@ -539,7 +539,7 @@ namespace GameBot
         /// Captions of the buttons whose strategies switch on their text: add and edit a code row;
         /// and of the random-number start button.
         /// </summary>
-        private static readonly Dictionary<string, string> s_ndButtonText = new Dictionary<string, string> { { "bntAddBet", "下注" }, { "bntEditBet", "修改" }, { "btnPlayStart", "隨機" } };
+        private static readonly Dictionary<string, string> s_ndButtonText = new Dictionary<string, string> { { "bntAddBet", "下注" }, { "bntEditBet", "修改" }, { "btnPlayStart", "隨機" }, { "btnPlay", "隨機" } };
 
         /// <summary>
         /// Where a control stands until a layout places it: outside the panel, so it neither

@@ -52,6 +52,11 @@ namespace GameBot
         internal ComboBox m_cboAlwaysColorMethod;
 
         /// <summary>
+        /// 所選玩法的玩法下拉框的換選處理 (換玩法時先移除)
+        /// </summary>
+        private EventHandler m_dgAlwaysColorMethodChanged;
+
+        /// <summary>
         /// The play of a menu title, laid out on the panel; its method combo keeps the program's
         /// play position (comboLocationBin1..3: title, group, method) on the chosen method.
         /// </summary>
@@ -59,10 +64,15 @@ namespace GameBot
         {
             iPlayClass oPlay = NewAlwaysColorPlay(p_stPlayClass, p_stTitle);
             string stMethodCombo = p_stPlayClass == "號碼轉換" ? "cboPlayMethod" : p_stTitle == "四星" ? "cboStarsGroup" : p_stTitle == "定位膽" ? "cboTabSecondNavigationPlayer" : p_stTitle == "大小單雙" ? "cboPlayGame" : "cboPlayParameter";
+            if (m_cboAlwaysColorMethod != null)
+            {
+                m_cboAlwaysColorMethod.SelectedIndexChanged -= m_dgAlwaysColorMethodChanged;
+            }
             m_cboAlwaysColorMethod = oPlay == null ? null : Controls.Find(stMethodCombo, true).FirstOrDefault() as ComboBox;
             if (m_cboAlwaysColorMethod != null)
             {
-                m_cboAlwaysColorMethod.SelectedIndexChanged += (sender, e) => AlwaysColorLocationBin(p_stTitle);
+                m_dgAlwaysColorMethodChanged = (sender, e) => { AlwaysColorLocationBin(p_stTitle); AlwaysColorPlayLayout(p_stPlayClass, p_stTitle); };
+                m_cboAlwaysColorMethod.SelectedIndexChanged += m_dgAlwaysColorMethodChanged;
                 AlwaysColorLocationBin(p_stTitle);
                 AlwaysColorPlayLayout(p_stPlayClass, p_stTitle);
             }
@@ -79,17 +89,24 @@ namespace GameBot
             { "隨機號碼四星", new string[][] { new string[0], new string[0], new string[] { "btnShortcutBetPending", ConstLibrary.l_strLabelName_CombinationMessage, ConstLibrary.l_strRichTextBoxName_NumberComperative } } },
             { "隨機號碼定位膽", new string[][] { new string[0], new string[0], new string[] { "btnClickRandomNumber", ConstLibrary.l_strLabelName_CombinationMessage, ConstLibrary.l_strRichTextBoxName_NumberComperative } } },
             { "隨機號碼五星", new string[][] { new string[] { Global.STR_CheckboxObjPrefix_1Track, Global.STR_CheckboxObjPrefix_2Track }, new string[] { Global.STR_RandCountObjPrefix + 1, Global.STR_RandCountObjPrefix + 2 }, new string[] { "btnPlayStart", Global.STR_DisplayPlayNoteAmountLabel, Global.STR_DisplayPreviewNumberRichBox } } },
-            { "隨機號碼二星", new string[][] { new string[0], new string[0], new string[] { "btnPlayStart", "lblChangeLabelNumber" } } },
+            { "隨機號碼五星五星組選5", new string[][] { new string[] { "num", "ball" }, new string[] { "selectThisRed1", "selectThisRed2" }, new string[] { "btnPlayStart", "amount_record", "lblOfflineBetrecord" } } },
+            { "隨機號碼二星", new string[][] { new string[] { "checkbox" }, new string[] { "nudCountPairNumber1" }, new string[] { "btnPlayStart", "lblChangeLabelNumber" } } },
             { "隨機號碼趣味", new string[][] { new string[] { StringTable.Get(16936) }, new string[0], new string[] { "btnPlayStart", StringTable.Get(1728) } } },
-            { "隨機號碼大小單雙", new string[][] { new string[0], new string[0], new string[0] } },
+            { "隨機號碼大小單雙", new string[][] { new string[] { "ckbBigSmallBarNumber", "ckbBigSmallBarNumber" }, new string[] { "numSelectNumber1", "numSelectNumber2" }, new string[] { "btnPlay", "lblnoteCount", "rtbParlayNumber" } } },
             { "號碼轉換", new string[][] { new string[] { StringTable.Get(16936), StringTable.Get(16958), StringTable.Get(642) }, new string[0], new string[] { "bntAddBet", "bntEditBet" } } },
+            { "號碼轉換任選", new string[][] { new string[] { "cbHundredLVL", "cbTenLVL", "cbOneLVL" }, new string[0], new string[] { "bntAddBet", "bntEditBet" } } },
             { "號碼轉換四星", new string[][] { new string[] { "colorball_checkBox_", "rodball_checkBox_" }, new string[0], new string[] { "bntAddBet", "bntEditBet" } } },
         };
 
         /// <summary>
+        /// 上一次排版放上的控件 (換玩法時移回面板外)
+        /// </summary>
+        private List<Control> m_nLstAlwaysColorPlaced = new List<Control>();
+
+        /// <summary>
         /// 玩法面板的排版：標題、類型與玩法下拉框在頂端；號碼行在版面各組標籤 (隨機號碼 y = 33, 93,
         /// ...；號碼轉換 y = 155, 215, ...) 右側，個數框在其下，號碼轉換的號碼列表在號碼行下方；右欄
-        /// 為開始鈕、注數與預覽或下注/修改
+        /// 為開始鈕、注數與預覽或下注/修改；有玩法 (方法) 自己的一行時依所選玩法排
         /// </summary>
         private void AlwaysColorPlayLayout(string p_stPlayClass, string p_stTitle)
         {
@@ -98,7 +115,7 @@ namespace GameBot
             Controls.Find(stTypeCombo, true)[0].SetBounds(165, 4, 70, 22);
             m_cboAlwaysColorMethod.SetBounds(240, 4, 140, 22);
             string[][] nAstControls;
-            if (!s_ndAlwaysColorPlayControls.TryGetValue(p_stPlayClass + p_stTitle, out nAstControls))
+            if (!s_ndAlwaysColorPlayControls.TryGetValue(p_stPlayClass + p_stTitle + m_cboAlwaysColorMethod.SelectedItem, out nAstControls) && !s_ndAlwaysColorPlayControls.TryGetValue(p_stPlayClass + p_stTitle, out nAstControls))
             {
                 // 號碼轉換的三行號碼只有後三、中三、任彩第一球的玩法勾選
                 nAstControls = s_ndAlwaysColorPlayControls[p_stPlayClass];
@@ -107,26 +124,43 @@ namespace GameBot
                     nAstControls = new string[][] { new string[0], new string[0], nAstControls[2] };
                 }
             }
+            foreach (Control ctlPlaced in m_nLstAlwaysColorPlaced.Where(ctl => !ctl.IsDisposed))
+            {
+                ctlPlaced.Location = AlwaysColorDynamicControl.s_ptOutOfSight;
+            }
+            m_nLstAlwaysColorPlaced.Clear();
             int iTop = p_stPlayClass == "號碼轉換" ? 155 : 33;
+            // 大小單雙的兩軌各四格 (1 至 4、5 至 8)
+            int iBoxes = p_stTitle == "大小單雙" ? 4 : 10;
             for (int i = 0; i < nAstControls[0].Length; i++)
             {
-                for (int j = 0; j < 10; j++)
+                for (int j = 0; j < iBoxes; j++)
                 {
-                    Controls.Find(nAstControls[0][i] + j, true)[0].SetBounds(70 + j * 27, iTop + i * 60, 27, 22);
+                    PlaceAlwaysColorControl(nAstControls[0][i] + (iBoxes == 4 ? i * 4 + j + 1 : j), iBoxes == 4 ? 70 + j * 50 : 70 + j * 27, iTop + i * 60, iBoxes == 4 ? 50 : 27, 22);
                 }
             }
             for (int i = 0; i < nAstControls[1].Length; i++)
             {
-                Controls.Find(nAstControls[1][i], true)[0].SetBounds(70, iTop + 24 + i * 60, 50, 20);
+                PlaceAlwaysColorControl(nAstControls[1][i], 70, iTop + 24 + i * 60, 50, 20);
             }
             for (int i = 0; i < nAstControls[2].Length; i++)
             {
-                Controls.Find(nAstControls[2][i], true)[0].SetBounds(400, 29 + i * 28, 120, i == 2 ? 220 : 24);
+                PlaceAlwaysColorControl(nAstControls[2][i], 400, 29 + i * 28, 120, i == 2 ? 220 : 24);
             }
             if (nAstControls[0].Length > 0 && p_stPlayClass == "號碼轉換")
             {
                 Controls.Find("dgvCodeRotationNumberList", true)[0].SetBounds(3, iTop + nAstControls[0].Length * 60 - 30, 310, 120);
             }
+        }
+
+        /// <summary>
+        /// 放上一個控件並記下，下次排版先移回面板外
+        /// </summary>
+        private void PlaceAlwaysColorControl(string p_stName, int p_iX, int p_iY, int p_iWidth, int p_iHeight)
+        {
+            Control ctlPlay = Controls.Find(p_stName, true)[0];
+            ctlPlay.SetBounds(p_iX, p_iY, p_iWidth, p_iHeight);
+            m_nLstAlwaysColorPlaced.Add(ctlPlay);
         }
 
         /// <summary>

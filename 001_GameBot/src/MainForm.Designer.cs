@@ -1482,7 +1482,7 @@ namespace GameBot
             // checkBox1
             // 
             this.checkBox1.Location = new System.Drawing.Point(278, 90);
-            this.checkBox1.Name = "checkBox1";
+            this.checkBox1.Name = "chkImotateBetting1";
             this.checkBox1.Size = new System.Drawing.Size(130, 22);
             this.checkBox1.TabIndex = 14;
             this.checkBox1.Text = "";
