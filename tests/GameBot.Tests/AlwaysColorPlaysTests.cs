@@ -335,11 +335,14 @@ namespace GameBot.Tests
         {
             foreach (object[] oCase in new[]
             {
-                new object[] { "隨機號碼", "cboPlayParameter", new[] { "chkAlwaysColorFirstNumberBar", "chkAlwaysColorSecondNumberBar", "chkAlwaysColorThirdNumberBar" }, new[] { "nudRandNumber1", "nudRandNumber2", "nudRandNumber3", "btnPlayStart", "lblBetCountAndAmount", "rtbAlwaysColorNumberComperative" } },
-                new object[] { "號碼轉換", "cboPlayMethod", new[] { StringTable.Get(16936), StringTable.Get(16958), StringTable.Get(642) }, new[] { "bntAddBet", "bntEditBet", "dgvCodeRotationNumberList" } },
+                new object[] { "隨機號碼", "後三", "cboPlayParameter", "後三複式", new[] { "chkAlwaysColorFirstNumberBar", "chkAlwaysColorSecondNumberBar", "chkAlwaysColorThirdNumberBar" }, new[] { "nudRandNumber1", "nudRandNumber2", "nudRandNumber3", "btnPlayStart", "lblBetCountAndAmount", "rtbAlwaysColorNumberComperative" } },
+                new object[] { "號碼轉換", "後三", "cboPlayMethod", "後三複式", new[] { StringTable.Get(16936), StringTable.Get(16958), StringTable.Get(642) }, new[] { "bntAddBet", "bntEditBet", "dgvCodeRotationNumberList" } },
+                new object[] { "隨機號碼", "二星", "cboPlayParameter", "二星跨度", new[] { "checkbox" }, new[] { "nudCountPairNumber1", "btnPlayStart", "lblChangeLabelNumber" } },
+                new object[] { "隨機號碼", "五星", "cboPlayParameter", "五星組選5", new[] { "num", "ball" }, new[] { "selectThisRed1", "selectThisRed2", "btnPlayStart", "amount_record" } },
+                new object[] { "隨機號碼", "大小單雙", "cboPlayGame", "總和大小單雙", new string[0], Enumerable.Range(1, 8).Select(i => "ckbBigSmallBarNumber" + i).Concat(new[] { "numSelectNumber1", "numSelectNumber2", "btnPlay", "lblnoteCount" }).ToArray() },
             })
             {
-                MainForm frmMain = ShowPlay((string)oCase[0], "後三", (string)oCase[1], "後三複式");
+                MainForm frmMain = ShowPlay((string)oCase[0], (string)oCase[1], (string)oCase[2], (string)oCase[3]);
                 TabControl tctlFunction = Find<TabControl>(frmMain, "tctlFunctionSelect");
                 TabPage tpShown = m_oApp.Ui(() => tctlFunction.SelectedTab);
                 m_oApp.Ui(() =>
@@ -348,7 +351,7 @@ namespace GameBot.Tests
                     Panel pnlPlays = Find<Panel>(frmMain, "pnlAlwaysColorPlays");
                     System.Drawing.Rectangle rcPanel = new System.Drawing.Rectangle(System.Drawing.Point.Empty, pnlPlays.Parent.ClientSize);
                     Control[] arrShown = pnlPlays.Controls.Cast<Control>().Concat(pnlPlays.Parent.Controls.Cast<Control>()).Where(ctl => ctl.Visible && ctl != pnlPlays).ToArray();
-                    foreach (string stName in new[] { "cboPlayHeader", (string)oCase[1] }.Concat(((string[])oCase[2]).SelectMany(stRow => Enumerable.Range(0, 10).Select(i => stRow + i))).Concat((string[])oCase[3]))
+                    foreach (string stName in new[] { "cboPlayHeader", (string)oCase[2] }.Concat(((string[])oCase[4]).SelectMany(stRow => Enumerable.Range(0, 10).Select(i => stRow + i))).Concat((string[])oCase[5]))
                     {
                         Control ctlPlay = Find<Control>(frmMain, stName);
                         Assert.True(ctlPlay.Visible && rcPanel.Contains(ctlPlay.Bounds), stName + " " + ctlPlay.Bounds);
