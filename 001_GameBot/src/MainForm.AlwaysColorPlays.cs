@@ -106,7 +106,7 @@ namespace GameBot
         /// <summary>
         /// 玩法面板的排版：標題、類型與玩法下拉框在頂端；號碼行在版面各組標籤 (隨機號碼 y = 33, 93,
         /// ...；號碼轉換 y = 155, 215, ...) 右側，個數框在其下，號碼轉換的號碼列表在號碼行下方；右欄
-        /// 為開始鈕、注數與預覽或下注/修改；有玩法 (方法) 自己的一行時依所選玩法排
+        /// 為開始鈕、注數或下注/修改，預覽在右欄下方；有玩法 (方法) 自己的一行時依所選玩法排
         /// </summary>
         private void AlwaysColorPlayLayout(string p_stPlayClass, string p_stTitle)
         {
@@ -145,7 +145,13 @@ namespace GameBot
             }
             for (int i = 0; i < nAstControls[2].Length; i++)
             {
-                PlaceAlwaysColorControl(nAstControls[2][i], 400, 29 + i * 28, 120, i == 2 ? 220 : 24);
+                // the preview keeps its built size, under the right column and past the rows' ends
+                if (i == 2)
+                {
+                    PlaceAlwaysColorControl(nAstControls[2][i], 300, 200, 238, 96);
+                    continue;
+                }
+                PlaceAlwaysColorControl(nAstControls[2][i], 400, 29 + i * 28, 120, 24);
             }
             if (nAstControls[0].Length > 0 && p_stPlayClass == "號碼轉換")
             {

@@ -338,8 +338,8 @@ namespace GameBot.Tests
                 new object[] { "隨機號碼", "後三", "cboPlayParameter", "後三複式", new[] { "chkAlwaysColorFirstNumberBar", "chkAlwaysColorSecondNumberBar", "chkAlwaysColorThirdNumberBar" }, new[] { "nudRandNumber1", "nudRandNumber2", "nudRandNumber3", "btnPlayStart", "lblBetCountAndAmount", "rtbAlwaysColorNumberComperative" } },
                 new object[] { "號碼轉換", "後三", "cboPlayMethod", "後三複式", new[] { StringTable.Get(16936), StringTable.Get(16958), StringTable.Get(642) }, new[] { "bntAddBet", "bntEditBet", "dgvCodeRotationNumberList" } },
                 new object[] { "隨機號碼", "二星", "cboPlayParameter", "二星跨度", new[] { "checkbox" }, new[] { "nudCountPairNumber1", "btnPlayStart", "lblChangeLabelNumber" } },
-                new object[] { "隨機號碼", "五星", "cboPlayParameter", "五星組選5", new[] { "num", "ball" }, new[] { "selectThisRed1", "selectThisRed2", "btnPlayStart", "amount_record" } },
-                new object[] { "隨機號碼", "大小單雙", "cboPlayGame", "總和大小單雙", new string[0], Enumerable.Range(1, 8).Select(i => "ckbBigSmallBarNumber" + i).Concat(new[] { "numSelectNumber1", "numSelectNumber2", "btnPlay", "lblnoteCount" }).ToArray() },
+                new object[] { "隨機號碼", "五星", "cboPlayParameter", "五星組選5", new[] { "num", "ball" }, new[] { "selectThisRed1", "selectThisRed2", "btnPlayStart", "amount_record", "lblOfflineBetrecord" } },
+                new object[] { "隨機號碼", "大小單雙", "cboPlayGame", "總和大小單雙", new string[0], Enumerable.Range(1, 8).Select(i => "ckbBigSmallBarNumber" + i).Concat(new[] { "numSelectNumber1", "numSelectNumber2", "btnPlay", "lblnoteCount", "rtbParlayNumber" }).ToArray() },
             })
             {
                 MainForm frmMain = ShowPlay((string)oCase[0], (string)oCase[1], (string)oCase[2], (string)oCase[3]);
