@@ -122,14 +122,20 @@ namespace GameBot
         private static readonly string[] s_nAstPlayGrid = { StringTable.Get(196), "dgvRotationList", "dgvNumberList0_", "dgvCodeRotationNumberList", "dgvCodeRotationNumberList" };
 
         /// <summary>
-        /// 重建一个玩法（0 前一 .. 4 定位胆）的号码面板与号码列表：新的按键与列表不带先前玩法物件订阅的处理方法
+        /// 所选玩法的号码列表：储存与打开方案时读写其中的行
+        /// </summary>
+        internal static string s_stPlayGrid = UserData.Instance.NAME_DGVSELECT;
+
+        /// <summary>
+        /// 重建一个玩法（0 前一 .. 4 定位胆）的号码面板与号码列表：新的按键与列表不带先前玩法物件订阅的处理方法，
+        /// 先前玩法的号码列表连同其行一并移除
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void PK10PlayPanel(int p_iPlay)
         {
             Panel pnlPlayArea = m_oMainFormObject.Controls.Find("pnlPK10PlayArea", true).FirstOrDefault() as Panel;
             string stPanelName = PK10CodeTransform.PlayPanelNames()[p_iPlay];
-            foreach (Control oControl in pnlPlayArea.Controls.Find(stPanelName, false).Concat(pnlPlayArea.Controls.Find(s_nAstPlayGrid[p_iPlay], false)).ToList())
+            foreach (Control oControl in pnlPlayArea.Controls.Find(stPanelName, false).Concat(s_nAstPlayGrid.SelectMany(p => pnlPlayArea.Controls.Find(p, false))).ToList())
             {
                 oControl.Dispose();
             }
@@ -137,6 +143,7 @@ namespace GameBot
             Panel pnlPlay = AddPanel(stPanelName, 0, p_iPlay == 3 ? -26 : 0, 280, 450, pnlPlayArea);
             new Action<Panel>[] { PK10TheFirstOnePanel, PK10TheFirstTwoPanel, PK10TheFirstThreePanel, PK10BSSDPanel, PK10PositioningBilePanel }[p_iPlay](pnlPlay);
             AddGrid(s_nAstPlayGrid[p_iPlay], 290, 0, pnlPlayArea).BringToFront();
+            s_stPlayGrid = s_nAstPlayGrid[p_iPlay];
         }
 
         /// <summary>

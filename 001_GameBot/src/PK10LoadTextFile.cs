@@ -157,7 +157,7 @@ namespace GameBot
             ComboBox cboMethodName = m_oMainFormObject.Controls.Find(UserData.Instance.NAME_METHODNAME, true).FirstOrDefault() as ComboBox;
             ComboBox cboChange = m_oMainFormObject.Controls.Find(UserData.Instance.NAME_CHANGENUMBER, true).FirstOrDefault() as ComboBox;
             ComboBox cboDouble = m_oMainFormObject.Controls.Find(UserData.Instance.NAME_DOUBLETYPE, true).FirstOrDefault() as ComboBox;
-            DataGridView dgvSelect = m_oMainFormObject.Controls.Find(UserData.Instance.NAME_DGVSELECT, true).FirstOrDefault() as DataGridView;
+            DataGridView dgvSelect = m_oMainFormObject.Controls.Find(PK10DynamicControl.s_stPlayGrid, true).FirstOrDefault() as DataGridView;
             string[] p_stAstRow;
             string[] p_stAstBetNum;
             List<string[]> p_oAstTable = new List<string[]>();

@@ -222,6 +222,87 @@ namespace GameBot.Tests
             }
         }
 
+        /// <summary>
+        /// Adds a program, picks the play, then saves what the given action puts in; returns the file.
+        /// </summary>
+        private string SaveProgram(string p_stName, string p_stPlay, Action p_dgInput)
+        {
+            AddProgram(p_stName);
+            m_oApp.Ui(() =>
+            {
+                Find<ComboBox>("cbbCurBetType").SelectedItem = p_stPlay;
+                Find<ComboBox>("cboPlayClass").SelectedItem = UserData.Instance.NAME_CODETRANSFORM;
+            });
+            p_dgInput();
+            lock (m_oApp.m_nLstAlert) m_oApp.m_nLstAlert.Clear();
+            m_oApp.Ui(() => Find<Button>("btnSaveProgramSet").PerformClick());
+            lock (m_oApp.m_nLstAlert) Assert.Empty(m_oApp.m_nLstAlert);
+            return System.IO.File.ReadAllText(ProgramFile(p_stName));
+        }
+
+        private static string ProgramFile(string p_stName)
+        {
+            return System.IO.Path.Combine(UserData.Instance.P_RW_ST_PROJECT_FOLDER, "4002", p_stName + ".txt");
+        }
+
+        [Fact]
+        public void AFirstTwoProgramSavesItsRowsAndOpensAgainInItsPlay()
+        {
+            OpenPlay("前一");
+            string stName = "PK10" + DateTime.Now.Ticks;
+            try
+            {
+                string stContent = SaveProgram(stName, "前二", () =>
+                {
+                    Tick("chk_WDNum_01", "chk_WDNum_02", "chk_CDNum_02", "chk_CDNum_03");
+                    m_oApp.Click(m_oApp.Ui(() => Find<Button>("btnSelected")));
+                });
+                Assert.Contains("[BET_WIN_CODE]=01,02-02,03", stContent);
+                Assert.Contains("[BET_RANDOM_COUNT]=3", stContent);
+                m_oApp.Ui(() =>
+                {
+                    Find<ComboBox>("cbbCurBetType").SelectedItem = "前一";
+                    m_frmMain.m_iIsSelectedIndex = -1;
+                    DataGridView dgvProgramList = Find<DataGridView>("dgvProgramList");
+                    typeof(MainForm).GetMethod("dgvProgramList_CellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(m_frmMain, new object[] { dgvProgramList, new DataGridViewCellEventArgs(2, dgvProgramList.CurrentRow.Index) });
+                });
+                Assert.Equal("前二", m_oApp.Ui(() => Find<ComboBox>("cbbCurBetType").SelectedItem));
+                Assert.Equal(new object[] { 1, "01,02-02,03", "3" }, Row("dgvRotationList", 0));
+                CellClick("dgvRotationList", 0);
+                Assert.True(m_oApp.Ui(() => Find<CheckBox>("chk_WDNum_02").Checked && Find<CheckBox>("chk_CDNum_03").Checked));
+            }
+            finally
+            {
+                System.IO.File.Delete(ProgramFile(stName));
+            }
+        }
+
+        [Fact]
+        public void APlayChosenAfterAnotherSavesOnlyItsOwnRows()
+        {
+            OpenPlay("定位胆");
+            string stName = "PK10" + DateTime.Now.Ticks;
+            try
+            {
+                string stContent = SaveProgram(stName, "定位胆", () =>
+                {
+                    Tick("定位膽第一個選項號碼1", "定位膽第一個選項號碼2");
+                    m_oApp.Click(m_oApp.Ui(() => Find<Button>("btnAdd")));
+                    m_oApp.Ui(() => Find<ComboBox>("cbbCurBetType").SelectedItem = "前二");
+                    Tick("chk_WDNum_05", "chk_CDNum_06");
+                    m_oApp.Click(m_oApp.Ui(() => Find<Button>("btnSelected")));
+                });
+                // 定位胆's row 01,02---- (2 notes) is gone with its play
+                Assert.Contains("[BET_WIN_CODE]=05-06", stContent);
+                Assert.DoesNotContain("01,02", stContent);
+                Assert.Contains("[BET_RANDOM_COUNT]=1", stContent);
+            }
+            finally
+            {
+                System.IO.File.Delete(ProgramFile(stName));
+            }
+        }
+
         [Fact]
         public void PlayClassSwitchesThePanelBetweenCodeTransformRandomNumberAndOpenVote()
         {
