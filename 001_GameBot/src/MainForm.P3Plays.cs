@@ -67,6 +67,10 @@ namespace GameBot
                     P3NewPanel("號碼轉換");
                     m_oP3ControlState.P3CodeTransform();
                     m_oP3PlayClass = new P3CodeTransform.P3CodeTransformThreeStars(this);
+                    // 儲存方案：玩法位置 (大類、玩法組、玩法) 隨所選的玩法類型與玩法
+                    ComboBox cboPlayTypes = Controls.Find("cboPlayTypes", true).FirstOrDefault() as ComboBox, cboSelectPlay = Controls.Find("cboSelectPlay", true).FirstOrDefault() as ComboBox;
+                    cboSelectPlay.SelectedIndexChanged += (oSender, oArgs) => P3ProgramPosition(cboPlayTypes, cboSelectPlay);
+                    P3ProgramPosition(cboPlayTypes, cboSelectPlay);
                     break;
                 case "隨機號碼":
                     ComboBox cboPlayHeader_ = Controls.Find("cboPlayHeader_", true).FirstOrDefault() as ComboBox;
@@ -102,7 +106,7 @@ namespace GameBot
         }
 
         /// <summary>
-        /// 玩法位置：選單群組、其玩法組與目前的玩法
+        /// 玩法位置：選單群組 (號碼轉換為玩法類型)、其玩法組與目前的玩法
         /// </summary>
         private void P3ProgramPosition(ComboBox p_cboPlayHeader_, ComboBox p_cbbCurBetType)
         {

@@ -162,9 +162,10 @@ namespace GameBot
             // 號碼轉換的新增與修改(轉換玩法依按鈕文字決定動作)
             m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Button), new object[] { 9.0F, 0, 0, "btnAdd", 72, 23, m_iTabIndex++, "新增", pnlP3 });
             m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Button), new object[] { 9.0F, 0, 0, "btnBuy", 72, 23, m_iTabIndex++, "修改", pnlP3 });
+            // 隨機號碼各玩法的執行按鈕 (隨 機)：與新增、修改同高，字才顯示得出
             foreach (string stName in s_nAstButton.Concat(s_nAiButton.Select(iId => iAGT7PZUW(iId))))
             {
-                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Button), new object[] { 9.0F, 0, 0, stName, 72, 23, m_iTabIndex++, stName, s_nAstButton.Contains(stName) ? pnlP3 : pnlData });
+                m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Button), new object[] { 9.0F, 0, 0, stName, 72, 28, m_iTabIndex++, s_nAstButton.Contains(stName) && stName != "btnAddToTicket" ? "隨 機" : stName, s_nAstButton.Contains(stName) ? pnlP3 : pnlData });
             }
             foreach (string stName in s_nAstRichTextBox.Append(iAGT7PZUW(76)))
             {
@@ -272,9 +273,11 @@ namespace GameBot
             p_pnlP3.Controls["btnPayment"].Location = new Point(215, 240);
             // 號碼轉換：選項兩列，其下新增、修改與注單列表
             string[] nAstOption = { "chkDeleteDuplicateData", "chkDealPair", "chkDealSplit", "chkDeleteUndoOut" };
+            string[] nAstOptionCaption = { "刪除重複", "處理對子", "處理拆分", "刪除未出" };
             for (int i = 0; i < nAstOption.Length; i++)
             {
                 p_pnlP3.Controls[nAstOption[i]].SetBounds(4 + 146 * (i % 2), 210 + 22 * (i / 2), 144, 20);
+                p_pnlP3.Controls[nAstOption[i]].Text = nAstOptionCaption[i];
             }
             p_pnlP3.Controls["btnAdd"].SetBounds(4, 254, 72, 28);
             p_pnlP3.Controls["btnBuy"].SetBounds(80, 254, 72, 28);

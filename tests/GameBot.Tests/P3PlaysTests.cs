@@ -237,6 +237,45 @@ namespace GameBot.Tests
         }
 
         [Fact]
+        public void CodeTransformSavedAfterARandomNumberSaveKeepsItsOwnMethod()
+        {
+            string stName = "P3N" + DateTime.Now.Ticks, stCodeName = "P3M" + DateTime.Now.Ticks;
+            MainForm frmMain = AddProgram(stName);
+            try
+            {
+                // 不定位 saved, then a second program of 直选单式 rows
+                m_oApp.Ui(() =>
+                {
+                    Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "隨機號碼";
+                    Find<ComboBox>(frmMain, "cboPlayHeader_").SelectedItem = "不定位";
+                    Tick(frmMain, "chkWeiAndStar", 1, 2, 3);
+                    Find<NumericUpDown>(frmMain, "nudRandNumber1").Value = 2;
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                });
+                Assert.Contains("[BET_LOCATION_BIN3]=不定位", File.ReadAllText(ProgramFile(stName)));
+                m_oApp.AddProgram(frmMain, stCodeName);
+                m_oApp.Ui(() =>
+                {
+                    Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "號碼轉換";
+                    Tick(frmMain, "chkDelete", 7);
+                    Tick(frmMain, "chkAddItemNumber", 8);
+                    Tick(frmMain, "chkRemoveItemNumber", 9);
+                    Find<Button>(frmMain, "btnAdd").PerformClick();
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                });
+                string stFile = File.ReadAllText(ProgramFile(stCodeName));
+                Assert.Contains("[BET_WIN_CODE]=7|8|9", stFile);
+                Assert.Contains("[BET_LOCATION_BIN1]=直选玩法", stFile);
+                Assert.Contains("[BET_LOCATION_BIN3]=直选单式", stFile);
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stName));
+                RemoveProgram(frmMain, stCodeName);
+            }
+        }
+
+        [Fact]
         public void RandomNumberSaveRefusesAnEmptyPositionAndMoreNumbersThanTicked()
         {
             string stName = "P3V" + DateTime.Now.Ticks;
