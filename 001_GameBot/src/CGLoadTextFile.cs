@@ -62,6 +62,7 @@ namespace GameBot
                 ComboBox cboMethodName = m_oMainFormObject.Controls.Find("cboMethodName", true).FirstOrDefault() as ComboBox;
                 cboMethodType.SelectedItem = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stMethodType;
                 cboMethodName.SelectedItem = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stMethodName;
+                (m_oMainFormObject.Controls.Find("cbbCurBetType", true).FirstOrDefault() as ComboBox).SelectedItem = cboMethodName.SelectedItem;
                 // Stored iBetMode is 1-based while the combo index is 0-based, so a saved 1
                 // selects the first item; a stored 0 gives -1, which clears the selection.
                 cboBetMode.SelectedIndex = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].iBetMode - 1;
@@ -95,7 +96,7 @@ namespace GameBot
             for (int i = 0; i < szSelectCode.Length; i++)
             {
                 // The first cell is a running 1-based row number taken from the current row count,
-                // so rows already in the grid shift the numbering; the grid is not cleared first.
+                // so rows already in the grid would shift the numbering; CGOpenProgram clears it first.
                 // '&' in a saved code is shown as '+'.
                 dgvFaceCode.Rows.Add(dgvFaceCode.Rows.Count + 1, szSelectCode[i].Replace("&", "+"), szBetNum[i]);
             }            

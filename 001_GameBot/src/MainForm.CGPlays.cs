@@ -5,6 +5,7 @@
  */
 using System;
 using System.Runtime.CompilerServices;
+using System.Windows.Forms;
 
 namespace GameBot
 {
@@ -20,6 +21,18 @@ namespace GameBot
             m_oCGControlState = new CGControlStateChange(this);
             m_oCGLoadTextFile = new CGLoadTextFile(this);
             m_oCGControl.CGCreateControls();
+            // 儲存方案依玩法位置 (comboLocationBin1..3) 取玩法ID：所選玩法在選單中的大類、玩法組與玩法
+            ComboBox cbbCurBetType = Controls.Find("cbbCurBetType", true)[0] as ComboBox;
+            cbbCurBetType.SelectedIndexChanged += (oSender, oArgs) =>
+            {
+                LotteryMenuData oMenu = BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.data.realdata.Exists(y => y.app_methodname == Convert.ToString(cbbCurBetType.SelectedItem)));
+                if (oMenu != null)
+                {
+                    (Controls.Find("comboLocationBin1", true)[0] as ComboBox).SelectedItem = oMenu.title;
+                    (Controls.Find("comboLocationBin2", true)[0] as ComboBox).SelectedItem = oMenu.data.gtitle;
+                    (Controls.Find("comboLocationBin3", true)[0] as ComboBox).SelectedItem = cbbCurBetType.SelectedItem;
+                }
+            };
 
             //玩法類別：號碼轉換、隨機號碼、公開投注
             cboPlayClass.SelectedIndexChanged -= cboPlayClass_CGSelectedIndexChanged;
@@ -59,7 +72,7 @@ namespace GameBot
         }
 
         /// <summary>
-        /// 開啟方案：依方案的玩法類別切換面板，再載入其設定
+        /// 開啟方案：依方案的玩法類別切換面板，清除元件值，再載入其設定
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CGOpenProgram()
@@ -69,6 +82,7 @@ namespace GameBot
                 return;
             }
             cboPlayClass.SelectedItem = Convert.ToString(dgvProgramList.CurrentRow.Cells[3].Value);
+            m_oCGControlState.CGClearControlsValue();
             m_oCGLoadTextFile.CGLoadPlayClassTextFile();
         }
     }

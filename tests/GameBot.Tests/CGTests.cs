@@ -202,6 +202,67 @@ namespace GameBot.Tests
         }
 
         [Fact]
+        public void ProgramsOfTwoPlaysOpenInTurnWithTheirOwnPlayAndCars()
+        {
+            string stLotteryBefore;
+            MainForm frmMain = ShowCG(out stLotteryBefore);
+            string[] nAstName = { "CGa" + DateTime.Now.Ticks, "CGb" + DateTime.Now.Ticks };
+            // play, count, then car and amount pairs; the file's code is car + amount per car
+            object[][] nAstProgram = { new object[] { "龙虎", 2, "One", 4, "Three", 9 }, new object[] { "万牛定位", 1, "One", 3, "Two", 7 } };
+            try
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    object[] oProgram = nAstProgram[i];
+                    AddProgram(frmMain, nAstName[i]);
+                    SelectPlayClass(frmMain, "隨機號碼");
+                    m_oApp.Ui(() =>
+                    {
+                        Find<ComboBox>(frmMain, "cbbCurBetType").SelectedItem = oProgram[0];
+                        Find<NumericUpDown>(frmMain, "nudRandNumber1").Value = (int)oProgram[1];
+                        for (int j = 2; j < 6; j += 2)
+                        {
+                            Find<CheckBox>(frmMain, "ckbCheckBarNum" + oProgram[j]).Checked = true;
+                            Find<NumericUpDown>(frmMain, "nudNumberAmount" + oProgram[j]).Value = (int)oProgram[j + 1];
+                        }
+                        Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                    });
+                    Assert.Contains("[BET_LOCATION_BIN3]=" + oProgram[0], File.ReadAllText(ProgramFile(nAstName[i])));
+                }
+                Assert.Contains("[BET_WIN_CODE]=14 39", File.ReadAllText(ProgramFile(nAstName[0])));
+                Assert.Contains("[BET_WIN_CODE]=13 27", File.ReadAllText(ProgramFile(nAstName[1])));
+
+                // read again from the files, as after a restart, then each row is clicked in turn
+                m_oApp.Ui(() => frmMain.LoadProgramList());
+                foreach (int i in new[] { 0, 1, 0 })
+                {
+                    m_oApp.Ui(() =>
+                    {
+                        DataGridView dgvProgramList = Find<DataGridView>(frmMain, "dgvProgramList");
+                        int iRow = dgvProgramList.Rows.Cast<DataGridViewRow>().First(x => Convert.ToString(x.Cells[2].Value) == nAstName[i]).Index;
+                        dgvProgramList.CurrentCell = dgvProgramList.Rows[iRow].Cells[2];
+                        typeof(MainForm).GetMethod("dgvProgramList_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frmMain, new object[] { dgvProgramList, new DataGridViewCellEventArgs(2, iRow) });
+                        Assert.Equal(nAstProgram[i][0], Find<ComboBox>(frmMain, "cbbCurBetType").SelectedItem);
+                        Assert.Equal(nAstProgram[i][0], Find<ComboBox>(frmMain, "comboLocationBin3").SelectedItem);
+                        Assert.Equal((int)nAstProgram[i][1], Find<NumericUpDown>(frmMain, "nudRandNumber1").Value);
+                        foreach (string stSuffix in new[] { "One", "Two", "Three" })
+                        {
+                            int iAt = Array.IndexOf(nAstProgram[i], stSuffix);
+                            Assert.Equal(iAt > 0, Find<CheckBox>(frmMain, "ckbCheckBarNum" + stSuffix).Checked);
+                            Assert.Equal(iAt > 0 ? (int)nAstProgram[i][iAt + 1] : 0, Find<NumericUpDown>(frmMain, "nudNumberAmount" + stSuffix).Value);
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                File.Delete(ProgramFile(nAstName[0]));
+                File.Delete(ProgramFile(nAstName[1]));
+                m_oApp.Ui(() => frmMain.SelectLottery(stLotteryBefore));
+            }
+        }
+
+        [Fact]
         public void SaveRefusesAProgramWithoutCodesInEachMode()
         {
             string stLotteryBefore;
