@@ -5,7 +5,8 @@
  * 任選 plays' lblAwardText) and the code-transform rows
  * (dgvBetNumber), kept in step with the panel's own play, count label and grid; the 任選 plays
  * read the number boxes and pick count the save reads (first row, nudRandNumber1) through
- * ckb紅色 and numNumericForRandNumber, kept in step with them.
+ * ckb紅色 and numNumericForRandNumber, kept in step with them; the 面單 rule's count boxes follow
+ * the two the save reads.
  */
 using System;
 using System.Linq;
@@ -53,6 +54,29 @@ namespace GameBot
             NumericUpDown nudRandNumber1 = p_pnlContainer.Controls.Find("nudRandNumber1", true)[0] as NumericUpDown;
             NumericUpDown numNumericForRandNumber = p_pnlContainer.Controls.Find("numNumericForRandNumber", true)[0] as NumericUpDown;
             nudRandNumber1.ValueChanged += (sender, e) => numNumericForRandNumber.Value = Math.Max(nudRandNumber1.Value, numNumericForRandNumber.Minimum);
+            // 面單：顯示的頭、尾組數是儲存、讀取方案的 nudRandNumber1、nudRandNumber2；玩法規則限制的
+            // nudRandNumber、nudFiveOfElevenRandNumberDareMinSelectCount 不顯示，取其值(限在規則範圍內)，規則改的值再寫回
+            ComboBox cboMethodTitle = p_pnlContainer.Controls.Find("cboMethodTitle", true)[0] as ComboBox;
+            string[] nAstRuleName = { "nudRandNumber", "nudFiveOfElevenRandNumberDareMinSelectCount" };
+            for (int i = 0; i < nAstRuleName.Length; i++)
+            {
+                NumericUpDown nudShown = p_pnlContainer.Controls.Find("nudRandNumber" + (i + 1), true)[0] as NumericUpDown;
+                NumericUpDown nudRule = p_pnlContainer.Controls.Find(nAstRuleName[i], true)[0] as NumericUpDown;
+                EventHandler dgFollow = (sender, e) =>
+                {
+                    if (Convert.ToString(cboMethodTitle.SelectedItem) == "面單")
+                    {
+                        if (sender == nudShown)
+                        {
+                            nudRule.Value = Math.Min(Math.Max(nudShown.Value, nudRule.Minimum), nudRule.Maximum);
+                        }
+                        nudShown.Value = nudRule.Value;
+                    }
+                };
+                nudShown.ValueChanged += dgFollow;
+                nudRule.ValueChanged += dgFollow;
+                m_dgFollowRows += dgFollow;
+            }
         }
 
         /// <summary>

@@ -142,12 +142,9 @@ namespace GameBot
             /// </summary>
             void ShowAndHideNumericUpDown()
             {
-                // nudRandNumber1 and nudRandNumber2 are shown for the program save, which takes its
-                // rows from them; RandSelectNumber reads nudRandNumber and the min-count box as the
-                // number of picks from the head row and the tail row.
+                // Only nudRandNumber1 and nudRandNumber2 are shown; RandSelectNumber reads them as
+                // the number of picks from the head row and the tail row.
                 NumericUpDown nud_ = null;
-                m_oMainFormObject.Controls.Find("nudRandNumber", true)[0].Visible = true;
-                m_oMainFormObject.Controls.Find("nudFiveOfElevenRandNumberDareMinSelectCount", true)[0].Visible = true;
                 // The count and preview that CountNoteAmount and DisplayPreviewNumber write are
                 // shown in place of rtbPreviewNumber.
                 m_oMainFormObject.Controls.Find(CSecretDataCenter.ObfuscationStr("NumericUpDown] = oMacthNumericUpDown.Label"), true)[0].Visible = true;
@@ -401,11 +398,11 @@ namespace GameBot
                 List<string> lstTmpRandnubmer_ = new List<string>();
                 List<string[]> lstAssembleNumbers_ = new List<string[]>();
                 int nRandnubmer_ = 0;
-                // One count box is gathered per row, nudRandNumber for the head and the min-count
-                // box for the tail, the two boxes StartLayout limits, in the order of the rows.
-                foreach (string stName in new string[] { "nudRandNumber", "nudFiveOfElevenRandNumberDareMinSelectCount" })
+                // One count box is gathered per row, nudRandNumber1 for the head and
+                // nudRandNumber2 for the tail, in the same order as the rows of the argument.
+                for (int i = 1; i <= 2; i++)
                 {
-                    lstHeaderTailControlValue.Add(m_oMainFormObject.Controls.Find(stName, true).FirstOrDefault() as NumericUpDown);
+                    lstHeaderTailControlValue.Add(m_oMainFormObject.Controls.Find("nudRandNumber" + i, true).FirstOrDefault() as NumericUpDown);
                 }
                 for (int i = 0; i < 2; i++)
                 {

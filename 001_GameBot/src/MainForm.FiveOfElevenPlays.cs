@@ -126,6 +126,10 @@ namespace GameBot
         {
             ComboBox cboMethodTitle = sender as ComboBox;
             ComboBox cboMethodName = Controls.Find("cboMethodName", true).FirstOrDefault() as ComboBox;
+            if (cboMethodTitle.SelectedItem == null)
+            {
+                return;
+            }
             LotteryMenuData oMenu = BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.title == cboMethodTitle.SelectedItem.ToString());
             cboMethodName.Items.Clear();
             cboMethodName.Items.AddRange(oMenu.data.realdata.Select(x => (object)x.app_methodname).ToArray());
@@ -137,6 +141,10 @@ namespace GameBot
         /// </summary>
         private void FiveOfElevenMethodName_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (cboPlayClass.SelectedItem == null)
+            {
+                return;
+            }
             string stTitle = Convert.ToString((Controls.Find("cboMethodTitle", true).FirstOrDefault() as ComboBox).SelectedItem);
             string stMethod = Convert.ToString((sender as ComboBox).SelectedItem);
             Dictionary<string, iProducePlayClass> nDicFactory = cboPlayClass.SelectedItem.ToString() == "隨機號碼" ? s_nDicFiveOfElevenRandNumber : s_nDicFiveOfElevenCodeTransform;

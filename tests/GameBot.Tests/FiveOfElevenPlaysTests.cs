@@ -448,6 +448,56 @@ namespace GameBot.Tests
         }
 
         [Fact]
+        public void AddingAProgramAfterASavedProgramOpensTheNewOne()
+        {
+            string stName = AddProgram("隨機號碼", "前一任選", "前一");
+            string stSecond = stName + "b";
+            try
+            {
+                Tick("chkFiveOfElevenRandNumberDareHeader", 1, 3);
+                m_oApp.Ui(() => Find<Button>("btnSaveProgramSet").PerformClick());
+                m_oApp.AddProgram(m_frmMain, stSecond);
+                Open("隨機號碼", "前三", "前三直選");
+                Assert.Equal(new[] { "隨機號碼", "前三", "前三直選" }, Plays());
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stName));
+                File.Delete(ProgramFile(stSecond));
+            }
+        }
+
+        [Fact]
+        public void ReopenedBankerDragProgramEditedAndSavedKeepsItsCounts()
+        {
+            string stName = AddProgram("隨機號碼", "面單", "落四面單");
+            try
+            {
+                Tick("chkFiveOfElevenRandNumberDareHeader", 1, 2);
+                Tick("chkFiveOfElevenRandNumberDareTail", 3, 4, 5);
+                m_oApp.Ui(() => { Find<NumericUpDown>("nudRandNumber2").Value = 3; Find<Button>("btnSaveProgramSet").PerformClick(); });
+                // the program list read again from the files, as after a restart
+                m_oApp.Ui(() =>
+                {
+                    m_frmMain.LoadProgramList();
+                    DataGridView dgv = Find<DataGridView>("dgvProgramList");
+                    dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[2].Value) == stName).Cells[2];
+                });
+                Reopen();
+                m_oApp.Ui(() => Find<Button>("btnEditProgram").PerformClick());
+                Tick("chkFiveOfElevenRandNumberDareTail", 6);
+                m_oApp.Ui(() => Find<Button>("btnSaveProgramSet").PerformClick());
+                string stFile = File.ReadAllText(ProgramFile(stName));
+                Assert.Contains("[BET_WIN_NUMBER]=1|3", stFile);
+                Assert.Contains("[BET_WIN_CODE]=01 02|03 04 05 06", stFile);
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stName));
+            }
+        }
+
+        [Fact]
         public void SaveRefusesARowWithoutNumbersOrMoreNumbersThanTicked()
         {
             string stName = AddProgram("隨機號碼", "前二", "前二直選");
