@@ -55,7 +55,8 @@ namespace GameBot
             NumericUpDown numNumericForRandNumber = p_pnlContainer.Controls.Find("numNumericForRandNumber", true)[0] as NumericUpDown;
             nudRandNumber1.ValueChanged += (sender, e) => numNumericForRandNumber.Value = Math.Max(nudRandNumber1.Value, numNumericForRandNumber.Minimum);
             // 面單：顯示的頭、尾組數是儲存、讀取方案的 nudRandNumber1、nudRandNumber2；玩法規則限制的
-            // nudRandNumber、nudFiveOfElevenRandNumberDareMinSelectCount 不顯示，取其值(限在規則範圍內)，規則改的值再寫回
+            // nudRandNumber、nudFiveOfElevenRandNumberDareMinSelectCount 不顯示，取其值(限在規則範圍內)，
+            // 規則改的值再寫回
             ComboBox cboMethodTitle = p_pnlContainer.Controls.Find("cboMethodTitle", true)[0] as ComboBox;
             string[] nAstRuleName = { "nudRandNumber", "nudFiveOfElevenRandNumberDareMinSelectCount" };
             for (int i = 0; i < nAstRuleName.Length; i++)

@@ -149,7 +149,7 @@ namespace GameBot
             {
                 m_pnlFiveOfEleven.Controls.Find(stName, true)[0].Visible = false;
             }
-            m_pnlFiveOfEleven.Controls.Find("rtbPreviewNumber", true)[0].Visible = true;
+            m_pnlFiveOfEleven.Controls.Find("rtbPreviewNumber", true)[0].Visible = m_pnlFiveOfEleven.Controls.Find("lblRandCountNumber", true)[0].Visible = true;
             NumericUpDown nudRandNumber1 = m_pnlFiveOfEleven.Controls.Find("nudRandNumber1", true)[0] as NumericUpDown;
             nudRandNumber1.Minimum = 1;
             nudRandNumber1.Location = new Point(4, 250);

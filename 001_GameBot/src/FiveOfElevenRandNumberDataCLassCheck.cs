@@ -217,10 +217,10 @@ namespace GameBot
             private void CountNoteAmount(List<string> p_nLAllAssemble)
             {
                 // Writes the bet count, followed by a suffix text, into the label found by name, and
-                // the count as the other plays write it into lblRandCountNumber, which the save reads.
+                // the count into lblBetCountAndAmount, which the program save reads.
                 Label oMacthedLabel = m_oMainFormObject.Controls.Find(CSecretDataCenter.ObfuscationStr("NumericUpDown] = oMacthNumericUpDown.Label"), true).FirstOrDefault() as Label;
                 oMacthedLabel.Text = p_nLAllAssemble.Count + CSecretDataCenter.ObfuscationStr("Count_CommonLabel_PostStringAmount");
-                m_oMainFormObject.Controls.Find("lblRandCountNumber", true)[0].Text = p_nLAllAssemble.Count + " 組";
+                m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true)[0].Text = p_nLAllAssemble.Count + " 組";
             }
 
             /// <summary>
