@@ -537,9 +537,9 @@ namespace GameBot
 
         /// <summary>
         /// Captions of the buttons whose strategies switch on their text: add and edit a code row;
-        /// and of the random-number start button.
+        /// of the random-number start buttons; and the note count before any draw.
         /// </summary>
-        private static readonly Dictionary<string, string> s_ndButtonText = new Dictionary<string, string> { { "bntAddBet", "下注" }, { "bntEditBet", "修改" }, { "btnPlayStart", "隨機" }, { "btnPlay", "隨機" } };
+        private static readonly Dictionary<string, string> s_ndButtonText = new Dictionary<string, string> { { "bntAddBet", "下注" }, { "bntEditBet", "修改" }, { "btnPlayStart", "隨機" }, { "btnPlay", "隨機" }, { "btnShortcutBetPending", "隨機" }, { "btnClickRandomNumber", "隨機" }, { StrCons.ButtonOptional, "隨機" }, { ConstLibrary.l_strLabelName_CombinationMessage, ConstLibrary.l_strLabelText_CombinationMessageNoGamble } };
 
         /// <summary>
         /// Where a control stands until a layout places it: outside the panel, so it neither

@@ -1,6 +1,6 @@
 /*
  * The controls of the 时时彩 five-star, four-star, two-star, positioning-bile, not-positioning and
- * size/odd/even random-number plays that the play panel lacks, under the names their play
+ * size/odd/even and optional (任選) random-number plays that the play panel lacks, under the names their play
  * classes and strategies look up (a name with a count is made for each index their loops walk).
  */
 using System.Windows.Forms;
@@ -10,7 +10,7 @@ namespace GameBot
     public partial class AlwaysColorDynamicControl
     {
         /// <summary>
-        /// 五星、四星、二星、定位膽、不定位、大小單雙隨機號碼的控件：名称、类型、编号个数（0 为不带编号）
+        /// 五星、四星、二星、定位膽、不定位、大小單雙、任選隨機號碼的控件：名称、类型、编号个数（0 为不带编号）
         /// </summary>
         private static readonly object[,] s_oStarsControls = new object[,]
         {
@@ -115,6 +115,45 @@ namespace GameBot
             { "lblYuan", typeof(Label), 0 },
             { "ckbBigSmallBarNumber", typeof(CheckBox), 11 },
             { "numSelectNumber", typeof(NumericUpDown), 10 },
+            { StrCons.ButtonOptional, typeof(Button), 0 },
+            { StrCons.CheckBoxOptional0Left, typeof(CheckBox), 0 },
+            { StrCons.CheckBoxOptional0Left3, typeof(CheckBox), 10 },
+            { StrCons.CheckBoxOptional0Right, typeof(CheckBox), 0 },
+            { StrCons.CheckBoxOptional0Right3, typeof(CheckBox), 10 },
+            { StrCons.CheckBoxOptional1, typeof(CheckBox), 0 },
+            { StrCons.CheckBoxOptional1Left, typeof(CheckBox), 0 },
+            { StrCons.CheckBoxOptional1Left2, typeof(CheckBox), 0 },
+            { StrCons.CheckBoxOptional1Left3, typeof(CheckBox), 0 },
+            { StrCons.CheckBoxOptional1Right, typeof(CheckBox), 0 },
+            { StrCons.CheckBoxOptional1Right2, typeof(CheckBox), 0 },
+            { StrCons.CheckBoxOptional1Right3, typeof(CheckBox), 10 },
+            { StrCons.CheckBoxOptional2, typeof(CheckBox), 0 },
+            { StrCons.CheckBoxOptional2Left, typeof(CheckBox), 0 },
+            { StrCons.CheckBoxOptional2Right3, typeof(CheckBox), 10 },
+            { StrCons.CheckBoxOptional3, typeof(CheckBox), 0 },
+            { StrCons.CheckBoxOptional3Right3, typeof(CheckBox), 10 },
+            { StrCons.CheckBoxOptional4, typeof(CheckBox), 0 },
+            { StrCons.CheckBoxOptional5, typeof(CheckBox), 0 },
+            { StrCons.LabelOptionalLeftLeftLeft, typeof(Label), 0 },
+            { StrCons.LabelOptionalLeftLeftLeftForLastAdd, typeof(Label), 0 },
+            { StrCons.LabelOptionalLeftLeftRight, typeof(Label), 0 },
+            { StrCons.LabelOptionalLeftLeftRightForLastAdd, typeof(Label), 0 },
+            { StrCons.LabelOptionalLeftMiddle, typeof(Label), 0 },
+            { StrCons.LabelOptionalMiddle, typeof(Label), 0 },
+            { StrCons.LabelOptionalMiddleLeft, typeof(Label), 0 },
+            { StrCons.LabelOptionalMiddleLeftForLastAdd, typeof(Label), 0 },
+            { StrCons.LabelOptionalMiddleRight, typeof(Label), 0 },
+            { StrCons.LabelOptionalMiddleRightForLastAdd, typeof(Label), 0 },
+            { StrCons.LabelOptionalRightLeftMore, typeof(Label), 0 },
+            { StrCons.LabelOptionalRightRight, typeof(Label), 0 },
+            { StrCons.NumericUpDownOptionalLeft, typeof(NumericUpDown), 6 },
+            { StrCons.NumericUpDownOptionalLeftLeft, typeof(NumericUpDown), 0 },
+            { StrCons.NumericUpDownOptionalMiddle, typeof(NumericUpDown), 0 },
+            { StrCons.NumericUpDownOptionalMiddleMiddle, typeof(NumericUpDown), 0 },
+            { StrCons.Optional, typeof(Label), 0 },
+            { StrCons.PanelOptional, typeof(Panel), 0 },
+            { StrCons.RichTextBoxPrompt, typeof(RichTextBox), 0 },
+            { StrCons.TextBoxOptional, typeof(TextBox), 0 },
         };
     }
 }

@@ -90,8 +90,9 @@ namespace GameBot
             { "隨機號碼定位膽", new string[][] { new string[0], new string[0], new string[] { "btnClickRandomNumber", ConstLibrary.l_strLabelName_CombinationMessage, ConstLibrary.l_strRichTextBoxName_NumberComperative } } },
             { "隨機號碼五星", new string[][] { new string[] { Global.STR_CheckboxObjPrefix_1Track, Global.STR_CheckboxObjPrefix_2Track }, new string[] { Global.STR_RandCountObjPrefix + 1, Global.STR_RandCountObjPrefix + 2 }, new string[] { "btnPlayStart", Global.STR_DisplayPlayNoteAmountLabel, Global.STR_DisplayPreviewNumberRichBox } } },
             { "隨機號碼五星五星組選5", new string[][] { new string[] { "num", "ball" }, new string[] { "selectThisRed1", "selectThisRed2" }, new string[] { "btnPlayStart", "amount_record", "lblOfflineBetrecord" } } },
-            { "隨機號碼二星", new string[][] { new string[] { "checkbox" }, new string[] { "nudCountPairNumber1" }, new string[] { "btnPlayStart", "lblChangeLabelNumber" } } },
-            { "隨機號碼趣味", new string[][] { new string[] { StringTable.Get(16936) }, new string[0], new string[] { "btnPlayStart", StringTable.Get(1728) } } },
+            { "隨機號碼二星", new string[][] { new string[] { "checkbox" }, new string[] { "nudCountPairNumber1" }, new string[] { "btnPlayStart", "lblChangeLabelNumber", "tbpreviewNumber" } } },
+            { "隨機號碼趣味", new string[][] { new string[] { StringTable.Get(16936) }, new string[] { StringTable.Get(3024) }, new string[] { "btnPlayStart", StringTable.Get(1728), StringTable.Get(76) } } },
+            { "隨機號碼任選", new string[][] { new string[] { StrCons.CheckBoxOptional0Left3 }, new string[] { StrCons.NumericUpDownOptionalLeft + 1 }, new string[] { StrCons.ButtonOptional, ConstLibrary.l_strLabelName_CombinationMessage, StrCons.RichTextBoxPrompt } } },
             { "隨機號碼大小單雙", new string[][] { new string[] { "ckbBigSmallBarNumber", "ckbBigSmallBarNumber" }, new string[] { "numSelectNumber1", "numSelectNumber2" }, new string[] { "btnPlay", "lblnoteCount", "rtbParlayNumber" } } },
             { "號碼轉換", new string[][] { new string[] { StringTable.Get(16936), StringTable.Get(16958), StringTable.Get(642) }, new string[0], new string[] { "bntAddBet", "bntEditBet" } } },
             { "號碼轉換任選", new string[][] { new string[] { "cbHundredLVL", "cbTenLVL", "cbOneLVL" }, new string[0], new string[] { "bntAddBet", "bntEditBet" } } },
@@ -112,6 +113,8 @@ namespace GameBot
         {
             string stTypeCombo = p_stPlayClass == "號碼轉換" || p_stTitle == "四星" ? "cboPlayTypes" : p_stTitle == "定位膽" ? "cboTabHeadPlayer" : "cboPlaytType";
             Controls.Find("cboPlayHeader", true)[0].SetBounds(80, 4, 80, 22);
+            // a play may set the title combo back to its first title
+            (Controls.Find("cboPlayHeader", true)[0] as ComboBox).SelectedItem = p_stTitle;
             Controls.Find(stTypeCombo, true)[0].SetBounds(165, 4, 70, 22);
             m_cboAlwaysColorMethod.SetBounds(240, 4, 140, 22);
             string[][] nAstControls;
@@ -146,9 +149,10 @@ namespace GameBot
             for (int i = 0; i < nAstControls[2].Length; i++)
             {
                 // the preview keeps its built size, under the right column and past the rows' ends
+                // (below the four and five rows of 四星 and 定位膽)
                 if (i == 2)
                 {
-                    PlaceAlwaysColorControl(nAstControls[2][i], 300, 200, 238, 96);
+                    PlaceAlwaysColorControl(nAstControls[2][i], 300, p_stTitle == "四星" || p_stTitle == "定位膽" ? 320 : 200, 238, 96);
                     continue;
                 }
                 PlaceAlwaysColorControl(nAstControls[2][i], 400, 29 + i * 28, 120, 24);
@@ -156,6 +160,80 @@ namespace GameBot
             if (nAstControls[0].Length > 0 && p_stPlayClass == "號碼轉換")
             {
                 Controls.Find("dgvCodeRotationNumberList", true)[0].SetBounds(3, iTop + nAstControls[0].Length * 60 - 30, 310, 120);
+            }
+            // 大小單雙的玩法與規則說明在兩軌之下
+            for (int i = 0; i < 2 && p_stTitle == "大小單雙" && p_stPlayClass == "隨機號碼"; i++)
+            {
+                PlaceAlwaysColorControl(i == 0 ? "lblStrategyDescription" : "lblLastNumberArea", 3, 150 + i * 24, 280, 20);
+            }
+            // 自有號碼行的隨機號碼玩法：號碼行、個數框與注數接到儲存方案與讀取方案所用的各組號碼行、
+            // nudRandNumber (只顯示有號碼行的組) 與 lblBetCountAndAmount
+            if (nAstControls[0].Length > 0 && p_stPlayClass == "隨機號碼")
+            {
+                for (int i = 0; i < AlwaysColorRandNumber.GroupNames.Length; i++)
+                {
+                    Controls.Find(ConstLibrary.l_strNumericUpDownName_SelectCount + (i + 1), true)[0].Visible = i < nAstControls[0].Length;
+                    for (int j = 0; j < iBoxes && i < nAstControls[0].Length; j++)
+                    {
+                        JoinAlwaysColorControl(nAstControls[0][i] + (iBoxes == 4 ? i * 4 + j + 1 : j), AlwaysColorRandNumber.GroupNames[i] + j);
+                    }
+                    if (i < nAstControls[1].Length)
+                    {
+                        JoinAlwaysColorControl(nAstControls[1][i], ConstLibrary.l_strNumericUpDownName_SelectCount + (i + 1));
+                    }
+                }
+                JoinAlwaysColorControl(nAstControls[2][1], ConstLibrary.l_strLabelName_CombinationMessage);
+            }
+        }
+
+        /// <summary>
+        /// 玩法的控件與儲存方案所讀的同義控件互記 (Tag)，勾選、個數或注數隨時帶到對方；先帶玩法目前的
+        /// </summary>
+        private void JoinAlwaysColorControl(string p_stName, string p_stSaveName)
+        {
+            Control ctlPlay = Controls.Find(p_stName, true)[0];
+            Control ctlSave = Controls.Find(p_stSaveName, true)[0];
+            ctlSave.Tag = ctlPlay;
+            ctlPlay.Tag = ctlSave;
+            foreach (Control ctlJoined in new[] { ctlPlay, ctlSave })
+            {
+                if (ctlJoined is CheckBox)
+                {
+                    ((CheckBox)ctlJoined).CheckedChanged -= AlwaysColorJoined_Changed;
+                    ((CheckBox)ctlJoined).CheckedChanged += AlwaysColorJoined_Changed;
+                }
+                else if (ctlJoined is NumericUpDown)
+                {
+                    ((NumericUpDown)ctlJoined).ValueChanged -= AlwaysColorJoined_Changed;
+                    ((NumericUpDown)ctlJoined).ValueChanged += AlwaysColorJoined_Changed;
+                }
+                else
+                {
+                    ctlJoined.TextChanged -= AlwaysColorJoined_Changed;
+                    ctlJoined.TextChanged += AlwaysColorJoined_Changed;
+                }
+            }
+            AlwaysColorJoined_Changed(ctlPlay, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// 勾選、個數或文字帶到互記的控件 (個數限在其範圍內)
+        /// </summary>
+        private void AlwaysColorJoined_Changed(object sender, EventArgs e)
+        {
+            Control ctlJoined = (Control)((Control)sender).Tag;
+            if (sender is CheckBox)
+            {
+                ((CheckBox)ctlJoined).Checked = ((CheckBox)sender).Checked;
+            }
+            else if (sender is NumericUpDown)
+            {
+                NumericUpDown nudJoined = (NumericUpDown)ctlJoined;
+                nudJoined.Value = Math.Max(nudJoined.Minimum, Math.Min(nudJoined.Maximum, ((NumericUpDown)sender).Value));
+            }
+            else if (ctlJoined.Text != ((Control)sender).Text)
+            {
+                ctlJoined.Text = ((Control)sender).Text;
             }
         }
 
@@ -166,6 +244,7 @@ namespace GameBot
         {
             Control ctlPlay = Controls.Find(p_stName, true)[0];
             ctlPlay.SetBounds(p_iX, p_iY, p_iWidth, p_iHeight);
+            ctlPlay.Visible = true;
             m_nLstAlwaysColorPlaced.Add(ctlPlay);
         }
 
@@ -242,6 +321,13 @@ namespace GameBot
                     return new AlwaysColorRandNumber.AlwaysColorRandNumberTaste(this);
                 case "隨機號碼大小單雙":
                     return new AlwaysColorRandNumber.AlwaysColorRandNumberSizeOrSingleOrDouble(this);
+                case "隨機號碼任選":
+                    // the play fills no method combo: cboPlayParameter gets the title's methods
+                    ComboBox cboPlayParameter = Controls.Find("cboPlayParameter", true)[0] as ComboBox;
+                    cboPlayParameter.Items.Clear();
+                    cboPlayParameter.Items.AddRange(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Where(oMenu => oMenu.title == p_stTitle).SelectMany(oMenu => oMenu.data.realdata).Select(oMethod => oMethod.app_methodname).ToArray<object>());
+                    cboPlayParameter.SelectedIndex = 0;
+                    return new AlwaysColorRandNumber.AlwaysColorRandNumberOptional(this);
             }
             return null;
         }

@@ -671,6 +671,66 @@ namespace GameBot.Tests
         }
 
         /// <summary>
+        /// 二星 counts into its own label: a program of its pick saves and opens again in 二星
+        /// with its ticks and count.
+        /// </summary>
+        [Fact]
+        public void TwoStarsProgramSavedAndOpenedAgain()
+        {
+            string stName = "AC" + DateTime.Now.Ticks, stLotteryBefore;
+            TabPage tpShown;
+            MainForm frmMain = AddProgram(stName, out stLotteryBefore, out tpShown);
+            try
+            {
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "隨機號碼");
+                SelectTitle(frmMain, "二星");
+                Tick(frmMain, "checkbox", 1, 3, 7);
+                Count(frmMain, "nudCountPairNumber1", 2);
+                string stFile = SaveAndOpenAgain(frmMain, stName, "號碼轉換").Replace("\r", "");
+                Assert.Contains("[BET_LOCATION_BIN3]=二星跨度\n", stFile);
+                Assert.Contains("[BET_WIN_NUMBER]=2\n", stFile);
+                Assert.Contains("[BET_WIN_CODE]=1 3 7\n", stFile);
+                m_oApp.Ui(() =>
+                {
+                    Assert.Equal("二星", Find<ComboBox>(frmMain, "cboPlayHeader").SelectedItem);
+                    Assert.Equal(2, Find<NumericUpDown>(frmMain, "nudCountPairNumber1").Value);
+                    Assert.Equal("137", string.Concat(Enumerable.Range(0, 10).Where(i => Find<CheckBox>(frmMain, "checkbox" + i).Checked)));
+                });
+            }
+            finally
+            {
+                CleanUp(frmMain, stName, stLotteryBefore, tpShown);
+            }
+        }
+
+        /// <summary>
+        /// 任選 gives its random-number play: its row and count save under its menu place.
+        /// </summary>
+        [Fact]
+        public void OptionalRandNumberProducesItsPlayAndSaves()
+        {
+            string stName = "AC" + DateTime.Now.Ticks, stLotteryBefore;
+            TabPage tpShown;
+            MainForm frmMain = AddProgram(stName, out stLotteryBefore, out tpShown);
+            try
+            {
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "隨機號碼");
+                SelectTitle(frmMain, "任選");
+                Tick(frmMain, "CheckBoxOptional0Left3", 2, 5, 8);
+                Count(frmMain, "NumericUpDownOptionalLeft1", 2);
+                string stFile = SaveAndOpenAgain(frmMain, stName, "號碼轉換").Replace("\r", "");
+                Assert.Contains("[BET_LOCATION_BIN1]=任選\n", stFile);
+                Assert.Contains("[BET_LOCATION_BIN3]=任選複式\n", stFile);
+                Assert.Contains("[BET_WIN_NUMBER]=2\n", stFile);
+                Assert.Contains("[BET_WIN_CODE]=2 5 8\n", stFile);
+            }
+            finally
+            {
+                CleanUp(frmMain, stName, stLotteryBefore, tpShown);
+            }
+        }
+
+        /// <summary>
         /// The panel's select-all box of a number row ticks and unticks the whole row.
         /// </summary>
         [Fact]
