@@ -2109,7 +2109,7 @@ namespace GameBot
             this.button9.Name = "button9";
             this.button9.Size = new System.Drawing.Size(70, 24);
             this.button9.TabIndex = 20;
-            this.button9.Text = "button9";
+            this.button9.Text = "";
             this.button9.UseVisualStyleBackColor = false;
             // 
             // dataPlayBetList
@@ -2135,42 +2135,42 @@ namespace GameBot
             // 
             // Column20
             // 
-            this.Column20.HeaderText = "Column20";
+            this.Column20.HeaderText = "时间";
             this.Column20.Name = "Column20";
             this.Column20.ReadOnly = true;
             this.Column20.Width = 90;
             // 
             // Column21
             // 
-            this.Column21.HeaderText = "Column21";
+            this.Column21.HeaderText = "彩种";
             this.Column21.Name = "Column21";
             this.Column21.ReadOnly = true;
             this.Column21.Width = 90;
             // 
             // Column64
             // 
-            this.Column64.HeaderText = "Column64";
+            this.Column64.HeaderText = "期号";
             this.Column64.Name = "Column64";
             this.Column64.ReadOnly = true;
             this.Column64.Width = 90;
             // 
             // Column65
             // 
-            this.Column65.HeaderText = "Column65";
+            this.Column65.HeaderText = "方案名称";
             this.Column65.Name = "Column65";
             this.Column65.ReadOnly = true;
             this.Column65.Width = 90;
             // 
             // Column66
             // 
-            this.Column66.HeaderText = "Column66";
+            this.Column66.HeaderText = "号码";
             this.Column66.Name = "Column66";
             this.Column66.ReadOnly = true;
             this.Column66.Width = 90;
             // 
             // Column67
             // 
-            this.Column67.HeaderText = "Column67";
+            this.Column67.HeaderText = "状态";
             this.Column67.Name = "Column67";
             this.Column67.ReadOnly = true;
             this.Column67.Width = 90;
@@ -2258,7 +2258,7 @@ namespace GameBot
             this.button18.Name = "button18";
             this.button18.Size = new System.Drawing.Size(80, 28);
             this.button18.TabIndex = 5;
-            this.button18.Text = "button18";
+            this.button18.Text = "";
             this.button18.UseVisualStyleBackColor = false;
             // 
             // checkBox21

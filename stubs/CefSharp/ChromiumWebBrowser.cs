@@ -105,7 +105,7 @@ namespace CefSharp.WinForms
 			base.OnPaint(e);
 			e.Graphics.Clear(BackColor);
 			TextRenderer.DrawText(e.Graphics, m_stAddress ?? m_oHistory.Current ?? string.Empty, Font, ClientRectangle, ForeColor,
-				TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
+				TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix);
 		}
 
 		protected override void OnResize(EventArgs e)

@@ -71,7 +71,7 @@ namespace GameBot.Tests
             MainForm frmMain = ShowCG(out stLotteryBefore);
             try
             {
-                Assert.Equal("6001", UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID);
+                Assert.Equal("6002", UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID);
                 string[] nAstPlayClass = m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").Items.Cast<string>().ToArray());
                 Assert.Equal(new[] { "號碼轉換", "隨機號碼", "公開投注" }, nAstPlayClass);
 

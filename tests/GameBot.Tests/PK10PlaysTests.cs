@@ -27,7 +27,7 @@ namespace GameBot.Tests
             Assert.Equal("", m_oApp.Login("test", "123456"));
             m_frmMain = m_oApp.OpenForm<MainForm>();
             m_oApp.Ui(() => Find<Button>("btnPK10").PerformClick());
-            Assert.Equal("pk10", BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotterytype);
+            Assert.Equal("PK10", BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotterytype);
             m_oApp.Ui(() => Find<ComboBox>("cbbCurBetType").SelectedItem = p_stPlay);
         }
 

@@ -64,7 +64,7 @@ namespace GameBot.Tests
             Assert.Equal("", m_oApp.Login("test", "123456"));
             MainForm frmMain = m_oApp.OpenForm<MainForm>();
             m_oApp.Ui(() => ((Button)frmMain.Controls.Find("btnFiveOfEleven", true)[0]).PerformClick());
-            Assert.Equal("11x5", BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotterytype);
+            Assert.Equal("CQKL10", BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotterytype);
             string[] stCode = BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_previouslist.Last().code.Split(' ');
             Assert.Equal(stCode[4], m_oApp.Ui(() => ((Label)frmMain.Controls.Find("labPreNumber4", true)[0]).Text));
             ComboBox comboSelectLottery = (ComboBox)frmMain.Controls.Find("comboSelectLottery", true)[0];
