@@ -33,7 +33,11 @@ namespace GameBot
             base.View(p_isShow, p_isRelease);
             if (p_isShow)
             {
-                LoadLottery();
+                // 登入时如同选择彩种，建出所选彩种的玩法面板
+                if (LoadLottery())
+                {
+                    m_ovMainForm.ShowFamilyPlays();
+                }
                 // 登入绑定彩种列表时不触发方案彩种的选择事件，此处读取所选彩种的方案
                 m_ovMainForm.LoadProgramList();
             }
