@@ -54,7 +54,7 @@ namespace GameBot
             }
 
             /// <summary>
-            /// The loop bound of 1 means only chxBanShunSingleNumber0 is read, so the single array
+            /// The loop bound of 1 means only cboDanMen0 is read, so the single array
             /// returned holds zero or one box text.
             /// </summary>
             private List<String[]> SaveCheckedState()
@@ -63,7 +63,7 @@ namespace GameBot
                 List<String> lnAstSelectedValue = new List<string>();
                 String stCheckBoxName = "";
                 CheckBox chxSelectnumber;
-                stCheckBoxName = "chxBanShunSingleNumber";
+                stCheckBoxName = "cboDanMen";
 
                 for (Int32 iBitCheckBox = 0; iBitCheckBox < 1; iBitCheckBox++)
                 {
@@ -99,7 +99,7 @@ namespace GameBot
 
             /// <summary>
             /// Unticks the box named by stMessage.stCheckBoxClearNumber and then
-            /// chxBanShunSingleNumber0; with a bound of 1 no other numbered box is touched here.
+            /// cboDanMen0; with a bound of 1 no other numbered box is touched here.
             /// </summary>
             private void ClearCheckBoxValue()
             {
@@ -107,7 +107,7 @@ namespace GameBot
                 chxSelectnumber.Checked = false;
                 for (Int32 iRemoveCheckBox = 0; iRemoveCheckBox < 1; iRemoveCheckBox++)
                 {
-                    chxSelectnumber = m_oMainFormObject.Controls.Find("chxBanShunSingleNumber" + iRemoveCheckBox, true).FirstOrDefault() as CheckBox;
+                    chxSelectnumber = m_oMainFormObject.Controls.Find("cboDanMen" + iRemoveCheckBox, true).FirstOrDefault() as CheckBox;
                     chxSelectnumber.Checked = false;
                 }
             }
@@ -124,7 +124,7 @@ namespace GameBot
         }
 
         /// <summary>
-        /// Handles the single BanShun play with twelve boxes, chxBanShunSingleNumber0 to 11, where
+        /// Handles the single BanShun play with twelve boxes, cboDanMen0 to 11, where
         /// each ticked box counts as one note.
         /// </summary>
         public class K3CodeTransformBanShunSinglePlay : iPlayGameStrategy, iCodeTransformCellClick
@@ -160,7 +160,7 @@ namespace GameBot
                         // Clearing first means only the boxes named in this row end up ticked,
                         // with none left over from earlier input.
                         ClearCheckBoxValue();
-                        stCheckBoxName = "chxBanShunSingleNumber";
+                        stCheckBoxName = "cboDanMen";
                         // An empty first segment leaves every box unticked.
                         if (!string.IsNullOrEmpty(lnAstSelectedNumber[0][0]))
                         {
@@ -317,7 +317,7 @@ namespace GameBot
                 List<String> lnAstSelectedValue = new List<string>();
                 String stCheckBoxName = "";
                 CheckBox chxSelectnumber;
-                stCheckBoxName = "chxBanShunSingleNumber";
+                stCheckBoxName = "cboDanMen";
 
                 for (Int32 iBitCheckBox = 0; iBitCheckBox < 12; iBitCheckBox++)
                 {
@@ -360,7 +360,7 @@ namespace GameBot
                 chxSelectnumber.Checked = false;
                 for (Int32 iRemoveCheckBox = 0; iRemoveCheckBox < 12; iRemoveCheckBox++)
                 {
-                    chxSelectnumber = m_oMainFormObject.Controls.Find("chxBanShunSingleNumber" + iRemoveCheckBox, true).FirstOrDefault() as CheckBox;
+                    chxSelectnumber = m_oMainFormObject.Controls.Find("cboDanMen" + iRemoveCheckBox, true).FirstOrDefault() as CheckBox;
                     chxSelectnumber.Checked = false;
                 }
             }

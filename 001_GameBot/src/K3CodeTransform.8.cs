@@ -233,6 +233,7 @@ namespace GameBot
                 // SelectedIndex 0 throw.
                 p_p2.SelectedIndexChanged += new EventHandler(StartLayout);
                 p_p2.SelectedIndex = 0;
+                p_p2.Visible = true;
                 // These layout calls run after that first StartLayout has finished.
                 ShowAndModifyLabel();
                 ShowAndHideBar();
@@ -282,7 +283,7 @@ namespace GameBot
                 ComboBox cboBuChuPlay = sender as ComboBox;
                 System.Windows.Forms.Button btn_m1 = m_oMainFormObject.Controls.Find("btnInvestDelMin", true).FirstOrDefault() as Button;
                 System.Windows.Forms.Button btn_m4 = m_oMainFormObject.Controls.Find("btnAdd", true).FirstOrDefault() as Button;
-                System.Windows.Forms.DataGridView dgvCode = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                System.Windows.Forms.DataGridView dgvCode = m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
                 //从界面接口删除
                 if (m_I_PlayStrategy != null)
                 {

@@ -45,11 +45,11 @@ namespace GameBot
                     chkAllOdd_.Visible = false;
                 }
 
-                // Boxes chkNum_0 to chkNum_5 are shown and labelled 1 to 6, the six die faces. For
-                // example, index 0 shows "1".
+                // Boxes ckbYBCC_0 to ckbYBCC_5, which the strategy reads, are shown and labelled 1 to
+                // 6, the six die faces. For example, index 0 shows "1".
                 for (int i = 0; i < 6; i++)
                 {
-                    chkAllOdd_ = m_oMainFormObject.Controls.Find("chkNum_" + i, true).FirstOrDefault() as CheckBox;
+                    chkAllOdd_ = m_oMainFormObject.Controls.Find("ckbYBCC_" + i, true).FirstOrDefault() as CheckBox;
                     chkAllOdd_.Visible = true;
                     chkAllOdd_.Text = (i + 1).ToString();//設定號碼
                 }
@@ -80,12 +80,12 @@ namespace GameBot
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private void MoveButton()
             {
-                Button btnAddData_ = m_oMainFormObject.Controls.Find("btnAddData_", true).FirstOrDefault() as Button;
+                Button btnAddData_ = m_oMainFormObject.Controls.Find("btnInvestDelMin", true).FirstOrDefault() as Button;
                 // The four buttons sit on one row at y = 220, 65 pixels apart, at x = 10, 75, 140
                 // and 205. This fits inside the 280-wide panel set in ChangePanelSize.
                 btnAddData_.Location = new System.Drawing.Point(10, 220);
 
-                btnAddData_ = m_oMainFormObject.Controls.Find("btnRandom_", true).FirstOrDefault() as Button;
+                btnAddData_ = m_oMainFormObject.Controls.Find("btnAdd", true).FirstOrDefault() as Button;
                 btnAddData_.Location = new System.Drawing.Point(75, 220);
 
                 btnAddData_ = m_oMainFormObject.Controls.Find("btnEsc_", true).FirstOrDefault() as Button;
@@ -153,7 +153,7 @@ namespace GameBot
                 // ShowAndHideBar.
                 for (int i = 0; i < 6; i++)
                 {
-                    chkAllOdd_ = m_oMainFormObject.Controls.Find("chkNum_" + i, true).FirstOrDefault() as CheckBox;//設定號碼
+                    chkAllOdd_ = m_oMainFormObject.Controls.Find("ckbYBCC_" + i, true).FirstOrDefault() as CheckBox;//設定號碼
                     chkAllOdd_.Checked = false;
                 }
             }
@@ -261,7 +261,7 @@ namespace GameBot
             {
                 Button btnAddData_ = m_oMainFormObject.Controls.Find("btnAddData_", true).FirstOrDefault() as Button;
                 Button btnRandom_ = m_oMainFormObject.Controls.Find("btnRandom_", true).FirstOrDefault() as Button;
-                DataGridView dgvCodeRotationNumberList_ = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvCodeRotationNumberList_ = m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
 
                 if (m_I_PlayStrategy != null)
                 {

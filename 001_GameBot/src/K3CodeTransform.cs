@@ -22,7 +22,7 @@ namespace GameBot
         /// Shared by all instances. It holds the strategy whose Execute is attached to the play and
         /// clear buttons, so StartLayout can later detach exactly that delegate.
         /// </summary>
-        static iPlayGameStrategy m_I_PlayStrategy;
+        internal static iPlayGameStrategy m_I_PlayStrategy;
         static Int32 s_iCurrentlyCount = 0;
 
         public partial class K3CodeTransformErTong : iPlayClass

@@ -200,7 +200,7 @@ namespace GameBot
                                 ((Button)(this.m_oMainFormObject.Controls.Find("btnAddNumber", true).FirstOrDefault()));
 
                 DataGridView l_dgv =
-                            ((DataGridView)(this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault()));
+                            ((DataGridView)(this.m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault()));
 
                 // The old strategy's handlers are detached before a new one is chosen. Removal
                 // matches on the same target and method, so passing a new delegate still removes

@@ -197,6 +197,7 @@ namespace GameBot
             { "btnInvestDelMin", stMessage.stAddBet }, { "btnAdd", stMessage.stEditBet },               //猜不出
             { "btnAddData_", stMessage.stAddBet }, { "btnRandom_", stMessage.stEditBet },               //猜一码
             { "btnRecord", stMessage.stAddBet }, { "btnAddNumber", stMessage.stEditBet },               //跨度
+            { "btnStart", "隨機" }, { "btnSelfBuy", "隨機" }, { "btnBuy", "隨機" },                      //随机号码猜一码、跨度，和值，猜不出
         };
 
         /// <summary>
@@ -349,7 +350,7 @@ namespace GameBot
         }
 
         /// <summary>
-        /// 选定玩法之前：隐藏面板上的所有控件（玩法下拉框除外）并移回原点，由新玩法的版面重新摆放、显示
+        /// 选定玩法之前：隐藏面板上的所有控件（玩法下拉框除外）并移回原点、清空预览与号码列表，由新玩法的版面重新摆放、显示
         /// </summary>
         public void BeginPlayLayout()
         {
@@ -362,6 +363,12 @@ namespace GameBot
                 {
                     oControl.Visible = false;
                     oControl.Location = Point.Empty;
+                    // 上一个玩法的预览与号码列表不留给新玩法
+                    if (oControl is RichTextBox)
+                    {
+                        oControl.Text = "";
+                    }
+                    (oControl as DataGridView)?.Rows.Clear();
                 }
             }
             m_isHiding = false;

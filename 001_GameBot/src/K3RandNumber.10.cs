@@ -132,7 +132,7 @@ namespace GameBot
             {
                 // Moves the add-number button to a fixed pixel position so it sits below the span
                 // boxes.
-                Button btnAdd = m_oMainFormObject.Controls.Find(UIChangeAsset.CTRL_NAME_btn11X5AddNumber, true).FirstOrDefault() as Button;
+                Button btnAdd = m_oMainFormObject.Controls.Find("btnStart", true).FirstOrDefault() as Button;
                 btnAdd.Location = new Point(215, 115);
             }
 
@@ -159,7 +159,7 @@ namespace GameBot
                 // steps write, so clearing them here removes any earlier result.
                 Label lblCount = m_oMainFormObject.Controls.Find(UIChangeAsset.CTRL_NAME__lblK3RandNumCount, true).FirstOrDefault() as Label;
                 RichTextBox rbtxNumbers = m_oMainFormObject.Controls.Find(UIChangeAsset.CTRL_NAME_richTextBoxPlayInfo, true).FirstOrDefault() as RichTextBox;
-                lblCount.Text = "0注共0元";
+                lblCount.Text = "0注 共0元";
                 rbtxNumbers.Text = "";
 
                 // The master span box is unticked first, and then the loop reuses the same

@@ -90,7 +90,7 @@ namespace GameBot
 
             private void MoveButton(int moveY)
             {
-                Button btn_buy = m_oMainFormObject.Controls.Find("btnBuy", true).FirstOrDefault() as Button;
+                Button btn_buy = m_oMainFormObject.Controls.Find("btnSelfBuy", true).FirstOrDefault() as Button;
                 btn_buy.Location = new Point(215, 115 + moveY);
             }
 
@@ -167,6 +167,7 @@ namespace GameBot
                 // here.
                 cboPlayMethod_.SelectedIndexChanged += StartLayout;
                 cboPlayMethod_.SelectedIndex = 0;
+                cboPlayMethod_.Visible = true;
 
                 ShowAndModifyLabel();
                 ShowAndHideBar();
@@ -216,16 +217,19 @@ namespace GameBot
                     m_oMainFormObject.btnSaveProgramSet.Click -= MainForm.m_I_PlayGameStrategy.Execute;
                 }
 
-                // Any text other than these three cases leaves the strategy as it was.
+                // Any text other than these cases leaves the strategy as it was.
                 // PlayDenomination below then attaches it again, because it was just detached.
                 switch (combo.SelectedItem.ToString())
                 {
+                    case "猜一不出":
                     case "1码":
                         ChoiceStrategy(new K3RandNumberCaiOneBuChuPlay(m_oMainFormObject));
                         break;
+                    case "猜二不出":
                     case "2码":
                         ChoiceStrategy(new K3RandNumberCaiTwoBuChuPlay(m_oMainFormObject));
                         break;
+                    case "猜三不出":
                     case "3码":
                         ChoiceStrategy(new K3RandNumberCaiThreeBuChuPlay(m_oMainFormObject));
                         break;

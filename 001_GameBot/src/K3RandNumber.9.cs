@@ -248,7 +248,7 @@ namespace GameBot
 			private void ShowAndModifyLabel()
 			{
 				Label label = this.m_oMainFormObject.Controls.Find("label33", true).FirstOrDefault<Control>() as Label;
-				Label label2 = this.m_oMainFormObject.Controls.Find("lableHitTimes", true).FirstOrDefault<Control>() as Label;
+				Label label2 = this.m_oMainFormObject.Controls.Find(UIChangeAsset.CTRL_NAME__lblK3RandNumCount, true).FirstOrDefault<Control>() as Label;
 				Label label3 = this.m_oMainFormObject.Controls.Find("lableOdds", true).FirstOrDefault<Control>() as Label;
 				Label label4 = this.m_oMainFormObject.Controls.Find("label75", true).FirstOrDefault<Control>() as Label;
 				Label label5 = this.m_oMainFormObject.Controls.Find("label80", true).FirstOrDefault<Control>() as Label;

@@ -148,10 +148,11 @@ namespace GameBot
                 (Controls.Find("comboLocationBin2", true).FirstOrDefault() as ComboBox).SelectedItem = oMenu.data.gtitle;
                 (Controls.Find("comboLocationBin3", true).FirstOrDefault() as ComboBox).SelectedItem = oMenu.data.realdata[0].app_methodname;
             }
-            // 各玩法的版面清除其号码列表，保存所读的投注号码列表同样由空白开始；号码转换时显示它
+            // 各玩法的版面清除其号码列表，保存所读的投注号码列表与注数同样由空白开始；号码转换时显示列表
             DataGridView dgvBetNumber = Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
             dgvBetNumber.Rows.Clear();
             dgvBetNumber.Visible = true;
+            (Controls.Find("lblBetCountAndAmount", true).FirstOrDefault() as Label).Text = "0 注";
             Dictionary<string, iProducePlayClass> ndPlay = s_ndK3CodeTransformPlay;
             if (cboPlayClass.SelectedItem.ToString() == "隨機號碼")
             {
@@ -162,6 +163,11 @@ namespace GameBot
             {
                 // 号码转换不经随机号码的策略：其策略离开保存按钮
                 btnSaveProgramSet.Click -= m_I_PlayGameStrategy.Execute;
+            }
+            // 号码转换的玩法只从它自己的按钮撤除策略：上一个玩法的策略先离开面板上的所有按钮
+            foreach (Button btnPlay in m_oK3Control.m_pnlK3Play.Controls.OfType<Button>())
+            {
+                btnPlay.Click -= K3CodeTransform.m_I_PlayStrategy == null ? null : new EventHandler(K3CodeTransform.m_I_PlayStrategy.Execute);
             }
             m_I_K3PlayClass = ndPlay[stPlayKind].ProducePlayClass(this);
             m_oK3Control.EndPlayLayout();

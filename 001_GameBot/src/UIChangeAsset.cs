@@ -6,9 +6,9 @@ namespace GameBot
     public static partial class UIChangeAsset
     {
         /// <summary>
-        /// 注数标签：跨度玩法的预览状态也写在这里
+        /// 注数标签：跨度玩法的注数写在儲存方案所读的注数标签
         /// </summary>
-        public const string CTRL_NAME__lblK3RandNumCount = "lblPreviewStatus";
+        public const string CTRL_NAME__lblK3RandNumCount = "lblBetCountAndAmount";
 
         /// <summary>
         /// 预览框：跨度玩法的预览号码写在这里

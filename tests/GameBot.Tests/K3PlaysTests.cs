@@ -377,19 +377,90 @@ namespace GameBot.Tests
             foreach (KeyValuePair<string, string[]> pair in ndUsed)
             {
                 ShowPlay(frmMain, pair.Key, "猜一码");
-                m_oApp.Ui(() =>
-                {
-                    Panel pnlK3Play = Find<Panel>(frmMain, "pnlK3Play");
-                    Control[] arrShown = pnlK3Play.Controls.Cast<Control>().Where(c => c.Visible).ToArray();
-                    foreach (string stName in pair.Value)
-                    {
-                        Control oControl = Find<Control>(frmMain, stName);
-                        Assert.True(oControl.Visible, stName);
-                        Assert.True(pnlK3Play.ClientRectangle.Contains(oControl.Bounds), stName);
-                        Assert.DoesNotContain(arrShown, c => c != oControl && c.Bounds.IntersectsWith(oControl.Bounds));
-                    }
-                });
+                AssertShown(frmMain, pair.Value);
             }
+        }
+
+        /// <summary>
+        /// The controls a play uses are shown inside the 快三 panel, uncovered by the others it shows.
+        /// </summary>
+        private void AssertShown(MainForm p_frmMain, params string[] p_stArrName)
+        {
+            m_oApp.Ui(() =>
+            {
+                Panel pnlK3Play = Find<Panel>(p_frmMain, "pnlK3Play");
+                Control[] arrShown = pnlK3Play.Controls.Cast<Control>().Where(c => c.Visible).ToArray();
+                foreach (string stName in p_stArrName)
+                {
+                    Control oControl = Find<Control>(p_frmMain, stName);
+                    Assert.True(oControl.Visible, stName);
+                    Assert.True(pnlK3Play.ClientRectangle.Contains(oControl.Bounds), stName);
+                    Assert.DoesNotContain(arrShown, c => c != oControl && c.Bounds.IntersectsWith(oControl.Bounds));
+                }
+            });
+        }
+
+        [Fact]
+        public void SpanRandomAndGuessNotAppearingCodeUseWhatTheyShowAndSave()
+        {
+            MainForm frmMain = ShowK3();
+            string stLotteryBefore = UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID;
+            string stName = "K3" + DateTime.Now.Ticks;
+            try
+            {
+                AddProgram(frmMain, stName);
+                // 跨度: spans 1, 2 and 3 ticked, two drawn, a note each; its save has no 快三 branch and writes nothing
+                ShowPlay(frmMain, "隨機號碼", "跨度");
+                AssertShown(frmMain, "checkBoxB201Kuadu1", "checkBoxB201Kuadu3", "domainUpDownPlayMutipleNumber", "btnStart", "lblBetCountAndAmount", "rtbPreviewNumber");
+                Assert.Equal("隨機", m_oApp.Ui(() => Find<Button>(frmMain, "btnStart").Text));
+                Tick(frmMain, "checkBoxB201Kuadu1", "checkBoxB201Kuadu2", "checkBoxB201Kuadu3");
+                m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "domainUpDownPlayMutipleNumber").Value = 2);
+                m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnStart")));
+                Assert.Equal("2 注", m_oApp.Ui(() => Find<Label>(frmMain, "lblBetCountAndAmount").Text));
+                Assert.Equal(2, m_oApp.Ui(() => Find<RichTextBox>(frmMain, "rtbPreviewNumber").Lines.Length));
+                m_oApp.Ui(() => Find<Button>(frmMain, "btnSaveProgramSet").PerformClick());
+                Assert.DoesNotContain("[BET_WIN_CODE]", File.ReadAllText(ProgramFile(stName)));
+
+                // 猜不出 (猜一不出): a row of the ticked numbers, saved with its play and note count
+                ShowPlay(frmMain, "號碼轉換", "猜不出");
+                AssertShown(frmMain, "ckbYBCC_0", "ckbYBCC_5", "btnInvestDelMin", "dgvBetNumber");
+                Tick(frmMain, "ckbYBCC_1", "ckbYBCC_4");
+                m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnInvestDelMin")));
+                Assert.Equal(new[] { new[] { "2&5", "2" } }, Rows(frmMain, "dgvBetNumber"));
+                m_oApp.Ui(() => Find<Button>(frmMain, "btnSaveProgramSet").PerformClick());
+                string stFile = File.ReadAllText(ProgramFile(stName));
+                Assert.Contains("[BET_PLAY_CLASS]=號碼轉換", stFile);
+                Assert.Contains("[BET_LOCATION_BIN3]=猜一不出", stFile);
+                Assert.Contains("[BET_WIN_CODE]=2&5", stFile);
+                Assert.Contains("[BET_WIN_NUMBER]=2", stFile);
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stName));
+                m_oApp.Ui(() => frmMain.SelectLottery(stLotteryBefore));
+            }
+        }
+
+        [Fact]
+        public void CodeTransformRowClickTicksItsNumbersForEditing()
+        {
+            MainForm frmMain = ShowK3();
+            ShowPlay(frmMain, "號碼轉換", "猜一码");
+            Button btnAddData = m_oApp.Ui(() => Find<Button>(frmMain, "btnAddData_"));
+            Tick(frmMain, "chkNum_0", "chkNum_3");
+            m_oApp.Click(btnAddData);
+            Tick(frmMain, "chkNum_1");
+            m_oApp.Click(btnAddData);
+            m_oApp.Ui(() =>
+            {
+                DataGridView dgvBetNumber = Find<DataGridView>(frmMain, "dgvBetNumber");
+                dgvBetNumber.CurrentCell = dgvBetNumber.Rows[0].Cells[1];
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dgvBetNumber, new object[] { new DataGridViewCellEventArgs(1, 0) });
+            });
+            Assert.Equal(new[] { 0, 3 }, m_oApp.Ui(() => Enumerable.Range(0, 6).Where(i => Find<CheckBox>(frmMain, "chkNum_" + i).Checked).ToArray()));
+            Tick(frmMain, "chkNum_5");
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnRandom_")));
+            Assert.Equal(new[] { new[] { "1&4&6", "3" }, new[] { "2", "1" } }, Rows(frmMain, "dgvBetNumber"));
         }
     }
 }
