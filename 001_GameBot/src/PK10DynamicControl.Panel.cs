@@ -170,6 +170,24 @@ namespace GameBot
             {
                 AddNumberRow("UI_CK_" + i, 1, 10, 80 + 70 * i, p_pnlState);
             }
+            // 儲存方案 (RandomCount) 与 PK10LoadTextFile 读写的十个随机个数框：前五个随号码行显示，在其第一排之后
+            for (int i = 1; i <= 10; i++)
+            {
+                NumericUpDown nudRandNumber = AddNumericUpDown(UserData.Instance.NAME_RNDRANDOMCOUNT + i, 310, 4, p_pnlState);
+                nudRandNumber.Visible = false;
+                if (i <= 5)
+                {
+                    CheckBox chkRowEnd = p_pnlState.Controls["UI_CK_" + i + "5"] as CheckBox;
+                    EventHandler dgFollow = (sender, e) =>
+                    {
+                        nudRandNumber.Left = chkRowEnd.Right + 6;
+                        nudRandNumber.Top = chkRowEnd.Top;
+                        nudRandNumber.Visible = chkRowEnd.Visible;
+                    };
+                    chkRowEnd.LocationChanged += dgFollow;
+                    chkRowEnd.VisibleChanged += dgFollow;
+                }
+            }
             for (int i = 0; i <= 9; i++)
             {
                 AddNumberRow("UI_CK_D_" + i, 0, 3, 4, p_pnlState, new string[] { "大", "小", "单", "双" });
@@ -219,7 +237,7 @@ namespace GameBot
             int iY = 300;
             foreach (string stName in new string[] { oUserData.NAME_LBLFIRST, oUserData.NAME_LBLNUMBER, oUserData.NAME_LBLCONTINUEW, oUserData.NAME_LBLFREEW, oUserData.NAME_LBLMAXDOUBLE, oUserData.NAME_LBLDOUBLETYPE, oUserData.NAME_LBLBETNUM })
             {
-                AddLabel(stName, "", 420, iY, p_pnlState);
+                AddLabel(stName, stName == oUserData.NAME_LBLBETNUM ? "0注" : "", 420, iY, p_pnlState);
                 iY += 25;
             }
             iY = 300;
