@@ -61,7 +61,7 @@ namespace GameBot
         private const string s_stButtonNames =
             "@2804 @2856 @2910 @2968 K3AddListButton K3AddSelectedListButton K3AddTemporaryListButton " +
             "K3CodeTransform K3PaymentDrawButton $ZHhidXNyMzg= $a3hidXNyMzg= btn11X5AddNumber btnABC btnAdd " +
-            "btnAddData_ btnAddNumber btnAddTouZhu_K3RandNumber btnAdd_ btnBet btnBetSelect btnBonusStatPlay " +
+            "btnAddData_ btnAddNumber btnAdd_ btnBet btnBetSelect btnBonusStatPlay " +
             "btnBuy btnBuyLot_ btnClearContent btnClearSelect btnClose btnCodeRotationClear btnCodeRotationDelete " +
             "btnCodeRotationSingleAdd btnCodeRotationSingleChange btnConversion btnDel btnDelOdd_ZaLiu " +
             "btnDelSelect btnEsc_ btnGenerateOdd_ZaLiu btnInitialization_ btnInitialize btnInvestDelMin " +

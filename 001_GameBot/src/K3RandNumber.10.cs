@@ -555,7 +555,7 @@ namespace GameBot
                 RichTextBox txtpreview = m_oMainFormObject.Controls.Find(UIChangeAsset.CTRL_NAME_richTextBoxPlayInfo, true).FirstOrDefault() as RichTextBox;
                 // This is the same zero text the span play's clear step writes, so both reset
                 // paths leave the label in the same state.
-                lblCount.Text = "0注共0元";
+                lblCount.Text = "0注 共0元";
                 txtpreview.Text = "";
             }
         }

@@ -32,8 +32,8 @@ namespace GameBot
                 // Controls.Find with true searches every nested control and the first match is
                 // cast; if no control has that name, using the variable below throws a
                 // NullReferenceException.
-                Label lbTotalBetting = this.m_oMainFormObject.Controls.Find("ErTongDuplexPlayLabelTotalBetting", true).FirstOrDefault() as Label;
-                RichTextBox lbBettingResult = this.m_oMainFormObject.Controls.Find("BettingResult", true).FirstOrDefault() as RichTextBox;
+                Label lbTotalBetting = this.m_oMainFormObject.Controls.Find("lblRandNumberDareDesc", true).FirstOrDefault() as Label;
+                RichTextBox lbBettingResult = this.m_oMainFormObject.Controls.Find("rtbAutomaticLog", true).FirstOrDefault() as RichTextBox;
 
                 // The count label is reset to a bare "0", without the "注" suffix that
                 // CountNoteAmount adds.

@@ -244,7 +244,7 @@ namespace GameBot
             /// </summary>
             public void PlayDenomination()
             {
-                Button oBtn = m_oMainFormObject.Controls.Find(BetSelectControl.BUTTON, true).FirstOrDefault() as Button;
+                Button oBtn = m_oMainFormObject.Controls.Find("btnBonusStatPlay", true).FirstOrDefault() as Button;
                 // A strategy is created here only when none has been chosen yet, and the
                 // single-play one is the default. Otherwise the strategy StartLayout just chose is
                 // used.
@@ -277,7 +277,7 @@ namespace GameBot
             private void StartLayout(object sender, EventArgs e)
             {
                 ComboBox cbx = sender as ComboBox;
-                Button btn = m_oMainFormObject.Controls.Find(BetSelectControl.BUTTON, true).FirstOrDefault() as Button;
+                Button btn = m_oMainFormObject.Controls.Find("btnBonusStatPlay", true).FirstOrDefault() as Button;
                 NumericUpDown nud = m_oMainFormObject.Controls.Find(BetSelectControl.NUMERI, true).FirstOrDefault() as NumericUpDown;
                 // The handlers are removed before the field is replaced. Removing a delegate needs
                 // the same instance and method that were added, so this must run while the old

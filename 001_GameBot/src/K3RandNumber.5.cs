@@ -420,7 +420,7 @@ namespace GameBot
             /// </summary>
             public void PlayDenomination()
             {
-                var button = this.m_oMainFormObject.Controls.Find("btnBonusStatPlay", true).FirstOrDefault() as Button;
+                var button = this.m_oMainFormObject.Controls.Find("btnPlay", true).FirstOrDefault() as Button;
 
                 // A strategy that is already set is kept, so the single-play strategy is created
                 // only when none exists.

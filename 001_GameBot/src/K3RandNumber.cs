@@ -34,8 +34,8 @@ namespace GameBot
             MainForm m_oMainFormObject;
 
             /// <summary>
-            /// The play-type combo box must already hold at least one item, because setting its
-            /// index to 0 while it is empty throws ArgumentOutOfRangeException.
+            /// The play-type combo box is filled with the methods of the menu entry whose classid
+            /// is 84; an empty list makes setting its index to 0 throw ArgumentOutOfRangeException.
             /// </summary>
             public K3RandNumberErTong(MainForm p_oMainFormobject)
             {
@@ -56,6 +56,8 @@ namespace GameBot
                     aListPlayTypes.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(a => a.data.classid == 84).data.realdata[i].app_methodname);
                 }
                 string[] aListPlayTypes1 = aListPlayTypes.ToArray();
+                cboPlayTypes.Items.Clear();
+                cboPlayTypes.Items.AddRange(aListPlayTypes1);
 
 
                 // Removing before adding leaves at most one subscription of this instance's
@@ -76,7 +78,7 @@ namespace GameBot
             /// </summary>
             public void PlayDenomination()
             {
-                Button btnAddTouZhu = this.m_oMainFormObject.Controls.Find("btnAddTouZhu_K3RandNumber", true).FirstOrDefault() as Button;
+                Button btnAddTouZhu = this.m_oMainFormObject.Controls.Find("btnK3AddIssue", true).FirstOrDefault() as Button;
                 // The field is static on MainForm, so a strategy already set by any panel is
                 // reused; single play is only the fallback when none exists.
                 if (MainForm.m_I_PlayGameStrategy == null)
@@ -155,7 +157,7 @@ namespace GameBot
                 // sender is the sub-mode combo box that raised the event; its selected text
                 // chooses the layout and the strategy.
                 ComboBox cboPlayModelSelect = sender as ComboBox;
-                Button btnAddTouZhu = this.m_oMainFormObject.Controls.Find("btnAddTouZhu_K3RandNumber", true).FirstOrDefault() as Button;
+                Button btnAddTouZhu = this.m_oMainFormObject.Controls.Find("btnK3AddIssue", true).FirstOrDefault() as Button;
 
                 // Detaches Execute of the strategy still installed from the previous selection.
                 // This must run before ChoiceStrategy replaces the field, since afterwards the old

@@ -608,7 +608,7 @@ namespace GameBot
                 m_oMainFormObject = p_oMainFormObject;
 
                 //初始化NumericUpDown
-                NumericUpDown nudRandNumber = m_oMainFormObject.Controls.Find("nudSelectK3DareSan", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudRandNumber = m_oMainFormObject.Controls.Find("nudK3Counts", true).FirstOrDefault() as NumericUpDown;
                 // Allows 1 to 30 on the nudSelectK3DareSan box that K3RandNumberErBuTongDarePlay
                 // pins to 1. Each constructor overwrites the range, so the play constructed last
                 // decides the limits.

@@ -144,7 +144,7 @@ namespace GameBot
             {
                 this.m_oMainFormObject = p_oMainFormObject;
 
-                NumericUpDown nudAmount = this.m_oMainFormObject.Controls.Find("nudAmount3BuTongDan", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudAmount = this.m_oMainFormObject.Controls.Find("nudBetMoney", true).FirstOrDefault() as NumericUpDown;
 
                 // The decimal(int[]) constructor takes {low, mid, high, flags}; zero flags mean
                 // scale 0 and a positive sign, so these give 20, 1 and 1.
@@ -204,7 +204,7 @@ namespace GameBot
                 int nAmount = 0;
                 string sCheckBoxPrefix = "";
 
-                nudPlayAmout = this.m_oMainFormObject.Controls.Find("nudAmount3BuTongDan", true).FirstOrDefault() as NumericUpDown;
+                nudPlayAmout = this.m_oMainFormObject.Controls.Find("nudBetMoney", true).FirstOrDefault() as NumericUpDown;
 
                 if (nudPlayAmout.Visible) nAmount++;
 
@@ -213,7 +213,7 @@ namespace GameBot
                     switch (nRow)
                     {
                         case 0:
-                            sCheckBoxPrefix = "cb" + "BuTongDanRenXuan"; break;
+                            sCheckBoxPrefix = "ckb3bth"; break;
                     }
 
                     // Boxes are named by prefix plus a suffix from 0 to 19, so the texts come in
@@ -239,7 +239,7 @@ namespace GameBot
             /// </summary>
             private bool CheckCheckBoxCount(List<string[]> p_nLnAstCheckedState)
             {
-                NumericUpDown nudPlayAmount = this.m_oMainFormObject.Controls.Find("nudAmount3BuTongDan", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudPlayAmount = this.m_oMainFormObject.Controls.Find("nudBetMoney", true).FirstOrDefault() as NumericUpDown;
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                     if ((decimal)p_nLnAstCheckedState[i].Length < nudPlayAmount.Minimum)
                         return false;
@@ -257,7 +257,7 @@ namespace GameBot
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
-                    nudPlayAmout = this.m_oMainFormObject.Controls.Find("nudAmount3BuTongDan" + i, true).FirstOrDefault() as NumericUpDown;
+                    nudPlayAmout = this.m_oMainFormObject.Controls.Find("nudBetMoney", true).FirstOrDefault() as NumericUpDown;
 
                     if (nudPlayAmout.Value > p_nLnAstCheckedState[i].Length)
                         return false;
@@ -282,7 +282,7 @@ namespace GameBot
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
-                    nUdAstAmount.Add(this.m_oMainFormObject.Controls.Find("nudAmount3BuTongDan" + i, true).FirstOrDefault() as NumericUpDown);
+                    nUdAstAmount.Add(this.m_oMainFormObject.Controls.Find("nudBetMoney", true).FirstOrDefault() as NumericUpDown);
                 }
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
@@ -319,7 +319,7 @@ namespace GameBot
             {
                 string[] sArrA = p_nLstCombinations[0].Split(' ');
 
-                Label txtNoteAmount = this.m_oMainFormObject.Controls.Find("txtNoteCount", true).FirstOrDefault() as Label;
+                Label txtNoteAmount = this.m_oMainFormObject.Controls.Find(BetSelectControl.BETNUMLBL, true).FirstOrDefault() as Label;
 
                 // The label shows the count followed by the unit suffix that ClearPreviewNumber
                 // leaves on its own.
@@ -334,7 +334,7 @@ namespace GameBot
             {
                 List<string> nLstCombinations = new List<string>();
 
-                NumericUpDown nudPlayAmount = this.m_oMainFormObject.Controls.Find("nudAmount3BuTongDan", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudPlayAmount = this.m_oMainFormObject.Controls.Find("nudBetMoney", true).FirstOrDefault() as NumericUpDown;
                 int nPlayAmount = Convert.ToInt32(nudPlayAmount.Value);
                 int nSize = p_nLnAstRandNumber[0].Length;
 
@@ -390,7 +390,7 @@ namespace GameBot
             /// </summary>
             private void DisplayPreviewNumber(List<string> p_nLstCombinations)
             {
-                RichTextBox rtbPreview = this.m_oMainFormObject.Controls.Find("rtbPreview", true).FirstOrDefault() as RichTextBox;
+                RichTextBox rtbPreview = this.m_oMainFormObject.Controls.Find("rbBonusStatContent", true).FirstOrDefault() as RichTextBox;
 
                 rtbPreview.Text = "";
 
@@ -406,8 +406,8 @@ namespace GameBot
             /// </summary>
             private void ClearPreviewNumber()
             {
-                Label txtNoteAmount = this.m_oMainFormObject.Controls.Find("txtNoteCount", true).FirstOrDefault() as Label;
-                RichTextBox rtbPreview = this.m_oMainFormObject.Controls.Find("rtbPreview", true).FirstOrDefault() as RichTextBox;
+                Label txtNoteAmount = this.m_oMainFormObject.Controls.Find(BetSelectControl.BETNUMLBL, true).FirstOrDefault() as Label;
+                RichTextBox rtbPreview = this.m_oMainFormObject.Controls.Find("rbBonusStatContent", true).FirstOrDefault() as RichTextBox;
 
                 txtNoteAmount.Text = "(注)";
                 rtbPreview.Text = "";
@@ -428,7 +428,7 @@ namespace GameBot
             {
                 this.m_oMainFormObject = p_oMainFormObject;
 
-                NumericUpDown nudAmount = (this.m_oMainFormObject.Controls.Find("nudAmount3BuTongDan", true).FirstOrDefault() as NumericUpDown);
+                NumericUpDown nudAmount = (this.m_oMainFormObject.Controls.Find("nudRandNumber", true).FirstOrDefault() as NumericUpDown);
 
                 // {15,0,0,0} with scale 0 is 15; the next two lines give 1.
                 nudAmount.Maximum = new decimal(new int[] { 15, 0, 0, 0 });
@@ -482,7 +482,7 @@ namespace GameBot
                 int nAmount = 0;
                 string sCheckBoxPrefix = "";
 
-                nudPlayAmout = this.m_oMainFormObject.Controls.Find("nudAmount3BuTongDan", true).FirstOrDefault() as NumericUpDown;
+                nudPlayAmout = this.m_oMainFormObject.Controls.Find("nudRandNumber", true).FirstOrDefault() as NumericUpDown;
 
                 if (nudPlayAmout.Visible) nAmount++;
 
@@ -491,7 +491,7 @@ namespace GameBot
                     switch (nRow)
                     {
                         case 0:
-                            sCheckBoxPrefix = "cb" + "BuTongDanRenXuan"; break;
+                            sCheckBoxPrefix = "chkHistory"; break;
                     }
 
                     // Only suffixes 0 to 14 are read here.
@@ -514,7 +514,7 @@ namespace GameBot
             /// </summary>
             private bool CheckCheckBoxCount(List<string[]> p_nLnAstCheckedState)
             {
-                NumericUpDown nudPlayAmount = this.m_oMainFormObject.Controls.Find("nudAmount3BuTongDan", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudPlayAmount = this.m_oMainFormObject.Controls.Find("nudRandNumber", true).FirstOrDefault() as NumericUpDown;
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                     if ((decimal)p_nLnAstCheckedState[i].Length < nudPlayAmount.Minimum)
                         return false;
@@ -531,7 +531,7 @@ namespace GameBot
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
-                    nudPlayAmout = this.m_oMainFormObject.Controls.Find("nudAmount3BuTongDan" + i, true).FirstOrDefault() as NumericUpDown;
+                    nudPlayAmout = this.m_oMainFormObject.Controls.Find("nudRandNumber", true).FirstOrDefault() as NumericUpDown;
 
                     if (nudPlayAmout.Value > p_nLnAstCheckedState[i].Length)
                         return false;
@@ -554,7 +554,7 @@ namespace GameBot
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
-                    nUdAstAmount.Add(this.m_oMainFormObject.Controls.Find("nudAmount3BuTongDan" + i, true).FirstOrDefault() as NumericUpDown);
+                    nUdAstAmount.Add(this.m_oMainFormObject.Controls.Find("nudRandNumber", true).FirstOrDefault() as NumericUpDown);
                 }
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
@@ -583,7 +583,7 @@ namespace GameBot
             {
                 string[] sArrA = p_nLstCombinations[0].Split(' ');
 
-                Label txtNoteAmount = this.m_oMainFormObject.Controls.Find("txtNoteCount", true).FirstOrDefault() as Label;
+                Label txtNoteAmount = this.m_oMainFormObject.Controls.Find("lblRandNumberDareDesc", true).FirstOrDefault() as Label;
 
                 txtNoteAmount.Text = sArrA.Length.ToString() + "(注)";
             }
@@ -595,7 +595,7 @@ namespace GameBot
             {
                 List<string> nLstCombinations = new List<string>();
 
-                NumericUpDown nudPlayAmount = this.m_oMainFormObject.Controls.Find("nudAmount3BuTongDan", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudPlayAmount = this.m_oMainFormObject.Controls.Find("nudRandNumber", true).FirstOrDefault() as NumericUpDown;
                 int nPlayAmount = Convert.ToInt32(nudPlayAmount.Value);
                 int nSize = p_nLnAstRandNumber[0].Length;
 
@@ -649,7 +649,7 @@ namespace GameBot
             /// </summary>
             private void DisplayPreviewNumber(List<string> p_nLstCombinations)
             {
-                RichTextBox rtbPreview = this.m_oMainFormObject.Controls.Find("rtbPreview", true).FirstOrDefault() as RichTextBox;
+                RichTextBox rtbPreview = this.m_oMainFormObject.Controls.Find("rtbAutomaticLog", true).FirstOrDefault() as RichTextBox;
 
                 rtbPreview.Text = "";
 

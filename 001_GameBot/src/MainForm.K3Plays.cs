@@ -159,16 +159,18 @@ namespace GameBot
                 ndPlay = s_ndK3RandNumberPlay;
                 dgvBetNumber.Visible = false;
             }
-            else if (m_I_PlayGameStrategy != null)
+            if (m_I_PlayGameStrategy != null)
             {
-                // 号码转换不经随机号码的策略：其策略离开保存按钮
+                // 上一个随机号码玩法的策略离开保存按钮与面板上的按钮；各随机号码玩法再建立自己的策略
                 btnSaveProgramSet.Click -= m_I_PlayGameStrategy.Execute;
             }
             // 号码转换的玩法只从它自己的按钮撤除策略：上一个玩法的策略先离开面板上的所有按钮
             foreach (Button btnPlay in m_oK3Control.m_pnlK3Play.Controls.OfType<Button>())
             {
                 btnPlay.Click -= K3CodeTransform.m_I_PlayStrategy == null ? null : new EventHandler(K3CodeTransform.m_I_PlayStrategy.Execute);
+                btnPlay.Click -= m_I_PlayGameStrategy == null ? null : new EventHandler(m_I_PlayGameStrategy.Execute);
             }
+            m_I_PlayGameStrategy = null;
             m_I_K3PlayClass = ndPlay[stPlayKind].ProducePlayClass(this);
             m_oK3Control.EndPlayLayout();
         }

@@ -83,7 +83,7 @@ namespace GameBot
                 string tmpTextBoxName = string.Empty;
 
                 //-- 注单区域数量初始化
-                nNumericUpDownObject = this.m_oMainFormObject.Controls.Find("NumericUpDownNotesCount1", true).FirstOrDefault() as NumericUpDown;
+                nNumericUpDownObject = this.m_oMainFormObject.Controls.Find("nudK3Counts", true).FirstOrDefault() as NumericUpDown;
                 if (nNumericUpDownObject.Visible == true)
                 {
                     nBetsAreaCount++;
@@ -96,7 +96,7 @@ namespace GameBot
                     switch (i)
                     {
                         case 0:
-                            tmpTextBoxName = "CheckBoxGroup1_";
+                            tmpTextBoxName = "chkGest_K3RandNumberErTong_";
                             break;
                     }
 
@@ -132,7 +132,7 @@ namespace GameBot
                 // Compares each area's tick count with the spinner's Minimum, not its Value. With
                 // a Minimum of 1, an area with no ticks fails and one tick passes. An empty list
                 // passes because the loop never runs.
-                NumericUpDown nNumericUpDownObject = this.m_oMainFormObject.Controls.Find("NumericUpDownNotesCount1", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nNumericUpDownObject = this.m_oMainFormObject.Controls.Find("nudK3Counts", true).FirstOrDefault() as NumericUpDown;
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
@@ -160,7 +160,7 @@ namespace GameBot
                 // and a quantity of 4 passes.
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
-                    nNumericUpDownObject = this.m_oMainFormObject.Controls.Find("NumericUpDownQuantity" + i, true).FirstOrDefault() as NumericUpDown;
+                    nNumericUpDownObject = this.m_oMainFormObject.Controls.Find("nudK3Counts", true).FirstOrDefault() as NumericUpDown;
                     if (nNumericUpDownObject.Value > p_nLnAstCheckedState[i].Length)
                     {
                         return false;
@@ -192,7 +192,7 @@ namespace GameBot
                 // their Value.
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
-                    nLstNumericUpDownObject.Add(this.m_oMainFormObject.Controls.Find("NumericUpDownQuantity" + i, true).FirstOrDefault() as NumericUpDown);
+                    nLstNumericUpDownObject.Add(this.m_oMainFormObject.Controls.Find("nudK3Counts", true).FirstOrDefault() as NumericUpDown);
                 }
 
                 //-- 随机选取本金中数字，加入临时本金区中
@@ -233,7 +233,7 @@ namespace GameBot
                 // The list always has an entry, because PlayCombinations records one before
                 // advancing.
                 string[] nSplitSetOjbect = p_nLstCombinations[0].Split(' ');
-                Label nLabelObject = this.m_oMainFormObject.Controls.Find("LabelBetNumber", true).FirstOrDefault() as Label;
+                Label nLabelObject = this.m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true).FirstOrDefault() as Label;
                 nLabelObject.Text = nSplitSetOjbect.Length.ToString() + " 注";
             }
 
@@ -248,7 +248,7 @@ namespace GameBot
                 // joined by single spaces. Only area 0 of the draw is used.
                 List<string> nLstCombinations = new List<string>();
                 List<string[]> nLstCheckBoxContext = new List<string[]>();
-                NumericUpDown nNumericUpDownObject = this.m_oMainFormObject.Controls.Find("NumericUpDownNotesCount1", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nNumericUpDownObject = this.m_oMainFormObject.Controls.Find("nudK3Counts", true).FirstOrDefault() as NumericUpDown;
                 int nNoteCount = Convert.ToInt32(nNumericUpDownObject.Value);
                 // m, the count of drawn values to choose from.
                 int nArrayLength = p_nLnAstRandNumber[0].Length;                   //获取对应数组长度
@@ -326,7 +326,7 @@ namespace GameBot
             {
                 // Writes the entries joined by the literal text <span>, with none after the last,
                 // so 5 1 and 5 3 become 5 1<span>5 3. Each += reassigns the whole Text of the box.
-                RichTextBox nRichTextBoxPreviewNumber = this.m_oMainFormObject.Controls.Find("RichTextBoxPreviewNumber", true).FirstOrDefault() as RichTextBox;
+                RichTextBox nRichTextBoxPreviewNumber = this.m_oMainFormObject.Controls.Find("richboxQSCResult", true).FirstOrDefault() as RichTextBox;
                 nRichTextBoxPreviewNumber.Text = string.Empty;
                 for (int i = 0; i < p_nLstCombinations.Count; i++)
                 {
@@ -342,8 +342,8 @@ namespace GameBot
             {
                 // Resets the count label to 0 注 and empties the preview box, so a rejected run
                 // shows no earlier result.
-                Label nLabelObject = this.m_oMainFormObject.Controls.Find("LabelBetNumber", true).FirstOrDefault() as Label;
-                RichTextBox nRichTextBoxPreviewNumber = this.m_oMainFormObject.Controls.Find("RichTextBoxPreviewNumber", true).FirstOrDefault() as RichTextBox;
+                Label nLabelObject = this.m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true).FirstOrDefault() as Label;
+                RichTextBox nRichTextBoxPreviewNumber = this.m_oMainFormObject.Controls.Find("richboxQSCResult", true).FirstOrDefault() as RichTextBox;
                 nLabelObject.Text = "0 注";
                 nRichTextBoxPreviewNumber.Text = "";
             }

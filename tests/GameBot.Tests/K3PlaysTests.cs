@@ -1,4 +1,4 @@
-// 快三 plays: the panel reached from the 快三 button, code transform, random numbers, the
+﻿// 快三 plays: the panel reached from the 快三 button, code transform, random numbers, the
 // counting rules the plays rest on, and programs saved from the panel and opened again.
 using System;
 using System.Collections.Generic;
@@ -216,16 +216,14 @@ namespace GameBot.Tests
         {
             MainForm frmMain = ShowK3();
             ShowPlay(frmMain, "隨機號碼", "二同号");
-            Tick(frmMain, "CheckBoxGroup1_0", "CheckBoxGroup1_1", "CheckBoxGroup1_2", "CheckBoxGroup1_3");
-            m_oApp.Ui(() =>
-            {
-                Find<NumericUpDown>(frmMain, "NumericUpDownNotesCount1").Value = 2;
-                Find<NumericUpDown>(frmMain, "NumericUpDownQuantity0").Value = 3;
-            });
-            m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnAddTouZhu_K3RandNumber")));
-            string[] stArrCombination = m_oApp.Ui(() => Find<RichTextBox>(frmMain, "RichTextBoxPreviewNumber").Text).Split(new[] { "<span>" }, StringSplitOptions.None);
-            Assert.Equal(3, stArrCombination.Distinct().Count());
-            Assert.All(stArrCombination, stCombination => Assert.Equal(2, stCombination.Split(' ').Distinct().Count()));
+            Tick(frmMain, "chkGest_K3RandNumberErTong_0", "chkGest_K3RandNumberErTong_1", "chkGest_K3RandNumberErTong_2", "chkGest_K3RandNumberErTong_3");
+            // one count box gives both the numbers drawn and the size of each combination
+            m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "nudK3Counts").Value = 3);
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnK3AddIssue")));
+            string[] stArrCombination = m_oApp.Ui(() => Find<RichTextBox>(frmMain, "richboxQSCResult").Text).Split(new[] { "<span>" }, StringSplitOptions.None);
+            Assert.Single(stArrCombination);
+            Assert.Equal(3, stArrCombination[0].Split(' ').Distinct().Intersect(new[] { "3个6", "3个5", "3个4", "3个3" }).Count());
+            Assert.Equal("3 注", m_oApp.Ui(() => Find<Label>(frmMain, "lblBetCountAndAmount").Text));
         }
 
         /// <summary>
@@ -401,7 +399,7 @@ namespace GameBot.Tests
         }
 
         [Fact]
-        public void SpanRandomAndGuessNotAppearingCodeUseWhatTheyShowAndSave()
+        public void SpanAndErBuTongRandomAndGuessNotAppearingCodeUseWhatTheyShowAndSave()
         {
             MainForm frmMain = ShowK3();
             string stLotteryBefore = UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID;
@@ -418,6 +416,17 @@ namespace GameBot.Tests
                 m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnStart")));
                 Assert.Equal("2 注", m_oApp.Ui(() => Find<Label>(frmMain, "lblBetCountAndAmount").Text));
                 Assert.Equal(2, m_oApp.Ui(() => Find<RichTextBox>(frmMain, "rtbPreviewNumber").Lines.Length));
+                m_oApp.Ui(() => Find<Button>(frmMain, "btnSaveProgramSet").PerformClick());
+                Assert.DoesNotContain("[BET_WIN_CODE]", File.ReadAllText(ProgramFile(stName)));
+
+                // 二不同号: three sums ticked, two drawn into its preview and count; its save stops short of a code
+                ShowPlay(frmMain, "隨機號碼", "二不同号");
+                AssertShown(frmMain, "chkHistory0", "nudRandNumber", "btnPlay", "lblRandNumberDareDesc", "rtbAutomaticLog");
+                Tick(frmMain, "chkHistory0", "chkHistory1", "chkHistory2");
+                m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "nudRandNumber").Value = 2);
+                m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnPlay")));
+                Assert.Equal("2(注)", m_oApp.Ui(() => Find<Label>(frmMain, "lblRandNumberDareDesc").Text));
+                Assert.Equal(2, m_oApp.Ui(() => Find<RichTextBox>(frmMain, "rtbAutomaticLog").Lines.Length));
                 m_oApp.Ui(() => Find<Button>(frmMain, "btnSaveProgramSet").PerformClick());
                 Assert.DoesNotContain("[BET_WIN_CODE]", File.ReadAllText(ProgramFile(stName)));
 
