@@ -233,7 +233,7 @@ namespace GameBot
                 // The list always has an entry, because PlayCombinations records one before
                 // advancing.
                 string[] nSplitSetOjbect = p_nLstCombinations[0].Split(' ');
-                Label nLabelObject = this.m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true).FirstOrDefault() as Label;
+                Label nLabelObject = this.m_oMainFormObject.Controls.Find("lblCollect_SSC", true).FirstOrDefault() as Label;
                 nLabelObject.Text = nSplitSetOjbect.Length.ToString() + " 注";
             }
 
@@ -342,7 +342,7 @@ namespace GameBot
             {
                 // Resets the count label to 0 注 and empties the preview box, so a rejected run
                 // shows no earlier result.
-                Label nLabelObject = this.m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true).FirstOrDefault() as Label;
+                Label nLabelObject = this.m_oMainFormObject.Controls.Find("lblCollect_SSC", true).FirstOrDefault() as Label;
                 RichTextBox nRichTextBoxPreviewNumber = this.m_oMainFormObject.Controls.Find("richboxQSCResult", true).FirstOrDefault() as RichTextBox;
                 nLabelObject.Text = "0 注";
                 nRichTextBoxPreviewNumber.Text = "";

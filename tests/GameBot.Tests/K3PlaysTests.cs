@@ -223,7 +223,7 @@ namespace GameBot.Tests
             string[] stArrCombination = m_oApp.Ui(() => Find<RichTextBox>(frmMain, "richboxQSCResult").Text).Split(new[] { "<span>" }, StringSplitOptions.None);
             Assert.Single(stArrCombination);
             Assert.Equal(3, stArrCombination[0].Split(' ').Distinct().Intersect(new[] { "3个6", "3个5", "3个4", "3个3" }).Count());
-            Assert.Equal("3 注", m_oApp.Ui(() => Find<Label>(frmMain, "lblBetCountAndAmount").Text));
+            Assert.Equal("3 注", m_oApp.Ui(() => Find<Label>(frmMain, "lblCollect_SSC").Text));
         }
 
         /// <summary>
@@ -426,7 +426,7 @@ namespace GameBot.Tests
                 m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "nudRandNumber").Value = 2);
                 m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnPlay")));
                 Assert.Equal("2(注)", m_oApp.Ui(() => Find<Label>(frmMain, "lblRandNumberDareDesc").Text));
-                Assert.Equal(2, m_oApp.Ui(() => Find<RichTextBox>(frmMain, "rtbAutomaticLog").Lines.Length));
+                Assert.Equal(2, m_oApp.Ui(() => Find<RichTextBox>(frmMain, "rtbAutomaticLog").Text).Split(' ').Distinct().Count());
                 m_oApp.Ui(() => Find<Button>(frmMain, "btnSaveProgramSet").PerformClick());
                 Assert.DoesNotContain("[BET_WIN_CODE]", File.ReadAllText(ProgramFile(stName)));
 
