@@ -329,6 +329,23 @@ namespace GameBot
             {
                 cboControl.DropDownStyle = ComboBoxStyle.DropDownList;
                 cboControl.Items.Add("");
+                // 版面之外改选显示中的（方法）下拉框时：其后执行的方法版面所显示的控件，由 EndPlayLayout 重新摆放
+                cboControl.SelectedIndexChanged += (sender, e) =>
+                {
+                    if (m_isLayingOut || !m_nHsShown.Contains(cboControl))
+                    {
+                        return;
+                    }
+                    m_pnlK3Play.SuspendLayout();
+                    m_isHiding = true;
+                    foreach (Control oParked in m_pnlK3Play.Controls.Cast<Control>().Where(c => c != m_cboPlayKind && !m_nHsShown.Contains(c)))
+                    {
+                        oParked.Visible = false;
+                    }
+                    m_isHiding = false;
+                    m_isLayingOut = true;
+                    m_pnlK3Play.BeginInvoke((Action)EndPlayLayout);
+                };
             }
             DataGridView dgvControl = oControl as DataGridView;
             if (dgvControl != null)

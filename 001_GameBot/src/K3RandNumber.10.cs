@@ -299,7 +299,7 @@ namespace GameBot
                     switch (iCount)
                     {
                         case 0:
-                            strName = UIChangeAsset.CTRL_NAME_checkBoxHezhiSanBuTongHaoSelect;
+                            strName = "cboxK3S";
                             break;
                     }
                     // Only suffix 0 is checked, so each row holds either zero or one value: the
@@ -358,7 +358,7 @@ namespace GameBot
                 {
                     // The lookup happens once per row inside the loop. An empty row list never
                     // enters it and returns true.
-                    num = m_oMainFormObject.Controls.Find(UIChangeAsset.CTRL_NAME_domainUpDownPlayRedNumber + i, true).FirstOrDefault() as NumericUpDown;
+                    num = m_oMainFormObject.Controls.Find("nudK3Counts", true).FirstOrDefault() as NumericUpDown;
                     // Fails when more values are requested than were ticked. Example: selector
                     // value 2 with one ticked value gives 2 > 1, so it returns false.
                     if (num.Value > p_nLnAstCheckedState[i].Length)
@@ -391,7 +391,7 @@ namespace GameBot
                 // naming that the count check uses.
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
-                    nLstSelectCount.Add(m_oMainFormObject.Controls.Find(UIChangeAsset.CTRL_NAME_domainUpDownPlayRedNumber + i, true).FirstOrDefault() as NumericUpDown);
+                    nLstSelectCount.Add(m_oMainFormObject.Controls.Find("nudK3Counts", true).FirstOrDefault() as NumericUpDown);
                 }                
 
                 // For each row, the inner loop draws as many values as that row's selector asks
@@ -429,7 +429,7 @@ namespace GameBot
             {
                 // Sets the label to the combination count followed by the unit suffix. The cleared
                 // state shows the longer zero text with an amount.
-                Label lblCount = m_oMainFormObject.Controls.Find(UIChangeAsset.CTRL_NAME__lblK3RandNumCount, true).FirstOrDefault() as Label;
+                Label lblCount = m_oMainFormObject.Controls.Find("lblK3Tip5", true).FirstOrDefault() as Label;
                 lblCount.Text = p_nLstCombinations.Count.ToString() + "注";
             }
 
@@ -529,7 +529,7 @@ namespace GameBot
             {
                 // Empties the box first, so the loop appends onto an empty string rather than onto
                 // earlier content.
-                RichTextBox txtpreview = m_oMainFormObject.Controls.Find(UIChangeAsset.CTRL_NAME_richTextBoxPlayInfo, true).FirstOrDefault() as RichTextBox;
+                RichTextBox txtpreview = m_oMainFormObject.Controls.Find("richboxQSCResult", true).FirstOrDefault() as RichTextBox;
                 txtpreview.Text = "";
 
                 // Joins the combinations with commas and adds none after the last one. Example:
@@ -551,11 +551,11 @@ namespace GameBot
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private void ClearPreviewNumber()
             {
-                Label lblCount = m_oMainFormObject.Controls.Find(UIChangeAsset.CTRL_NAME__lblK3RandNumCount, true).FirstOrDefault() as Label;
-                RichTextBox txtpreview = m_oMainFormObject.Controls.Find(UIChangeAsset.CTRL_NAME_richTextBoxPlayInfo, true).FirstOrDefault() as RichTextBox;
+                Label lblCount = m_oMainFormObject.Controls.Find("lblK3Tip5", true).FirstOrDefault() as Label;
+                RichTextBox txtpreview = m_oMainFormObject.Controls.Find("richboxQSCResult", true).FirstOrDefault() as RichTextBox;
                 // This is the same zero text the span play's clear step writes, so both reset
                 // paths leave the label in the same state.
-                lblCount.Text = "0注 共0元";
+                lblCount.Text = "0注共0元";
                 txtpreview.Text = "";
             }
         }

@@ -169,7 +169,7 @@ namespace GameBot
             private MainForm m_oMainFormObject;
 
             /// <summary>
-            /// Binds the strategy to the form and sets nudChoose to the range 1 to 4. Value is
+            /// Binds the strategy to the form and sets nudAmount to the range 1 to 4. Value is
             /// assigned after both bounds, so it ends at 1 whatever the spinner held before.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -177,7 +177,7 @@ namespace GameBot
             {
                 m_oMainFormObject = p_oMainFormObject;
 
-                NumericUpDown nudYBS = this.m_oMainFormObject.Controls.Find("nudChoose", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudYBS = this.m_oMainFormObject.Controls.Find("nudAmount", true).FirstOrDefault() as NumericUpDown;
                 nudYBS.Maximum = 4;
                 nudYBS.Minimum = 1;
                 nudYBS.Value = 1;
@@ -222,7 +222,7 @@ namespace GameBot
 
             /// <summary>
             /// Collects the text of the ticked boxes as one array per group. The only group is
-            /// named ckChoose, and it is read only while nudChoose is visible; otherwise the
+            /// named chk_Shishi_FuShi, and it is read only while nudAmount is visible; otherwise the
             /// returned list is empty.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -235,7 +235,7 @@ namespace GameBot
                 CheckBox ckTmp;
                 string aNameCheckBox = "";
 
-                nudChoose = this.m_oMainFormObject.Controls.Find("nudChoose", true).FirstOrDefault() as NumericUpDown;
+                nudChoose = this.m_oMainFormObject.Controls.Find("nudAmount", true).FirstOrDefault() as NumericUpDown;
                 // The spinner's visibility decides how many groups are read, so the group count is
                 // 0 or 1.
                 if (nudChoose.Visible)
@@ -248,12 +248,12 @@ namespace GameBot
                     switch (i)
                     {
                         case 0:
-                            aNameCheckBox = "ckChoose";
+                            aNameCheckBox = "chk_Shishi_FuShi";
                             break;
                     }
 
 
-                    // Checks ckChoose0 to ckChoose3 in order, so the array follows box order; for
+                    // Checks chk_Shishi_FuShi0 to chk_Shishi_FuShi3 in order, so the array follows box order; for
                     // example, ticking boxes 1 and 3 yields their two texts in that order.
                     for (int j = 0; j < 4; j++)
                     {
@@ -273,13 +273,13 @@ namespace GameBot
 
             /// <summary>
             /// Returns false as soon as any group holds fewer ticked numbers than
-            /// nudChoose.Minimum. With the minimum of 1 set in the constructor, an empty group
+            /// nudAmount.Minimum. With the minimum of 1 set in the constructor, an empty group
             /// fails, while an empty list of groups passes.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private bool CheckCheckBoxCount(List<string[]> p_nLnAstCheckedState)
             {
-                NumericUpDown nudChoose = this.m_oMainFormObject.Controls.Find("nudChoose", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudChoose = this.m_oMainFormObject.Controls.Find("nudAmount", true).FirstOrDefault() as NumericUpDown;
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
@@ -293,7 +293,7 @@ namespace GameBot
             }
 
             /// <summary>
-            /// Compares each group with the spinner named nudYBS plus its index. A group fails when
+            /// Compares each group with the spinner nudAmount. A group fails when
             /// its spinner asks for more numbers than are ticked, for example 3 requested from 2
             /// ticked.
             /// </summary>
@@ -303,7 +303,7 @@ namespace GameBot
                 NumericUpDown nudChoose;
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
-                    nudChoose = this.m_oMainFormObject.Controls.Find("nudYBS" + i, true).FirstOrDefault() as NumericUpDown;
+                    nudChoose = this.m_oMainFormObject.Controls.Find("nudAmount", true).FirstOrDefault() as NumericUpDown;
                     if (nudChoose.Value > p_nLnAstCheckedState[i].Length)
                     {
                         return false;
@@ -313,7 +313,7 @@ namespace GameBot
             }
 
             /// <summary>
-            /// Draws, without replacement, as many numbers from each group as its nudYBS spinner
+            /// Draws, without replacement, as many numbers from each group as its nudAmount spinner
             /// asks for, returning one array per group. The arrays in the passed list are replaced
             /// by the leftover numbers, so the caller's list is changed.
             /// </summary>
@@ -330,7 +330,7 @@ namespace GameBot
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
-                    nLnAstChoose.Add(this.m_oMainFormObject.Controls.Find("nudYBS" + i, true).FirstOrDefault() as NumericUpDown);
+                    nLnAstChoose.Add(this.m_oMainFormObject.Controls.Find("nudAmount", true).FirstOrDefault() as NumericUpDown);
                 }
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
@@ -365,12 +365,12 @@ namespace GameBot
             private void CountNoteAmount(List<string> p_nLstCombinations)
             {
                 string[] arrTmp = p_nLstCombinations[0].Split(' ');
-                Label oLbCountNote = this.m_oMainFormObject.Controls.Find("lbCountNote", true).FirstOrDefault() as Label;
+                Label oLbCountNote = this.m_oMainFormObject.Controls.Find("lbNumber", true).FirstOrDefault() as Label;
                 oLbCountNote.Text = arrTmp.Length + "注";
             }
 
             /// <summary>
-            /// Same enumeration as in K3RandNumberBlackPlay: every selection of nudChoose.Value
+            /// Same enumeration as in K3RandNumberBlackPlay: every selection of nudAmount.Value
             /// numbers from the first group's drawn numbers, with positions kept increasing in
             /// Combine.
             /// </summary>
@@ -380,7 +380,7 @@ namespace GameBot
                 List<string> cTmpCombinations = new List<string>();
                 List<string[]> nLnAstRandNumber = new List<string[]>();
 
-                NumericUpDown nudChoose = this.m_oMainFormObject.Controls.Find("nudChoose", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nudChoose = this.m_oMainFormObject.Controls.Find("nudAmount", true).FirstOrDefault() as NumericUpDown;
                 int nAmount = Convert.ToInt32(nudChoose.Value);
                 // nAmount must not exceed nMaxLength, because the starting positions 0 to nAmount
                 // - 1 index straight into the first array.
@@ -444,13 +444,13 @@ namespace GameBot
             }
 
             /// <summary>
-            /// Writes one combination per line into txtPreview, with separators only between
+            /// Writes one combination per line into rtbPrintBetSheet, with separators only between
             /// entries.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private void DisplayPreviewNumber(List<string> p_nLstCombinations)
             {
-                RichTextBox oRichTextBox = this.m_oMainFormObject.Controls.Find("txtPreview", true).FirstOrDefault() as RichTextBox;
+                RichTextBox oRichTextBox = this.m_oMainFormObject.Controls.Find("rtbPrintBetSheet", true).FirstOrDefault() as RichTextBox;
                 oRichTextBox.Text = "";
                 for (int i = 0; i < p_nLstCombinations.Count; i++)
                 {
@@ -468,8 +468,8 @@ namespace GameBot
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private void ClearPreviewNumber()
             {
-                Label oLbCountNote = this.m_oMainFormObject.Controls.Find("lbCountNote", true).FirstOrDefault() as Label;
-                RichTextBox oRichTextBox = this.m_oMainFormObject.Controls.Find("txtPreview", true).FirstOrDefault() as RichTextBox;
+                Label oLbCountNote = this.m_oMainFormObject.Controls.Find("lbNumber", true).FirstOrDefault() as Label;
+                RichTextBox oRichTextBox = this.m_oMainFormObject.Controls.Find("rtbPrintBetSheet", true).FirstOrDefault() as RichTextBox;
                 oLbCountNote.Text = "0注";
                 oRichTextBox.Text = "";
             }

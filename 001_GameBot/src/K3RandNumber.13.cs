@@ -55,7 +55,7 @@ namespace GameBot
 
             /// <summary>
             /// Collects the texts of ticked boxes into one string array per row, in checkbox order.
-            /// Only row 0 exists. It is read only while selectcount is visible; otherwise the
+            /// Only row 0 exists. It is read only while nudBetNumeri is visible; otherwise the
             /// result is an empty list, and both checks then pass because there is nothing to loop
             /// over.
             /// </summary>
@@ -64,9 +64,9 @@ namespace GameBot
                 var nLnAstCheckedState = new List<string[]>();
                 var nLstCheckedValue = new List<string>();
 
-                var nSspCheckCount = m_oMainFormObject.Controls.Find("selectcount", true).FirstOrDefault() as NumericUpDown;
+                var nSspCheckCount = m_oMainFormObject.Controls.Find("nudBetNumeri", true).FirstOrDefault() as NumericUpDown;
                 var nSspLine = 0;
-                // A hidden selectcount leaves nSspLine at 0 and skips the row loop entirely.
+                // A hidden nudBetNumeri leaves nSspLine at 0 and skips the row loop entirely.
                 if (nSspCheckCount.Visible)
                 {
                     nSspLine += 1;
@@ -78,11 +78,11 @@ namespace GameBot
                     switch (i)
                     {
                         case 0:
-                            n_m_StrControlName = "numberl0";
+                            n_m_StrControlName = "chkBetNum";
                             break;
                     }
 
-                    // This play reads four boxes, named numberl00 through numberl03.
+                    // This play reads four boxes, named chkBetNum0 through chkBetNum3.
                     for (var j = 0; j < 4; j++)
                     {
                         var nOffset = m_oMainFormObject.Controls.Find(n_m_StrControlName + j, true).FirstOrDefault() as
@@ -102,13 +102,13 @@ namespace GameBot
             }
 
             /// <summary>
-            /// Fails if any row has fewer ticked boxes than selectcount.Minimum, which the
+            /// Fails if any row has fewer ticked boxes than nudBetNumeri.Minimum, which the
             /// constructors set for each play type. For example, with a minimum of 3 and only two
             /// boxes ticked, this returns false and Execute shows the rule alert.
             /// </summary>
             private bool CheckCheckBoxCount(List<string[]> p_nLnAstCheckedState)
             {
-                var nSspMinCount = m_oMainFormObject.Controls.Find("selectcount", true).FirstOrDefault() as NumericUpDown;
+                var nSspMinCount = m_oMainFormObject.Controls.Find("nudBetNumeri", true).FirstOrDefault() as NumericUpDown;
                 for (var i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
                     if (p_nLnAstCheckedState[i].Length < nSspMinCount.Minimum)
@@ -120,8 +120,8 @@ namespace GameBot
             }
 
             /// <summary>
-            /// Row i is paired with the spinner named "r" + i. The check fails when that spinner
-            /// asks for more draws than row i has ticked values. For example, r0 = 4 with three
+            /// Row 0 is paired with the spinner nudBetNumeri. The check fails when that spinner
+            /// asks for more draws than the row has ticked values. For example, 4 with three
             /// boxes ticked gives false. This guarantees RandSelectNumber never draws from an
             /// emptied row.
             /// </summary>
@@ -130,7 +130,7 @@ namespace GameBot
                 for (var i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
                     System.Windows.Forms.NumericUpDown nOspRedThree =
-                        m_oMainFormObject.Controls.Find("r" + i, true).FirstOrDefault() as NumericUpDown;
+                        m_oMainFormObject.Controls.Find("nudBetNumeri", true).FirstOrDefault() as NumericUpDown;
                     if (nOspRedThree.Value > p_nLnAstCheckedState[i].Length)
                     {
                         return false;
@@ -158,7 +158,7 @@ namespace GameBot
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
-                    nSpoNumberCount.Add(m_oMainFormObject.Controls.Find("r" + i, true).FirstOrDefault() as NumericUpDown);
+                    nSpoNumberCount.Add(m_oMainFormObject.Controls.Find("nudBetNumeri", true).FirstOrDefault() as NumericUpDown);
                 }
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
@@ -181,22 +181,22 @@ namespace GameBot
 
 
             /// <summary>
-            /// Writes the bet count followed by 注 into the perioditem label.
+            /// Writes the bet count followed by 注 into the lbOpenBoxPeriod label.
             /// </summary>
             private void CountNoteAmount(List<string> p_nLstCombinations)
             {
-                Label nLabSeletedCombinations = m_oMainFormObject.Controls.Find("perioditem", true).FirstOrDefault() as Label;
+                Label nLabSeletedCombinations = m_oMainFormObject.Controls.Find("lbOpenBoxPeriod", true).FirstOrDefault() as Label;
                 nLabSeletedCombinations.Text = p_nLstCombinations.Count + "注";
             }
 
             /// <summary>
-            /// Each of the first selectcount drawn rows becomes one bet made of its only value.
-            /// This needs at least selectcount rows from RandSelectNumber.
+            /// Each of the first nudBetNumeri drawn rows becomes one bet made of its only value.
+            /// This needs at least nudBetNumeri rows from RandSelectNumber.
             /// </summary>
             private void PlayCombinations(List<string[]> p_nLnAstRandNumber)
             {
                 var nLstPlayCombinations = new List<string>();
-                NumericUpDown nSspCheckCount = m_oMainFormObject.Controls.Find("selectcount", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown nSspCheckCount = m_oMainFormObject.Controls.Find("nudBetNumeri", true).FirstOrDefault() as NumericUpDown;
                 int nSpoLength = Convert.ToInt32(nSspCheckCount.Value);
                 string nSpoTmpResult = "";
                 for (int i = 0; i < nSpoLength; i++)
@@ -215,7 +215,7 @@ namespace GameBot
             /// </summary>
             private void DisplayPreviewNumber(List<string> p_nLstCombinations)
             {
-                var nRtbPreviewNumber = m_oMainFormObject.Controls.Find("richTextBox1", true).FirstOrDefault() as RichTextBox;
+                var nRtbPreviewNumber = m_oMainFormObject.Controls.Find("rtbBetSelect", true).FirstOrDefault() as RichTextBox;
                 nRtbPreviewNumber.Text = "";
                 for (int i = 0; i < p_nLstCombinations.Count; i++)
                 {
@@ -233,8 +233,8 @@ namespace GameBot
             /// </summary>
             private void ClearPreviewNumber()
             {
-                Label nLabSeletedCombinations = m_oMainFormObject.Controls.Find("perioditem", true).FirstOrDefault() as Label;
-                RichTextBox nRtbPreviewNumber = m_oMainFormObject.Controls.Find("richTextBox1", true).FirstOrDefault() as RichTextBox;
+                Label nLabSeletedCombinations = m_oMainFormObject.Controls.Find("lbOpenBoxPeriod", true).FirstOrDefault() as Label;
+                RichTextBox nRtbPreviewNumber = m_oMainFormObject.Controls.Find("rtbBetSelect", true).FirstOrDefault() as RichTextBox;
                 nLabSeletedCombinations.Text = "0注";
                 nRtbPreviewNumber.Text = "";
             }

@@ -4,7 +4,7 @@
  * labels or moves them by a shared vertical offset. When the second option box changes,
  * StartLayout runs. It detaches the old strategy, builds a new one into the static
  * MainForm.m_I_PlayGameStrategy, and re-lays the panel. It then clears earlier entries and
- * attaches the new strategy to btnABC and btnSaveProgramSet. The strategy object is the only state
+ * attaches the new strategy to btnBetSelect and btnSaveProgramSet. The strategy object is the only state
  * shared across play classes, so detaching must happen before it is replaced.
  */
 using System;
@@ -311,14 +311,14 @@ namespace GameBot
             }
 
             /// <summary>
-            /// Attaches the current strategy's Execute to both btnABC and btnSaveProgramSet. If no
+            /// Attaches the current strategy's Execute to both btnBetSelect and btnSaveProgramSet. If no
             /// strategy has been chosen yet, it first creates the single-play one. Each call adds
             /// handlers, so callers must detach the previous ones first, as StartLayout does.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public void PlayDenomination()
             {
-                Button button = m_oMainFormObject.Controls.Find("btnABC", true).FirstOrDefault() as Button;
+                Button button = m_oMainFormObject.Controls.Find(BetSelectControl.BUTTON, true).FirstOrDefault() as Button;
 
                 if (MainForm.m_I_PlayGameStrategy == null)
                 {
@@ -350,7 +350,7 @@ namespace GameBot
             private void StartLayout(object sender, EventArgs e)
             {
                 ComboBox cboOption2 = sender as ComboBox;
-                Button button = m_oMainFormObject.Controls.Find("btnABC", true).FirstOrDefault() as Button;
+                Button button = m_oMainFormObject.Controls.Find(BetSelectControl.BUTTON, true).FirstOrDefault() as Button;
                 //取消所有選單綁定的函數
                 if (MainForm.m_I_PlayGameStrategy != null)
                 {

@@ -34,6 +34,11 @@ namespace GameBot
             MainForm m_oMainFormObject;
 
             /// <summary>
+            /// The 二同号 play built last, whose handlers the next one takes off the combo boxes.
+            /// </summary>
+            private static K3RandNumberErTong s_oLastErTong;
+
+            /// <summary>
             /// The play-type combo box is filled with the methods of the menu entry whose classid
             /// is 84; an empty list makes setting its index to 0 throw ArgumentOutOfRangeException.
             /// </summary>
@@ -56,6 +61,14 @@ namespace GameBot
                     aListPlayTypes.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(a => a.data.classid == 84).data.realdata[i].app_methodname);
                 }
                 string[] aListPlayTypes1 = aListPlayTypes.ToArray();
+                // The previous 二同号 play's handlers leave both combo boxes first, so refilling them
+                // lays out only this play.
+                if (s_oLastErTong != null)
+                {
+                    cboPlayTypes.SelectedIndexChanged -= s_oLastErTong.cboPlayTypes_SelectedIndexChanged;
+                    cboPlaySubtypeLayout_.SelectedIndexChanged -= s_oLastErTong.StartLayout;
+                }
+                s_oLastErTong = this;
                 cboPlayTypes.Items.Clear();
                 cboPlayTypes.Items.AddRange(aListPlayTypes1);
 

@@ -172,6 +172,11 @@ namespace GameBot
             }
             m_I_PlayGameStrategy = null;
             m_I_K3PlayClass = ndPlay[stPlayKind].ProducePlayClass(this);
+            // 玩法的方法下拉框（项目为其玩法组的各方法）显示，可改选方法
+            foreach (ComboBox cboMethod in m_oK3Control.m_pnlK3Play.Controls.OfType<ComboBox>().Where(c => oMenu != null && c.Items.Count > 1 && c.Items.Cast<object>().Select(Convert.ToString).SequenceEqual(oMenu.data.realdata.Select(r => r.app_methodname))))
+            {
+                cboMethod.Visible = true;
+            }
             m_oK3Control.EndPlayLayout();
         }
 

@@ -451,6 +451,46 @@ namespace GameBot.Tests
         }
 
         [Fact]
+        public void RandomPlaysDrawFromTheBoxesTheyShowAndSaveWithoutEndingTheProgram()
+        {
+            MainForm frmMain = ShowK3();
+            string stLotteryBefore = UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID;
+            string stName = "K3" + DateTime.Now.Ticks;
+            // play, ticked boxes, count box and its count, button, note label and its count, preview, method combo and method
+            string[][] stArrArrPlay =
+            {
+                new[] { "颜色", "cboxK3S0", "nudK3Counts", "1", "btnK3AddIssue", "lblK3Tip5", "1注", "richboxQSCResult", "cboK3CqShiCaiPlayKind", "大" },
+                new[] { "杂六", "chk_Shishi_FuShi1 chk_Shishi_FuShi2 chk_Shishi_FuShi3", "nudAmount", "2", "btnPlay", "lbNumber", "2注", "rtbPrintBetSheet", "cboPlayMethod", "包子" },
+                new[] { "三连号", "chkBetNum0 chkBetNum1 chkBetNum2", "nudBetNumeri", "2", "btnBetSelect", "lbOpenBoxPeriod", "2注", "rtbBetSelect", "cboOption2", "三【三连号-标准键投】" },
+                new[] { "三不同号", "ckb3bth0 ckb3bth1 ckb3bth2", "nudBetMoney", "2", "btnBonusStatPlay", "lblBetNumTitle", "2(注)", "rbBonusStatContent", BetSelectControl.SECONDCOMBOX, "三连号通选" },
+            };
+            try
+            {
+                AddProgram(frmMain, stName);
+                foreach (string[] stArrPlay in stArrArrPlay)
+                {
+                    ShowPlay(frmMain, "隨機號碼", stArrPlay[0], stArrPlay[8], stArrPlay[9]);
+                    string[] stArrBox = stArrPlay[1].Split(' ');
+                    AssertShown(frmMain, stArrBox.Concat(new[] { stArrPlay[2], stArrPlay[4], stArrPlay[7], stArrPlay[8] }).ToArray());
+                    Tick(frmMain, stArrBox);
+                    m_oApp.Ui(() => Find<NumericUpDown>(frmMain, stArrPlay[2]).Value = int.Parse(stArrPlay[3]));
+                    m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, stArrPlay[4])));
+                    Assert.Equal(stArrPlay[6], m_oApp.Ui(() => Find<Label>(frmMain, stArrPlay[5]).Text));
+                    string[] stArrCaption = m_oApp.Ui(() => stArrBox.Select(stBox => Find<CheckBox>(frmMain, stBox).Text).ToArray());
+                    Assert.Contains(stArrCaption, stCaption => m_oApp.Ui(() => Find<RichTextBox>(frmMain, stArrPlay[7]).Text).Contains(stCaption));
+                    // the validator has no branch for these plays: 保存 writes no code and the program goes on
+                    m_oApp.Ui(() => Find<Button>(frmMain, "btnSaveProgramSet").PerformClick());
+                    Assert.DoesNotContain("[BET_WIN_CODE]", File.ReadAllText(ProgramFile(stName)));
+                }
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stName));
+                m_oApp.Ui(() => frmMain.SelectLottery(stLotteryBefore));
+            }
+        }
+
+        [Fact]
         public void CodeTransformRowClickTicksItsNumbersForEditing()
         {
             MainForm frmMain = ShowK3();
