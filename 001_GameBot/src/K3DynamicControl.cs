@@ -198,7 +198,7 @@ namespace GameBot
             { "btnAddData_", stMessage.stAddBet }, { "btnRandom_", stMessage.stEditBet },               //猜一码
             { "btnRecord", stMessage.stAddBet }, { "btnAddNumber", stMessage.stEditBet },               //跨度
             { "btnStart", "隨機" }, { "btnSelfBuy", "隨機" }, { "btnBuy", "隨機" },                      //随机号码猜一码、跨度，和值，猜不出
-            { "btnK3AddIssue", "隨機" }, { "btnPlay", "隨機" }, { "btnBetSelect", "隨機" }, { "btnBonusStatPlay", "隨機" }, //随机号码二同号、颜色，二不同号、杂六、半顺，三连号，三不同号
+            { "btnK3AddIssue", "隨機" }, { "btnPlay", "隨機" }, { "btnBetSelect", "隨機" }, { "btnBonusStatPlay", "隨機" }, { "btnABC", "隨機" }, //随机号码二同号、颜色，二不同号、杂六，三连号，三不同号，半顺
         };
 
         /// <summary>

@@ -52,14 +52,14 @@ namespace GameBot
             /// <param name="p_oMainFormObject">主窗体对象</param>
             public K3RandNumberBanShunSinglePlay(MainForm p_oMainFormObject)
             {
-                // The form must already contain nudMDMin9, because the constructor configures it
+                // The form must already contain numBetPrice, because the constructor configures it
                 // straight away.
                 m_oMainFormObject = p_oMainFormObject;
 
                 # region 初始化玩法8之1分页最小胆拖数量
-                // nudMDMin9 is shared by every strategy here, and this one allows 1 to 12 numbers
-                // per bet. Constructing another strategy later overwrites these limits.
-                NumericUpDown m_oNudMD8 = m_oMainFormObject.Controls.Find("nudMDMin9",true).FirstOrDefault() as NumericUpDown;
+                // numBetPrice is the count box the 半顺 layout shows; this strategy allows 1 to 12
+                // numbers per bet.
+                NumericUpDown m_oNudMD8 = m_oMainFormObject.Controls.Find("numBetPrice",true).FirstOrDefault() as NumericUpDown;
                 // The int array is the decimal's bit layout (low, middle, high, flags), so this is
                 // plain 12. Maximum is set before Minimum and Value, so a larger value left by
                 // another play type is pulled into range first.
@@ -112,11 +112,11 @@ namespace GameBot
                 NumericUpDown m_oNudCount;
                 CheckBox m_oCkbTmp;
                 // paging counts the number-pick pages in use. There is one page, and it counts
-                // only while nudMDMin9 is visible; otherwise an empty list is returned.
+                // only while numBetPrice is visible; otherwise an empty list is returned.
                 int paging = 0;
                 String prefix = "";
 
-                m_oNudCount = m_oMainFormObject.Controls.Find("nudMDMin9", true).FirstOrDefault() as NumericUpDown;
+                m_oNudCount = m_oMainFormObject.Controls.Find("numBetPrice", true).FirstOrDefault() as NumericUpDown;
 
                 if (m_oNudCount.Visible == true)
                 {
@@ -128,11 +128,11 @@ namespace GameBot
                     switch (i)
                     {
                         case 0:
-                            prefix = "HZ";
+                            prefix = "cboOpenBoxNumber_";
                             break;
                             
                     }
-                    // Reads boxes HZ0 to HZ11 in order, so the array keeps the on-screen order of
+                    // Reads boxes cboOpenBoxNumber_0 to cboOpenBoxNumber_11 in order, so the array keeps the on-screen order of
                     // the ticked numbers. Each box's Text is stored, not its index.
                     for (int j = 0; j < 12; j++)
                     {
@@ -157,7 +157,7 @@ namespace GameBot
             /// <param name="p_nLnAstCheckedState"></param>
             private Boolean CheckCheckBoxCount(List<String[]> p_nLnAstCheckedState)
             {
-                NumericUpDown mdMinCount = m_oMainFormObject.Controls.Find("nudMDMin9", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown mdMinCount = m_oMainFormObject.Controls.Find("numBetPrice", true).FirstOrDefault() as NumericUpDown;
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
                     // Compares with Minimum, the fixed lower bound of 1 set in the constructor,
@@ -180,9 +180,9 @@ namespace GameBot
                 NumericUpDown mdSelectCount;
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
-                    // The draw count for page i is in the control named nudMD9 followed by the
-                    // page index, so page 0 uses nudMD90.
-                    mdSelectCount = m_oMainFormObject.Controls.Find("nudMD9" + i, true).FirstOrDefault() as NumericUpDown;
+                    // The draw count for page i is in the control numBetPrice, the same for every
+                    // page.
+                    mdSelectCount = m_oMainFormObject.Controls.Find("numBetPrice", true).FirstOrDefault() as NumericUpDown;
                     // Fails when more numbers are requested than were ticked: 3 ticked with a
                     // count of 4 fails, while 4 ticked with 4 passes. This keeps RandSelectNumber
                     // from drawing out of an emptied array.
@@ -214,7 +214,7 @@ namespace GameBot
                 {
                     // Collects the draw-count control of every page first, so the drawing loop
                     // below can index them by page.
-                    mdSelectCount.Add(m_oMainFormObject.Controls.Find("nudMD9" + i, true).FirstOrDefault() as NumericUpDown);
+                    mdSelectCount.Add(m_oMainFormObject.Controls.Find("numBetPrice", true).FirstOrDefault() as NumericUpDown);
                 }
 
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
@@ -249,7 +249,7 @@ namespace GameBot
                 // exists.
                 String[] combinationsTmp = p_nLstCombinations[0].Split(' ');  //拿出第一行号码，分出数组长度
 
-                Label m_oLblPlayCount = m_oMainFormObject.Controls.Find("lblTotalPlayCount", true).FirstOrDefault() as Label;
+                Label m_oLblPlayCount = m_oMainFormObject.Controls.Find("lbOpenBoxPeriod", true).FirstOrDefault() as Label;
                 // The label shows that count followed by the bet unit.
                 m_oLblPlayCount.Text = combinationsTmp.Length.ToString() + "注";
             }
@@ -262,10 +262,10 @@ namespace GameBot
             {
                 List<String> p_nLstCombinations = new List<String>();
 
-                // M, the numbers per bet, comes from nudMDMin9's current value, and N is how many
+                // M, the numbers per bet, comes from numBetPrice's current value, and N is how many
                 // numbers page 0 drew. M must not exceed N, or the first line indexes past the end
                 // of the drawn array.
-                NumericUpDown mdMinCount = m_oMainFormObject.Controls.Find("nudMDMin9", true).FirstOrDefault() as NumericUpDown;
+                NumericUpDown mdMinCount = m_oMainFormObject.Controls.Find("numBetPrice", true).FirstOrDefault() as NumericUpDown;
                 //获得拖的数量
                 int M = System.Convert.ToInt32(mdMinCount.Value);
                 //获得投注区个数
@@ -351,7 +351,7 @@ namespace GameBot
             /// <param name="p_nLstCombinations">号码组合数组</param>
             private void DisplayPreviewNumber(List<String> p_nLstCombinations)
             {
-                RichTextBox m_oTrbRandPreviewNumber = m_oMainFormObject.Controls.Find("trbRandPreview", true).FirstOrDefault() as RichTextBox;
+                RichTextBox m_oTrbRandPreviewNumber = m_oMainFormObject.Controls.Find("richTextBoxMessage", true).FirstOrDefault() as RichTextBox;
                 // Empties the box first so old lines are replaced. Lines are then joined by
                 // newlines with none after the last, and each += reassigns the whole Text.
                 m_oTrbRandPreviewNumber.Text = "";
@@ -371,8 +371,8 @@ namespace GameBot
             private void ClearPreviewNumber()
             {
                 #region 初始化方案号码清除窗口
-                Label m_oLblPlayCount = m_oMainFormObject.Controls.Find("lblTotalPlayCount", true).FirstOrDefault() as Label;
-                RichTextBox m_oTrbRandPreviewNumber = m_oMainFormObject.Controls.Find("trbRandPreview", true).FirstOrDefault() as RichTextBox;
+                Label m_oLblPlayCount = m_oMainFormObject.Controls.Find("lbOpenBoxPeriod", true).FirstOrDefault() as Label;
+                RichTextBox m_oTrbRandPreviewNumber = m_oMainFormObject.Controls.Find("richTextBoxMessage", true).FirstOrDefault() as RichTextBox;
 
                 m_oLblPlayCount.Text = "投注次数：0";
                 m_oTrbRandPreviewNumber.Text = "";

@@ -39,7 +39,10 @@ namespace GameBot
                 cboPlayType.SelectedIndex = 0;
                 cboPlayMethod.Items.Clear();
                 cboPlayMethod.Items.AddRange(strArray);
-                cboPlayMethod.SelectedIndexChanged += new EventHandler(StartLayout);
+                // 杂六 and 半顺 share this combo box: the previous play's layout handler leaves it first.
+                cboPlayMethod.SelectedIndexChanged -= s_evPlayMethodLayout;
+                s_evPlayMethodLayout = new EventHandler(StartLayout);
+                cboPlayMethod.SelectedIndexChanged += s_evPlayMethodLayout;
                 cboPlayMethod.SelectedIndex = 0;
             }
 
@@ -52,7 +55,7 @@ namespace GameBot
             public void PlayDenomination()
             {
                 // 下注時禁止選擇投注玩法，需要下注後解禁狀態。
-                Button btnPlay = this.m_oMainFormObject.Controls.Find("btnPlay", true).FirstOrDefault() as Button;
+                Button btnPlay = this.m_oMainFormObject.Controls.Find("btnABC", true).FirstOrDefault() as Button;
 
                 // 未下註不更改狀態
                 if (MainForm.m_I_PlayGameStrategy == null)
@@ -87,7 +90,7 @@ namespace GameBot
             private void StartLayout(object sender, EventArgs e)
             {
                 ComboBox cbo_PlayMethod = sender as ComboBox;
-                Button btn_Own = this.m_oMainFormObject.Controls.Find("btnPlay", true).FirstOrDefault() as Button;
+                Button btn_Own = this.m_oMainFormObject.Controls.Find("btnABC", true).FirstOrDefault() as Button;
 
                 #region 選擇投注秘略後，投注按鈕刪掉
 

@@ -11,6 +11,11 @@ namespace GameBot
     partial class K3RandNumber
     {
         /// <summary>
+        /// The layout handler that the 杂六 or 半顺 play built last put on cboPlayMethod.
+        /// </summary>
+        private static EventHandler s_evPlayMethodLayout;
+
+        /// <summary>
         /// 大小单双
         /// </summary>
         public partial class K3RandNumberZaLiu : iPlayClass
@@ -47,7 +52,10 @@ namespace GameBot
                 // The handler must be attached before SelectedIndex is set, so that selecting
                 // index 0 runs StartLayout and the first method is laid out immediately. If
                 // realdata is empty, setting index 0 on an empty list throws.
-                cboPlayMethod.SelectedIndexChanged += new EventHandler(StartLayout);
+                // 杂六 and 半顺 share this combo box: the previous play's layout handler leaves it first.
+                cboPlayMethod.SelectedIndexChanged -= s_evPlayMethodLayout;
+                s_evPlayMethodLayout = new EventHandler(StartLayout);
+                cboPlayMethod.SelectedIndexChanged += s_evPlayMethodLayout;
                 cboPlayMethod.SelectedIndex = 0;
             }
 

@@ -462,6 +462,7 @@ namespace GameBot.Tests
                 new[] { "颜色", "cboxK3S0", "nudK3Counts", "1", "btnK3AddIssue", "lblK3Tip5", "1注", "richboxQSCResult", "cboK3CqShiCaiPlayKind", "大" },
                 new[] { "杂六", "chk_Shishi_FuShi1 chk_Shishi_FuShi2 chk_Shishi_FuShi3", "nudAmount", "2", "btnPlay", "lbNumber", "2注", "rtbPrintBetSheet", "cboPlayMethod", "包子" },
                 new[] { "三连号", "chkBetNum0 chkBetNum1 chkBetNum2", "nudBetNumeri", "2", "btnBetSelect", "lbOpenBoxPeriod", "2注", "rtbBetSelect", "cboOption2", "三【三连号-标准键投】" },
+                new[] { "半顺", "cboOpenBoxNumber_0 cboOpenBoxNumber_1 cboOpenBoxNumber_2", "numBetPrice", "2", "btnABC", "lbOpenBoxPeriod", "2注", "richTextBoxMessage", "cboPlayMethod", "包子" },
                 new[] { "三不同号", "ckb3bth0 ckb3bth1 ckb3bth2", "nudBetMoney", "2", "btnBonusStatPlay", "lblBetNumTitle", "2(注)", "rbBonusStatContent", BetSelectControl.SECONDCOMBOX, "三连号通选" },
             };
             try
