@@ -621,7 +621,7 @@ namespace GameBot
                          ClearCheckBoxValue();
 
                          // This play has a single box, so the prefix is fixed.
-                         l_stSelectControlName = "cbSelectTwoRepeatNumber";
+                         l_stSelectControlName = "chkButongEnableBox";
                             
                             // An empty first segment leaves the box unchecked.
                             if (!string.IsNullOrEmpty(l_stLstSelectedValue[0][0]))
@@ -633,7 +633,7 @@ namespace GameBot
                                 {
 
                                     // Both the "三军" case and the default give index 0, so every
-                                    // item checks the single box cbSelectTwoRepeatNumber0.
+                                    // item checks the single box chkButongEnableBox0.
                                     switch (l_stABPosition[l_j])
                                     {
                                         case "三军":
@@ -672,9 +672,9 @@ namespace GameBot
                  int l_iBetNoteCount = 0;
 
                  DataGridView l_oDataGridView = m_oMainFormObject.
-                     Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                     Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
 
-                 // Returns one array holding the text of cbSelectTwoRepeatNumber0 if it is
+                 // Returns one array holding the text of chkButongEnableBox0 if it is
                  // checked.
                  l_nLnAstSelectedNumber = SaveCheckedState();
                  // With the only box unchecked, nothing is added and an alert is shown.
@@ -726,7 +726,7 @@ namespace GameBot
              {
                  // Finds the grid by name, like every other method here.
                  DataGridView l_oDataGridView = m_oMainFormObject.
-           Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+           Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
 
                  // Column 0 gets the next one-based number, for example 1 for an empty grid.
                  l_oDataGridView.Rows.Add(new object[] { l_oDataGridView.RowCount + 1, 
@@ -748,7 +748,7 @@ namespace GameBot
              private void EditBetNumber(string p_stBetnumber, int p_iNoteCount)
              {
                  DataGridView l_oDataGridView = m_oMainFormObject.
-           Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+           Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
 
                  // An empty grid has no current row, so nothing is written.
                  if (l_oDataGridView.RowCount > 0)
@@ -773,7 +773,7 @@ namespace GameBot
                  CheckBox l_oCheckBox;
                  string l_stControlName = "";
 
-                 l_stControlName = "cbSelectTwoRepeatNumber";
+                 l_stControlName = "chkButongEnableBox";
                  // Runs only for index 0, so the array holds zero texts or one.
                  for (int l_i = 0; l_i < 1; l_i++)
                  {
@@ -825,7 +825,7 @@ namespace GameBot
                  for (int l_i = 0; l_i < 1; l_i++)
                  {
                      l_oCheckBox = m_oMainFormObject.
-           Controls.Find("cbSelectTwoRepeatNumber" + l_i, true).FirstOrDefault() as CheckBox;
+           Controls.Find("chkButongEnableBox" + l_i, true).FirstOrDefault() as CheckBox;
                      l_oCheckBox.Checked = false;
 
                  }

@@ -280,7 +280,7 @@ namespace GameBot
                         // by the stored entry remain ticked.
                         ClearCheckBoxValue();
 
-                        stSelectBoxType = "BlackRedBall";
+                        stSelectBoxType = "chkCodeTransformColorSheet_";
 
                         // An empty first part leaves every box cleared and ticks nothing.
                         if (!string.IsNullOrEmpty(oPreviousNum[0][0]))
@@ -294,12 +294,12 @@ namespace GameBot
                             for (int j = 0; j < stArrFirst.Length; j++)
                             {
                                 // The index defaults to 0 for each token, so a token that matches
-                                // no case, such as "05", still ticks BlackRedBall0.
+                                // no case, such as "05", still ticks chkCodeTransformColorSheet_0.
                                 int iIterator = 0;
 
                                 switch (stArrFirst[j].ToString())
                                 {
-                                    // Only "01" is recognised here, mapping to BlackRedBall0, the
+                                    // Only "01" is recognised here, mapping to chkCodeTransformColorSheet_0, the
                                     // single box this play type scans.
                                     case ("01"):
                                         iIterator = 0;
@@ -307,7 +307,7 @@ namespace GameBot
                                 }
 
                                 // The box name is the prefix plus the index, for example
-                                // "BlackRedBall0". A name that resolves to no CheckBox leaves
+                                // "chkCodeTransformColorSheet_0". A name that resolves to no CheckBox leaves
                                 // chkTemp null on the next line.
                                 CheckBox chkTemp = m_oMainFormObject.Controls.Find(stSelectBoxType + iIterator, true).FirstOrDefault() as CheckBox;
 
@@ -330,7 +330,7 @@ namespace GameBot
 
                 string stBetNumber = "";
                 int iNoteCount = 0;
-                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
 
                 //獲取選中號碼
                 oSelectedNum = SaveCheckedState();
@@ -377,7 +377,7 @@ namespace GameBot
             /// <param name="p_iNoteCount">注數</param>
             private void AddBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
 
                 // The sequence number is derived from the current row count rather than stored
                 // anywhere, so numbering reflects the grid at the moment of adding.
@@ -395,7 +395,7 @@ namespace GameBot
             /// <param name="p_iNoteCount">編輯後的注數</param>
             private void EditBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
 
                 if (dgvCodeRotationNumberList.RowCount > 0)
                 {
@@ -417,9 +417,9 @@ namespace GameBot
 
                 string stSelectBoxType = "";
 
-                stSelectBoxType = "BlackRedBall";
+                stSelectBoxType = "chkCodeTransformColorSheet_";
 
-                // With a bound of 1 only BlackRedBall0 is read, so the resulting array holds at
+                // With a bound of 1 only chkCodeTransformColorSheet_0 is read, so the resulting array holds at
                 // most one token and the count is at most 1.
                 for (int k = 0; k < 1; k++)
                 {
@@ -475,7 +475,7 @@ namespace GameBot
                 // cleared here would keep its tick after an add or edit.
                 for (int k = 0; k < 1; k++)
                 {
-                    chkTemp = m_oMainFormObject.Controls.Find("BlackRedBall" + k, true).FirstOrDefault() as CheckBox;                    
+                    chkTemp = m_oMainFormObject.Controls.Find("chkCodeTransformColorSheet_" + k, true).FirstOrDefault() as CheckBox;                    
                     chkTemp.Checked = false;
                 }
             }
@@ -498,7 +498,7 @@ namespace GameBot
         }
 
         /// <summary>
-        /// The four-box variant: it scans BlackRedBall0 to BlackRedBall3, and its cell-click switch
+        /// The four-box variant: it scans chkCodeTransformColorSheet_0 to chkCodeTransformColorSheet_3, and its cell-click switch
         /// maps the tokens "01" to "04" back to those four boxes.
         /// </summary>
         public class K3CodeTransformZaLiuSinglePlay : iPlayGameStrategy, iCodeTransformCellClick
@@ -527,14 +527,14 @@ namespace GameBot
 
                         ClearCheckBoxValue();
 
-                        stSelectBoxType = "BlackRedBall";
+                        stSelectBoxType = "chkCodeTransformColorSheet_";
 
                         if (!string.IsNullOrEmpty(oPreviousNum[0][0]))
                         {
                             string[] stArrFirst;
 
                             // For a stored first part "02&04", the tokens are "02" and "04", which
-                            // tick BlackRedBall1 and BlackRedBall3.
+                            // tick chkCodeTransformColorSheet_1 and chkCodeTransformColorSheet_3.
                             stArrFirst = oPreviousNum[0][0].Split('&');
 
                             for (int j = 0; j < stArrFirst.Length; j++)
@@ -581,7 +581,7 @@ namespace GameBot
 
                 string stBetNumber = "";
                 int iNoteCount = 0;
-                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
 
                 //獲取選中號碼
                 oSelectedNum = SaveCheckedState();
@@ -628,7 +628,7 @@ namespace GameBot
             /// <param name="p_iNoteCount">注數</param>
             private void AddBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
 
                 // For example, adding to a grid of five rows gives the new row the number 6 with
                 // the bet string and count beside it.
@@ -646,7 +646,7 @@ namespace GameBot
             /// <param name="p_iNoteCount">編輯後的注數</param>
             private void EditBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
 
                 if (dgvCodeRotationNumberList.RowCount > 0)
                 {
@@ -666,9 +666,9 @@ namespace GameBot
 
                 string stSelectBoxType = "";
 
-                stSelectBoxType = "BlackRedBall";
+                stSelectBoxType = "chkCodeTransformColorSheet_";
 
-                // Four boxes are scanned in index order. If BlackRedBall0 and BlackRedBall2 are
+                // Four boxes are scanned in index order. If chkCodeTransformColorSheet_0 and chkCodeTransformColorSheet_2 are
                 // ticked with captions "01" and "03", the result is ["01","03"], which gives
                 // "01,03" and a count of 2.
                 for (int k = 0; k < 4; k++)
@@ -725,7 +725,7 @@ namespace GameBot
                 // class.
                 for (int k = 0; k < 4; k++)
                 {
-                    chkTemp = m_oMainFormObject.Controls.Find("BlackRedBall" + k, true).FirstOrDefault() as CheckBox;                    
+                    chkTemp = m_oMainFormObject.Controls.Find("chkCodeTransformColorSheet_" + k, true).FirstOrDefault() as CheckBox;                    
                     chkTemp.Checked = false;
                 }
             }

@@ -64,12 +64,12 @@ namespace GameBot
                         // with nothing kept from the earlier selection.
                         ClearCheckBoxValue();
 
-                        NameOfNumber = "cbSLH_";
+                        NameOfNumber = "chBoxSanLianHao";
                         //还原CheckBox状态
                         if (!string.IsNullOrEmpty(nLnAstTempStorageChecked[0][0]))
                         {
                             // Tokens are separated by '&'; for example "112233&445566" gives two
-                            // tokens that tick boxes cbSLH_0 and cbSLH_3.
+                            // tokens that tick boxes chBoxSanLianHao0 and chBoxSanLianHao3.
                             string[] stArrBetNumberTemp = nLnAstTempStorageChecked[0][0].Split('&');
                             for (int i = 0; i < stArrBetNumberTemp.Length; i++)
                             {
@@ -77,7 +77,7 @@ namespace GameBot
                                 string stArrBetStr = stArrBetNumberTemp[i].ToString();
 
                                 // Maps each token to a box index from 0 to 3; a token that matches
-                                // no case keeps iNumber at 0 and so ticks cbSLH_0.
+                                // no case keeps iNumber at 0 and so ticks chBoxSanLianHao0.
                                 switch (stArrBetStr)
                                 {
                                     case "112233":
@@ -125,7 +125,7 @@ namespace GameBot
                 int iNoteCount = 0;//投注注数
                 // The grid is found by name on the main form and is used both for the row-count
                 // checks and for the reset guard.
-                DataGridView dgvNumber = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvNumber = m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
 
                 // Reading the boxes comes first, because both the empty check and the bet string
                 // below use this single snapshot.
@@ -187,7 +187,7 @@ namespace GameBot
             {
                 // Appends one row for the current selection, then makes it the selected and
                 // current row so that a later reset or cell click acts on it.
-                DataGridView dgvNumber = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvNumber = m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
 
                 // Column 0 gets RowCount + 1, taken before the add, as a serial number; for
                 // example it is 3 when two rows already exist. Column 1 gets the bet string and
@@ -208,7 +208,7 @@ namespace GameBot
             /// <param name="p_iNoteCount">下注注数</param>
             private void EditBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView dgvNumber = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvNumber = m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
 
                 // The guard leaves an empty grid unchanged; otherwise only columns 1 and 2 of the
                 // current row are replaced, and its serial number in column 0 is kept.
@@ -230,14 +230,14 @@ namespace GameBot
             /// </summary>
             private List<string[]> SaveCheckedState()
             {
-                // Collects the Text of each ticked box from cbSLH_0 to cbSLH_3 in index order and
+                // Collects the Text of each ticked box from chBoxSanLianHao0 to chBoxSanLianHao3 in index order and
                 // wraps the texts as the single array at index 0 of the list, which is the shape
                 // every other method reads.
                 List<string[]> nLnAstSelectedNumber = new List<string[]>();
                 List<string> stLnSelectedNumber = new List<string>();
 
                 string NameOfNumber = "";
-                NameOfNumber = "cbSLH_";
+                NameOfNumber = "chBoxSanLianHao";
 
                 CheckBox cbe;//用于检索CheckBox控件
                 // Four boxes, indices 0 to 3: the same range that ClearCheckBoxValue resets and
@@ -286,14 +286,14 @@ namespace GameBot
             /// </summary>
             private void ClearCheckBoxValue()
             {
-                // Unticks the cbSLH_All box and cbSLH_0 to cbSLH_3; adding, resetting and the
+                // Unticks the cbSLH_All box and chBoxSanLianHao0 to chBoxSanLianHao3; adding, resetting and the
                 // cell-click handler all call this to return the form to an empty selection.
                 CheckBox cbe = m_oMainFormObject.Controls.Find("cbSLH_All", true).FirstOrDefault() as CheckBox;
                 cbe.Checked = false;
 
                 for (int i = 0; i < 4; i++)
                 {
-                    cbe = m_oMainFormObject.Controls.Find("cbSLH_" + i, true).FirstOrDefault() as CheckBox;
+                    cbe = m_oMainFormObject.Controls.Find("chBoxSanLianHao" + i, true).FirstOrDefault() as CheckBox;
                     cbe.Checked = false;
                 }
             }
@@ -341,7 +341,7 @@ namespace GameBot
             /// <param name="e"></param>
             public void dgvCodeRotationNumberList_CellClick(object sender, DataGridViewCellEventArgs e)
             {
-                // Same restore path as the single-pick play, but only one box, cbSLH_0, can be
+                // Same restore path as the single-pick play, but only one box, chBoxSanLianHao0, can be
                 // ticked here.
                 DataGridView dgv = sender as DataGridView;
 
@@ -366,7 +366,7 @@ namespace GameBot
 
                         ClearCheckBoxValue();
 
-                        NameOfNumber = "cbSLH_";
+                        NameOfNumber = "chBoxSanLianHao";
                         //还原CheckBox状态
                         if (!string.IsNullOrEmpty(nLnAstTempStorageChecked[0][0]))
                         {
@@ -381,7 +381,7 @@ namespace GameBot
                                 switch (stArrBetStr)
                                 {
                                     // "通选" is the only case, and it maps to index 0, the same
-                                    // value iNumber starts with, so any token ticks cbSLH_0.
+                                    // value iNumber starts with, so any token ticks chBoxSanLianHao0.
                                     case "通选":
                                         iNumber = 0;
                                         break;
@@ -414,7 +414,7 @@ namespace GameBot
                 List<string[]> nLnAstSelectedNumber;//选中号码
                 string stBetNumber = "";//投注号码
                 int iNoteCount = 0;//投注注数
-                DataGridView dgvNumber = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvNumber = m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
 
                 nLnAstSelectedNumber = SaveCheckedState();
 
@@ -470,7 +470,7 @@ namespace GameBot
             /// <param name="p_iNoteCount">下注注数</param>
             private void AddBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView dgvNumber = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvNumber = m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
 
                 // Adds serial number, bet string and count, in that column order, as a new last
                 // row.
@@ -488,7 +488,7 @@ namespace GameBot
             /// <param name="p_iNoteCount">下注注数</param>
             private void EditBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView dgvNumber = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvNumber = m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
 
                 // Only the current row's bet string and count are replaced; column 0 keeps its
                 // serial number.
@@ -512,10 +512,10 @@ namespace GameBot
                 List<string> stLnSelectedNumber = new List<string>();
 
                 string NameOfNumber = "";
-                NameOfNumber = "cbSLH_";
+                NameOfNumber = "chBoxSanLianHao";
 
                 CheckBox cbe;//用于检索CheckBox控件
-                // Only box cbSLH_0 is read, so the result has at most one text.
+                // Only box chBoxSanLianHao0 is read, so the result has at most one text.
                 for (int i = 0; i < 1; i++)
                 {
                     cbe = m_oMainFormObject.Controls.Find(NameOfNumber + i, true).FirstOrDefault() as CheckBox;
@@ -538,7 +538,7 @@ namespace GameBot
             private string BetNumber(List<string[]> p_nLnAstSelectedNumber)
             {
                 string stBetNumber = "";
-                // With at most one element, the bet string equals the text of cbSLH_0 or is empty.
+                // With at most one element, the bet string equals the text of chBoxSanLianHao0 or is empty.
                 for (int iCount = 0; iCount < p_nLnAstSelectedNumber[0].Length; iCount++)
                 {
                     stBetNumber += p_nLnAstSelectedNumber[0][iCount];
@@ -556,7 +556,7 @@ namespace GameBot
             private void ClearCheckBoxValue()
             {
                 // Unticks the cbTHDX_All box, cbTHDX_0 to cbTHDX_19, the cbSLH_All box and
-                // cbSLH_0, so boxes of both groups are reset whenever this play clears the form.
+                // chBoxSanLianHao0, so boxes of both groups are reset whenever this play clears the form.
                 CheckBox cbe = m_oMainFormObject.Controls.Find("cbTHDX_All", true).FirstOrDefault() as CheckBox;
                 cbe.Checked = false;
 
@@ -570,11 +570,11 @@ namespace GameBot
                     cbe.Checked = false;
                 }
 
-                // Only index 0 of the cbSLH_ group is cleared, matching the single box this play
+                // Only index 0 of the chBoxSanLianHao group is cleared, matching the single box this play
                 // reads.
                 for (int i = 0; i < 1; i++)
                 {
-                    cbe = m_oMainFormObject.Controls.Find("cbSLH_" + i, true).FirstOrDefault() as CheckBox;
+                    cbe = m_oMainFormObject.Controls.Find("chBoxSanLianHao" + i, true).FirstOrDefault() as CheckBox;
                     cbe.Checked = false;
                 }
             }

@@ -14,7 +14,7 @@ namespace GameBot
             {
                 var cboDan = m_oMainFormObject.Controls.Find("cboDan", true).FirstOrDefault() as ComboBox;            //顏色轉換 - 遊戲選項
                 var cboPlayHeader = m_oMainFormObject.Controls.Find("cboPlayHeader", true).FirstOrDefault() as ComboBox;         //顏色轉換 - 導航選項
-                var dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;     //顏色轉換 - 顏色列表
+                var dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;     //顏色轉換 - 顏色列表
 
                 // Index 0 must exist in both lists; an empty list throws here.
                 cboDan.SelectedIndex = 0;
@@ -111,7 +111,7 @@ namespace GameBot
 
                 var btnGenerateOdd_ZaLiu = m_oMainFormObject.Controls.Find("btnGenerateOdd_ZaLiu", true).FirstOrDefault() as Button;
                 var btnDelOdd_ZaLiu = m_oMainFormObject.Controls.Find("btnDelOdd_ZaLiu", true).FirstOrDefault() as Button;
-                var dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                var dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
 
                 // Removing with a freshly built delegate works because delegate equality compares
                 // target and method, so this detaches the handler that PlayDenomination added for

@@ -37,7 +37,7 @@ namespace GameBot
                 // assignments below would then throw.
                 ComboBox cboPlayHeader = m_oMainFormObject.Controls.Find("cboPlayHeader", true).FirstOrDefault() as ComboBox;//玩法cboBox物件
                 ComboBox cboPlayRules = m_oMainFormObject.Controls.Find("cboPlayRules", true).FirstOrDefault() as ComboBox;//版块cboBox物件
-                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;//数据dgv物件
+                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;//数据dgv物件
                 // Resetting both combo boxes to their first item can raise their
                 // SelectedIndexChanged handlers, so whatever is subscribed to them runs before the
                 // grid is emptied.

@@ -165,7 +165,7 @@ namespace GameBot
                 var cboKindsOfPlayList_ = sender as ComboBox;
                 var btnPlayKind_ = (m_oMainFormObject.Controls.Find("btnPlayKind", true).FirstOrDefault()) as Button;
                 var btnSendKind_ = (m_oMainFormObject.Controls.Find("btnSendKind", true).FirstOrDefault()) as Button;
-                var dgvCodeRotationNumberList_ = (m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault()) as DataGridView;
+                var dgvCodeRotationNumberList_ = (m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault()) as DataGridView;
 
                 // 移除上一個玩法中，投注按鍵的行爲
                 if (K3CodeTransform.m_I_PlayStrategy != null)

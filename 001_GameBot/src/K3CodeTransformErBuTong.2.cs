@@ -134,7 +134,7 @@ namespace GameBot
                 ComboBox cboPlayHeader = sender as ComboBox;
                 Button m_cmdPeymentConfirm = this.m_oMainFormObject.Controls.Find("cmdAddIn", true).FirstOrDefault() as Button;
                 Button m_cmdPeymentCancel = this.m_oMainFormObject.Controls.Find("cmdClear", true).FirstOrDefault() as Button;
-                DataGridView m_CodeRotationNumberList = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView m_CodeRotationNumberList = this.m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
                 // Detach the previous strategy's Execute before a new strategy replaces it.
                 // Without this, each method change would stack another handler, and one click
                 // would run several strategies.

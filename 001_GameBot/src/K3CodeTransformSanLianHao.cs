@@ -19,7 +19,7 @@ namespace GameBot
 
                 ComboBox comboBox = this.m_oMainFormObject.Controls.Find("cboPlayHeader", true).FirstOrDefault() as ComboBox;
 
-                DataGridView dvgCodeRotationNumberList = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dvgCodeRotationNumberList = this.m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
 
                 // Index 0 expects each combo box to hold at least one item.
                 oComboBox_Denomination.SelectedIndex = 0;

@@ -172,12 +172,33 @@ namespace GameBot
             }
             m_I_PlayGameStrategy = null;
             m_I_K3PlayClass = ndPlay[stPlayKind].ProducePlayClass(this);
-            // 玩法的方法下拉框（项目为其玩法组的各方法）显示，可改选方法
-            foreach (ComboBox cboMethod in m_oK3Control.m_pnlK3Play.Controls.OfType<ComboBox>().Where(c => oMenu != null && c.Items.Count > 1 && c.Items.Cast<object>().Select(Convert.ToString).SequenceEqual(oMenu.data.realdata.Select(r => r.app_methodname))))
+            // 玩法的方法下拉框（项目为其玩法组的各方法）显示，可改选方法；所选的方法即方案的玩法位置
+            foreach (ComboBox cboMethod in m_oK3Control.m_pnlK3Play.Controls.OfType<ComboBox>())
+            {
+                cboMethod.SelectedIndexChanged -= K3MethodChanged;
+            }
+            foreach (ComboBox cboMethod in K3MethodComboBoxes(oMenu))
             {
                 cboMethod.Visible = true;
+                cboMethod.SelectedIndexChanged += K3MethodChanged;
             }
             m_oK3Control.EndPlayLayout();
+        }
+
+        /// <summary>
+        /// 快三面板上玩法的方法下拉框：项目为玩法组各方法的下拉框
+        /// </summary>
+        private IEnumerable<ComboBox> K3MethodComboBoxes(LotteryMenuData p_oMenu)
+        {
+            return m_oK3Control.m_pnlK3Play.Controls.OfType<ComboBox>().Where(c => p_oMenu != null && c.Items.Count > 1 && c.Items.Cast<object>().Select(Convert.ToString).SequenceEqual(p_oMenu.data.realdata.Select(r => r.app_methodname))).ToList();
+        }
+
+        /// <summary>
+        /// 选择玩法的方法：方案的玩法位置 (comboLocationBin3) 改为该方法，保存与投注依它
+        /// </summary>
+        private void K3MethodChanged(object sender, EventArgs e)
+        {
+            (Controls.Find("comboLocationBin3", true).FirstOrDefault() as ComboBox).SelectedItem = (sender as ComboBox).SelectedItem;
         }
 
         /// <summary>
@@ -199,6 +220,10 @@ namespace GameBot
                 if (BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST.TryGetValue(Convert.ToString(dgvProgramList.CurrentRow.Cells[2].Value), out oProject) && s_ndK3CodeTransformPlay.ContainsKey(oProject.stMethodTitle ?? ""))
                 {
                     m_oK3Control.m_cboPlayKind.SelectedItem = oProject.stMethodTitle;
+                    foreach (ComboBox cboMethod in K3MethodComboBoxes(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.title == oProject.stMethodTitle)))
+                    {
+                        cboMethod.SelectedItem = oProject.stMethodName;
+                    }
                 }
             }
             m_oK3LoadTextFile.K3LoadPlayClassTextFile();

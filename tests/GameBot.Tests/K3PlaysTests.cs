@@ -492,6 +492,53 @@ namespace GameBot.Tests
         }
 
         [Fact]
+        public void CodeTransformColorZaLiuAndSanLianHaoAddRowsFromTheBoxesTheyShowAndSaveThem()
+        {
+            MainForm frmMain = ShowK3();
+            string stLotteryBefore = UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID;
+            string stName = "K3" + DateTime.Now.Ticks;
+            // play, method combo and method, ticked boxes, add button, the row's code and note count
+            string[][] stArrArrPlay =
+            {
+                new[] { "颜色", "cboGameMethod", "猜前", "chkButongEnableBox0", "cmdAddIn", "猜前", "1" },
+                new[] { "杂六", "cboPlayContext", "三同號", "chkCodeTransformColorSheet_0", "btnGenerateOdd_ZaLiu", "單選號碼", "1" },
+                new[] { "三连号", "cboKindsOfPlayList", "單注投", "chBoxSanLianHao1 chBoxSanLianHao3", "btnPlayKind", "234456", "2" },
+                new[] { "三连号", "cboKindsOfPlayList", "三【三连号-标准键投】", "chBoxSanLianHao0", "btnPlayKind", "任意3連號", "1" },
+            };
+            try
+            {
+                AddProgram(frmMain, stName);
+                foreach (string[] stArrPlay in stArrArrPlay)
+                {
+                    ShowPlay(frmMain, "號碼轉換", stArrPlay[0], stArrPlay[1], stArrPlay[2]);
+                    string[] stArrBox = stArrPlay[3].Split(' ');
+                    AssertShown(frmMain, stArrBox.Concat(new[] { stArrPlay[4], "dgvBetNumber" }).ToArray());
+                    Tick(frmMain, stArrBox);
+                    m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, stArrPlay[4])));
+                    Assert.Equal(new[] { new[] { stArrPlay[5], stArrPlay[6] } }, Rows(frmMain, "dgvBetNumber"));
+                    m_oApp.Ui(() => Find<Button>(frmMain, "btnSaveProgramSet").PerformClick());
+                    string stFile = File.ReadAllText(ProgramFile(stName));
+                    Assert.Contains("[BET_WIN_CODE]=" + stArrPlay[5], stFile);
+                    Assert.Contains("[BET_LOCATION_BIN1]=" + stArrPlay[0], stFile);
+                    Assert.Contains("[BET_LOCATION_BIN3]=" + stArrPlay[2], stFile);
+                    // the save ends the edit: the next play edits the program again
+                    m_oApp.Ui(() => Find<Button>(frmMain, "btnEditProgram").PerformClick());
+                }
+                // opened again, the last program shows its play, its method and its row
+                ShowPlay(frmMain, "隨機號碼", "和值");
+                OpenProgram(frmMain);
+                Assert.Equal("三连号", m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboK3PlayKind").SelectedItem));
+                Assert.Equal("三【三连号-标准键投】", m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboKindsOfPlayList").SelectedItem));
+                Assert.Equal(new[] { new[] { "任意3連號", "1" } }, Rows(frmMain, "dgvBetNumber"));
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stName));
+                m_oApp.Ui(() => frmMain.SelectLottery(stLotteryBefore));
+            }
+        }
+
+        [Fact]
         public void CodeTransformRowClickTicksItsNumbersForEditing()
         {
             MainForm frmMain = ShowK3();
