@@ -338,11 +338,14 @@ namespace GameBot
                     }
                     m_pnlK3Play.SuspendLayout();
                     m_isHiding = true;
-                    foreach (Control oParked in m_pnlK3Play.Controls.Cast<Control>().Where(c => c != m_cboPlayKind && !m_nHsShown.Contains(c)))
+                    // 如同玩法版面开始时：控件移回原点（版面以锚点摆放），移开的控件隐藏，由方法的版面重新摆放、显示
+                    foreach (Control oControl in m_pnlK3Play.Controls.Cast<Control>().Where(c => c != m_cboPlayKind))
                     {
-                        oParked.Visible = false;
+                        oControl.Visible = oControl.Visible && m_nHsShown.Contains(oControl);
+                        oControl.Location = Point.Empty;
                     }
                     m_isHiding = false;
+                    m_nHsPlaced.Clear();
                     m_isLayingOut = true;
                     m_pnlK3Play.BeginInvoke((Action)EndPlayLayout);
                 };

@@ -512,7 +512,7 @@ namespace GameBot.Tests
                 {
                     ShowPlay(frmMain, "號碼轉換", stArrPlay[0], stArrPlay[1], stArrPlay[2]);
                     string[] stArrBox = stArrPlay[3].Split(' ');
-                    AssertShown(frmMain, stArrBox.Concat(new[] { stArrPlay[4], "dgvBetNumber" }).ToArray());
+                    AssertShown(frmMain, stArrBox.Concat(new[] { stArrPlay[1], stArrPlay[4], "dgvBetNumber" }).ToArray());
                     Tick(frmMain, stArrBox);
                     m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, stArrPlay[4])));
                     Assert.Equal(new[] { new[] { stArrPlay[5], stArrPlay[6] } }, Rows(frmMain, "dgvBetNumber"));
