@@ -55,7 +55,9 @@ namespace GameBot
                     btnSaveProgramSet.Click -= m_I_PlayGameStrategy.Execute;
                     m_I_PlayGameStrategy = null;
                 }
-                m_ndFamilyControls[m_stShownFamily] = pnlProgramDetail.Controls.Cast<Control>().ToArray();
+                // the play panel that ProducePlay built leaves with its family and is disposed by the
+                // next ProducePlay; the family's other controls wait for it to be shown again
+                m_ndFamilyControls[m_stShownFamily] = pnlProgramDetail.Controls.Cast<Control>().Except(m_nLstFamilyControls).ToArray();
                 pnlProgramDetail.Controls.Clear();
                 if (m_ndFamilyControls.TryGetValue(stGroup, out arrControl))
                 {
