@@ -881,7 +881,7 @@ namespace GameBot
                          // Clears before restoring, so the panel shows only this row.
                          ClearCheckBoxValue();
 
-                         l_stSelectControlName = "cbSelectTwoRepeatNumber";
+                         l_stSelectControlName = "chkButongEnableBox";
 
                          // An empty first segment checks nothing.
                          if (!string.IsNullOrEmpty(l_stLstSelectedValue[0][0]))
@@ -903,7 +903,7 @@ namespace GameBot
                                          l_iIndex = 0;
                                          break;
                                  }
-                                 // Checks cbSelectTwoRepeatNumber0. Repeated items simply set the
+                                 // Checks chkButongEnableBox0. Repeated items simply set the
                                  // same box again.
                                  l_ocb = m_oMainFormObject.
                                  Controls.Find(l_stSelectControlName + l_iIndex, true).FirstOrDefault() as CheckBox;

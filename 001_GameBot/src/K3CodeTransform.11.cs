@@ -38,7 +38,7 @@ namespace GameBot
                 // Found by name with searchAllChildren true, so the grid may sit inside nested
                 // containers; FirstOrDefault takes the first match, and the as cast yields null if
                 // that control is not a DataGridView.
-                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
 
                 //獲取選中號碼
                 oSelectedNum = SaveCheckedState();
@@ -94,7 +94,7 @@ namespace GameBot
             /// <param name="p_iNoteCount">注數</param>
             private void AddBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
 
                 // Column 0 receives RowCount+1, computed before the row is added, as a 1-based
                 // sequence number: with two rows present, the new row shows 3. Columns 1 and 2
@@ -117,7 +117,7 @@ namespace GameBot
             /// <param name="p_iNoteCount">編輯後的注數</param>
             private void EditBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
-                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
+                DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
 
                 // The row-count guard protects the CurrentRow access below. The edit targets
                 // whichever row is current, which is either the last one added or the last one
@@ -145,10 +145,10 @@ namespace GameBot
 
                 string stSelectBoxType = "";
 
-                stSelectBoxType = "BlackRedBall";
+                stSelectBoxType = "chkButongEnableBox";
 
-                // Scans boxes named BlackRedBall0 up to BlackRedBall(bound−1), which here is just
-                // BlackRedBall0. Every name in this range must resolve to a CheckBox, or chkTemp
+                // Scans boxes named chkButongEnableBox0 up to chkButongEnableBox(bound−1), which here is just
+                // chkButongEnableBox0. Every name in this range must resolve to a CheckBox, or chkTemp
                 // is null when its Checked is read.
                 for (int k = 0; k < 1; k++)
                 {
@@ -214,7 +214,7 @@ namespace GameBot
                 // a bet is also cleared.
                 for (int k = 0; k < 1; k++)
                 {
-                    chkTemp = m_oMainFormObject.Controls.Find("BlackRedBall" + k, true).FirstOrDefault() as CheckBox;                    
+                    chkTemp = m_oMainFormObject.Controls.Find("chkButongEnableBox" + k, true).FirstOrDefault() as CheckBox;                    
                     chkTemp.Checked = false;
                 }
             }

@@ -163,6 +163,9 @@ namespace GameBot
                         // of the same type. They share no state through this code.
                         MainForm.m_I_CodeTransformCellClick = new K3CodeTransformRedPlay(this.m_oMainFormObject);
                         this.ChoiceStrategy(new K3CodeTransformRedPlay(this.m_oMainFormObject));
+                        // the buttons read the captions this method's strategy acts on
+                        m_cmdPeymentConfirm.Text = "号码加入";
+                        m_cmdPeymentCancel.Text = "修改号码";
                         break;
                     case "猜中": //玩法:猜中
                         this.ShowAndHideBar(1);
@@ -171,6 +174,8 @@ namespace GameBot
                         this.ShowAndModifyLabel(-30);
                         MainForm.m_I_CodeTransformCellClick = new K3CodeTransformBlackPlay(this.m_oMainFormObject);
                         this.ChoiceStrategy(new K3CodeTransformBlackPlay(this.m_oMainFormObject));
+                        m_cmdPeymentConfirm.Text = stMessage.stAddBet;
+                        m_cmdPeymentCancel.Text = stMessage.stEditBet;
                         break;
                 }
                 // Reattach after the switch so that exactly one grid handler is subscribed, the

@@ -501,6 +501,7 @@ namespace GameBot.Tests
             string[][] stArrArrPlay =
             {
                 new[] { "颜色", "cboGameMethod", "猜前", "chkButongEnableBox0", "cmdAddIn", "猜前", "1" },
+                new[] { "颜色", "cboGameMethod", "猜中", "chkButongEnableBox0", "cmdAddIn", "猜中", "1" },
                 new[] { "杂六", "cboPlayContext", "三同號", "chkCodeTransformColorSheet_0", "btnGenerateOdd_ZaLiu", "單選號碼", "1" },
                 new[] { "三连号", "cboKindsOfPlayList", "單注投", "chBoxSanLianHao1 chBoxSanLianHao3", "btnPlayKind", "234456", "2" },
                 new[] { "三连号", "cboKindsOfPlayList", "三【三连号-标准键投】", "chBoxSanLianHao0", "btnPlayKind", "任意3連號", "1" },
