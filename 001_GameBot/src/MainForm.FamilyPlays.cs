@@ -85,13 +85,13 @@ namespace GameBot
                 m_cboPlayHeader.SelectionChangeCommitted -= m_dgPlayHeaderChanged;
             }
             // the old controls leave the form at once; they are disposed once the event that asked
-            // for the new play (raised by one of them) has returned, unless they are on a form again
+            // for the new play (raised by one of them) has returned
             List<Control> nLstOld = m_nLstFamilyControls;
             foreach (Control ctlFamily in nLstOld)
             {
                 pnlProgramDetail.Controls.Remove(ctlFamily);
             }
-            BeginInvoke(new Action(() => nLstOld.Where(ctlFamily => ctlFamily.Parent == null).ToList().ForEach(ctlFamily => ctlFamily.Dispose())));
+            BeginInvoke(new Action(() => nLstOld.ForEach(ctlFamily => ctlFamily.Dispose())));
             string stPlayClass = Convert.ToString(cboPlayClass.SelectedItem);
             List<Control> nLstDesigned = pnlProgramDetail.Controls.Cast<Control>().ToList();
             m_dgBuildFamilyPanel(stPlayClass);
