@@ -8,14 +8,17 @@ dotnet build GameBot.sln -v q -clp:NoSummary || exit 1
 # so the program's files (GameBot.ini) are found beside it.
 bin=tests/GameBot.Tests/bin/Debug/net48
 cp "$HOME"/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.* "$bin"/
+# Each test class runs in a process of its own: one process for all of them uses up the X
+# resource ids of its display connection, and Mono then takes new windows for destroyed ones.
 out=$(mktemp)
-xvfb-run -a mono "$bin"/xunit.console.exe "$bin"/GameBot.Tests.dll -parallel none -noappdomain | tee "$out"
-rc=${PIPESTATUS[0]}
-total=$(grep -oE 'Total: [0-9]+' "$out" | tail -1 | grep -oE '[0-9]+')
-failed=$(grep -oE 'Failed: [0-9]+' "$out" | tail -1 | grep -oE '[0-9]+')
-errors=$(grep -oE 'Errors: [0-9]+' "$out" | tail -1 | grep -oE '[0-9]+')
-skipped=$(grep -oE 'Skipped: [0-9]+' "$out" | tail -1 | grep -oE '[0-9]+')
+rc=0; total=0; failed=0; skipped=0
+count() { grep -oE "$1: [0-9]+" "$out" | tail -1 | grep -oE '[0-9]+' || echo 0; }
+for file in tests/GameBot.Tests/*Tests.cs; do
+  class=GameBot.Tests.$(basename "$file" .cs)
+  xvfb-run -a timeout 1800 mono "$bin"/xunit.console.exe "$bin"/GameBot.Tests.dll -parallel none -noappdomain -class "$class" | tee "$out"
+  [ "${PIPESTATUS[0]}" -eq 0 ] || rc=1
+  total=$(( total + $(count Total) )); failed=$(( failed + $(count Failed) + $(count Errors) )); skipped=$(( skipped + $(count Skipped) ))
+done
 rm -f "$out"
-total=${total:-0}; failed=$(( ${failed:-0} + ${errors:-0} )); skipped=${skipped:-0}
 echo "$(( total - failed - skipped )) passed, $failed failed"
 [ "$rc" -eq 0 ] && [ "$total" -gt 0 ]
