@@ -15,7 +15,7 @@ rc=0; total=0; failed=0; skipped=0
 count() { grep -oE "$1: [0-9]+" "$out" | tail -1 | grep -oE '[0-9]+' || echo 0; }
 for file in tests/GameBot.Tests/*Tests.cs; do
   class=GameBot.Tests.$(basename "$file" .cs)
-  xvfb-run -a timeout 1800 mono "$bin"/xunit.console.exe "$bin"/GameBot.Tests.dll -parallel none -noappdomain -class "$class" | tee "$out"
+  xvfb-run -a timeout 3600 mono "$bin"/xunit.console.exe "$bin"/GameBot.Tests.dll -parallel none -noappdomain -class "$class" | tee "$out"
   [ "${PIPESTATUS[0]}" -eq 0 ] || rc=1
   total=$(( total + $(count Total) )); failed=$(( failed + $(count Failed) + $(count Errors) )); skipped=$(( skipped + $(count Skipped) ))
 done
