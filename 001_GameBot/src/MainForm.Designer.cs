@@ -1227,70 +1227,70 @@ namespace GameBot
             // 
             // Column31
             // 
-            this.Column31.HeaderText = "Column31";
+            this.Column31.HeaderText = "";
             this.Column31.Name = "Column31";
             this.Column31.ReadOnly = true;
             this.Column31.Width = 60;
             // 
             // Column32
             // 
-            this.Column32.HeaderText = "Column32";
+            this.Column32.HeaderText = "";
             this.Column32.Name = "Column32";
             this.Column32.ReadOnly = true;
             this.Column32.Width = 60;
             // 
             // Column33
             // 
-            this.Column33.HeaderText = "Column33";
+            this.Column33.HeaderText = "";
             this.Column33.Name = "Column33";
             this.Column33.ReadOnly = true;
             this.Column33.Width = 60;
             // 
             // Column34
             // 
-            this.Column34.HeaderText = "Column34";
+            this.Column34.HeaderText = "";
             this.Column34.Name = "Column34";
             this.Column34.ReadOnly = true;
             this.Column34.Width = 60;
             // 
             // Column35
             // 
-            this.Column35.HeaderText = "Column35";
+            this.Column35.HeaderText = "";
             this.Column35.Name = "Column35";
             this.Column35.ReadOnly = true;
             this.Column35.Width = 60;
             // 
             // Column36
             // 
-            this.Column36.HeaderText = "Column36";
+            this.Column36.HeaderText = "";
             this.Column36.Name = "Column36";
             this.Column36.ReadOnly = true;
             this.Column36.Width = 60;
             // 
             // Column37
             // 
-            this.Column37.HeaderText = "Column37";
+            this.Column37.HeaderText = "";
             this.Column37.Name = "Column37";
             this.Column37.ReadOnly = true;
             this.Column37.Width = 60;
             // 
             // Column38
             // 
-            this.Column38.HeaderText = "Column38";
+            this.Column38.HeaderText = "";
             this.Column38.Name = "Column38";
             this.Column38.ReadOnly = true;
             this.Column38.Width = 60;
             // 
             // Column39
             // 
-            this.Column39.HeaderText = "Column39";
+            this.Column39.HeaderText = "";
             this.Column39.Name = "Column39";
             this.Column39.ReadOnly = true;
             this.Column39.Width = 60;
             // 
             // Column69
             // 
-            this.Column69.HeaderText = "Column69";
+            this.Column69.HeaderText = "";
             this.Column69.Name = "Column69";
             this.Column69.ReadOnly = true;
             this.Column69.Width = 60;
@@ -2717,126 +2717,126 @@ namespace GameBot
             // 
             // Column17
             // 
-            this.Column17.HeaderText = "Column17";
+            this.Column17.HeaderText = "";
             this.Column17.Name = "Column17";
             this.Column17.ReadOnly = true;
             this.Column17.Width = 60;
             // 
             // Column1
             // 
-            this.Column1.HeaderText = "Column1";
+            this.Column1.HeaderText = "";
             this.Column1.Name = "Column1";
             this.Column1.ReadOnly = true;
             this.Column1.Width = 60;
             // 
             // Column2
             // 
-            this.Column2.HeaderText = "Column2";
+            this.Column2.HeaderText = "";
             this.Column2.Name = "Column2";
             this.Column2.ReadOnly = true;
             this.Column2.Width = 60;
             // 
             // Column3
             // 
-            this.Column3.HeaderText = "Column3";
+            this.Column3.HeaderText = "";
             this.Column3.Name = "Column3";
             this.Column3.ReadOnly = true;
             this.Column3.Width = 60;
             // 
             // Column4
             // 
-            this.Column4.HeaderText = "Column4";
+            this.Column4.HeaderText = "";
             this.Column4.Name = "Column4";
             this.Column4.ReadOnly = true;
             this.Column4.Width = 60;
             // 
             // Column5
             // 
-            this.Column5.HeaderText = "Column5";
+            this.Column5.HeaderText = "";
             this.Column5.Name = "Column5";
             this.Column5.ReadOnly = true;
             this.Column5.Width = 60;
             // 
             // Column6
             // 
-            this.Column6.HeaderText = "Column6";
+            this.Column6.HeaderText = "";
             this.Column6.Name = "Column6";
             this.Column6.ReadOnly = true;
             this.Column6.Width = 60;
             // 
             // Column7
             // 
-            this.Column7.HeaderText = "Column7";
+            this.Column7.HeaderText = "";
             this.Column7.Name = "Column7";
             this.Column7.ReadOnly = true;
             this.Column7.Width = 60;
             // 
             // Column8
             // 
-            this.Column8.HeaderText = "Column8";
+            this.Column8.HeaderText = "";
             this.Column8.Name = "Column8";
             this.Column8.ReadOnly = true;
             this.Column8.Width = 60;
             // 
             // Column9
             // 
-            this.Column9.HeaderText = "Column9";
+            this.Column9.HeaderText = "";
             this.Column9.Name = "Column9";
             this.Column9.ReadOnly = true;
             this.Column9.Width = 60;
             // 
             // Column70
             // 
-            this.Column70.HeaderText = "Column70";
+            this.Column70.HeaderText = "";
             this.Column70.Name = "Column70";
             this.Column70.ReadOnly = true;
             this.Column70.Width = 60;
             // 
             // Column10
             // 
-            this.Column10.HeaderText = "Column10";
+            this.Column10.HeaderText = "";
             this.Column10.Name = "Column10";
             this.Column10.ReadOnly = true;
             this.Column10.Width = 60;
             // 
             // Column11
             // 
-            this.Column11.HeaderText = "Column11";
+            this.Column11.HeaderText = "";
             this.Column11.Name = "Column11";
             this.Column11.ReadOnly = true;
             this.Column11.Width = 60;
             // 
             // Column12
             // 
-            this.Column12.HeaderText = "Column12";
+            this.Column12.HeaderText = "";
             this.Column12.Name = "Column12";
             this.Column12.ReadOnly = true;
             this.Column12.Width = 60;
             // 
             // Column13
             // 
-            this.Column13.HeaderText = "Column13";
+            this.Column13.HeaderText = "";
             this.Column13.Name = "Column13";
             this.Column13.ReadOnly = true;
             this.Column13.Width = 60;
             // 
             // Column14
             // 
-            this.Column14.HeaderText = "Column14";
+            this.Column14.HeaderText = "";
             this.Column14.Name = "Column14";
             this.Column14.ReadOnly = true;
             this.Column14.Width = 60;
             // 
             // Column15
             // 
-            this.Column15.HeaderText = "Column15";
+            this.Column15.HeaderText = "";
             this.Column15.Name = "Column15";
             this.Column15.ReadOnly = true;
             this.Column15.Width = 60;
             // 
             // Column16
             // 
-            this.Column16.HeaderText = "Column16";
+            this.Column16.HeaderText = "";
             this.Column16.Name = "Column16";
             this.Column16.ReadOnly = true;
             this.Column16.Width = 60;
@@ -3044,7 +3044,7 @@ namespace GameBot
             this.button12.Name = "button12";
             this.button12.Size = new System.Drawing.Size(70, 24);
             this.button12.TabIndex = 1;
-            this.button12.Text = "button12";
+            this.button12.Text = "";
             this.button12.UseVisualStyleBackColor = false;
             // 
             // label50
@@ -3069,7 +3069,7 @@ namespace GameBot
             this.button13.Name = "button13";
             this.button13.Size = new System.Drawing.Size(70, 24);
             this.button13.TabIndex = 4;
-            this.button13.Text = "button13";
+            this.button13.Text = "";
             this.button13.UseVisualStyleBackColor = false;
             // 
             // button14
@@ -3079,7 +3079,7 @@ namespace GameBot
             this.button14.Name = "button14";
             this.button14.Size = new System.Drawing.Size(70, 24);
             this.button14.TabIndex = 5;
-            this.button14.Text = "button14";
+            this.button14.Text = "";
             this.button14.UseVisualStyleBackColor = false;
             // 
             // panel16
@@ -3288,7 +3288,7 @@ namespace GameBot
             // 
             // Column41
             // 
-            this.Column41.HeaderText = "gear_circle";
+            this.Column41.HeaderText = "玩法";
             this.Column41.Name = "Column41";
             this.Column41.ReadOnly = true;
             this.Column41.Width = 70;
@@ -3337,7 +3337,7 @@ namespace GameBot
             // 
             // Column55
             // 
-            this.Column55.HeaderText = "appchecklot";
+            this.Column55.HeaderText = "结果";
             this.Column55.Name = "Column55";
             this.Column55.ReadOnly = true;
             this.Column55.Width = 70;
