@@ -18,6 +18,7 @@ for file in tests/GameBot.Tests/*Tests.cs; do
   xvfb-run -a timeout 3600 mono "$bin"/xunit.console.exe "$bin"/GameBot.Tests.dll -parallel none -noappdomain -class "$class" | tee "$out"
   [ "${PIPESTATUS[0]}" -eq 0 ] || rc=1
   total=$(( total + $(count Total) )); failed=$(( failed + $(count Failed) + $(count Errors) )); skipped=$(( skipped + $(count Skipped) ))
+  grep -q "Total: " "$out" || { total=$(( total + 1 )); failed=$(( failed + 1 )); }
 done
 rm -f "$out"
 echo "$(( total - failed - skipped )) passed, $failed failed"
