@@ -22,7 +22,7 @@ namespace GameBot
             // Controls.Find searches child controls: 赛车's dgvBetNumber, else the code-rotation
             // list the other families' plays fill (NAME_DGVSELECT), else the list of the PK10 play
             // shown. "as" yields null if none is there.
-            DataGridView l_dgvBetNumber = (this.m_oMainFormObject.Controls.Find("dgvBetNumber", true).FirstOrDefault() ?? this.m_oMainFormObject.Controls.Find(UserData.Instance.NAME_DGVSELECT, true).FirstOrDefault() ?? this.m_oMainFormObject.Controls.Find(PK10DynamicControl.s_stPlayGrid, true).FirstOrDefault()) as DataGridView;
+            DataGridView l_dgvBetNumber = this.m_oMainFormObject.Controls.Find("dgvBetNumber", true).Concat(this.m_oMainFormObject.Controls.Find(UserData.Instance.NAME_DGVSELECT, true)).Concat(this.m_oMainFormObject.Controls.Find(PK10DynamicControl.s_stPlayGrid, true)).FirstOrDefault() as DataGridView;
 
             // The plan name comes from the third cell of the current row. The file path is folder
             // + lottery id + name + the program file extension.
@@ -96,7 +96,7 @@ namespace GameBot
         [MethodImpl(MethodImplOptions.NoInlining)]
         private Tuple<string, string, string> CodeTransformBetNumberInfo()
         {
-            DataGridView l_dgvBetNumber = (this.m_oMainFormObject.Controls.Find("dgvBetNumber", true).FirstOrDefault() ?? this.m_oMainFormObject.Controls.Find(UserData.Instance.NAME_DGVSELECT, true).FirstOrDefault() ?? this.m_oMainFormObject.Controls.Find(PK10DynamicControl.s_stPlayGrid, true).FirstOrDefault()) as DataGridView;
+            DataGridView l_dgvBetNumber = this.m_oMainFormObject.Controls.Find("dgvBetNumber", true).Concat(this.m_oMainFormObject.Controls.Find(UserData.Instance.NAME_DGVSELECT, true)).Concat(this.m_oMainFormObject.Controls.Find(PK10DynamicControl.s_stPlayGrid, true)).FirstOrDefault() as DataGridView;
             ComboBox l_cbbCurBetType = this.m_oMainFormObject.Controls.Find("cbbCurBetType", true).FirstOrDefault() as ComboBox;
            
             String l_stBetZhuMa = "",
