@@ -2099,7 +2099,7 @@ namespace GameBot
             this.button8.Name = "button8";
             this.button8.Size = new System.Drawing.Size(70, 24);
             this.button8.TabIndex = 19;
-            this.button8.Text = "button8";
+            this.button8.Text = "";
             this.button8.UseVisualStyleBackColor = false;
             // 
             // button9
