@@ -94,6 +94,8 @@ namespace GameBot
             "K3RandomMixing K3SelectNumberOneCheckBox K3SelectNumberTwoCheckBox K3ThreeWordGallbladder " +
             "K3TwoWordGallbladder $QXdked88#6 $QXh1eTI4Og==#6 $QXh3dzI4Og==#6 $S3hkdTg4 $SHcyd3Y=#20 $SHdkdTg4 " +
             "$SHhkdTg4#30 $SHhkdTg4 SelectNumberDemo#6 SelectNumberDemoTwo#6 $U3dkdTg4 $VHdkdTg4 ball#30 cb#20 " +
+            // 保存随机号码时二同号/三同号与和值的验证所读的号码框（没有玩法显示它们）
+            "a0eb7c835252#30 a3de6f0b4ead#20 " +
             "cbK3DareSanD#6 cbK3DareT#6 cbResultFirst#6 cbSLH_#30 cbSLH_All cbSelectTwoRepeatNumber#30 " +
             "cbSelectTwoRepeatNumberAll cbSelectTwoSameNumber#30 cbSelectTwoSameNumberAll cbTHDX_#20 cbTHDX_All " +
             "cboDanMen#30 cboDanMen cboNZNButong cboNo_number_#20 cboNumberType#6 cboNumberTypeHun cboOpenBox " +
@@ -390,12 +392,49 @@ namespace GameBot
                         oControl.Text = "";
                     }
                     (oControl as DataGridView)?.Rows.Clear();
+                    // 个数框回到建立时的范围，由新玩法的策略设定它自己的范围（颜色的策略把跨度所读的个数框定为 1）
+                    NumericUpDown nudControl = oControl as NumericUpDown;
+                    if (nudControl != null)
+                    {
+                        nudControl.Minimum = 0;
+                        nudControl.Maximum = 100000;
+                    }
                 }
             }
             m_isHiding = false;
             m_nHsPlaced.Clear();
             m_nHsShown.Clear();
             m_isLayingOut = true;
+        }
+
+        /// <summary>
+        /// 新增的方案：面板如新开启时一样空白，不留上一个方案的勾选、个数、注数、预览与号码列表
+        /// </summary>
+        public void ClearInputs()
+        {
+            foreach (Control oControl in m_pnlK3Play.Controls)
+            {
+                CheckBox chkControl = oControl as CheckBox;
+                if (chkControl != null)
+                {
+                    chkControl.Checked = false;
+                }
+                NumericUpDown nudControl = oControl as NumericUpDown;
+                if (nudControl != null)
+                {
+                    nudControl.Minimum = 0;
+                    nudControl.Value = 0;
+                }
+            }
+            // 勾选与个数改变时玩法写入的注数也一并清除
+            foreach (Control oControl in m_pnlK3Play.Controls)
+            {
+                if (oControl is Label || oControl is TextBoxBase)
+                {
+                    oControl.Text = "";
+                }
+                (oControl as DataGridView)?.Rows.Clear();
+            }
         }
 
         /// <summary>

@@ -155,8 +155,8 @@ namespace GameBot
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private void ClearContent()
             {
-                // The label and preview box are the same controls the red play's count and preview
-                // steps write, so clearing them here removes any earlier result.
+                // The label and preview box are the ones the span strategy writes its count and
+                // preview to, so clearing them here removes any earlier span result.
                 Label lblCount = m_oMainFormObject.Controls.Find(UIChangeAsset.CTRL_NAME__lblK3RandNumCount, true).FirstOrDefault() as Label;
                 RichTextBox rbtxNumbers = m_oMainFormObject.Controls.Find(UIChangeAsset.CTRL_NAME_richTextBoxPlayInfo, true).FirstOrDefault() as RichTextBox;
                 lblCount.Text = "0注 共0元";
@@ -553,8 +553,8 @@ namespace GameBot
             {
                 Label lblCount = m_oMainFormObject.Controls.Find("lblK3Tip5", true).FirstOrDefault() as Label;
                 RichTextBox txtpreview = m_oMainFormObject.Controls.Find("richboxQSCResult", true).FirstOrDefault() as RichTextBox;
-                // This is the same zero text the span play's clear step writes, so both reset
-                // paths leave the label in the same state.
+                // The black play's own label lblK3Tip5 goes back to its zero text; the span
+                // play's clear step writes 0注 共0元 to lblBetCountAndAmount instead.
                 lblCount.Text = "0注共0元";
                 txtpreview.Text = "";
             }

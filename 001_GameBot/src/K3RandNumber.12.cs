@@ -1,10 +1,12 @@
 /*
  * Turns the numbers the user ticked on the main form into a bet preview for several play types.
- * Each strategy's constructor reconfigures the shared count control nudMDMin9, so the strategy
- * built last sets its limits. Execute runs a fixed pipeline: it collects the texts of the ticked
- * HZ check boxes for each page and checks them against nudMDMin9's minimum and the draw count in
- * nudMD90. It then draws that many distinct numbers at random and lists every M-of-N combination
- * of them. The bet count goes to lblTotalPlayCount and the combination lines to trbRandPreview.
+ * Each strategy's constructor reconfigures its count control (numBetPrice for 板顺单式, nudMDMin9
+ * for the others), so the strategy built last sets its limits. Execute runs a fixed pipeline: it
+ * collects the texts of the ticked boxes (cboOpenBoxNumber_0..11 for 板顺单式, HZ0 for 板顺复式)
+ * and checks them against the count control's minimum and the draw count (numBetPrice, nudMD90).
+ * It then draws that many distinct numbers at random and lists every M-of-N combination of them.
+ * The bet count goes to lbOpenBoxPeriod (板顺单式) or lblTotalPlayCount, the lines to
+ * richTextBoxMessage or trbRandPreview.
  * When a check fails, the preview is cleared and an alert is shown instead.
  */
 using System;

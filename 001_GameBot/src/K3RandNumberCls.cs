@@ -609,8 +609,8 @@ namespace GameBot
 
                 //初始化NumericUpDown
                 NumericUpDown nudRandNumber = m_oMainFormObject.Controls.Find("nudK3Counts", true).FirstOrDefault() as NumericUpDown;
-                // Allows 1 to 30 on the nudSelectK3DareSan box that K3RandNumberErBuTongDarePlay
-                // pins to 1. Each constructor overwrites the range, so the play constructed last
+                // Allows 1 to 30 on nudK3Counts, the count box the 二同复选 strategy reads and
+                // draws with. Each constructor overwrites the range, so the play constructed last
                 // decides the limits.
                 nudRandNumber.Maximum = 30;
                 nudRandNumber.Minimum = 1;

@@ -226,6 +226,11 @@ namespace GameBot
                     }
                 }
             }
+            else
+            {
+                // 新增的方案由空白的面板开始
+                m_oK3Control.ClearInputs();
+            }
             m_oK3LoadTextFile.K3LoadPlayClassTextFile();
         }
     }

@@ -3,11 +3,11 @@
  * play modes, each started through Execute. Execute reads the checked boxes of each visible bet
  * area and validates them. A failed check clears the preview and shows an alert. Otherwise it
  * draws the requested quantity at random without repeats, lists every combination of the drawn
- * numbers whose size comes from NumericUpDownNotesCount1, and writes them with a count label. All
+ * numbers whose size comes from the mode's count box, and writes them with a count label. All
  * state lives in the main form's controls, looked up by name on every call, so control names and
  * the spinner ranges set in the constructors must match what these methods read. The classes
- * repeat one pipeline and differ mainly in how many boxes they scan and which range they give
- * NumericUpDownNotesCount1.
+ * repeat one pipeline and differ mainly in which boxes they scan and which count box they read
+ * (nudK3Counts for 二同复选, NumericUpDownNotesCount1 and NumericUpDownQuantity0 for 三同号).
  */
 using System;
 using System.Collections.Generic;
@@ -38,10 +38,10 @@ namespace GameBot
                 // preview before alerting, so no result from an earlier run stays on screen.
                 nLstCheckBoxContext = this.SaveCheckedState();
                 // Fails when any area has fewer ticks than the Minimum of
-                // NumericUpDownNotesCount1.
+                // nudK3Counts.
                 if (this.CheckCheckBoxCount(nLstCheckBoxContext) == true)      //判断是否有多选
                 {
-                    // Fails when NumericUpDownQuantity0 asks for more numbers than were ticked,
+                    // Fails when nudK3Counts asks for more numbers than were ticked,
                     // because the draw picks without repeats and would run out of values.
                     if (this.CheckSelectCount(nLstCheckBoxContext) == true)
                     {
@@ -73,7 +73,7 @@ namespace GameBot
             private List<string[]> SaveCheckedState()
             {
                 // Builds one string array per bet area holding the Text of each checked box in
-                // box-index order. Only the visibility of NumericUpDownNotesCount1 decides the
+                // box-index order. Only the visibility of nudK3Counts decides the
                 // area count, so it is 0 or 1, and a hidden spinner gives an empty list.
                 List<string[]> nLstCheckBoxContext = new List<string[]>();
                 List<string> nLstTmpCheckBoxCotext = new List<string>();
@@ -90,7 +90,7 @@ namespace GameBot
                 }
 
                 // Only area index 0 has a prefix in the switch, so the single area reads boxes
-                // named CheckBoxGroup1_0, CheckBoxGroup1_1 and so on.
+                // named chkGest_K3RandNumberErTong_0, chkGest_K3RandNumberErTong_1 and so on.
                 for (int i = 0; i < nBetsAreaCount; i++)
                 {
                     switch (i)
@@ -155,8 +155,8 @@ namespace GameBot
             {
                 NumericUpDown nNumericUpDownObject;
 
-                // Area i is paired with the spinner named NumericUpDownQuantity plus i, so area 0
-                // uses NumericUpDownQuantity0. Example: 4 ticks with a quantity of 5 return false,
+                // Every area is checked against the one spinner nudK3Counts, whose Value is the
+                // quantity drawn. Example: 4 ticks with a quantity of 5 return false,
                 // and a quantity of 4 passes.
                 for (int i = 0; i < p_nLnAstCheckedState.Count; i++)
                 {
@@ -171,7 +171,7 @@ namespace GameBot
             }
 
             /// <summary>
-            /// For each area, draws as many of its ticked numbers as its NumericUpDownQuantity
+            /// For each area, draws as many of its ticked numbers as the nudK3Counts
             /// spinner asks for, without repeats. Returns one array per area in draw order. Each
             /// drawn area's entry in the passed list is replaced by a copy without the drawn
             /// values.
@@ -229,7 +229,7 @@ namespace GameBot
             private void CountNoteAmount(List<string> p_nLstCombinations)
             {
                 // The label shows how many space-separated numbers the first combination holds,
-                // which is the NumericUpDownNotesCount1 value. A first entry of 5 1 3 shows 3 注.
+                // which is the nudK3Counts value. A first entry of 5 1 3 shows 3 注.
                 // The list always has an entry, because PlayCombinations records one before
                 // advancing.
                 string[] nSplitSetOjbect = p_nLstCombinations[0].Split(' ');
@@ -243,7 +243,7 @@ namespace GameBot
             /// <param name="p_nLnAstRandNumber"></param>
             private void PlayCombinations(List<string[]> p_nLnAstRandNumber)
             {
-                // Lists every way to choose n drawn values, n being the NumericUpDownNotesCount1
+                // Lists every way to choose n drawn values, n being the nudK3Counts
                 // value, in lexicographic order of their indices. Each choice becomes a string
                 // joined by single spaces. Only area 0 of the draw is used.
                 List<string> nLstCombinations = new List<string>();

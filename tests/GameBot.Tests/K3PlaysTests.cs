@@ -492,6 +492,52 @@ namespace GameBot.Tests
         }
 
         [Fact]
+        public void RandomPlaysStartFromTheirOwnRangesANewProgramFromAnEmptyPanelAndHeZhiSavesWithACount()
+        {
+            MainForm frmMain = ShowK3();
+            string stLotteryBefore = UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID;
+            string stName = "K3" + DateTime.Now.Ticks;
+            try
+            {
+                AddProgram(frmMain, stName);
+                // 颜色's strategy pins the count box 跨度 reads to 1; 跨度 chosen next counts 2 again
+                ShowPlay(frmMain, "隨機號碼", "颜色", "cboK3CqShiCaiPlayKind", "大");
+                ShowPlay(frmMain, "隨機號碼", "跨度");
+                Tick(frmMain, "checkBoxB201Kuadu1", "checkBoxB201Kuadu2", "checkBoxB201Kuadu3");
+                m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "domainUpDownPlayMutipleNumber").Value = 2);
+                m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnStart")));
+                Assert.Equal("2 注", m_oApp.Ui(() => Find<Label>(frmMain, "lblBetCountAndAmount").Text));
+                ShowPlay(frmMain, "隨機號碼", "三连号", "cboOption2", "三【三连号-标准键投】");
+                Tick(frmMain, "chkBetNum0", "chkBetNum1", "chkBetNum2");
+                m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "nudBetNumeri").Value = 2);
+                m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnBetSelect")));
+                Assert.Equal("2注", m_oApp.Ui(() => Find<Label>(frmMain, "lbOpenBoxPeriod").Text));
+
+                // a new program's 三连号 shows no ticks or note count of the one before
+                AddProgram(frmMain, stName + "b");
+                ShowPlay(frmMain, "隨機號碼", "三连号", "cboOption2", "三【三连号-标准键投】");
+                Assert.Equal("", m_oApp.Ui(() => Find<Label>(frmMain, "lbOpenBoxPeriod").Text));
+                Assert.False(m_oApp.Ui(() => Find<CheckBox>(frmMain, "chkBetNum0").Checked));
+
+                // 和值 saved while 猜一码's count box holds a count: the 快三 和值 check runs to its result and writes no code
+                ShowPlay(frmMain, "隨機號碼", "猜一码");
+                m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "nudRandNumber0").Value = 3);
+                ShowPlay(frmMain, "隨機號碼", "和值");
+                Tick(frmMain, "selectedhaoma4", "selectedhaoma7", "selectedhaoma16");
+                m_oApp.Ui(() => Find<NumericUpDown>(frmMain, "amount").Value = 2);
+                m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnSelfBuy")));
+                m_oApp.Ui(() => Find<Button>(frmMain, "btnSaveProgramSet").PerformClick());
+                Assert.DoesNotContain("[BET_WIN_CODE]", File.ReadAllText(ProgramFile(stName + "b")));
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stName));
+                File.Delete(ProgramFile(stName + "b"));
+                m_oApp.Ui(() => frmMain.SelectLottery(stLotteryBefore));
+            }
+        }
+
+        [Fact]
         public void CodeTransformColorZaLiuAndSanLianHaoAddRowsFromTheBoxesTheyShowAndSaveThem()
         {
             MainForm frmMain = ShowK3();
