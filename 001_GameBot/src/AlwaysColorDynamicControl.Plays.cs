@@ -536,10 +536,11 @@ namespace GameBot
         private static readonly string[] s_stDuplexSubmitModes = new string[] { "固定模式", "除400略去後三" };
 
         /// <summary>
-        /// Captions of the buttons whose strategies switch on their text: add and edit a code row;
-        /// of the random-number start buttons; and the note count before any draw.
+        /// Captions of the buttons whose strategies switch on their text: add and edit a code row
+        /// (趣味's confirm and bet buttons by their names); of the random-number start buttons; and
+        /// the note count before any draw.
         /// </summary>
-        private static readonly Dictionary<string, string> s_ndButtonText = new Dictionary<string, string> { { "bntAddBet", "下注" }, { "bntEditBet", "修改" }, { "btnPlayStart", "隨機" }, { "btnPlay", "隨機" }, { "btnShortcutBetPending", "隨機" }, { "btnClickRandomNumber", "隨機" }, { StrCons.ButtonOptional, "隨機" }, { ConstLibrary.l_strLabelName_CombinationMessage, ConstLibrary.l_strLabelText_CombinationMessageNoGamble } };
+        private static readonly Dictionary<string, string> s_ndButtonText = new Dictionary<string, string> { { "bntAddBet", "下注" }, { "bntEditBet", "修改" }, { "btnConfirm", "確認" }, { "btnBet", "投注" }, { "btnPlayStart", "隨機" }, { "btnPlay", "隨機" }, { "btnShortcutBetPending", "隨機" }, { "btnClickRandomNumber", "隨機" }, { StrCons.ButtonOptional, "隨機" }, { ConstLibrary.l_strLabelName_CombinationMessage, ConstLibrary.l_strLabelText_CombinationMessageNoGamble } };
 
         /// <summary>
         /// Where a control stands until a layout places it: outside the panel, so it neither

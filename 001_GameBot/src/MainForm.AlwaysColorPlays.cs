@@ -68,12 +68,17 @@ namespace GameBot
             {
                 m_cboAlwaysColorMethod.SelectedIndexChanged -= m_dgAlwaysColorMethodChanged;
             }
-            m_cboAlwaysColorMethod = oPlay == null ? null : Controls.Find(stMethodCombo, true).FirstOrDefault() as ComboBox;
-            if (m_cboAlwaysColorMethod != null)
+            m_cboAlwaysColorMethod = Controls.Find(stMethodCombo, true).FirstOrDefault() as ComboBox;
+            // a title without a play of the class still gets its combos laid out, so another
+            // title can be chosen
+            if (m_cboAlwaysColorMethod != null && oPlay != null)
             {
                 m_dgAlwaysColorMethodChanged = (sender, e) => { AlwaysColorLocationBin(p_stTitle); AlwaysColorPlayLayout(p_stPlayClass, p_stTitle); };
                 m_cboAlwaysColorMethod.SelectedIndexChanged += m_dgAlwaysColorMethodChanged;
                 AlwaysColorLocationBin(p_stTitle);
+            }
+            if (m_cboAlwaysColorMethod != null)
+            {
                 AlwaysColorPlayLayout(p_stPlayClass, p_stTitle);
             }
             return oPlay;
@@ -95,7 +100,14 @@ namespace GameBot
             { "隨機號碼任選", new string[][] { new string[] { StrCons.CheckBoxOptional0Left3 }, new string[] { StrCons.NumericUpDownOptionalLeft + 1 }, new string[] { StrCons.ButtonOptional, ConstLibrary.l_strLabelName_CombinationMessage, StrCons.RichTextBoxPrompt } } },
             { "隨機號碼大小單雙", new string[][] { new string[] { "ckbBigSmallBarNumber", "ckbBigSmallBarNumber" }, new string[] { "numSelectNumber1", "numSelectNumber2" }, new string[] { "btnPlay", "lblnoteCount", "rtbParlayNumber" } } },
             { "號碼轉換", new string[][] { new string[] { StringTable.Get(16936), StringTable.Get(16958), StringTable.Get(642) }, new string[0], new string[] { "bntAddBet", "bntEditBet" } } },
-            { "號碼轉換任選", new string[][] { new string[] { "cbHundredLVL", "cbTenLVL", "cbOneLVL" }, new string[0], new string[] { "bntAddBet", "bntEditBet" } } },
+            { "號碼轉換後三後三直選單式", new string[][] { new string[] { StringTable.Get(704) }, new string[0], new string[] { "bntAddBet", "bntEditBet" } } },
+            { "號碼轉換後三組三單式", new string[][] { new string[] { StringTable.Get(704) }, new string[0], new string[] { "bntAddBet", "bntEditBet" } } },
+            { "號碼轉換後三特殊號碼", new string[][] { new string[] { StringTable.Get(17034) }, new string[0], new string[] { "bntAddBet", "bntEditBet" } } },
+            { "號碼轉換中三中三一碼直選和值尾數", new string[][] { new string[] { StringTable.Get(704) }, new string[0], new string[] { "bntAddBet", "bntEditBet" } } },
+            { "號碼轉換任彩第一球任彩第一球直选复式", new string[][] { new string[] { StringTable.Get(704) }, new string[0], new string[] { "bntAddBet", "bntEditBet" } } },
+            { "號碼轉換任選", new string[][] { new string[] { "cbHundred", "cbTen", "cbHundredLVL", "cbTenLVL", "cbOneLVL" }, new string[0], new string[] { "bntAddBet", "bntEditBet" } } },
+            { "號碼轉換二星", new string[][] { new string[] { "chkFirstPos", "chkThenPos" }, new string[0], new string[] { "bntAddBet", "bntEditBet" } } },
+            { "號碼轉換趣味", new string[][] { new string[] { "cbHundredLVL" }, new string[0], new string[] { "btnConfirm", "btnBet" } } },
             { "號碼轉換四星", new string[][] { new string[] { "colorball_checkBox_", "rodball_checkBox_" }, new string[0], new string[] { "bntAddBet", "bntEditBet" } } },
         };
 
@@ -111,20 +123,26 @@ namespace GameBot
         /// </summary>
         private void AlwaysColorPlayLayout(string p_stPlayClass, string p_stTitle)
         {
-            string stTypeCombo = p_stPlayClass == "號碼轉換" || p_stTitle == "四星" ? "cboPlayTypes" : p_stTitle == "定位膽" ? "cboTabHeadPlayer" : "cboPlaytType";
-            Controls.Find("cboPlayHeader", true)[0].SetBounds(80, 4, 80, 22);
-            // a play may set the title combo back to its first title
-            (Controls.Find("cboPlayHeader", true)[0] as ComboBox).SelectedItem = p_stTitle;
-            Controls.Find(stTypeCombo, true)[0].SetBounds(165, 4, 70, 22);
+            ComboBox cboPlayHeader = Controls.Find("cboPlayHeader", true)[0] as ComboBox;
+            cboPlayHeader.SetBounds(80, 4, 80, 22);
+            // 號碼轉換的趣味把標題下拉框換成其玩法：放回菜單的標題
+            if (!cboPlayHeader.Items.Contains(p_stTitle))
+            {
+                cboPlayHeader.Items.Clear();
+                cboPlayHeader.Items.AddRange(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Select(oMenu => oMenu.title).Distinct().ToArray<object>());
+            }
+            // 玩法可能把標題下拉框設回第一個標題
+            cboPlayHeader.SelectedItem = p_stTitle;
+            Controls.Find(AlwaysColorTypeCombo(p_stPlayClass, p_stTitle), true)[0].SetBounds(165, 4, 70, 22);
             m_cboAlwaysColorMethod.SetBounds(240, 4, 140, 22);
             string[][] nAstControls;
             if (!s_ndAlwaysColorPlayControls.TryGetValue(p_stPlayClass + p_stTitle + m_cboAlwaysColorMethod.SelectedItem, out nAstControls) && !s_ndAlwaysColorPlayControls.TryGetValue(p_stPlayClass + p_stTitle, out nAstControls))
             {
-                // 號碼轉換的三行號碼只有後三、中三、任彩第一球的玩法勾選
+                // 號碼轉換的三行號碼只有後三、中三、任彩第一球的玩法勾選；沒有號碼轉換玩法的標題只排下拉框
                 nAstControls = s_ndAlwaysColorPlayControls[p_stPlayClass];
                 if (p_stPlayClass == "號碼轉換" && !new string[] { "後三", "中三", "任彩第一球" }.Contains(p_stTitle))
                 {
-                    nAstControls = new string[][] { new string[0], new string[0], nAstControls[2] };
+                    nAstControls = new string[][] { new string[0], new string[0], new string[0] };
                 }
             }
             foreach (Control ctlPlaced in m_nLstAlwaysColorPlaced.Where(ctl => !ctl.IsDisposed))
@@ -133,13 +151,20 @@ namespace GameBot
             }
             m_nLstAlwaysColorPlaced.Clear();
             int iTop = p_stPlayClass == "號碼轉換" ? 155 : 33;
+            // 號碼轉換多於三行 (任選的五行) 時行距 30，號碼列表仍在面板內
+            int iRowStep = p_stPlayClass == "號碼轉換" && nAstControls[0].Length > 3 ? 30 : 60;
+            int iRowsBottom = iTop;
             // 大小單雙的兩軌各四格 (1 至 4、5 至 8)
             int iBoxes = p_stTitle == "大小單雙" ? 4 : 10;
             for (int i = 0; i < nAstControls[0].Length; i++)
             {
-                for (int j = 0; j < iBoxes; j++)
+                // 和值行 28 格 (兩位數，格寬 34)、特殊號碼行 3 格，每排十格
+                int iRowBoxes = nAstControls[0][i] == StringTable.Get(704) ? 28 : nAstControls[0][i] == StringTable.Get(17034) ? 3 : iBoxes;
+                int iBoxWidth = iBoxes == 4 ? 50 : iRowBoxes > 10 ? 34 : 27;
+                for (int j = 0; j < iRowBoxes; j++)
                 {
-                    PlaceAlwaysColorControl(nAstControls[0][i] + (iBoxes == 4 ? i * 4 + j + 1 : j), iBoxes == 4 ? 70 + j * 50 : 70 + j * 27, iTop + i * 60, iBoxes == 4 ? 50 : 27, 22);
+                    PlaceAlwaysColorControl(nAstControls[0][i] + (iBoxes == 4 ? i * 4 + j + 1 : j), 70 + j % 10 * iBoxWidth, iTop + i * iRowStep + j / 10 * 22, iBoxWidth, 22);
+                    iRowsBottom = iTop + i * iRowStep + j / 10 * 22 + 22;
                 }
             }
             for (int i = 0; i < nAstControls[1].Length; i++)
@@ -148,8 +173,7 @@ namespace GameBot
             }
             for (int i = 0; i < nAstControls[2].Length; i++)
             {
-                // the preview keeps its built size, under the right column and past the rows' ends
-                // (below the four and five rows of 四星 and 定位膽)
+                // 預覽保持建立時的大小，在右欄之下、號碼行末端之外 (四星與定位膽的四、五行之下)
                 if (i == 2)
                 {
                     PlaceAlwaysColorControl(nAstControls[2][i], 300, p_stTitle == "四星" || p_stTitle == "定位膽" ? 320 : 200, 238, 96);
@@ -157,9 +181,20 @@ namespace GameBot
                 }
                 PlaceAlwaysColorControl(nAstControls[2][i], 400, 29 + i * 28, 120, 24);
             }
+            // 號碼列表在號碼行下方 (趣味的列表為 dgvSchemeDetailList，接到儲存方案與讀取方案所用的
+            // dgvCodeRotationNumberList)
             if (nAstControls[0].Length > 0 && p_stPlayClass == "號碼轉換")
             {
-                Controls.Find("dgvCodeRotationNumberList", true)[0].SetBounds(3, iTop + nAstControls[0].Length * 60 - 30, 310, 120);
+                Controls.Find(p_stTitle == "趣味" ? "dgvSchemeDetailList" : "dgvCodeRotationNumberList", true)[0].SetBounds(3, iRowsBottom + 8, 310, 120);
+            }
+            if (p_stPlayClass + p_stTitle == "號碼轉換趣味")
+            {
+                JoinAlwaysColorControl("dgvSchemeDetailList", "dgvCodeRotationNumberList");
+            }
+            // 任選的版面把四個無字、無處理的輔助鈕放在號碼行上：移回面板外
+            for (int i = 0; i < 4 && p_stPlayClass + p_stTitle == "號碼轉換任選"; i++)
+            {
+                Controls.Find("iLJGKdjsak21UViIulf_" + new string[] { "Var", "Lobby", "House", "Room" }[i] + "HelperButton", true)[0].Location = AlwaysColorDynamicControl.s_ptOutOfSight;
             }
             // 大小單雙的玩法與規則說明在兩軌之下
             for (int i = 0; i < 2 && p_stTitle == "大小單雙" && p_stPlayClass == "隨機號碼"; i++)
@@ -207,6 +242,15 @@ namespace GameBot
                     ((NumericUpDown)ctlJoined).ValueChanged -= AlwaysColorJoined_Changed;
                     ((NumericUpDown)ctlJoined).ValueChanged += AlwaysColorJoined_Changed;
                 }
+                else if (ctlJoined is DataGridView)
+                {
+                    ((DataGridView)ctlJoined).RowsAdded -= AlwaysColorJoined_Changed;
+                    ((DataGridView)ctlJoined).RowsAdded += AlwaysColorJoined_Changed;
+                    ((DataGridView)ctlJoined).RowsRemoved -= AlwaysColorJoined_Changed;
+                    ((DataGridView)ctlJoined).RowsRemoved += AlwaysColorJoined_Changed;
+                    ((DataGridView)ctlJoined).CellValueChanged -= AlwaysColorJoined_Changed;
+                    ((DataGridView)ctlJoined).CellValueChanged += AlwaysColorJoined_Changed;
+                }
                 else
                 {
                     ctlJoined.TextChanged -= AlwaysColorJoined_Changed;
@@ -217,12 +261,31 @@ namespace GameBot
         }
 
         /// <summary>
-        /// 勾選、個數或文字帶到互記的控件 (個數限在其範圍內)
+        /// 列表的列正帶到互記的列表 (其間對方的變動不帶回)
+        /// </summary>
+        private bool m_isAlwaysColorRowsJoining;
+
+        /// <summary>
+        /// 勾選、個數、文字或列表的列帶到互記的控件 (個數限在其範圍內)
         /// </summary>
         private void AlwaysColorJoined_Changed(object sender, EventArgs e)
         {
             Control ctlJoined = (Control)((Control)sender).Tag;
-            if (sender is CheckBox)
+            if (sender is DataGridView)
+            {
+                if (m_isAlwaysColorRowsJoining)
+                {
+                    return;
+                }
+                m_isAlwaysColorRowsJoining = true;
+                ((DataGridView)ctlJoined).Rows.Clear();
+                foreach (DataGridViewRow oRow in ((DataGridView)sender).Rows)
+                {
+                    ((DataGridView)ctlJoined).Rows.Add(oRow.Cells[0].Value, oRow.Cells[1].Value, oRow.Cells[2].Value);
+                }
+                m_isAlwaysColorRowsJoining = false;
+            }
+            else if (sender is CheckBox)
             {
                 ((CheckBox)ctlJoined).Checked = ((CheckBox)sender).Checked;
             }
@@ -285,8 +348,7 @@ namespace GameBot
             {
                 return null;
             }
-            string stTypeCombo = p_stPlayClass == "號碼轉換" || p_stTitle == "四星" ? "cboPlayTypes" : p_stTitle == "定位膽" ? "cboTabHeadPlayer" : "cboPlaytType";
-            ComboBox cboPlayTypes = Controls.Find(stTypeCombo, true).FirstOrDefault() as ComboBox;
+            ComboBox cboPlayTypes = Controls.Find(AlwaysColorTypeCombo(p_stPlayClass, p_stTitle), true).FirstOrDefault() as ComboBox;
             cboPlayTypes.Items.Clear();
             cboPlayTypes.Items.AddRange(MenuGroupTitles(p_stTitle));
             switch (p_stPlayClass + p_stTitle)
@@ -299,7 +361,17 @@ namespace GameBot
                     return new AlwaysColorCodeTransform.AlwaysColorCodeTransformTheFirstThree(this);
                 case "號碼轉換四星":
                     return new AlwaysColorCodeTransform.AlwaysColorCodeTransformFourStars(this);
+                case "號碼轉換二星":
+                    return new AlwaysColorCodeTransform.AlwaysColorCodeTransformTwoStars(this);
+                case "號碼轉換趣味":
                 case "號碼轉換任選":
+                    // the plays fill neither their type nor their method combo
+                    cboPlayTypes.SelectedIndex = 0;
+                    AlwaysColorMenuMethods("cboPlayMethod", p_stTitle);
+                    if (p_stTitle == "趣味")
+                    {
+                        return new AlwaysColorCodeTransform.AlwaysColorCodeTransformTaste(this);
+                    }
                     return new AlwaysColorCodeTransform.AlwaysColorCodeTransformOptional(this);
                 case "隨機號碼中三":
                     return new AlwaysColorRandNumber.AlwaysColorRandNumberMidThree(this);
@@ -323,13 +395,30 @@ namespace GameBot
                     return new AlwaysColorRandNumber.AlwaysColorRandNumberSizeOrSingleOrDouble(this);
                 case "隨機號碼任選":
                     // the play fills no method combo: cboPlayParameter gets the title's methods
-                    ComboBox cboPlayParameter = Controls.Find("cboPlayParameter", true)[0] as ComboBox;
-                    cboPlayParameter.Items.Clear();
-                    cboPlayParameter.Items.AddRange(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Where(oMenu => oMenu.title == p_stTitle).SelectMany(oMenu => oMenu.data.realdata).Select(oMethod => oMethod.app_methodname).ToArray<object>());
-                    cboPlayParameter.SelectedIndex = 0;
+                    AlwaysColorMenuMethods("cboPlayParameter", p_stTitle);
                     return new AlwaysColorRandNumber.AlwaysColorRandNumberOptional(this);
             }
             return null;
+        }
+
+        /// <summary>
+        /// A method combo that its play leaves empty gets the methods of the title's menu entries,
+        /// the first one chosen.
+        /// </summary>
+        private void AlwaysColorMenuMethods(string p_stMethodCombo, string p_stTitle)
+        {
+            ComboBox cboMethod = Controls.Find(p_stMethodCombo, true)[0] as ComboBox;
+            cboMethod.Items.Clear();
+            cboMethod.Items.AddRange(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Where(oMenu => oMenu.title == p_stTitle).SelectMany(oMenu => oMenu.data.realdata).Select(oMethod => oMethod.app_methodname).ToArray<object>());
+            cboMethod.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// The type combo of a play: the one its play reads for the title's menu groups.
+        /// </summary>
+        private static string AlwaysColorTypeCombo(string p_stPlayClass, string p_stTitle)
+        {
+            return p_stPlayClass + p_stTitle == "號碼轉換二星" ? "cboPlayType" : p_stPlayClass == "號碼轉換" || p_stTitle == "四星" ? "cboPlayTypes" : p_stTitle == "定位膽" ? "cboTabHeadPlayer" : "cboPlaytType";
         }
     }
 }

@@ -22,7 +22,8 @@
 //   Keys in "extra" are copied onto the menu entry and keys in "dataextra" onto its data block;
 //   the program looks entries up by type "Normal" / "DirectBet" / "CQSSC"
 //   (PushType.SubType.*, ProgramAction.cs:196-250), code "threeStarGroup", _type "twoKuaiSan",
-//   app_name "北京赛车", name "後三型態", prop_no "pk10dwd" (PK10 定位胆 looks its menu up by it)
+//   app_name "北京赛车", name "後三型態" and "代碼轉換" (时时彩 趣味's code transform lists the
+//   methods of that entry), prop_no "pk10dwd" (PK10 定位胆 looks its menu up by it)
 //   and data.classid 84; it reads no other key (id, header, app_title). Every data block also
 //   gets data.lotteryid, its lottery's id as a number.
 // - drawformat: "digits5" (12345), "digits3" (123), "dice3" (three dice 1-6, ascending, "113"),

@@ -671,6 +671,74 @@ namespace GameBot.Tests
         }
 
         /// <summary>
+        /// The 二星 and 趣味 code transforms add a row through their own buttons; each program
+        /// saves it under its title and opens again in that title with the row, ticked again.
+        /// </summary>
+        [Fact]
+        public void CodeTransformTwoStarsAndTasteProgramsSavedAndOpenedAgain()
+        {
+            string stName = "AC" + DateTime.Now.Ticks, stLotteryBefore;
+            TabPage tpShown;
+            MainForm frmMain = AddProgram(stName, out stLotteryBefore, out tpShown);
+            try
+            {
+                foreach (string[] stPlay in new[] { new[] { "二星", "chkFirstPos", "chkThenPos", "bntAddBet", "1&2|3", "12" }, new[] { "趣味", "cbHundredLVL", "cbHundredLVL", "btnConfirm", "1&2&3", "123" } })
+                {
+                    if (stPlay[0] == "趣味")
+                    {
+                        m_oApp.AddProgram(frmMain, stName + "B");
+                    }
+                    m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "號碼轉換");
+                    SelectTitle(frmMain, stPlay[0]);
+                    Tick(frmMain, stPlay[1], 1, 2);
+                    Tick(frmMain, stPlay[2], 3);
+                    m_oApp.Click(Find<Button>(frmMain, stPlay[3]));
+                    string stFile = SaveAndOpenAgain(frmMain, stPlay[0] == "趣味" ? stName + "B" : stName, "隨機號碼").Replace("\r", "");
+                    Assert.Contains("[BET_LOCATION_BIN1]=" + stPlay[0] + "\n", stFile);
+                    Assert.Contains("[BET_WIN_CODE]=" + stPlay[4] + "\n", stFile);
+                    m_oApp.Ui(() =>
+                    {
+                        Assert.Equal(stPlay[0], Find<ComboBox>(frmMain, "cboPlayHeader").SelectedItem);
+                        Assert.Equal(1, Find<DataGridView>(frmMain, "dgvCodeRotationNumberList").RowCount);
+                        Assert.Equal(stPlay[5], string.Concat(Enumerable.Range(0, 10).Where(i => Find<CheckBox>(frmMain, stPlay[1] + i).Checked)));
+                    });
+                }
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stName + "B"));
+                CleanUp(frmMain, stName, stLotteryBefore, tpShown);
+            }
+        }
+
+        /// <summary>
+        /// 任選's code transform chosen after 後三 saves its own method, not the one 後三 set.
+        /// </summary>
+        [Fact]
+        public void CodeTransformOptionalSavesItsOwnMethod()
+        {
+            string stName = "AC" + DateTime.Now.Ticks, stLotteryBefore;
+            TabPage tpShown;
+            MainForm frmMain = AddProgram(stName, out stLotteryBefore, out tpShown);
+            try
+            {
+                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "號碼轉換");
+                SelectTitle(frmMain, "任選");
+                Tick(frmMain, "cbHundred", 2, 5);
+                Tick(frmMain, "cbTenLVL", 7);
+                m_oApp.Click(Find<Button>(frmMain, "bntAddBet"));
+                string stFile = SaveAndOpenAgain(frmMain, stName, "隨機號碼").Replace("\r", "");
+                Assert.Contains("[BET_LOCATION_BIN1]=任選\n", stFile);
+                Assert.Contains("[BET_LOCATION_BIN3]=任選複式\n", stFile);
+                Assert.Contains("[BET_WIN_CODE]=2&5|7\n", stFile);
+            }
+            finally
+            {
+                CleanUp(frmMain, stName, stLotteryBefore, tpShown);
+            }
+        }
+
+        /// <summary>
         /// 二星 counts into its own label: a program of its pick saves and opens again in 二星
         /// with its ticks and count.
         /// </summary>
