@@ -94,6 +94,22 @@ namespace GameBot
                 oCheckBox = m_oMainFormObject.Controls.Find("chkDanNumber" + iNumber, true).FirstOrDefault() as CheckBox;
                 oCheckBox.Checked = false;
             }
+            // The random-number panel's number boxes, counts, previews and group count are cleared
+            // too, so a program added or opened does not show the previous program's numbers.
+            Panel oRandPanel = m_oMainFormObject.Controls.Find("pnlMainContent", true).FirstOrDefault() as Panel;
+            foreach (CheckBox oRandCheckBox in oRandPanel.Controls.OfType<CheckBox>())
+            {
+                oRandCheckBox.Checked = false;
+            }
+            foreach (NumericUpDown oRandNumericUpDown in oRandPanel.Controls.OfType<NumericUpDown>())
+            {
+                oRandNumericUpDown.Value = oRandNumericUpDown.Minimum;
+            }
+            foreach (RichTextBox oRandRichTextBox in oRandPanel.Controls.OfType<RichTextBox>())
+            {
+                oRandRichTextBox.Text = "";
+            }
+            (m_oMainFormObject.Controls.Find("lblAwardText", true).FirstOrDefault() as Label).Text = "";
         }
         #endregion
 

@@ -147,10 +147,10 @@ namespace GameBot
                 NumericUpDown nud_ = null;
                 // The count and preview that CountNoteAmount and DisplayPreviewNumber write are
                 // shown in place of rtbPreviewNumber and the other plays' count, lblRandCountNumber.
-                m_oMainFormObject.Controls.Find(CSecretDataCenter.ObfuscationStr("NumericUpDown] = oMacthNumericUpDown.Label"), true)[0].Visible = true;
-                m_oMainFormObject.Controls.Find(CSecretDataCenter.ObfuscationStr("FiveOfEleven_Form_TextBox_ComputeNumberOutputObj"), true)[0].Visible = true;
-                m_oMainFormObject.Controls.Find("rtbPreviewNumber", true)[0].Visible = false;
-                m_oMainFormObject.Controls.Find("lblRandCountNumber", true)[0].Visible = false;
+                (m_oMainFormObject.Controls.Find(CSecretDataCenter.ObfuscationStr("NumericUpDown] = oMacthNumericUpDown.Label"), true).FirstOrDefault() as Label).Visible = true;
+                (m_oMainFormObject.Controls.Find(CSecretDataCenter.ObfuscationStr("FiveOfEleven_Form_TextBox_ComputeNumberOutputObj"), true).FirstOrDefault() as RichTextBox).Visible = true;
+                (m_oMainFormObject.Controls.Find("rtbPreviewNumber", true).FirstOrDefault() as RichTextBox).Visible = false;
+                (m_oMainFormObject.Controls.Find("lblRandCountNumber", true).FirstOrDefault() as Label).Visible = false;
                 for (int i = 1; i <= 3; i++)
                 {
                     nud_ = m_oMainFormObject.Controls.Find("nudRandNumber" + i, true).FirstOrDefault() as NumericUpDown;

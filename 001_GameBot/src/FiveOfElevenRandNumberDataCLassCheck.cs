@@ -220,7 +220,7 @@ namespace GameBot
                 // the count into lblBetCountAndAmount, which the program save reads.
                 Label oMacthedLabel = m_oMainFormObject.Controls.Find(CSecretDataCenter.ObfuscationStr("NumericUpDown] = oMacthNumericUpDown.Label"), true).FirstOrDefault() as Label;
                 oMacthedLabel.Text = p_nLAllAssemble.Count + CSecretDataCenter.ObfuscationStr("Count_CommonLabel_PostStringAmount");
-                m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true)[0].Text = p_nLAllAssemble.Count + " 組";
+                (m_oMainFormObject.Controls.Find("lblBetCountAndAmount", true).FirstOrDefault() as Label).Text = p_nLAllAssemble.Count + " 組";
             }
 
             /// <summary>

@@ -32,6 +32,8 @@ namespace GameBot
                     (Controls.Find("comboLocationBin2", true)[0] as ComboBox).SelectedItem = oMenu.data.gtitle;
                     (Controls.Find("comboLocationBin3", true)[0] as ComboBox).SelectedItem = cbbCurBetType.SelectedItem;
                 }
+                // 万牛的玩法儲存時只讀第一、第二組車號 (SaveCGRandNumberWanNiuCheck)，第三組車號與數量不顯示
+                Controls.Find("ckbCheckBarNumThree", true)[0].Visible = Controls.Find("nudNumberAmountThree", true)[0].Visible = !Convert.ToString(cbbCurBetType.SelectedItem).StartsWith("万牛");
             };
 
             //玩法類別：號碼轉換、隨機號碼、公開投注

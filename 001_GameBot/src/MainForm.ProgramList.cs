@@ -94,6 +94,7 @@ namespace GameBot
                     P3OpenProgram();
                     break;
                 case "11选5":
+                    m_oFiveOfElevenControlState?.FiveOfElevenClearControlsValue();
                     m_oFiveOfElevenLoadTextFile?.FiveOfElevenLoadPlayClassTextFile();
                     break;
                 case "PK10":

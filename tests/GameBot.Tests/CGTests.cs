@@ -263,6 +263,48 @@ namespace GameBot.Tests
         }
 
         [Fact]
+        public void WanNiuPlaysShowAndSaveTheTwoCarsTheirSaveReads()
+        {
+            string stLotteryBefore;
+            MainForm frmMain = ShowCG(out stLotteryBefore);
+            string stName = "CG" + DateTime.Now.Ticks;
+            try
+            {
+                AddProgram(frmMain, stName);
+                SelectPlayClass(frmMain, "隨機號碼");
+                string[] nAstShown = null;
+                foreach (string stPlay in new[] { "龙虎", "万牛定位", "万牛第一球", "万牛第二球" })
+                {
+                    m_oApp.Ui(() =>
+                    {
+                        Find<ComboBox>(frmMain, "cbbCurBetType").SelectedItem = stPlay;
+                        nAstShown = new[] { "One", "Two", "Three" }.Where(x => Find<CheckBox>(frmMain, "ckbCheckBarNum" + x).Visible && Find<NumericUpDown>(frmMain, "nudNumberAmount" + x).Visible).ToArray();
+                    });
+                    Assert.Equal(stPlay == "龙虎" ? 3 : 2, nAstShown.Length);
+                }
+                // the last 万牛 play saves every car shown: each ticked with amount 5, two numbers in all
+                m_oApp.Ui(() =>
+                {
+                    foreach (string stSuffix in nAstShown)
+                    {
+                        Find<CheckBox>(frmMain, "ckbCheckBarNum" + stSuffix).Checked = true;
+                        Find<NumericUpDown>(frmMain, "nudNumberAmount" + stSuffix).Value = 5;
+                    }
+                    Find<NumericUpDown>(frmMain, "nudRandNumber1").Value = nAstShown.Length;
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                });
+                string stFile = File.ReadAllText(ProgramFile(stName));
+                Assert.Contains("[BET_LOCATION_BIN3]=万牛第二球", stFile);
+                Assert.Contains("[BET_WIN_CODE]=15 25", stFile);
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stName));
+                m_oApp.Ui(() => frmMain.SelectLottery(stLotteryBefore));
+            }
+        }
+
+        [Fact]
         public void SaveRefusesAProgramWithoutCodesInEachMode()
         {
             string stLotteryBefore;

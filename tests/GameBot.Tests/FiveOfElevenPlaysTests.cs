@@ -454,9 +454,20 @@ namespace GameBot.Tests
             string stSecond = stName + "b";
             try
             {
+                Func<string[]> dgPreviews = () => m_oApp.Ui(() => new[] { "rtbPreviewNumber", "rtbPreviewResultText" }.Select(x => Find<RichTextBox>(x).Text).ToArray());
                 Tick("chkFiveOfElevenRandNumberDareHeader", 1, 3);
+                m_oApp.Ui(() => Find<NumericUpDown>("nudRandNumber1").Value = 2);
+                Press("btnMoreOne");
+                Assert.NotEqual(new[] { "", "" }, dgPreviews());
                 m_oApp.Ui(() => Find<Button>("btnSaveProgramSet").PerformClick());
                 m_oApp.AddProgram(m_frmMain, stSecond);
+                // the new program opens on a clean panel, also once its play class is chosen
+                Assert.Empty(Ticked("ckb紅色"));
+                Assert.Equal(new[] { "", "" }, dgPreviews());
+                Assert.Equal(1, m_oApp.Ui(() => Find<NumericUpDown>("nudRandNumber1").Value));
+                m_oApp.Ui(() => Find<ComboBox>("cboPlayClass").SelectedItem = "隨機號碼");
+                Assert.Equal(new[] { "隨機號碼", "前一任選", "前一" }, Plays());
+                Assert.Empty(Ticked("chkFiveOfElevenRandNumberDareHeader"));
                 Open("隨機號碼", "前三", "前三直選");
                 Assert.Equal(new[] { "隨機號碼", "前三", "前三直選" }, Plays());
             }
