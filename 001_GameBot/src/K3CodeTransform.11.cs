@@ -6,7 +6,7 @@
  * row (only while there are fewer than thirty) or overwrite the current row, and both paths end by
  * unticking every box. The cell-click handler works the other way: it reads column 1 of the
  * clicked row, clears all ticks, then ticks the boxes that the stored tokens map to. The classes
- * differ in how many "BlackRedBall" boxes they scan and which tokens their cell-click switch
+ * differ in which boxes they scan (chkButongEnableBox0, chkCodeTransformColorSheet_0 and up, or 半顺's cboDanMen) and which tokens their cell-click switch
  * recognises.
  */
 using System;
@@ -238,7 +238,7 @@ namespace GameBot
         }
 
         /// <summary>
-        /// Same add, edit and count flow as the class above over the single box BlackRedBall0, plus
+        /// Same add, edit and count flow as the class above over the single box chkCodeTransformColorSheet_0, plus
         /// the cell-click handler that restores ticks from a listed entry.
         /// </summary>
         public class K3CodeTransformZaLiuGeneralPlay : iPlayGameStrategy, iCodeTransformCellClick

@@ -127,7 +127,7 @@ namespace GameBot
             "chk_Shishi_Dan#6 chk_Shishi_DanTuo chk_Shishi_DanTuoType chk_Shishi_FuShi#30 chk_Shishi_FuShi " +
             "chk_Shishi_Quanqiu#20 chk_Shishi_Tuo#6 chk_Shishi_Type1#6 chk_Type2 chkbd#6 chkcbig#30 chkcsmall#30 " +
             "chkd2 chkd2dan#6 chkd3 chkd6 chkdan#6 chkli0#20 chkopenAllFuc chkpeiqi#6 chkselectltt chkt#30 " +
-            "chxBanShunSingleNumber#30 chxHeZhiNumber#20 ckChoose#4 ckb3bth#30 ckbAll ckbAllSan ckbAllSizeAndDan " +
+            "chxHeZhiNumber#20 ckChoose#4 ckb3bth#30 ckbAll ckbAllSan ckbAllSizeAndDan " +
             "ckbBgWinnerAll ckbMaxDiv#6 ckbMinDiv#6 ckbYBCC_#6 daxiao_dx#6 denomination#30 hezhiall k3HaoMa#20 " +
             "k3HaoMa0 k3pm#6 k3specialT#6 k3speical#6 kuadu lotterynumber#6 lotterynumbercombination " +
             "lotterynumberpk10 luckynumber#6 number#6 numberl0#6 randdaxiao_ds#6 randehezhi_ds#6 " +
@@ -140,7 +140,7 @@ namespace GameBot
             "K3MoneyLabel K3MultiPanel K3NumberLabel K3OrTitle K3RedNormalTip K3RedRedTip K3ResetSelfTitle " +
             "K3SameTitle K3SumTitle K3TipTitle K3USDTitle LabelBetNumber TotalIssueStop diceDigital hezhiDigit " +
             "iLbK3DareNumAmount k3Label1 lab2_label_ lab3_label_ lab4_label_ label80 label_betValue_ " +
-            "label_multiple_ lableHitTimes lableOdds lbCountNote lbEachAmount lbHowDie lbMultiple lbNumber " +
+            "label_multiple_ lableOdds lbCountNote lbEachAmount lbHowDie lbMultiple lbNumber " +
             "lbOpenBox lbOpenBoxCount lbOpenBoxPeriod lbOpenBoxTime lbOpenBoxTimeCount lbPlayMedium lbWinning " +
             "lbZonghe lblAccount lblAllTimes lblBetAmount lblBetCostTitle lblBetCountAndAmount lblBetCountTitle lblBetMessage " +
             "lblBetMessage2 lblBetNum lblBetNumTitle lblBetNumberPositionAmount lblBetNumberPositionSpacing " +
@@ -389,7 +389,10 @@ namespace GameBot
                     {
                         oControl.Text = "";
                     }
-                    (oControl as DataGridView)?.Rows.Clear();
+                    if (oControl is DataGridView)
+                    {
+                        ((DataGridView)oControl).Rows.Clear();
+                    }
                 }
             }
             m_isHiding = false;

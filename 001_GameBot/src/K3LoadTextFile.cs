@@ -181,10 +181,11 @@ namespace GameBot
 			{
 				';'
 			});
+			// The grid shows only this program's rows, also when the play shown before was the same.
+			dataGridView.Rows.Clear();
 			for (int i = 0; i < array2.Length; i++)
 			{
-				// Rows are appended without clearing the grid first, so loading twice lists the
-				// entries twice. The first cell is the running row number Rows.Count + 1.
+				// The first cell is the running row number Rows.Count + 1.
 				dataGridView.Rows.Add(new object[]
 				{
 					dataGridView.Rows.Count + 1,

@@ -170,6 +170,11 @@ namespace GameBot
                 btnPlay.Click -= K3CodeTransform.m_I_PlayStrategy == null ? null : new EventHandler(K3CodeTransform.m_I_PlayStrategy.Execute);
                 btnPlay.Click -= m_I_PlayGameStrategy == null ? null : new EventHandler(m_I_PlayGameStrategy.Execute);
             }
+            // 上一个号码转换玩法的点选处理离开面板上的所有列表：各玩法只从它自己的列表撤除，点选行只执行显示中玩法的处理
+            foreach (DataGridView dgvList in m_oK3Control.m_pnlK3Play.Controls.OfType<DataGridView>())
+            {
+                dgvList.CellClick -= m_I_CodeTransformCellClick == null ? null : new DataGridViewCellEventHandler(m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick);
+            }
             m_I_PlayGameStrategy = null;
             m_I_K3PlayClass = ndPlay[stPlayKind].ProducePlayClass(this);
             // 玩法的方法下拉框（项目为其玩法组的各方法）显示，可改选方法；所选的方法即方案的玩法位置

@@ -1,4 +1,4 @@
-﻿// 快三 plays: the panel reached from the 快三 button, code transform, random numbers, the
+// 快三 plays: the panel reached from the 快三 button, code transform, random numbers, the
 // counting rules the plays rest on, and programs saved from the panel and opened again.
 using System;
 using System.Collections.Generic;
@@ -559,6 +559,65 @@ namespace GameBot.Tests
             Tick(frmMain, "chkNum_5");
             m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnRandom_")));
             Assert.Equal(new[] { new[] { "1&4&6", "3" }, new[] { "2", "1" } }, Rows(frmMain, "dgvBetNumber"));
+        }
+
+        [Fact]
+        public void SpanProgramsOpenWithTheirOwnRowsAndARowClickRunsOnlyThePlayShown()
+        {
+            MainForm frmMain = ShowK3();
+            string stLotteryBefore = UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID;
+            string[] stArrName = { "K3" + DateTime.Now.Ticks, "K3" + DateTime.Now.Ticks + "b" };
+            Action<string> dgOpen = stName => m_oApp.Ui(() =>
+            {
+                DataGridView dgvProgramList = Find<DataGridView>(frmMain, "dgvProgramList");
+                dgvProgramList.CurrentCell = dgvProgramList.Rows.Cast<DataGridViewRow>().First(r => stName.Equals(r.Cells[2].Value)).Cells[2];
+            });
+            try
+            {
+                // 猜不出's row click (on the list 跨度 fills) is not left behind by the plays shown after it
+                ShowPlay(frmMain, "號碼轉換", "猜不出");
+                ShowPlay(frmMain, "號碼轉換", "二同号");
+                AddProgram(frmMain, stArrName[0]);
+                ShowPlay(frmMain, "號碼轉換", "跨度");
+                foreach (string[] stArrRow in new[] { new[] { "chkNumberArray0", "chkNumberArray2", "chkNumberArray5" }, new[] { "chkNumberArray1", "chkNumberArray4" } })
+                {
+                    Tick(frmMain, stArrRow);
+                    m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnRecord")));
+                }
+                m_oApp.Ui(() =>
+                {
+                    DataGridView dgvBetNumber = Find<DataGridView>(frmMain, "dgvBetNumber");
+                    dgvBetNumber.CurrentCell = dgvBetNumber.Rows[0].Cells[1];
+                    typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dgvBetNumber, new object[] { new DataGridViewCellEventArgs(1, 0) });
+                    Assert.Equal(new[] { 0, 2, 5 }, Enumerable.Range(0, 6).Where(i => Find<CheckBox>(frmMain, "chkNumberArray" + i).Checked).ToArray());
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                });
+                Assert.Contains("[BET_WIN_CODE]=0&2&5;1&4", File.ReadAllLines(ProgramFile(stArrName[0])));
+
+                AddProgram(frmMain, stArrName[1]);
+                ShowPlay(frmMain, "號碼轉換", "跨度");
+                Tick(frmMain, "chkNumberArray3", "chkNumberArray5");
+                m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnRecord")));
+                m_oApp.Ui(() => Find<Button>(frmMain, "btnSaveProgramSet").PerformClick());
+                // opened after the first, the second program shows and saves its own row only
+                dgOpen(stArrName[0]);
+                OpenProgram(frmMain);
+                dgOpen(stArrName[1]);
+                OpenProgram(frmMain);
+                Assert.Equal(new[] { new[] { "3&5", "2" } }, Rows(frmMain, "dgvBetNumber"));
+                m_oApp.Ui(() =>
+                {
+                    Find<Button>(frmMain, "btnEditProgram").PerformClick();
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                });
+                Assert.Contains("[BET_WIN_CODE]=3&5", File.ReadAllLines(ProgramFile(stArrName[1])));
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stArrName[0]));
+                File.Delete(ProgramFile(stArrName[1]));
+                m_oApp.Ui(() => frmMain.SelectLottery(stLotteryBefore));
+            }
         }
     }
 }
