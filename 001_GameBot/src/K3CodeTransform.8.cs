@@ -55,6 +55,9 @@ namespace GameBot
                 System.Windows.Forms.Label lblSingleMin = m_oMainFormObject.Controls.Find("lblSingleMin", true).FirstOrDefault() as Label;
                 System.Windows.Forms.Label lblTotalMoney = m_oMainFormObject.Controls.Find("lblTotalMoney", true).FirstOrDefault() as Label;
 
+                // The anchor label sits 40 pixels down, so the label and combo rows placed from it
+                // lie below MoveButton's button row at Y 310.
+                lbltxtSpacing.Location = new System.Drawing.Point(0, 40);
                 //设置Label控件
                 //修改控件的位置
                 lblSingleMin.Location = new System.Drawing.Point(lbltxtSpacing.Location.X + 4, lbltxtSpacing.Location.Y + 308);

@@ -408,10 +408,20 @@ namespace GameBot
         public void EndPlayLayout()
         {
             m_isLayingOut = false;
+            // 一组号码框中版面只移动了个别框时（如二同号的第一个框），这些框随同组的其他框依序排放
+            foreach (Control oControl in m_nHsPlaced.Where(c => c is CheckBox && m_nHsShown.Count(o => !m_nHsPlaced.Contains(o) && IsSameGroup(o, c)) > m_nHsPlaced.Count(o => IsSameGroup(o, c))).ToList())
+            {
+                m_nHsPlaced.Remove(oControl);
+            }
             List<Rectangle> nLstTaken = m_nHsShown.Where(c => m_nHsPlaced.Contains(c)).Select(c => c.Bounds).Concat(new[] { m_cboPlayKind.Bounds }).ToList();
             int iWidth = Math.Max(m_pnlK3Play.ClientSize.Width, 540);
             foreach (Control oControl in m_pnlK3Play.Controls.Cast<Control>().Where(c => m_nHsShown.Contains(c) && !m_nHsPlaced.Contains(c)).OrderBy(c => c is DataGridView).ToList())
             {
+                // 号码框的文字完整显示
+                if (oControl is CheckBox)
+                {
+                    oControl.Width = Math.Max(oControl.Width, TextRenderer.MeasureText(oControl.Text, oControl.Font).Width + 24);
+                }
                 Rectangle rctFree = new Rectangle(4, 4, oControl.Width, oControl.Height);
                 while (nLstTaken.Any(r => r.IntersectsWith(Rectangle.Inflate(rctFree, 2, 2))))
                 {
@@ -432,6 +442,14 @@ namespace GameBot
             }
             m_isHiding = false;
             m_pnlK3Play.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// 两个控件是否同一组号码框（名称去掉结尾的序号后相同）
+        /// </summary>
+        private static bool IsSameGroup(Control p_oControl, Control p_oOther)
+        {
+            return p_oControl is CheckBox && char.IsDigit(p_oControl.Name.LastOrDefault()) && char.IsDigit(p_oOther.Name.LastOrDefault()) && p_oControl.Name.TrimEnd("0123456789".ToCharArray()) == p_oOther.Name.TrimEnd("0123456789".ToCharArray());
         }
     }
 }

@@ -81,6 +81,8 @@ namespace GameBot
                 // changes; if the combo is already at 0, this call does not fill the sub-mode
                 // list.
                 cboPlayTypes.SelectedIndex = 0;
+                // The play-type combo is the method combo of 二同号: it shows, so a method can be chosen.
+                cboPlayTypes.Visible = true;
             }
 
             /// <summary>
