@@ -1,7 +1,7 @@
 /*
  * Implements the number-entry strategies for several three-dice lottery plays. Each class reads a
  * panel of checkboxes on the main form, turns the checked boxes' texts into a bet code and a bet
- * count, and writes them into the dgvBetNumber grid. Execute handles the buttons: it
+ * count, and writes them into the dgvCodeRotationNumberList grid. Execute handles the buttons: it
  * calls SaveCheckedState, validates the selection, then calls BetNumber and CountNoteAmount, and
  * finally calls AddBetNumber or EditBetNumber according to the button caption. Both of those end
  * with ClearCheckBoxValue. dgvCodeRotationNumberList_CellClick works the other way, parsing the
@@ -35,7 +35,7 @@ namespace GameBot
                 // The grid is looked up by name on each call. Passing true to Controls.Find also
                 // searches nested containers, and FirstOrDefault takes the first match.
                 DataGridView l_oDataGridView = m_oMainFormObject.
-                    Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
+                    Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
                 // Returns a list with exactly one array, holding the Text of each checked box
                 // among cbSelectTwoRepeatNumber0 to cbSelectTwoRepeatNumber5.
@@ -92,7 +92,7 @@ namespace GameBot
             {
                     // Writes into the same grid that Execute checked for row count and the limit.
                     DataGridView l_oDataGridView = m_oMainFormObject.
-              Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
+              Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
                     // Column 0 is a one-based sequence number: with 4 rows, the new row gets 5.
                     // Columns 1 and 2 hold the code and the count, which the edit and cell-click
@@ -116,7 +116,7 @@ namespace GameBot
             private void EditBetNumber(string p_stBetnumber, int p_iNoteCount)
             {
                 DataGridView l_oDataGridView = m_oMainFormObject.
-              Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
+              Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
                 // With no rows there is no current row to change, so nothing happens.
                 if (l_oDataGridView.RowCount > 0)
@@ -341,7 +341,7 @@ namespace GameBot
                  int l_iBetNoteCount = 0;
 
                  DataGridView l_oDataGridView = m_oMainFormObject.
-                     Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
+                     Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
                  // Returns two arrays: index 0 from the cbSelectTwoRepeatNumber boxes and index 1
                  // from the cbSelectTwoSameNumber boxes.
@@ -402,7 +402,7 @@ namespace GameBot
              {
                  // Appends to the grid found by name, as Execute does.
                  DataGridView l_oDataGridView = m_oMainFormObject.
-           Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
+           Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
                  // One-based sequence number in column 0, code in column 1 and count in column 2,
                  // matching the columns that CellClick reads back.
@@ -425,7 +425,7 @@ namespace GameBot
              private void EditBetNumber(string p_stBetnumber, int p_iNoteCount)
              {
                  DataGridView l_oDataGridView = m_oMainFormObject.
-           Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
+           Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
                  // Does nothing when the grid is empty.
                  if (l_oDataGridView.RowCount > 0)

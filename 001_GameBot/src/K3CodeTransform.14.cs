@@ -1,5 +1,5 @@
 /*
- * Turns checkbox picks on the main form into rows of the grid named dgvBetNumber (二同号) or dgvCodeRotationNumberList (三同号), and
+ * Turns checkbox picks on the main form into rows of the grid named dgvCodeRotationNumberList, and
  * turns a clicked row back into checked boxes, for several K3 play types. In each play class,
  * Execute reads boxes named chb_Ball_0 upward through SaveCheckedState. BetNumber joins the
  * checked box texts with '&', and CountNoteAmount counts them. The text of the clicked button then
@@ -146,7 +146,7 @@ namespace GameBot
 
                 // Looked up by name on every call; AddBetNumber and EditBetNumber look the same
                 // grid up again.
-                DataGridView lDgvRotationNumberListTemp = this.m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
+                DataGridView lDgvRotationNumberListTemp = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
                 //將選號結果記錄
                 lLnAstSelectedNumber = this.SaveCheckedState();
@@ -217,7 +217,7 @@ namespace GameBot
             private void AddBetNumber(String p_stBetnumber, Int32 p_iNoteCount)
             {
                 //取得投注號碼列表
-                DataGridView lDgvRotationNumberListTemp = this.m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
+                DataGridView lDgvRotationNumberListTemp = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
                 //索引投注號碼記錄
                 lDgvRotationNumberListTemp.Rows.Add(new object[] { lDgvRotationNumberListTemp.RowCount + 1, p_stBetnumber, p_iNoteCount });
                 //設定游標為選取
@@ -238,7 +238,7 @@ namespace GameBot
             private void EditBetNumber(String p_stBetnumber, Int32 p_iNoteCount)
             {
                 //取得投注號碼列表
-                DataGridView lDgvRotationNumberListTemp = this.m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
+                DataGridView lDgvRotationNumberListTemp = this.m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
                 //如果投注號碼列表存在
                 if (lDgvRotationNumberListTemp.RowCount > 0)
                 {

@@ -106,7 +106,7 @@ namespace GameBot
                 ComboBox cboPlayDetail_ = sender as ComboBox;
                 Button btnPlayCenter_ = m_oMainFormObject.Controls.Find("btnPlayCenter", true).FirstOrDefault() as Button;
                 Button btnClearContent_ = m_oMainFormObject.Controls.Find("btnClearContent", true).FirstOrDefault() as Button;
-                DataGridView dgvOrderList_ = m_oMainFormObject.Controls.Find(stMessage.stDataGridViewBetNumber, true).FirstOrDefault() as DataGridView;
+                DataGridView dgvOrderList_ = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
 
                 // Handlers must be detached while the static fields still point at the old
                 // objects. Once they are replaced, the old delegates can no longer be matched, and

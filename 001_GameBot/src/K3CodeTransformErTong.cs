@@ -315,10 +315,6 @@ namespace GameBot
 
                 Button_Object = m_oMainFormObject.Controls.Find(StringResource.Get(2968), true).FirstOrDefault() as Button;
                 Button_Object.Location = new Point(205, 220 + moveY_);
-
-                // The strategy's own buttons (下注項目 adds a row, 直接下注 changes it) take the row below.
-                m_oMainFormObject.Controls.Find("btnPlayCenter", true).FirstOrDefault().Location = new Point(10, 250 + moveY_);
-                m_oMainFormObject.Controls.Find("btnClearContent", true).FirstOrDefault().Location = new Point(75, 250 + moveY_);
             }
 
             /// <summary>

@@ -120,19 +120,19 @@ namespace GameBot.Tests
                 Tick(frmMain, "chb_Ball_0", "chb_Ball_19");
                 m_oApp.Click(btnAdd);
             }
-            List<string[]> nLstRow = Rows(frmMain, "dgvBetNumber");
+            List<string[]> nLstRow = Rows(frmMain, "dgvCodeRotationNumberList");
             Assert.Equal(30, nLstRow.Count);
             Assert.Equal(new[] { "AA&BC", "2" }, nLstRow[0]);
             Assert.False(m_oApp.Ui(() => Find<CheckBox>(frmMain, "chb_Ball_0").Checked));
 
             Tick(frmMain, "chb_Ball_1");
             m_oApp.Click(btnAdd);
-            Assert.Equal(30, Rows(frmMain, "dgvBetNumber").Count);
+            Assert.Equal(30, Rows(frmMain, "dgvCodeRotationNumberList").Count);
             Assert.Equal("已經超過下注項目上限，請先送出再加入項目", LastAlert());
 
             m_oApp.Ui(() =>
             {
-                DataGridView dgvList = Find<DataGridView>(frmMain, "dgvBetNumber");
+                DataGridView dgvList = Find<DataGridView>(frmMain, "dgvCodeRotationNumberList");
                 Find<CheckBox>(frmMain, "chb_Ball_1").Checked = false;
                 dgvList.CurrentCell = dgvList.Rows[4].Cells[1];
                 typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dgvList, new object[] { new DataGridViewCellEventArgs(1, 4) });
