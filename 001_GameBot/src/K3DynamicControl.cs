@@ -129,7 +129,7 @@ namespace GameBot
             "chk_Shishi_Dan#6 chk_Shishi_DanTuo chk_Shishi_DanTuoType chk_Shishi_FuShi#30 chk_Shishi_FuShi " +
             "chk_Shishi_Quanqiu#20 chk_Shishi_Tuo#6 chk_Shishi_Type1#6 chk_Type2 chkbd#6 chkcbig#30 chkcsmall#30 " +
             "chkd2 chkd2dan#6 chkd3 chkd6 chkdan#6 chkli0#20 chkopenAllFuc chkpeiqi#6 chkselectltt chkt#30 " +
-            "chxBanShunSingleNumber#30 chxHeZhiNumber#20 ckChoose#4 ckb3bth#30 ckbAll ckbAllSan ckbAllSizeAndDan " +
+            "chxHeZhiNumber#20 ckChoose#4 ckb3bth#30 ckbAll ckbAllSan ckbAllSizeAndDan " +
             "ckbBgWinnerAll ckbMaxDiv#6 ckbMinDiv#6 ckbYBCC_#6 daxiao_dx#6 denomination#30 hezhiall k3HaoMa#20 " +
             "k3HaoMa0 k3pm#6 k3specialT#6 k3speical#6 kuadu lotterynumber#6 lotterynumbercombination " +
             "lotterynumberpk10 luckynumber#6 number#6 numberl0#6 randdaxiao_ds#6 randehezhi_ds#6 " +
@@ -142,7 +142,7 @@ namespace GameBot
             "K3MoneyLabel K3MultiPanel K3NumberLabel K3OrTitle K3RedNormalTip K3RedRedTip K3ResetSelfTitle " +
             "K3SameTitle K3SumTitle K3TipTitle K3USDTitle LabelBetNumber TotalIssueStop diceDigital hezhiDigit " +
             "iLbK3DareNumAmount k3Label1 lab2_label_ lab3_label_ lab4_label_ label80 label_betValue_ " +
-            "label_multiple_ lableHitTimes lableOdds lbCountNote lbEachAmount lbHowDie lbMultiple lbNumber " +
+            "label_multiple_ lableOdds lbCountNote lbEachAmount lbHowDie lbMultiple lbNumber " +
             "lbOpenBox lbOpenBoxCount lbOpenBoxPeriod lbOpenBoxTime lbOpenBoxTimeCount lbPlayMedium lbWinning " +
             "lbZonghe lblAccount lblAllTimes lblBetAmount lblBetCostTitle lblBetCountAndAmount lblBetCountTitle lblBetMessage " +
             "lblBetMessage2 lblBetNum lblBetNumTitle lblBetNumberPositionAmount lblBetNumberPositionSpacing " +
@@ -391,7 +391,10 @@ namespace GameBot
                     {
                         oControl.Text = "";
                     }
-                    (oControl as DataGridView)?.Rows.Clear();
+                    if (oControl is DataGridView)
+                    {
+                        ((DataGridView)oControl).Rows.Clear();
+                    }
                     // 个数框回到建立时的范围，由新玩法的策略设定它自己的范围（颜色的策略把跨度所读的个数框定为 1）
                     NumericUpDown nudControl = oControl as NumericUpDown;
                     if (nudControl != null)
@@ -433,7 +436,10 @@ namespace GameBot
                 {
                     oControl.Text = "";
                 }
-                (oControl as DataGridView)?.Rows.Clear();
+                if (oControl is DataGridView)
+                {
+                    ((DataGridView)oControl).Rows.Clear();
+                }
             }
         }
 
@@ -444,10 +450,20 @@ namespace GameBot
         public void EndPlayLayout()
         {
             m_isLayingOut = false;
+            // 一组号码框中版面只移动了个别框时（如二同号的第一个框），这些框随同组的其他框依序排放
+            foreach (Control oControl in m_nHsPlaced.Where(c => c is CheckBox && m_nHsShown.Count(o => !m_nHsPlaced.Contains(o) && IsSameGroup(o, c)) > m_nHsPlaced.Count(o => IsSameGroup(o, c))).ToList())
+            {
+                m_nHsPlaced.Remove(oControl);
+            }
             List<Rectangle> nLstTaken = m_nHsShown.Where(c => m_nHsPlaced.Contains(c)).Select(c => c.Bounds).Concat(new[] { m_cboPlayKind.Bounds }).ToList();
             int iWidth = Math.Max(m_pnlK3Play.ClientSize.Width, 540);
             foreach (Control oControl in m_pnlK3Play.Controls.Cast<Control>().Where(c => m_nHsShown.Contains(c) && !m_nHsPlaced.Contains(c)).OrderBy(c => c is DataGridView).ToList())
             {
+                // 号码框的文字完整显示
+                if (oControl is CheckBox)
+                {
+                    oControl.Width = Math.Max(oControl.Width, TextRenderer.MeasureText(oControl.Text, oControl.Font).Width + 24);
+                }
                 Rectangle rctFree = new Rectangle(4, 4, oControl.Width, oControl.Height);
                 while (nLstTaken.Any(r => r.IntersectsWith(Rectangle.Inflate(rctFree, 2, 2))))
                 {
@@ -468,6 +484,14 @@ namespace GameBot
             }
             m_isHiding = false;
             m_pnlK3Play.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// 两个控件是否同一组号码框（名称去掉结尾的序号后相同）
+        /// </summary>
+        private static bool IsSameGroup(Control p_oControl, Control p_oOther)
+        {
+            return p_oControl is CheckBox && char.IsDigit(p_oControl.Name.LastOrDefault()) && char.IsDigit(p_oOther.Name.LastOrDefault()) && p_oControl.Name.TrimEnd("0123456789".ToCharArray()) == p_oOther.Name.TrimEnd("0123456789".ToCharArray());
         }
     }
 }
