@@ -128,6 +128,10 @@ namespace GameBot.Tests
 
         public void Dispose()
         {
+            // The message loop ends before the runner exits: Mono's shutdown otherwise waits on the
+            // UI thread, and now and then that thread is never aborted and the runner hangs.
+            m_oUiContext.Post(_ => Application.ExitThread(), null);
+            m_oUiThread.Join(10000);
             m_oPlatform.Stop();
         }
     }

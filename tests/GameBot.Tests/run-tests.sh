@@ -16,9 +16,10 @@ count() { grep -oE "$1: [0-9]+" "$out" | tail -1 | grep -oE '[0-9]+' || echo 0; 
 for file in tests/GameBot.Tests/*Tests.cs; do
   class=GameBot.Tests.$(basename "$file" .cs)
   xvfb-run -a timeout 3600 mono "$bin"/xunit.console.exe "$bin"/GameBot.Tests.dll -parallel none -noappdomain -class "$class" | tee "$out"
-  [ "${PIPESTATUS[0]}" -eq 0 ] || rc=1
+  status=${PIPESTATUS[0]}
   total=$(( total + $(count Total) )); failed=$(( failed + $(count Failed) + $(count Errors) )); skipped=$(( skipped + $(count Skipped) ))
-  grep -q "Total: " "$out" || { total=$(( total + 1 )); failed=$(( failed + 1 )); }
+  # A class whose process times out or dies, with or without its summary, counts as failed
+  [ "$status" -eq 0 ] || { rc=1; grep -qE "(Failed|Errors): [1-9]" "$out" || { total=$(( total + 1 )); failed=$(( failed + 1 )); }; }
 done
 rm -f "$out"
 echo "$(( total - failed - skipped )) passed, $failed failed"
