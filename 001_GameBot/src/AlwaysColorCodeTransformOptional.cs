@@ -1,8 +1,8 @@
 /*
  * The missing halves of the 时时彩 optional (任選) and taste (趣味) code transforms. The optional
  * play lays out its group-duplex form and binds its strategy OptionalGroup: each of its five
- * number rows that has ticks is one position of the code, at least two positions, and the note
- * count is the product of the rows' tick counts. The taste play's layout helpers place its
+ * number rows is one position of the code (an empty row an empty position), at least two rows
+ * ticked, and the note count is the product of the ticked rows' tick counts. The taste play's layout helpers place its
  * controls, and its strategy TastePlay turns the ticked digits of its row into one row of the
  * scheme list whose note count is the number of digits (each one bet, GetAllArrange of one).
  * Rows are written as the four-star rows are: digits joined by &, positions by |.
@@ -94,18 +94,18 @@ namespace GameBot
             public void Execute(object sender, EventArgs e)
             {
                 DataGridView dgvCodeRotationNumberList = m_oMainFormObject.Controls.Find("dgvCodeRotationNumberList", true).FirstOrDefault() as DataGridView;
-                List<string[]> nLnAstRows = s_stRows.Select(stRow => Enumerable.Range(0, 10).Where(i => (m_oMainFormObject.Controls.Find(stRow + i, true).FirstOrDefault() as CheckBox).Checked).Select(i => i.ToString()).ToArray()).Where(stRow => stRow.Length > 0).ToList();
-                if (nLnAstRows.Count < 2)
+                List<string[]> nLnAstRows = s_stRows.Select(stRow => Enumerable.Range(0, 10).Where(i => (m_oMainFormObject.Controls.Find(stRow + i, true).FirstOrDefault() as CheckBox).Checked).Select(i => i.ToString()).ToArray()).ToList();
+                if (nLnAstRows.Count(stRow => stRow.Length > 0) < 2)
                 {
                     m_oMainFormObject.Alert("任選至少選擇兩個位置的號碼！");
                     return;
                 }
-                AddOrEditCodeRow(m_oMainFormObject, dgvCodeRotationNumberList, (sender as Button).Name == "bntEditBet", string.Join("|", nLnAstRows.Select(stRow => string.Join("&", stRow))), nLnAstRows.Aggregate(1, (iCount, stRow) => iCount * stRow.Length));
+                AddOrEditCodeRow(m_oMainFormObject, dgvCodeRotationNumberList, (sender as Button).Name == "bntEditBet", string.Join("|", nLnAstRows.Select(stRow => string.Join("&", stRow))), nLnAstRows.Where(stRow => stRow.Length > 0).Aggregate(1, (iCount, stRow) => iCount * stRow.Length));
                 ClearCheckBoxValue();
             }
 
             /// <summary>
-            /// 點擊的列的號碼依位置勾回（位置依序對應有勾選的列）
+            /// 點擊的列的號碼依位置勾回（第幾個位置即第幾列，空的位置不勾）
             /// </summary>
             public void dgvCodeRotationNumberList_CellClick(object sender, DataGridViewCellEventArgs e)
             {
@@ -118,7 +118,7 @@ namespace GameBot
                 string[] stPositions = dgvCodeRotationNumberList.CurrentRow.Cells[1].Value.ToString().Split('|');
                 for (int i = 0; i < stPositions.Length && i < s_stRows.Length; i++)
                 {
-                    foreach (string stNumber in stPositions[i].Split('&'))
+                    foreach (string stNumber in stPositions[i].Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
                     {
                         (m_oMainFormObject.Controls.Find(s_stRows[i] + stNumber, true).FirstOrDefault() as CheckBox).Checked = true;
                     }

@@ -185,7 +185,13 @@ namespace GameBot
             // dgvCodeRotationNumberList)
             if (nAstControls[0].Length > 0 && p_stPlayClass == "號碼轉換")
             {
-                Controls.Find(p_stTitle == "趣味" ? "dgvSchemeDetailList" : "dgvCodeRotationNumberList", true)[0].SetBounds(3, iRowsBottom + 8, 310, 120);
+                Control dgvList = Controls.Find(p_stTitle == "趣味" ? "dgvSchemeDetailList" : "dgvCodeRotationNumberList", true)[0];
+                dgvList.SetBounds(3, iRowsBottom + 8, 310, 120);
+                // 玩法放在號碼行位置的其他控件 (如特殊號碼只有一行時第二行的標籤) 不蓋住列表：列表移到其下
+                foreach (Control ctlOver in dgvList.Parent.Controls.Cast<Control>().Where(ctl => ctl != dgvList).OrderBy(ctl => ctl.Top).ToList())
+                {
+                    dgvList.Top = ctlOver.Bounds.IntersectsWith(dgvList.Bounds) ? ctlOver.Bottom + 4 : dgvList.Top;
+                }
             }
             if (p_stPlayClass + p_stTitle == "號碼轉換趣味")
             {

@@ -337,6 +337,7 @@ namespace GameBot.Tests
             {
                 new object[] { "隨機號碼", "後三", "cboPlayParameter", "後三複式", new[] { "chkAlwaysColorFirstNumberBar", "chkAlwaysColorSecondNumberBar", "chkAlwaysColorThirdNumberBar" }, new[] { "nudRandNumber1", "nudRandNumber2", "nudRandNumber3", "btnPlayStart", "lblBetCountAndAmount", "rtbAlwaysColorNumberComperative" } },
                 new object[] { "號碼轉換", "後三", "cboPlayMethod", "後三複式", new[] { StringTable.Get(16936), StringTable.Get(16958), StringTable.Get(642) }, new[] { "bntAddBet", "bntEditBet", "dgvCodeRotationNumberList" } },
+                new object[] { "號碼轉換", "後三", "cboPlayMethod", "特殊號碼", new string[0], new[] { "bntAddBet", "dgvCodeRotationNumberList" } },
                 new object[] { "隨機號碼", "二星", "cboPlayParameter", "二星跨度", new[] { "checkbox" }, new[] { "nudCountPairNumber1", "btnPlayStart", "lblChangeLabelNumber" } },
                 new object[] { "隨機號碼", "五星", "cboPlayParameter", "五星組選5", new[] { "num", "ball" }, new[] { "selectThisRed1", "selectThisRed2", "btnPlayStart", "amount_record", "lblOfflineBetrecord" } },
                 new object[] { "隨機號碼", "大小單雙", "cboPlayGame", "總和大小單雙", new string[0], Enumerable.Range(1, 8).Select(i => "ckbBigSmallBarNumber" + i).Concat(new[] { "numSelectNumber1", "numSelectNumber2", "btnPlay", "lblnoteCount", "rtbParlayNumber" }).ToArray() },
@@ -666,7 +667,7 @@ namespace GameBot.Tests
             Tick(frmMain, "cbOneLVL", 3, 4, 5);
             m_oApp.Click(Find<Button>(frmMain, "bntAddBet"));
             DataGridView dgvList = Find<DataGridView>(frmMain, "dgvCodeRotationNumberList");
-            Assert.Equal("1&2|3&4&5", m_oApp.Ui(() => dgvList.Rows[dgvList.RowCount - 1].Cells[1].Value));
+            Assert.Equal("||1&2||3&4&5", m_oApp.Ui(() => dgvList.Rows[dgvList.RowCount - 1].Cells[1].Value));
             Assert.Equal(6, m_oApp.Ui(() => dgvList.Rows[dgvList.RowCount - 1].Cells[2].Value));
         }
 
@@ -712,10 +713,12 @@ namespace GameBot.Tests
         }
 
         /// <summary>
-        /// 任選's code transform chosen after 後三 saves its own method, not the one 後三 set.
+        /// 任選's code transform chosen after 後三 saves its own method, not the one 後三 set, and
+        /// its row keeps the rows ticked (an empty row an empty place): opened again, a click on
+        /// the row ticks the same rows.
         /// </summary>
         [Fact]
-        public void CodeTransformOptionalSavesItsOwnMethod()
+        public void CodeTransformOptionalSavesItsOwnMethodAndPositions()
         {
             string stName = "AC" + DateTime.Now.Ticks, stLotteryBefore;
             TabPage tpShown;
@@ -730,7 +733,14 @@ namespace GameBot.Tests
                 string stFile = SaveAndOpenAgain(frmMain, stName, "隨機號碼").Replace("\r", "");
                 Assert.Contains("[BET_LOCATION_BIN1]=任選\n", stFile);
                 Assert.Contains("[BET_LOCATION_BIN3]=任選複式\n", stFile);
-                Assert.Contains("[BET_WIN_CODE]=2&5|7\n", stFile);
+                Assert.Contains("[BET_WIN_CODE]=2&5|||7|\n", stFile);
+                m_oApp.Ui(() =>
+                {
+                    DataGridView dgvList = Find<DataGridView>(frmMain, "dgvCodeRotationNumberList");
+                    dgvList.CurrentCell = dgvList.Rows[0].Cells[1];
+                    typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dgvList, new object[] { new DataGridViewCellEventArgs(1, 0) });
+                    Assert.Equal("cbHundred2 cbHundred5 cbTenLVL7", string.Join(" ", new[] { "cbHundred", "cbTen", "cbHundredLVL", "cbTenLVL", "cbOneLVL" }.SelectMany(stRow => Enumerable.Range(0, 10).Select(i => stRow + i)).Where(stBox => Find<CheckBox>(frmMain, stBox).Checked)));
+                });
             }
             finally
             {
