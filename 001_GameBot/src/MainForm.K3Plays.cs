@@ -176,13 +176,22 @@ namespace GameBot
                 dgvList.CellClick -= m_I_CodeTransformCellClick == null ? null : new DataGridViewCellEventHandler(m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick);
             }
             m_I_PlayGameStrategy = null;
-            m_I_K3PlayClass = ndPlay[stPlayKind].ProducePlayClass(this);
-            // 玩法的方法下拉框（项目为其玩法组的各方法）显示，可改选方法；所选的方法即方案的玩法位置
+            // 玩法建立时选取过的下拉框是它自己的；另一玩法类型的同一玩法留下的方法下拉框不算
+            List<ComboBox> nLstSelected = new List<ComboBox>();
+            EventHandler dgSelected = (sender, e) => nLstSelected.Add(sender as ComboBox);
             foreach (ComboBox cboMethod in m_oK3Control.m_pnlK3Play.Controls.OfType<ComboBox>())
             {
                 cboMethod.SelectedIndexChanged -= K3MethodChanged;
+                cboMethod.SelectedIndexChanged += dgSelected;
             }
-            foreach (ComboBox cboMethod in K3MethodComboBoxes(oMenu))
+            m_I_K3PlayClass = ndPlay[stPlayKind].ProducePlayClass(this);
+            foreach (ComboBox cboMethod in m_oK3Control.m_pnlK3Play.Controls.OfType<ComboBox>())
+            {
+                cboMethod.SelectedIndexChanged -= dgSelected;
+            }
+            // 玩法的方法下拉框（项目为其玩法组的各方法）显示，可改选方法；所选的方法即方案的玩法位置
+            m_nLstK3MethodComboBox = nLstSelected.Distinct().Where(c => oMenu != null && c.Items.Count > 1 && c.Items.Cast<object>().Select(Convert.ToString).SequenceEqual(oMenu.data.realdata.Select(r => r.app_methodname))).ToList();
+            foreach (ComboBox cboMethod in m_nLstK3MethodComboBox)
             {
                 cboMethod.Visible = true;
                 cboMethod.SelectedIndexChanged += K3MethodChanged;
@@ -191,12 +200,9 @@ namespace GameBot
         }
 
         /// <summary>
-        /// 快三面板上玩法的方法下拉框：项目为玩法组各方法的下拉框
+        /// 显示中的快三玩法的方法下拉框
         /// </summary>
-        private IEnumerable<ComboBox> K3MethodComboBoxes(LotteryMenuData p_oMenu)
-        {
-            return m_oK3Control.m_pnlK3Play.Controls.OfType<ComboBox>().Where(c => p_oMenu != null && c.Items.Count > 1 && c.Items.Cast<object>().Select(Convert.ToString).SequenceEqual(p_oMenu.data.realdata.Select(r => r.app_methodname))).ToList();
-        }
+        private List<ComboBox> m_nLstK3MethodComboBox = new List<ComboBox>();
 
         /// <summary>
         /// 选择玩法的方法：方案的玩法位置 (comboLocationBin3) 改为该方法，保存与投注依它
@@ -217,24 +223,26 @@ namespace GameBot
             {
                 return;
             }
-            // 尚未保存的方案没有玩法类型，只由方案读取还原
+            // 方案由空白的面板开始（不留上一个方案的勾选、个数、注数与号码列表）；尚未保存的方案没有玩法类型，只由方案读取还原
+            m_oK3Control.ClearInputs();
             string stPlayClass = Convert.ToString(dgvProgramList.CurrentRow.Cells[3].Value);
             if (cboPlayClass.Items.Contains(stPlayClass))
             {
+                bool isPlayClassShown = Equals(cboPlayClass.SelectedItem, stPlayClass);
                 cboPlayClass.SelectedItem = stPlayClass;
                 if (BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST.TryGetValue(Convert.ToString(dgvProgramList.CurrentRow.Cells[2].Value), out oProject) && s_ndK3CodeTransformPlay.ContainsKey(oProject.stMethodTitle ?? ""))
                 {
+                    // 玩法与显示中的相同时也重新建立，其版面写回玩法的文字
+                    if (isPlayClassShown && Equals(m_oK3Control.m_cboPlayKind.SelectedItem, oProject.stMethodTitle))
+                    {
+                        ShowK3PlayKind();
+                    }
                     m_oK3Control.m_cboPlayKind.SelectedItem = oProject.stMethodTitle;
-                    foreach (ComboBox cboMethod in K3MethodComboBoxes(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.title == oProject.stMethodTitle)))
+                    foreach (ComboBox cboMethod in m_nLstK3MethodComboBox)
                     {
                         cboMethod.SelectedItem = oProject.stMethodName;
                     }
                 }
-            }
-            else
-            {
-                // 新增的方案由空白的面板开始
-                m_oK3Control.ClearInputs();
             }
             m_oK3LoadTextFile.K3LoadPlayClassTextFile();
         }

@@ -607,17 +607,25 @@ namespace GameBot.Tests
             Assert.Equal(new[] { new[] { "1&4&6", "3" }, new[] { "2", "1" } }, Rows(frmMain, "dgvBetNumber"));
         }
 
+        /// <summary>
+        /// Makes the row of the named program the current one.
+        /// </summary>
+        private void SelectProgram(MainForm p_frmMain, string p_stName)
+        {
+            m_oApp.Ui(() =>
+            {
+                DataGridView dgvProgramList = Find<DataGridView>(p_frmMain, "dgvProgramList");
+                dgvProgramList.CurrentCell = dgvProgramList.Rows.Cast<DataGridViewRow>().First(r => p_stName.Equals(r.Cells[2].Value)).Cells[2];
+            });
+        }
+
         [Fact]
         public void SpanProgramsOpenWithTheirOwnRowsAndARowClickRunsOnlyThePlayShown()
         {
             MainForm frmMain = ShowK3();
             string stLotteryBefore = UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID;
             string[] stArrName = { "K3" + DateTime.Now.Ticks, "K3" + DateTime.Now.Ticks + "b" };
-            Action<string> dgOpen = stName => m_oApp.Ui(() =>
-            {
-                DataGridView dgvProgramList = Find<DataGridView>(frmMain, "dgvProgramList");
-                dgvProgramList.CurrentCell = dgvProgramList.Rows.Cast<DataGridViewRow>().First(r => stName.Equals(r.Cells[2].Value)).Cells[2];
-            });
+            Action<string> dgOpen = stName => SelectProgram(frmMain, stName);
             try
             {
                 // 猜不出's row click (on the list 跨度 fills) is not left behind by the plays shown after it
@@ -664,6 +672,59 @@ namespace GameBot.Tests
                 File.Delete(ProgramFile(stArrName[1]));
                 m_oApp.Ui(() => frmMain.SelectLottery(stLotteryBefore));
             }
+        }
+            [Fact]
+        public void ASavedProgramOpenedAfterAnotherOfTheSamePlayShowsAndSavesOnlyItsOwnTicks()
+        {
+            MainForm frmMain = ShowK3();
+            string stLotteryBefore = UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID;
+            string[] stArrName = { "K3" + DateTime.Now.Ticks, "K3" + DateTime.Now.Ticks + "b" };
+            string[][] stArrArrBox = { new[] { "chkdan0", "chkdan2", "chkdan4", "chkdan5" }, new[] { "chkdan1", "chkdan3" } };
+            try
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    AddProgram(frmMain, stArrName[i]);
+                    ShowPlay(frmMain, "隨機號碼", "猜一码");
+                    Tick(frmMain, stArrArrBox[i]);
+                    m_oApp.Ui(() =>
+                    {
+                        Find<NumericUpDown>(frmMain, "nudRandNumber0").Value = 3 - i;
+                        Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                    });
+                }
+                SelectProgram(frmMain, stArrName[0]);
+                OpenProgram(frmMain);
+                SelectProgram(frmMain, stArrName[1]);
+                OpenProgram(frmMain);
+                m_oApp.Ui(() =>
+                {
+                    Assert.Equal(new[] { 1, 3 }, Enumerable.Range(0, 6).Where(i => Find<CheckBox>(frmMain, "chkdan" + i).Checked).ToArray());
+                    Assert.Equal(2, Find<NumericUpDown>(frmMain, "nudRandNumber0").Value);
+                    Find<Button>(frmMain, "btnEditProgram").PerformClick();
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                });
+                Assert.Contains("[BET_WIN_CODE]=2 4", File.ReadAllLines(ProgramFile(stArrName[1])));
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stArrName[0]));
+                File.Delete(ProgramFile(stArrName[1]));
+                m_oApp.Ui(() => frmMain.SelectLottery(stLotteryBefore));
+            }
+        }
+
+        [Fact]
+        public void ACodeTransformPlayShowsOnlyItsOwnMethodComboAfterTheRandomPlay()
+        {
+            MainForm frmMain = ShowK3();
+            ShowPlay(frmMain, "隨機號碼", "半顺");
+            ShowPlay(frmMain, "號碼轉換", "半顺");
+            m_oApp.Ui(() =>
+            {
+                Panel pnlK3Play = Find<Panel>(frmMain, "pnlK3Play");
+                Assert.Equal(new[] { "cboBankRules" }, pnlK3Play.Controls.OfType<ComboBox>().Where(c => c.Visible && pnlK3Play.ClientRectangle.IntersectsWith(c.Bounds) && c.Items.Contains("顺子")).Select(c => c.Name));
+            });
         }
     }
 }
