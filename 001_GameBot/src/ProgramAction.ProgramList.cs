@@ -35,11 +35,11 @@ namespace GameBot
             {
                 m_oMainFormObject.UpdateUI(m_oMainFormObject.dgvProgramList, eUpdateUI.AddProject, pair.Value);
             }
-            // 列表重建后没有正在编辑的方案
+            // 列表重建后没有正在编辑或开启的方案：点选方案开启之后才能编辑（否则保存会把选中的方案改名为空白的方案名称）
             m_oMainFormObject.ProgramDetailControlsEnable();
             m_oMainFormObject.m_iIsSelectedIndex = -1;
             m_oMainFormObject.txtProgramName.Text = "";
-            m_oMainFormObject.btnEditProgram.Enabled = m_oMainFormObject.dgvProgramList.RowCount > 0;
+            m_oMainFormObject.btnEditProgram.Enabled = false;
         }
 
         /// <summary>

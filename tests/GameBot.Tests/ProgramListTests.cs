@@ -175,6 +175,8 @@ namespace GameBot.Tests
             m_oApp.Ui(() => { m_frmMain.SelectLottery("1001"); m_frmMain.SelectLottery(LOTTERY_ID); });
             Assert.Equal(new[] { "丙", "甲" }, Rows());
             Assert.Equal(new[] { "Project", "Project" }, Rows(3));
+            // no program is open until a row is clicked: 编辑 waits for it
+            Assert.False(m_oApp.Ui(() => Find<Button>(m_frmMain, "btnEditProgram").Enabled));
         }
 
         [Fact]
