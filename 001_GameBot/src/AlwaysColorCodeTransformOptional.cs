@@ -2,9 +2,10 @@
  * The missing halves of the 时时彩 optional (任選) and taste (趣味) code transforms. The optional
  * play lays out its group-duplex form and binds its strategy OptionalGroup: each of its five
  * number rows is one position of the code (an empty row an empty position), at least two rows
- * ticked, and the note count is the product of the ticked rows' tick counts. The taste play's layout helpers place its
- * controls, and its strategy TastePlay turns the ticked digits of its row into one row of the
- * scheme list whose note count is the number of digits (each one bet, GetAllArrange of one).
+ * ticked, and the note count is the product of the ticked rows' tick counts. The taste play's
+ * layout helpers place its controls, and its strategy TastePlay turns the ticked digits of its row
+ * into one row of the scheme list whose note count is the number of digits (each one bet,
+ * GetAllArrange of one).
  * Rows are written as the four-star rows are: digits joined by &, positions by |.
  */
 using System;
