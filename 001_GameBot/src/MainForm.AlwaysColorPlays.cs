@@ -190,7 +190,10 @@ namespace GameBot
                 // 玩法放在號碼行位置的其他控件 (如特殊號碼只有一行時第二行的標籤) 不蓋住列表：列表移到其下
                 foreach (Control ctlOver in dgvList.Parent.Controls.Cast<Control>().Where(ctl => ctl != dgvList).OrderBy(ctl => ctl.Top).ToList())
                 {
-                    dgvList.Top = ctlOver.Bounds.IntersectsWith(dgvList.Bounds) ? ctlOver.Bottom + 4 : dgvList.Top;
+                    if (ctlOver.Bounds.IntersectsWith(dgvList.Bounds))
+                    {
+                        dgvList.Top = ctlOver.Bottom + 4;
+                    }
                 }
             }
             if (p_stPlayClass + p_stTitle == "號碼轉換趣味")

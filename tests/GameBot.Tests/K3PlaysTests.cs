@@ -625,7 +625,6 @@ namespace GameBot.Tests
             MainForm frmMain = ShowK3();
             string stLotteryBefore = UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID;
             string[] stArrName = { "K3" + DateTime.Now.Ticks, "K3" + DateTime.Now.Ticks + "b" };
-            Action<string> dgOpen = stName => SelectProgram(frmMain, stName);
             try
             {
                 // 猜不出's row click (on the list 跨度 fills) is not left behind by the plays shown after it
@@ -654,9 +653,9 @@ namespace GameBot.Tests
                 m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnRecord")));
                 m_oApp.Ui(() => Find<Button>(frmMain, "btnSaveProgramSet").PerformClick());
                 // opened after the first, the second program shows and saves its own row only
-                dgOpen(stArrName[0]);
+                SelectProgram(frmMain, stArrName[0]);
                 OpenProgram(frmMain);
-                dgOpen(stArrName[1]);
+                SelectProgram(frmMain, stArrName[1]);
                 OpenProgram(frmMain);
                 Assert.Equal(new[] { new[] { "3&5", "2" } }, Rows(frmMain, "dgvBetNumber"));
                 m_oApp.Ui(() =>
@@ -673,7 +672,8 @@ namespace GameBot.Tests
                 m_oApp.Ui(() => frmMain.SelectLottery(stLotteryBefore));
             }
         }
-            [Fact]
+
+        [Fact]
         public void ASavedProgramOpenedAfterAnotherOfTheSamePlayShowsAndSavesOnlyItsOwnTicks()
         {
             MainForm frmMain = ShowK3();
