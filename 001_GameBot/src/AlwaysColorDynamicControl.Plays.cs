@@ -623,7 +623,8 @@ namespace GameBot
             {
                 ComboBox cboPlay = (ComboBox)ctlPlay;
                 cboPlay.DropDownStyle = ComboBoxStyle.DropDownList;
-                cboPlay.Items.AddRange(p_stName == "cmbDuplexSubmitModes" ? s_stDuplexSubmitModes : new string[] { "" });
+                // 投注單位 (讀取方案依 iBetMode 選第幾項)：元、角、分
+                cboPlay.Items.AddRange(p_stName == "cmbDuplexSubmitModes" ? s_stDuplexSubmitModes : p_stName == "cboBetMode" ? new string[] { "元", "角", "分" } : new string[] { "" });
                 cboPlay.SelectedIndex = 0;
             }
             else if (ctlPlay is NumericUpDown)

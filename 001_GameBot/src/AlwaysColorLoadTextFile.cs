@@ -46,7 +46,10 @@ namespace GameBot
                 m_oMainFormObject.m_stIsSelectClass = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stProjectName; //為了init標題
                 // The combos are filled from the top down: play class, title, type, then name.
                 // Each one is set after the one above it.
-                m_oMainFormObject.cboPlayClass.SelectedItem = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stProjectName;
+                if (m_oMainFormObject.cboPlayClass.Items.Contains(BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stProjectName))
+                {
+                    m_oMainFormObject.cboPlayClass.SelectedItem = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stProjectName;
+                }
                 cboMethodTitle.SelectedItem = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stMethodTitle;
                 ComboBox cboMethodType = m_oMainFormObject.Controls.Find("cboMethodType", true).FirstOrDefault() as ComboBox;
                 ComboBox cboMethodName = m_oMainFormObject.Controls.Find("cboMethodName", true).FirstOrDefault() as ComboBox;
@@ -164,7 +167,10 @@ namespace GameBot
                 return;
             }
             m_oMainFormObject.m_stIsSelectClass = oProject.stProjectName;
-            m_oMainFormObject.cboPlayClass.SelectedItem = oProject.stProjectName;
+            if (m_oMainFormObject.cboPlayClass.Items.Contains(oProject.stProjectName))
+            {
+                m_oMainFormObject.cboPlayClass.SelectedItem = oProject.stProjectName;
+            }
             m_oMainFormObject.ProducePlay(oProject.stMethodTitle);
             if (m_oMainFormObject.m_cboAlwaysColorMethod != null)
             {

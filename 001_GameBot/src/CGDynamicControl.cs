@@ -103,7 +103,8 @@ namespace GameBot
             m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.ComboBox), new object[] { 9.0F, 310, 30, "cboMethodType", 110, 20, 22, ComboBoxStyle.DropDownList, -1, p_pnlContainer, this.CGMenuGroupTitles() });
             m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.ComboBox), new object[] { 9.0F, 425, 30, "cboMethodName", 110, 20, 23, ComboBoxStyle.DropDownList, -1, p_pnlContainer, this.CGMenuMethodNames() });
             //投注單位：0-元，1-角，2-分；倍投方式：0-倍数，1-元
-            m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.ComboBox), new object[] { 9.0F, 310, 56, "cboBetMode", 110, 20, 24, ComboBoxStyle.DropDownList, 0, p_pnlContainer, new string[] { "元", "角", "分" } });
+            //投注單位由方案資訊列上儲存方案讀取的 comboMode 顯示，這個只供讀取方案填入
+            ((Control)m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.ComboBox), new object[] { 9.0F, 310, 56, "cboBetMode", 110, 20, 24, ComboBoxStyle.DropDownList, 0, p_pnlContainer, new string[] { "元", "角", "分" } })).Visible = false;
             m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.ComboBox), new object[] { 9.0F, 425, 56, "cboDoubleType", 110, 20, 25, ComboBoxStyle.DropDownList, 0, p_pnlContainer, new string[] { "倍数", "元" } });
             m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.ComboBox), new object[] { 9.0F, 310, 82, "cboChangeNumberRule", 110, 20, 26, ComboBoxStyle.DropDownList, -1, p_pnlContainer });
 

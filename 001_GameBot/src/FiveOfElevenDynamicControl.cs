@@ -252,27 +252,30 @@ namespace GameBot
             NewComboBox(294, 54, "cboMethodTitle", null, p_pnlContainer);
             NewLabel(294, 90, "lblMethodName", "玩法", p_pnlContainer);
             NewComboBox(294, 113, "cboMethodName", null, p_pnlContainer);
-            NewLabel(294, 149, "lblBetMode", "投注模式", p_pnlContainer);
-            NewComboBox(294, 172, "cboBetMode", new string[] { "元", "角", "分" }, p_pnlContainer);
+            // 投注模式、倍數與倍投設定：儲存方案讀取的是方案資訊列上的那一組，十一選五讀取方案時填入的這一組放在隱藏的面板，不重複顯示
+            Panel pnlStake = m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.Panel), new object[] { 0, 0, "pnlFiveOfElevenStake", 0, 0, 0, BorderStyle.None, p_pnlContainer });
+            pnlStake.Visible = false;
+            NewLabel(294, 149, "lblBetMode", "投注模式", pnlStake);
+            NewComboBox(294, 172, "cboBetMode", new string[] { "元", "角", "分" }, pnlStake);
             NewLabel(294, 208, "lblKindTypeList", "類型", p_pnlContainer);
             NewComboBox(294, 231, "cboKindTypeList", new string[] { "" }, p_pnlContainer);
-            NewLabel(294, 267, "lblBartimes", "倍數", p_pnlContainer);
-            NewNumericUpDown(294, 289, "nudBetSet", 9999, 0, p_pnlContainer);
+            NewLabel(294, 267, "lblBartimes", "倍數", pnlStake);
+            NewNumericUpDown(294, 289, "nudBetSet", 9999, 0, pnlStake);
             // 號碼轉換面板(三排號碼與按鈕)之下
             NewComboBox(70, 434, "cboRangeOfChange", new string[] { "不換號", "每期換號" }, p_pnlContainer);
             NewComboBox(70, 464, "cboNumberVariation", new string[] { "倍投", "加倍" }, p_pnlContainer);
             NewLabel(4, 464, "lblDoubleUpNumberName", "倍投方式", p_pnlContainer).Visible = false;
-            NewCheckBox(294, 319, "ckbContiuneDouble", "連續倍投", p_pnlContainer);
-            NewCheckBox(434, 319, "ckbContiuneDistory", "中獎重置", p_pnlContainer);
-            NewCheckBox(294, 339, "ckbFreeDouble", "自由倍數", p_pnlContainer);
-            m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.TextBox), new object[] { 9.0F, 294, 369, "txtFreeDouble", 160, 21, 0, p_pnlContainer });
-            NewLabel(349, 367, "lblContiuneDoubleNum", "連續倍數", p_pnlContainer);
-            NewLabel(294, 402, "lblContiuneBet", "連續期數", p_pnlContainer);
-            NewLabel(424, 402, "lblContiuneBartimes", "加倍", p_pnlContainer);
-            NewLabel(294, 402, "lblFreeDoubleName", "自由倍數", p_pnlContainer);
-            NewNumericUpDown(294, 366, "nudContiuneDoubleNum", 9999, 0, p_pnlContainer);
-            NewNumericUpDown(389, 366, "nudContiuneAddNum", 9999, 0, p_pnlContainer);
-            NewNumericUpDown(342, 397, "nudDoubleUp", 9999, 0, p_pnlContainer);
+            NewCheckBox(294, 319, "ckbContiuneDouble", "連續倍投", pnlStake);
+            NewCheckBox(434, 319, "ckbContiuneDistory", "中獎重置", pnlStake);
+            NewCheckBox(294, 339, "ckbFreeDouble", "自由倍數", pnlStake);
+            m_oDynamicControlExec.Exec(Convert.ToUInt16(eExec_DynamicControl.TextBox), new object[] { 9.0F, 294, 369, "txtFreeDouble", 160, 21, 0, pnlStake });
+            NewLabel(349, 367, "lblContiuneDoubleNum", "連續倍數", pnlStake);
+            NewLabel(294, 402, "lblContiuneBet", "連續期數", pnlStake);
+            NewLabel(424, 402, "lblContiuneBartimes", "加倍", pnlStake);
+            NewLabel(294, 402, "lblFreeDoubleName", "自由倍數", pnlStake);
+            NewNumericUpDown(294, 366, "nudContiuneDoubleNum", 9999, 0, pnlStake);
+            NewNumericUpDown(389, 366, "nudContiuneAddNum", 9999, 0, pnlStake);
+            NewNumericUpDown(342, 397, "nudDoubleUp", 9999, 0, pnlStake);
             NewCheckBox(294, 430, "ckbAllBet", "全部", p_pnlContainer);
             foreach (string stName in new string[] { "lblLabeler", "lblDescription", "lblMaximumBonus", "lblMaximum",
                 "textCodeTransformBuyCount", "textCodeTransformSumOfWinnings", "textCodeTransformNeedCount", "label_text_1", "lblSelectACode", "lblCurrency", "lblDenomination" })

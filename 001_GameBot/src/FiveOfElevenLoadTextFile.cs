@@ -57,11 +57,20 @@ namespace GameBot
                 // The play class, method title and method name are set in that order from the
                 // saved plan. The play class set here is what the check on the "隨機號碼" type reads
                 // further down.
-                m_oMainFormObject.cboPlayClass.SelectedItem = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stProjectName;
-                cboMethodTitle.SelectedItem = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()]
-                    .stMethodTitle;
-                (m_oMainFormObject.Controls.Find("cboMethodName", true).FirstOrDefault() as ComboBox).SelectedItem =
-                    BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stMethodName;
+                if (m_oMainFormObject.cboPlayClass.Items.Contains(BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stProjectName))
+                {
+                    m_oMainFormObject.cboPlayClass.SelectedItem = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stProjectName;
+                }
+                if (cboMethodTitle.Items.Contains(BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stMethodTitle))
+                {
+                    cboMethodTitle.SelectedItem = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()]
+                        .stMethodTitle;
+                }
+                if ((m_oMainFormObject.Controls.Find("cboMethodName", true).FirstOrDefault() as ComboBox).Items.Contains(BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stMethodName))
+                {
+                    (m_oMainFormObject.Controls.Find("cboMethodName", true).FirstOrDefault() as ComboBox).SelectedItem =
+                        BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stMethodName;
+                }
                 // iBetMode is stored 1-based and SelectedIndex is 0-based, so a stored 1 selects
                 // the first entry and a stored 3 the third. A stored 0 gives -1, which clears the
                 // selection.

@@ -330,7 +330,8 @@ namespace GameBot
             if (cboControl != null)
             {
                 cboControl.DropDownStyle = ComboBoxStyle.DropDownList;
-                cboControl.Items.Add("");
+                // 方案读取依投注单位 (iBetMode) 选取第几项的下拉框：元、角、分
+                cboControl.Items.AddRange(oControl.Name == "游戏中奖注数组件" ? new object[] { "元", "角", "分" } : new object[] { "" });
                 // 版面之外改选显示中的（方法）下拉框时：其后执行的方法版面所显示的控件，由 EndPlayLayout 重新摆放
                 cboControl.SelectedIndexChanged += (sender, e) =>
                 {

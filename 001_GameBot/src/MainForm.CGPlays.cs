@@ -83,7 +83,10 @@ namespace GameBot
             {
                 return;
             }
-            cboPlayClass.SelectedItem = Convert.ToString(dgvProgramList.CurrentRow.Cells[3].Value);
+            if (cboPlayClass.Items.Contains(Convert.ToString(dgvProgramList.CurrentRow.Cells[3].Value)))
+            {
+                cboPlayClass.SelectedItem = Convert.ToString(dgvProgramList.CurrentRow.Cells[3].Value);
+            }
             m_oCGControlState.CGClearControlsValue();
             m_oCGLoadTextFile.CGLoadPlayClassTextFile();
         }

@@ -2332,7 +2332,7 @@ namespace GameBot
             this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel2.Location = new System.Drawing.Point(430, 40);
             this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(542, 532);
+            this.panel2.Size = new System.Drawing.Size(542, 554);
             this.panel2.TabIndex = 2;
             this.panel2.Controls.Add(this.pnlProgramDetail);
             this.panel2.Controls.Add(this.pnlProgramInfo);
@@ -2343,7 +2343,7 @@ namespace GameBot
             this.pnlProgramInfo.Enabled = false;
             this.pnlProgramInfo.Location = new System.Drawing.Point(0, 0);
             this.pnlProgramInfo.Name = "pnlProgramInfo";
-            this.pnlProgramInfo.Size = new System.Drawing.Size(542, 70);
+            this.pnlProgramInfo.Size = new System.Drawing.Size(542, 92);
             this.pnlProgramInfo.TabIndex = 0;
             this.pnlProgramInfo.Controls.Add(this.labProjectLottery);
             this.pnlProgramInfo.Controls.Add(this.comboProjectLottery);
@@ -2428,7 +2428,7 @@ namespace GameBot
             this.pnlProgramDetail.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlProgramDetail.AutoScroll = true;
             this.pnlProgramDetail.Enabled = false;
-            this.pnlProgramDetail.Location = new System.Drawing.Point(0, 70);
+            this.pnlProgramDetail.Location = new System.Drawing.Point(0, 92);
             this.pnlProgramDetail.Name = "pnlProgramDetail";
             this.pnlProgramDetail.Size = new System.Drawing.Size(542, 462);
             this.pnlProgramDetail.TabIndex = 1;
@@ -4658,7 +4658,7 @@ namespace GameBot
             // MainForm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.ClientSize = new System.Drawing.Size(1280, 800);
+            this.ClientSize = new System.Drawing.Size(1280, 822);
             this.Controls.Add(this.panelLoadingBar);
             this.Controls.Add(this.pnlTrend);
             this.Controls.Add(this.panelBrowser);

@@ -89,6 +89,11 @@ namespace GameBot
                 return;
             }
             ComboBox cboMethodTitle = Controls.Find("cboMethodTitle", true).FirstOrDefault() as ComboBox;
+            // 上一個隨機號碼玩法的策略離開儲存按鈕 (隨機號碼的玩法再裝上自己的策略)
+            if (m_I_PlayGameStrategy != null)
+            {
+                btnSaveProgramSet.Click -= m_I_PlayGameStrategy.Execute;
+            }
             m_oFiveOfElevenControlState.FiveOfElevenClearControlsValue();
             m_oFiveOfElevenControl.RenewPlayControls();
             Dictionary<string, iProducePlayClass> nDicFactory = null;

@@ -223,7 +223,8 @@ namespace GameBot
             {
                 return;
             }
-            // 方案由空白的面板开始（不留上一个方案的勾选、个数、注数与号码列表）；尚未保存的方案没有玩法类型，只由方案读取还原
+            // 方案由空白的面板开始（不留上一个方案的勾选、个数、注数与号码列表）；尚未保存的方案的玩法类型 (Project) 不在清单中，
+            // 留在显示中的玩法类型与玩法，玩法重新排版（个数框回到玩法的范围）
             m_oK3Control.ClearInputs();
             string stPlayClass = Convert.ToString(dgvProgramList.CurrentRow.Cells[3].Value);
             if (cboPlayClass.Items.Contains(stPlayClass))
@@ -243,6 +244,10 @@ namespace GameBot
                         cboMethod.SelectedItem = oProject.stMethodName;
                     }
                 }
+            }
+            else
+            {
+                ShowK3PlayKind();
             }
             m_oK3LoadTextFile.K3LoadPlayClassTextFile();
         }

@@ -135,7 +135,10 @@ namespace GameBot
                 cboPlayType.SelectedItem = oProject.stMethodTitle;
             }
             SelectPK10Play(cboPlayType.SelectedItem.ToString());
-            cboPlayClass.SelectedItem = System.Convert.ToString(dgvProgramList.CurrentRow.Cells[3].Value);
+            if (cboPlayClass.Items.Contains(System.Convert.ToString(dgvProgramList.CurrentRow.Cells[3].Value)))
+            {
+                cboPlayClass.SelectedItem = System.Convert.ToString(dgvProgramList.CurrentRow.Cells[3].Value);
+            }
             ChangePK10PlayClass();
             m_oPK10LoadTextFile.PK10LoadPlayClassTextFile();
         }

@@ -91,7 +91,7 @@ namespace GameBot
         }
 
         /// <summary>
-        /// 儲存方案所讀取的方案設定元件 (玩法位置、投注單位、倍投與停止條件)，面板上尚無時建立
+        /// 儲存方案所讀取的方案設定元件 (玩法位置、停止條件；投注單位與倍投在方案資訊列)，面板上尚無時建立
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void ProgramSetControls()
@@ -99,6 +99,10 @@ namespace GameBot
             if (pnlProgramDetail.Controls.Find("comboLocationBin1", true).Length == 0)
             {
                 new CGDynamicControl(this).ProgramSetControls(pnlProgramDetail);
+            }
+            if (pnlProgramInfo.Controls.Find("comboMode", false).Length == 0)
+            {
+                new CGDynamicControl(this).StakeControls(pnlProgramInfo);
             }
         }
 

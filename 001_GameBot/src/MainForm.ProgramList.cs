@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Text;
+using System.Windows.Forms;
 
 namespace GameBot
 {
@@ -109,6 +110,16 @@ namespace GameBot
                 case "赛车":
                     CGOpenProgram();
                     break;
+            }
+            // 方案资讯列的投注单位、倍数与倍投设定显示方案的值（保存读取的就是这些元件）
+            RandomNumberProject oProject;
+            if (dgvProgramList.CurrentRow != null && BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST.TryGetValue(Convert.ToString(dgvProgramList.CurrentRow.Cells[2].Value), out oProject))
+            {
+                ((ComboBox)pnlProgramInfo.Controls["comboMode"]).SelectedIndex = oProject.iBetMode - 1;
+                ((NumericUpDown)pnlProgramInfo.Controls["numStartMultiple"]).Value = Convert.ToDecimal(oProject.iBetDouble);
+                ((CheckBox)pnlProgramInfo.Controls["cboContiunePlay"]).Checked = oProject.isContiuneDouble;
+                ((CheckBox)pnlProgramInfo.Controls["cboFreeDouble"]).Checked = oProject.isFreeDouble;
+                pnlProgramInfo.Controls["txtReplace"].Text = oProject.stNowFreeDouble;
             }
         }
     }

@@ -109,7 +109,8 @@ namespace GameBot
         }
 
         /// <summary>
-        /// One bet of a program: each code of its select code at 2 per note times its multiple.
+        /// One bet of a program: each code of its select code at 2 per note times its multiple, in
+        /// its unit.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void BetProject(string p_stLotteryID, RandomNumberProject p_oProject)
@@ -125,7 +126,9 @@ namespace GameBot
             {
                 p_oProject.iNowBetDouble = Math.Max(1, p_oProject.iBetDouble);
             }
-            double dAmount = 2.0 * p_oProject.iNowBetDouble;
+            // 方案的投注单位：iBetMode 1 元、2 角、3 分，送出的 mode 0 元、1 角、2 分
+            int iMode = Math.Max(0, p_oProject.iBetMode - 1);
+            double dAmount = 2.0 * p_oProject.iNowBetDouble / Math.Pow(10, iMode);
             string stSelectCode = string.Join("&", stCodes.Select(c => c + dAmount));
             string stTotalAmount = (dAmount * stCodes.Length).ToString("F3");
             if (m_isFakeBet)
@@ -143,6 +146,7 @@ namespace GameBot
                     + "&codes=" + Uri.EscapeDataString(string.Join(",", stCodes))
                     + "&nums=" + stCodes.Length
                     + "&times=" + p_oProject.iNowBetDouble.ToString(CultureInfo.InvariantCulture)
+                    + "&mode=" + iMode
                     + "&money=" + (dAmount * stCodes.Length).ToString(CultureInfo.InvariantCulture));
             }
             catch (Exception exception)

@@ -103,12 +103,14 @@ namespace GameBot
 				dictionary.Add("stMethodType", betResponseHistory.stMethodType);
 				dictionary.Add("stMethodName", betResponseHistory.stMethodName);
 				// The per-call totals set on the record above are replaced here with per-code
-				// values. For segment "B10": iTotalNum is 1, iDoubleTimes is 10 / 2 = 5,
-				// stTotalAmount is "10.000" and stMyCode is "B".
+				// values. For segment "B10": iTotalNum is 1, iDoubleTimes is 10 / 2 = 5 (a note
+				// costs 2 in the program's unit: 2 元, 0.2 角, 0.02 分), stTotalAmount is "10.000"
+				// and stMyCode is "B".
+				double dNoteUnit = Math.Pow(10, Math.Max(0, this.m_nLAllBetProject[this.m_iProjectIndex].iBetMode - 1));
 				dictionary.Add("iTotalNum", "1");
 				betResponseHistory.iTotalNum = 1;
-				dictionary.Add("iDoubleTimes", (Convert.ToDouble(text3) / 2.0).ToString());
-				betResponseHistory.iDoubleTimes = Convert.ToDouble(text3) / 2.0;
+				dictionary.Add("iDoubleTimes", (Convert.ToDouble(text3) * dNoteUnit / 2.0).ToString());
+				betResponseHistory.iDoubleTimes = Convert.ToDouble(text3) * dNoteUnit / 2.0;
 				dictionary.Add("iRoundTimes", betResponseHistory.iRoundTimes.ToString());
 				dictionary.Add("iMaxRoundTimes", betResponseHistory.iMaxRoundTimes.ToString());
 				dictionary.Add("stTotalAmount", Convert.ToDouble(text3).ToString("F3"));

@@ -457,7 +457,7 @@ namespace GameBot
             {
                 string sProjectFileName = this.m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString();
                 string sProjectFileNameTextPath = Path.Combine(UserData.Instance.P_RW_ST_PROJECT_FOLDER + UserData.Instance.P_RW_ST_NOW_SELECT_LOTTERY_ID, sProjectFileName + ConfigData.PROJECT_FILE_EXTENSION_NAME);
-                TextBox text_FreeDouble = this.m_oMainFormObject.Controls.Find("textBox1", true).FirstOrDefault() as TextBox;
+                TextBox text_FreeDouble = this.m_oMainFormObject.Controls.Find("txtReplace", true).FirstOrDefault() as TextBox;
                 // The program's current name: CheckIsRepeatProgramName compares the name in
                 // txtProgramName with it; ProgramNameModify then sets it to that name, which
                 // SaveProgramStateChanged writes to the program list.
@@ -557,7 +557,7 @@ namespace GameBot
             // the cast null and throws on Checked.
             CheckBox cboIsCheckedContiunePlay = this.m_oMainFormObject.Controls.Find("cboContiunePlay", true).FirstOrDefault() as CheckBox;
             CheckBox cboIsCheckedFreeDouble = this.m_oMainFormObject.Controls.Find("cboFreeDouble", true).FirstOrDefault() as CheckBox;
-            TextBox textBox1 = this.m_oMainFormObject.Controls.Find("textBox1", true).FirstOrDefault() as TextBox;
+            TextBox textBox1 = this.m_oMainFormObject.Controls.Find("txtReplace", true).FirstOrDefault() as TextBox;
 
             // The sequence is checked only when both continuous play and free multiplier are
             // ticked. Otherwise saving is always allowed.

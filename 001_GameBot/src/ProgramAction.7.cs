@@ -32,6 +32,8 @@ namespace GameBot
             CheckBox oChkWinStopSwtich = m_oMainFormObject.Controls.Find("chkWinStopSwitch", true).FirstOrDefault() as CheckBox;
             CheckBox oChkNoWinStopSwitch = m_oMainFormObject.Controls.Find("chkNoWinStopSwitch", true).FirstOrDefault() as CheckBox;
             TextBox oTextBoxReplace = m_oMainFormObject.Controls.Find("txtReplace", true).FirstOrDefault() as TextBox;
+            CheckBox oChkContiunePlay = m_oMainFormObject.Controls.Find("cboContiunePlay", true).FirstOrDefault() as CheckBox;
+            CheckBox oChkFreeDouble = m_oMainFormObject.Controls.Find("cboFreeDouble", true).FirstOrDefault() as CheckBox;
             Label oBinChk = m_oMainFormObject.Controls.Find("lblPosition", true).FirstOrDefault() as Label;
             // The position label is split on single spaces, and only its first piece is used as
             // the random count.
@@ -183,6 +185,8 @@ namespace GameBot
             decimal iWinStopCount = System.Math.Round(oWinStopCount.Value, 0, MidpointRounding.AwayFromZero);
             p_nDstTextContent.Add("[BET_CHK_MAXMINUSWIN]", iWinStopCount.ToString());
             p_nDstTextContent.Add("[BET_CHK_PRI]", oTextBoxReplace.Text);
+            p_nDstTextContent.Add(Resource.PROJECT_LIST_CONTINUE_COUNT_DOUBLE, oChkContiunePlay.Checked.ToString());
+            p_nDstTextContent.Add(Resource.PROJECT_LIST_FIX_DOUBLE, oChkFreeDouble.Checked.ToString());
             // Play classes other than "单球定位" take their count from the caller's bet number, which
             // defaults to an empty string.
             if (m_oMainFormObject.cboPlayClass.SelectedItem.ToString() != "单球定位")

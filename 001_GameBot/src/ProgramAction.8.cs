@@ -31,6 +31,12 @@ namespace GameBot
             if (p_nDstContent.TryGetValue("[BET_WIN_CODE]", out stValue)) p_oProject.stSelectCode = stValue;
             if (p_nDstContent.TryGetValue("[BET_ADDUNIT]", out stValue)) p_oProject.stBetUnit = stValue;
             if (p_nDstContent.TryGetValue("[BET_CHECKED]", out stValue)) p_oProject.isOpen = Convert.ToBoolean(stValue);
+            // the stake: unit (1 元, 2 角, 3 分), multiple, doubling switches and sequence
+            if (p_nDstContent.TryGetValue(Resource.PROJECT_LIST_MODE, out stValue)) p_oProject.iBetMode = Convert.ToInt32(stValue);
+            if (p_nDstContent.TryGetValue(Resource.PROJECT_LIST_BET_DOUBLE, out stValue)) p_oProject.iNowBetDouble = p_oProject.iBetDouble = Convert.ToDouble(stValue);
+            if (p_nDstContent.TryGetValue(Resource.PROJECT_LIST_CONTINUE_COUNT_DOUBLE, out stValue)) p_oProject.isContiuneDouble = Convert.ToBoolean(stValue);
+            if (p_nDstContent.TryGetValue(Resource.PROJECT_LIST_FIX_DOUBLE, out stValue)) p_oProject.isFreeDouble = Convert.ToBoolean(stValue);
+            if (p_nDstContent.TryGetValue(Resource.PROJECT_LIST_FIX_LIST, out stValue)) p_oProject.stNowFreeDouble = stValue;
         }
 
         /// <summary>

@@ -27,14 +27,14 @@ namespace GameBot
         public const string PROJECT_LIST_METHOD_NAME = "[BET_PLAY_METHODNAME]";
         public const string PROJECT_LIST_METHOD_ID = "[BET_PLAY_METHODID]";
         public const string PROJECT_LIST_METHOD_CODE = "[BET_PLAY_METHODCODE]";
-        public const string PROJECT_LIST_MODE = "[BET_MODE]";
-        public const string PROJECT_LIST_BET_DOUBLE = "[BET_DOUBLE]";
+        public const string PROJECT_LIST_MODE = "[BET_BETCOUNT]";
+        public const string PROJECT_LIST_BET_DOUBLE = "[BET_BET_RATIO]";
         public const string PROJECT_LIST_CONTINUE_COUNT_DOUBLE = "[BET_CONTINUE_COUNT_DOUBLE]";
         public const string PROJECT_LIST_LOSE_DOUBLE = "[BET_LOSE_DOUBLE]";
         public const string PROJECT_LIST_FIX_DOUBLE = "[BET_FIX_DOUBLE]";
         public const string PROJECT_LIST_CONTINUE_COUNT = "[BET_CONTINUE_COUNT]";
         public const string PROJECT_LIST_CONTINUE_DOUBLE = "[BET_CONTINUE_DOUBLE]";
-        public const string PROJECT_LIST_FIX_LIST = "[BET_FIX_LIST]";
+        public const string PROJECT_LIST_FIX_LIST = "[BET_CHK_PRI]";
         public const string PROJECT_LIST_COUNT = "[BET_COUNT]";
         public const string PROJECT_LIST_PERSENT = "[BET_RANDOM_COUNT]";
         public const string PROJECT_LIST_SELECT_CODE = "[BET_SELECT_CODE]";

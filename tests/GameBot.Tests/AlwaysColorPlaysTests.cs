@@ -403,8 +403,10 @@ namespace GameBot.Tests
                 Assert.Contains("[BET_PLAY_METHODID]=" + stMethodId + "\n", File.ReadAllText(ProgramFile(stNameA)).Replace("\r", ""));
                 Assert.Equal(stMethodId, BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[stNameA].stMethodID);
 
+                // the new program stays in the play class shown
                 m_oApp.AddProgram(frmMain, stNameB);
-                m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "隨機號碼");
+                Assert.Equal("隨機號碼", m_oApp.Ui(() => Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem));
+                SelectTitle(frmMain, "後三");
                 Tick(frmMain, "chkAlwaysColorFirstNumberBar", 7, 8);
                 Tick(frmMain, "chkAlwaysColorSecondNumberBar", 3);
                 Tick(frmMain, "chkAlwaysColorThirdNumberBar", 6);

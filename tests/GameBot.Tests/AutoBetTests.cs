@@ -298,6 +298,63 @@ namespace GameBot.Tests
         }
 
         [Fact]
+        public void SavedMultipleAndUnitComeBackOnOpeningAndSetTheBetAmount()
+        {
+            MainForm frmMain = Open("6002", false);
+            try
+            {
+                m_oApp.Ui(() => Find<TabControl>(frmMain, "tctlFunctionSelect").SelectedTab = (TabPage)Find<Control>(frmMain, "tpProgramSet"));
+                m_oApp.AddProgram(frmMain, "角三倍");
+                ComboBox cboMode = Find<ComboBox>(frmMain, "comboMode");
+                NumericUpDown numMultiple = Find<NumericUpDown>(frmMain, "numStartMultiple");
+                Assert.Equal(new object[] { "元", 1m }, m_oApp.Ui(() => new object[] { cboMode.SelectedItem, numMultiple.Value }));
+                // a 赛车 龙虎 program of car 1 (11), one code, at 3 × 角
+                m_oApp.Ui(() =>
+                {
+                    Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "隨機號碼";
+                    Find<ComboBox>(frmMain, "cbbCurBetType").SelectedItem = "龙虎";
+                    Find<NumericUpDown>(frmMain, "nudRandNumber1").Value = 1;
+                    Find<CheckBox>(frmMain, "ckbCheckBarNumOne").Checked = true;
+                    Find<NumericUpDown>(frmMain, "nudNumberAmountOne").Value = 11;
+                    cboMode.SelectedItem = "角";
+                    numMultiple.Value = 3;
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                    cboMode.SelectedItem = "分";
+                    numMultiple.Value = 7;
+                });
+
+                // read again from its file, as after a restart, and opened from its row
+                m_oApp.Ui(() =>
+                {
+                    frmMain.LoadProgramList();
+                    DataGridView dgvList = Find<DataGridView>(frmMain, "dgvProgramList");
+                    dgvList.CurrentCell = dgvList.Rows[0].Cells[2];
+                    typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dgvList, new object[] { new DataGridViewCellEventArgs(2, 0) });
+                });
+                RandomNumberProject oProject = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST["角三倍"];
+                Assert.Equal(new object[] { "角", 3m, false, false }, m_oApp.Ui(() => new object[] { cboMode.SelectedItem, numMultiple.Value, Find<CheckBox>(frmMain, "cboContiunePlay").Checked, Find<CheckBox>(frmMain, "cboFreeDouble").Checked }));
+                Assert.Equal(2, oProject.iBetMode);
+                Assert.Equal(3, oProject.iBetDouble);
+
+                // real betting: its code at 2 × 3 × 0.1, charged by the platform
+                double dBalance = double.Parse(UserData.Instance.P_RW_ST_AVAILABLE_BALANCE, CultureInfo.InvariantCulture);
+                Assert.True(oProject.isOpen);
+                m_oApp.Ui(() => Find<TabControl>(frmMain, "tctlFunctionSelect").SelectedTab = (TabPage)Find<Control>(frmMain, "tpAutomaticBetting"));
+                ClickAutoBet(frmMain);
+                WaitFor("the program's bet", () => BetData.Instance.P_RW_NL_ST_BET_RECORD_LIST.Any(p => p.stProject == "角三倍"));
+                BetResponseHistory oRecord = Records("角三倍").Single();
+                Assert.Equal("投注成功 (bet accepted)", oRecord.stWinOrLose);
+                Assert.Equal("0.600", oRecord.stTotalAmount);
+                Assert.Equal(3, oRecord.iDoubleTimes);
+                Assert.Equal(dBalance - 0.6, double.Parse(UserData.Instance.P_RW_ST_AVAILABLE_BALANCE, CultureInfo.InvariantCulture), 2);
+            }
+            finally
+            {
+                Cleanup(frmMain);
+            }
+        }
+
+        [Fact]
         public void PauseStopPlacesNoBetsUntilCleared()
         {
             MainForm frmMain = Open("5001", true);

@@ -461,15 +461,18 @@ namespace GameBot.Tests
                 Assert.NotEqual(new[] { "", "" }, dgPreviews());
                 m_oApp.Ui(() => Find<Button>("btnSaveProgramSet").PerformClick());
                 m_oApp.AddProgram(m_frmMain, stSecond);
-                // the new program opens on a clean panel, also once its play class is chosen
+                // the new program opens on a clean panel in the play shown (its own title is not a random-number one)
                 Assert.Empty(Ticked("ckb紅色"));
                 Assert.Equal(new[] { "", "" }, dgPreviews());
                 Assert.Equal(1, m_oApp.Ui(() => Find<NumericUpDown>("nudRandNumber1").Value));
-                m_oApp.Ui(() => Find<ComboBox>("cboPlayClass").SelectedItem = "隨機號碼");
                 Assert.Equal(new[] { "隨機號碼", "前一任選", "前一" }, Plays());
                 Assert.Empty(Ticked("chkFiveOfElevenRandNumberDareHeader"));
                 Open("隨機號碼", "前三", "前三直選");
                 Assert.Equal(new[] { "隨機號碼", "前三", "前三直選" }, Plays());
+                // the random-number strategy leaves 保存 with its play class: code transform saves alone
+                Open("號碼轉換", "任選", "二中二");
+                m_oApp.Ui(() => Find<Button>("btnSaveProgramSet").PerformClick());
+                Assert.Equal(new[] { "请先输入投注号码！" }, Alerts());
             }
             finally
             {

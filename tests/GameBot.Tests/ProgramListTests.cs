@@ -156,6 +156,40 @@ namespace GameBot.Tests
         }
 
         [Fact]
+        public void SaveRightAfterAddGoesThroughThePlayClassShown()
+        {
+            OpenProgramTab();
+            object oPlayClass = m_oApp.Ui(() => Find<ComboBox>(m_frmMain, "cboPlayClass").SelectedItem);
+            Assert.NotNull(oPlayClass);
+            // the new program's class "Project" is not in the list: the class shown stays chosen
+            AnswerName("btnAddProgram", "甲");
+            Click("btnSaveProgramSet");
+            Assert.Equal(oPlayClass, m_oApp.Ui(() => Find<ComboBox>(m_frmMain, "cboPlayClass").SelectedItem));
+            Assert.Equal("请先输入投注号码！", LastAlert());
+        }
+
+        [Fact]
+        public void FreeDoublingSequenceIsCheckedInTheStakeRowsBox()
+        {
+            OpenProgramTab();
+            AnswerName("btnAddProgram", "甲");
+            TextBox txtSequence = Find<TextBox>(m_frmMain, "txtReplace");
+            m_oApp.Ui(() =>
+            {
+                Find<CheckBox>(m_frmMain, "cboContiunePlay").Checked = true;
+                Find<CheckBox>(m_frmMain, "cboFreeDouble").Checked = true;
+                txtSequence.Text = "a,b";
+            });
+            Click("btnSaveProgramSet");
+            Assert.Equal("請輸入正確自由連續倍數", LastAlert());
+            Assert.Equal("", m_oApp.Ui(() => txtSequence.Text));
+            // a sequence of numbers passes on to the play class's save
+            m_oApp.Ui(() => txtSequence.Text = "1,2,4");
+            Click("btnSaveProgramSet");
+            Assert.Equal("请先输入投注号码！", LastAlert());
+        }
+
+        [Fact]
         public void CopyWritesSecondFileThatReadsBackAndRefusesRepeatedName()
         {
             OpenProgramTab();
