@@ -224,7 +224,7 @@ namespace GameBot
                 return;
             }
             // 方案由空白的面板开始（不留上一个方案的勾选、个数、注数与号码列表）；尚未保存的方案的玩法类型 (Project) 不在清单中，
-            // 留在显示中的玩法类型与玩法，玩法重新排版（个数框回到玩法的范围）
+            // 留在显示中的玩法类型与玩法，读取方案之后玩法重新排版（个数框回到玩法的范围，保存所读的玩法位置是显示中的玩法）
             m_oK3Control.ClearInputs();
             string stPlayClass = Convert.ToString(dgvProgramList.CurrentRow.Cells[3].Value);
             if (cboPlayClass.Items.Contains(stPlayClass))
@@ -247,7 +247,9 @@ namespace GameBot
             }
             else
             {
+                m_oK3LoadTextFile.K3LoadPlayClassTextFile();
                 ShowK3PlayKind();
+                return;
             }
             m_oK3LoadTextFile.K3LoadPlayClassTextFile();
         }

@@ -120,7 +120,7 @@ namespace GameBot
         }
 
         /// <summary>
-        /// 開啟 3D 方案：隨機號碼方案先換到其選單群組 (儲存的大類) 的新盤面，再由方案讀取還原
+        /// 開啟 3D 方案：先換到方案的玩法類別 (隨機號碼：其選單群組，儲存的大類) 的新盤面，再由方案讀取還原
         /// </summary>
         private void P3OpenProgram()
         {
@@ -130,11 +130,26 @@ namespace GameBot
                 return;
             }
             ComboBox cboPlayHeader_ = Controls.Find("cboPlayHeader_", true).FirstOrDefault() as ComboBox;
+            string stPlayClass = Convert.ToString(dgvProgramList.CurrentRow.Cells[3].Value);
+            object oTitle = cboPlayHeader_.SelectedItem;
             if (BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST.TryGetValue(Convert.ToString(dgvProgramList.CurrentRow.Cells[2].Value), out oProject) && oProject.stProjectName == "隨機號碼" && cboPlayHeader_.Items.Contains(oProject.stMethodTitle ?? ""))
             {
-                cboPlayClass.SelectedItem = "隨機號碼";
+                oTitle = oProject.stMethodTitle;
+            }
+            // 方案由新的盤面開始 (不留上一個方案的勾選、個數、注數與號碼列)：儲存的方案換到其玩法類別，尚未儲存的方案 (Project 不在清單中)
+            // 留在顯示中的玩法類別；號碼轉換的盤面重新建立，隨機號碼再換到方案的 (或顯示中的) 選單群組
+            if (cboPlayClass.Items.Contains(stPlayClass) && !Equals(cboPlayClass.SelectedItem, stPlayClass))
+            {
+                cboPlayClass.SelectedItem = stPlayClass;
+            }
+            else if (Equals(cboPlayClass.SelectedItem, "號碼轉換"))
+            {
+                P3PlayClass_SelectedIndexChanged(cboPlayClass, EventArgs.Empty);
+            }
+            if (Equals(cboPlayClass.SelectedItem, "隨機號碼"))
+            {
                 cboPlayHeader_.SelectedIndex = -1;
-                cboPlayHeader_.SelectedItem = oProject.stMethodTitle;
+                cboPlayHeader_.SelectedItem = oTitle;
             }
             m_oP3LoadTextFile.P3LoadPlayClassTextFile();
         }

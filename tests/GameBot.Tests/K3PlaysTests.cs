@@ -682,10 +682,18 @@ namespace GameBot.Tests
             string[][] stArrArrBox = { new[] { "chkdan0", "chkdan2", "chkdan4", "chkdan5" }, new[] { "chkdan1", "chkdan3" } };
             try
             {
+                // the second program is picked in the play shown right after 新增, without choosing it again
                 for (int i = 0; i < 2; i++)
                 {
-                    AddProgram(frmMain, stArrName[i]);
-                    ShowPlay(frmMain, "隨機號碼", "猜一码");
+                    if (i == 0)
+                    {
+                        AddProgram(frmMain, stArrName[i]);
+                        ShowPlay(frmMain, "隨機號碼", "猜一码");
+                    }
+                    else
+                    {
+                        m_oApp.AddProgram(frmMain, stArrName[i]);
+                    }
                     Tick(frmMain, stArrArrBox[i]);
                     m_oApp.Ui(() =>
                     {
@@ -705,6 +713,7 @@ namespace GameBot.Tests
                     Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
                 });
                 Assert.Contains("[BET_WIN_CODE]=2 4", File.ReadAllLines(ProgramFile(stArrName[1])));
+                Assert.Contains("[BET_LOCATION_BIN1]=猜一码", File.ReadAllLines(ProgramFile(stArrName[1])));
             }
             finally
             {

@@ -237,6 +237,60 @@ namespace GameBot.Tests
         }
 
         [Fact]
+        public void ANewProgramAndAProgramOpenedAfterAnotherStartFromACleanPanel()
+        {
+            string[] stArrName = { "P3O" + DateTime.Now.Ticks, "P3P" + DateTime.Now.Ticks };
+            MainForm frmMain = AddProgram(stArrName[0]);
+            try
+            {
+                m_oApp.Ui(() =>
+                {
+                    Find<ComboBox>(frmMain, "cboPlayClass").SelectedItem = "號碼轉換";
+                    Tick(frmMain, "chkDelete", 7);
+                    Tick(frmMain, "chkAddItemNumber", 8);
+                    Tick(frmMain, "chkRemoveItemNumber", 9);
+                    Find<Button>(frmMain, "btnAdd").PerformClick();
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                });
+                // 新增 keeps the play class shown with nothing picked: 保存 gives its alert and writes no row
+                m_oApp.AddProgram(frmMain, stArrName[1]);
+                Assert.Contains("请先输入投注号码！", Alerts(() => Find<Button>(frmMain, "btnSaveProgramSet").PerformClick()));
+                Assert.DoesNotContain("7|8|9", File.ReadAllText(ProgramFile(stArrName[1])));
+                m_oApp.Ui(() =>
+                {
+                    Tick(frmMain, "chkDelete", 1, 2);
+                    Tick(frmMain, "chkAddItemNumber", 3);
+                    Tick(frmMain, "chkRemoveItemNumber", 4, 5, 6);
+                    Find<Button>(frmMain, "btnAdd").PerformClick();
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                });
+                // opened after the first, the second program shows and saves its own row only
+                foreach (string stName in stArrName)
+                {
+                    m_oApp.Ui(() =>
+                    {
+                        DataGridView dgvProgramList = Find<DataGridView>(frmMain, "dgvProgramList");
+                        dgvProgramList.CurrentCell = dgvProgramList.Rows.Cast<DataGridViewRow>().First(r => stName.Equals(r.Cells[2].Value)).Cells[2];
+                    });
+                    OpenAgain(frmMain);
+                }
+                m_oApp.Ui(() =>
+                {
+                    DataGridView dgvList = Find<DataGridView>(frmMain, "dgvBetNumber");
+                    Assert.Equal(new[] { "1 1&2|3|4&5&6 6" }, dgvList.Rows.Cast<DataGridViewRow>().Select(oRow => string.Join(" ", oRow.Cells.Cast<DataGridViewCell>().Take(3).Select(oCell => oCell.Value))));
+                    Find<Button>(frmMain, "btnEditProgram").PerformClick();
+                    Find<Button>(frmMain, "btnSaveProgramSet").PerformClick();
+                });
+                Assert.Contains("[BET_WIN_CODE]=1&2|3|4&5&6", File.ReadAllLines(ProgramFile(stArrName[1])));
+            }
+            finally
+            {
+                File.Delete(ProgramFile(stArrName[0]));
+                RemoveProgram(frmMain, stArrName[1]);
+            }
+        }
+
+        [Fact]
         public void CodeTransformSavedAfterARandomNumberSaveKeepsItsOwnMethod()
         {
             string stName = "P3N" + DateTime.Now.Ticks, stCodeName = "P3M" + DateTime.Now.Ticks;
