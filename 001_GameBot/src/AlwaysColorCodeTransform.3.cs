@@ -231,14 +231,17 @@ namespace GameBot
                 Label p_oFrameLabel = m_oMainFormObject.Controls.Find("LabelFrame5", true).FirstOrDefault() as Label;
                 // 抓玩法區域的 ComboBox
                 ComboBox p_oComboBoxXPlayKindText = m_oMainFormObject.Controls.Find("XPlayKindText", true).FirstOrDefault() as ComboBox;
+                // 計算玩法區域的 Panel
+                Panel p_oKindPlayPanel = m_oMainFormObject.Controls.Find("KindPlayPanel", true).FirstOrDefault() as Panel;
 
-                // This layout uses the same heights as the duplex layout. It does not resize
-                // KindPlayPanel, so the panel keeps whatever height the previous layout gave it.
+                // This layout uses the same heights as the duplex layout, including the
+                // KindPlayPanel height of 365.
                 MoveButton(350);
                 MoveComboBox(p_oFrameLabel.Location.X + 70, p_oFrameLabel.Location.Y + 411);
                 // AddesValueLabel positions the labels for the add-on value boxes, following the
                 // same frame-relative offsets as DuplexLabel.
                 AddesValueLabel(p_oFrameLabel.Location.X, p_oFrameLabel.Location.Y + 416);
+                p_oKindPlayPanel.Size = new Size(280, 365);
 
                 p_oCheckBox = m_oMainFormObject.Controls.Find("CheckBoxSingleShowAdvised", true).FirstOrDefault() as CheckBox;
                 p_oCheckBox.Visible = false;
