@@ -124,6 +124,7 @@ namespace GameBot
                 // it at the position set above.
                 _oLayoutItemsLabel.Visible = false;
                 _oLayoutItemSpacingLabel.Visible = false;
+                _oLayoutContainerMarginXLabel.Visible = false;
                 _oLayoutContainerMarginYLabel.Visible = false;
                 _oLayoutContainerSpacingYLabel.Visible = false;
                 _oLayoutItemSpacingXLabel.Visible = false;
