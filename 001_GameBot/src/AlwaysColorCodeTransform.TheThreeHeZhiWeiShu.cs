@@ -32,9 +32,14 @@ namespace GameBot
                         String l_sRowValue = "";
                         List<String[]> l_lArrRowValue = new List<string[]>();
                         // The cell holds numbers joined by '&': "3&7" splits into "3" and "7" and
-                        // ticks the boxes named by the prefix plus 3 and plus 7. A null cell, or a
-                        // piece with no matching box, throws.
-                        l_sRowValue = dgvCodeRotationNumberList.CurrentRow.Cells[1].Value.ToString();
+                        // ticks the boxes named by the prefix plus 3 and plus 7. An empty cell only
+                        // clears the boxes; a piece with no matching box throws.
+                        l_sRowValue = Convert.ToString(dgvCodeRotationNumberList.CurrentRow.Cells[1].Value);
+                        if (String.IsNullOrEmpty(l_sRowValue))
+                        {
+                            this.ClearCheckBoxValue();
+                            return;
+                        }
                         l_lArrRowValue.Add(l_sRowValue.Split('&'));
                         // Clearing runs before ticking, so it cannot undo this row's ticks.
                         this.ClearCheckBoxValue();
