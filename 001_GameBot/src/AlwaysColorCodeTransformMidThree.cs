@@ -244,9 +244,9 @@ namespace GameBot
                     default:
                         break;
                 }
-                // Always subscribes whatever handler object the static field now holds, so that
-                // field must be set before a method reaches this line.
-                oDgvFromCodeList.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;//訂閱碼表按鈕編輯點擊事件
+                // Subscribes whatever handler object the static field now holds, if it holds one.
+                if (MainForm.m_I_CodeTransformCellClick != null)
+                    oDgvFromCodeList.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;//訂閱碼表按鈕編輯點擊事件
                 ClearContent();
                 // Runs last, after ChoiceStrategy has stored the new strategy, so the buttons are
                 // bound to the strategy just chosen.
