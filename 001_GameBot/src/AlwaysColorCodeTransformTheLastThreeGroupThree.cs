@@ -98,11 +98,12 @@ namespace GameBot
                 // play-type text.
                 if (cboPlayTypes.SelectedItem.ToString() == "【所有單號】")
                 {
-                    // The Find lambda runs again on every loop pass. Matching is a
-                    // case-insensitive substring test, and the first match wins.
-                    for (Int32 j = 0; j < BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.data.gtitle.IndexOf(cboPlayHeader.SelectedItem.ToString(), StringComparison.OrdinalIgnoreCase) >= 0).data.realdata.Count; j++)
+                    // Matching is a case-insensitive substring test, and the first match wins.
+                    // If no group title matches, group 0 is used.
+                    LotteryMenuData oHeaderGroup = BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.data.gtitle.IndexOf(cboPlayHeader.SelectedItem.ToString(), StringComparison.OrdinalIgnoreCase) >= 0) ?? BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu[0];
+                    for (Int32 j = 0; j < oHeaderGroup.data.realdata.Count; j++)
                     {
-                        lstRealData.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(x => x.data.gtitle.IndexOf(cboPlayHeader.SelectedItem.ToString(), StringComparison.OrdinalIgnoreCase) >= 0).data.realdata[j].app_methodname);
+                        lstRealData.Add(oHeaderGroup.data.realdata[j].app_methodname);
                     }
                 }
                 else
@@ -289,7 +290,10 @@ namespace GameBot
 
                 // This reattaches the cell-click handler, which the code above set to the new
                 // object or, in the default case, left as the old one.
-                dgvCodeRotationNumberList.CellClick += new DataGridViewCellEventHandler(MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick);
+                if (MainForm.m_I_CodeTransformCellClick != null)
+                {
+                    dgvCodeRotationNumberList.CellClick += new DataGridViewCellEventHandler(MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick);
+                }
                 // The content is cleared before the button handlers are reattached, so the new
                 // method starts from an empty state.
                 this.ClearContent();
