@@ -109,7 +109,7 @@ namespace GameBot
             checkboxBuyOneCheckBox.Checked = false;
 
             // The numbered checkbox families use fixed name ranges. Five families run 0 to 9,
-            // OpenVoteTab runs 1 to 8, MyStoreFilter runs 0 to 27 and MuteType runs 0 to 2. Any
+            // OpenVoteTab runs 1 to 8, MyStoreFilter runs 1 to 28 and MuteType runs 0 to 2. Any
             // name in a range that is missing on the form stops the reset partway, with a
             // NullReferenceException.
             for (int iForCount = 0; iForCount < 10; iForCount++)
@@ -150,7 +150,7 @@ namespace GameBot
                 checkboxBuyOneCheckBox.Checked = false;
             }
 
-            for (int iForCount = 0; iForCount < 28; iForCount++)
+            for (int iForCount = 1; iForCount <= 28; iForCount++)
             {
                 checkboxBuyOneCheckBox = m_oMainFormObject.Controls.Find("AlwaysColorMyStoreFilterCheckBox" + iForCount, true).FirstOrDefault() as CheckBox;
                 checkboxBuyOneCheckBox.Checked = false;
@@ -302,7 +302,7 @@ namespace GameBot
         /// <summary>
         /// Row labels go at x 3, spaced 60 apart from y 155, so they line up with the row
         /// checkboxes and checkbox groups placed by AlwaysColorChangeCodeTransformCheckBoxState.
-        /// Only the product search and product keyword labels are shown in this mode.
+        /// Besides the row labels, only the product search and product keyword labels are shown in this mode.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AlwaysColorChangeCodeTransformLabelState()
@@ -311,14 +311,19 @@ namespace GameBot
             // These y values (155, 215, 275, 335, 395) have to match iEndPoint in the
             // CodeTransform checkbox layout.
             labelBuyWait.Location = new System.Drawing.Point(3, 155);
+            labelBuyWait.Visible = true;
             Label labelIpChange = m_oMainFormObject.Controls.Find("AlwaysColorIpForceLabel", true).FirstOrDefault() as Label;
             labelIpChange.Location = new System.Drawing.Point(3, 215);
+            labelIpChange.Visible = true;
             Label labelAppRestartTime = m_oMainFormObject.Controls.Find("AlwaysColorAppRestartLabel", true).FirstOrDefault() as Label;
             labelAppRestartTime.Location = new System.Drawing.Point(3, 275);
+            labelAppRestartTime.Visible = true;
             Label labelBuyIgnoreLabel = m_oMainFormObject.Controls.Find("AlwaysColorBuyIgnoreingLabel", true).FirstOrDefault() as Label;
             labelBuyIgnoreLabel.Location = new System.Drawing.Point(3, 335);
+            labelBuyIgnoreLabel.Visible = true;
             Label labelIpChangeTimeLabel = m_oMainFormObject.Controls.Find("AlwaysColorStoreIpChangeLabel", true).FirstOrDefault() as Label;
             labelIpChangeTimeLabel.Location = new System.Drawing.Point(3, 395);
+            labelIpChangeTimeLabel.Visible = true;
             Label labelTabLabel = m_oMainFormObject.Controls.Find("AlwaysColorCodeTransformLabel", true).FirstOrDefault() as Label;
             labelTabLabel.Text = "보라체 바코드 설정";
             Label labelSellingStoreLabel = m_oMainFormObject.Controls.Find("AlwaysColorSellingStoreLabel", true).FirstOrDefault() as Label;
@@ -357,14 +362,19 @@ namespace GameBot
         {
             Label labelBuyWait = m_oMainFormObject.Controls.Find("AlwaysColorBuyWaitLabel", true).FirstOrDefault() as Label;
             labelBuyWait.Location = new System.Drawing.Point(3, 33);
+            labelBuyWait.Visible = true;
             Label labelIpChange = m_oMainFormObject.Controls.Find("AlwaysColorIpForceLabel", true).FirstOrDefault() as Label;
             labelIpChange.Location = new System.Drawing.Point(3, 93);
+            labelIpChange.Visible = true;
             Label labelAppRestartTime = m_oMainFormObject.Controls.Find("AlwaysColorAppRestartLabel", true).FirstOrDefault() as Label;
             labelAppRestartTime.Location = new System.Drawing.Point(3, 153);
+            labelAppRestartTime.Visible = true;
             Label labelBuyIgnoreLabel = m_oMainFormObject.Controls.Find("AlwaysColorBuyIgnoreingLabel", true).FirstOrDefault() as Label;
             labelBuyIgnoreLabel.Location = new System.Drawing.Point(3, 213);
+            labelBuyIgnoreLabel.Visible = true;
             Label labelIpChangeTimeLabel = m_oMainFormObject.Controls.Find("AlwaysColorStoreIpChangeLabel", true).FirstOrDefault() as Label;
             labelIpChangeTimeLabel.Location = new System.Drawing.Point(3, 273);
+            labelIpChangeTimeLabel.Visible = true;
             Label labelTabLabel = m_oMainFormObject.Controls.Find("AlwaysColorCodeTransformLabel", true).FirstOrDefault() as Label;
             labelTabLabel.Text = "본좌 연산 정보";
             Label labelSellingStoreLabel = m_oMainFormObject.Controls.Find("AlwaysColorSellingStoreLabel", true).FirstOrDefault() as Label;
@@ -394,7 +404,7 @@ namespace GameBot
         }
 
         /// <summary>
-        /// Hides the five row labels, which the other two modes only move and never re-show here.
+        /// Hides the five row labels, which the other two modes move and show again.
         /// Two labels are placed relative to the tab label: the product-search label at +4, +308,
         /// which is shown, and the store-keyword label at +4, +338, which stays hidden.
         /// </summary>
@@ -641,9 +651,9 @@ namespace GameBot
             checkSelectAllCheckBox = m_oMainFormObject.Controls.Find("AlwaysColorMyStoreFilterCheckBox28", true).FirstOrDefault() as CheckBox;
             checkSelectAllCheckBox.Location = new System.Drawing.Point(200, 305);
 
-            // Visibility for the filter family is set in a loop over names 0 through 27,
+            // Visibility for the filter family is set in a loop over names 1 through 28,
             // separately from the positions above.
-            for (int iForCount = 0; iForCount < 28; iForCount++)
+            for (int iForCount = 1; iForCount <= 28; iForCount++)
             {
                 checkSelectAllCheckBox = m_oMainFormObject.Controls.Find("AlwaysColorMyStoreFilterCheckBox" + iForCount, true).FirstOrDefault() as CheckBox;
                 checkSelectAllCheckBox.Visible = true;
@@ -822,7 +832,7 @@ namespace GameBot
             checkSelectAllCheckBox = m_oMainFormObject.Controls.Find("AlwaysColorMyStoreFilterCheckBox28", true).FirstOrDefault() as CheckBox;
             checkSelectAllCheckBox.Location = new System.Drawing.Point(220, 185);
 
-            for (int iForCount = 0; iForCount < 28; iForCount++)
+            for (int iForCount = 1; iForCount <= 28; iForCount++)
             {
                 checkSelectAllCheckBox = m_oMainFormObject.Controls.Find("AlwaysColorMyStoreFilterCheckBox" + iForCount, true).FirstOrDefault() as CheckBox;
                 checkSelectAllCheckBox.Visible = true;
@@ -900,7 +910,7 @@ namespace GameBot
             checkSelectAllCheckBox = m_oMainFormObject.Controls.Find("AlwaysColorMyStoreCheckBox", true).FirstOrDefault() as CheckBox;
             checkSelectAllCheckBox.Visible = false;
 
-            for (int iForCount = 0; iForCount < 28; iForCount++)
+            for (int iForCount = 1; iForCount <= 28; iForCount++)
             {
                 checkSelectAllCheckBox = m_oMainFormObject.Controls.Find("AlwaysColorMyStoreFilterCheckBox" + iForCount, true).FirstOrDefault() as CheckBox;
                 checkSelectAllCheckBox.Visible = false;
