@@ -9,6 +9,8 @@ namespace GameBot
   /// </summary>
   public partial class AlwaysColorDynamicControl
   {
+    private bool m_bSkipOpenVoteSelectAll;
+
     /// <summary>
     /// 최대 배수가 최소 배수보다 작아지지 않도록 보정
     /// </summary>
@@ -60,12 +62,13 @@ namespace GameBot
       CheckBox chkOpenVoteSelectAll = m_oMainFormObject.Controls.Find("chkOpenVoteSelectAll", true).FirstOrDefault() as CheckBox;
       DataGridView dgvOpenVoteBetNumberList = m_oMainFormObject.Controls.Find("dgvOpenVoteBetNumberList", true).FirstOrDefault() as DataGridView;
 
+      // When the cell-click handler below clears the header, the rows and the clicked cell's
+      // pending edit are left as they are.
+      if (m_bSkipOpenVoteSelectAll) return;
       // RefreshEdit runs before and after the loop so that a cell currently in edit mode shows the
       // new value instead of its pending edit.
       dgvOpenVoteBetNumberList.RefreshEdit();
-      // Every row's first cell is set to the header state, including when the header is cleared.
-      // That happens when the header is unticked here or by the cell-click handler below, so
-      // clearing the header unticks every row.
+      // Every row's first cell is set to the header state, including when the header is cleared here.
       foreach (DataGridViewRow oDataGridViewRow in dgvOpenVoteBetNumberList.Rows)
         oDataGridViewRow.Cells[0].Value = ((CheckBox)dgvOpenVoteBetNumberList.Controls.Find("chkOpenVoteSelectAll", true)[0]).Checked;
       dgvOpenVoteBetNumberList.RefreshEdit();
@@ -88,11 +91,12 @@ namespace GameBot
         {
           dgvOpenVoteBetNumberList.BeginEdit(true);
           // The value is read right after BeginEdit and before EndEdit commits. When it is true,
-          // the header box is cleared, and the header's CheckedChanged handler then writes false
-          // to every row.
+          // the header box is cleared while the other rows keep their values.
           if ((bool) dgvOpenVoteBetNumberList.CurrentCell.Value)
           {
+            m_bSkipOpenVoteSelectAll = true;
             chkOpenVoteSelectAll.Checked = false;
+            m_bSkipOpenVoteSelectAll = false;
           }
           dgvOpenVoteBetNumberList.EndEdit();
         }
