@@ -71,8 +71,8 @@ namespace GameBot
                 ckbFreeDouble.ForeColor = UserData.Instance.P_R_D_ST_ALLCOLOR[Define.SELECT];
                 txtFreeDouble.Text = BetData.Instance.P_RW_ND_ST_BET_PROJECT_LIST[m_oMainFormObject.dgvProgramList.CurrentRow.Cells[2].Value.ToString()].stNowFreeDouble;
 
-                // The visibility rules are as follows. With no continuous doubling, every doubling
-                // field is hidden. With free doubling on, only the free-double text and its label
+                // The visibility rules are as follows. With no continuous doubling, only the bet
+                // multiple and its label stay shown. With free doubling on, only the free-double text and its label
                 // are shown. Otherwise the numeric doubling fields are shown. The doubling-type
                 // combo never appears for 斗地主.
                 if (ckbContiuneDouble.Checked)
@@ -116,6 +116,8 @@ namespace GameBot
                 {
                     ckbRepeatDouble.Visible = false;
                     ckbFreeDouble.Visible = false;
+                    lblBetBouble.Visible = true;
+                    numBetDouble.Visible = true;
                     lblContiuneDobule.Visible = false;
                     lblContiuneAdd.Visible = false;
                     lblRepeatDoubleMax.Visible = false;
