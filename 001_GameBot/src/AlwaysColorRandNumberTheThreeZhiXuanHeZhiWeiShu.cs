@@ -230,10 +230,10 @@ namespace GameBot
                     iNumIndex[i] = 0;
                 }
 
-                // Emits the picks of the first position, one per entry, for p_iNoteAmount entries.
+                // Emits the picks of the first position, one per entry, up to p_iNoteAmount entries.
                 // With one position in use, the count equals that position's pick count; for
                 // example, picks 7 and 2 give "7,2".
-                for (int i = 0; i < p_iNoteAmount; i++)
+                for (int i = 0; i < Math.Min(p_iNoteAmount, p_nLnAstRandNumber[index].Length); i++)
                 {
                     nLstCombinations.Add(p_nLnAstRandNumber[index][iNumIndex[0]]);
                     iNumIndex[0]++;
