@@ -51,11 +51,11 @@ namespace GameBot
                     // The flag is set before the controls are resized. From here on, every other
                     // form takes the offset branch.
                     strRes.fsIsShrink = true;
-                    // Ratio is target over current. For example, a target width of 1280 on a
-                    // client width of 1024 gives 1.25, and each control width is later divided by
-                    // it, so 200 becomes 160.
-                    strRes.fsNRate = Convert.ToDecimal(strRes.fsWidth) / ClientRectangle.Width;
-                    strRes.fsNow_nHeightRate = Convert.ToDecimal(strRes.fsHeight) / ClientRectangle.Height;
+                    // Ratio is current over target. For example, a client width of 1024 with a
+                    // target width of 1280 gives 0.8, and each control width is later divided by
+                    // it, so 200 becomes 250.
+                    strRes.fsNRate = Convert.ToDecimal(ClientRectangle.Width) / strRes.fsWidth;
+                    strRes.fsNow_nHeightRate = Convert.ToDecimal(ClientRectangle.Height) / strRes.fsHeight;
                     strRes.fsNow_nWidth = ClientRectangle.Width;
                     strRes.fsNow_nHeight = ClientRectangle.Height;
                     // The value is negative when the target is larger than the client. A client

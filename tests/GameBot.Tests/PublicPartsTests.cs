@@ -246,11 +246,11 @@ namespace GameBot.Tests
 
                     oForm.CallReSizeForm();
 
-                    // ratios 400/200 = 2 and 300/150 = 2; offsets 200-400 and 150-300, halved
+                    // ratios 200/400 = 0.5 and 150/300 = 0.5; offsets 200-400 and 150-300, halved
                     Assert.Equal(new Size(400, 300), oForm.Size);
-                    Assert.Equal(new Rectangle(70, 53, 30, 20), oButton.Bounds);
-                    Assert.Equal(new Rectangle(55, 40, 50, 40), oOuter.Bounds);
-                    Assert.Equal(new Rectangle(60, 45, 20, 15), oInner.Bounds);
+                    Assert.Equal(new Rectangle(280, 212, 120, 80), oButton.Bounds);
+                    Assert.Equal(new Rectangle(220, 160, 200, 160), oOuter.Bounds);
+                    Assert.Equal(new Rectangle(240, 180, 80, 60), oInner.Bounds);
                     Assert.True(strRes.fsIsShrink);
                 }
             }
