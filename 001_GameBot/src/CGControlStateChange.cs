@@ -230,6 +230,7 @@ namespace GameBot
             Label oControlsLabel = this.m_oMainFormObject.Controls.Find("暨粪罥扚詄", true).FirstOrDefault() as Label;
             // Label_1 sits at y = 155, in line with the check box row at y = 153.
             oControlsLabel.Location = new System.Drawing.Point(3, 155);
+            oControlsLabel.Visible = true;
 
             //設定Label_2
             oControlsLabel = this.m_oMainFormObject.Controls.Find("暨粬埭示秨瘉瞯", true).FirstOrDefault() as Label;
@@ -275,6 +276,7 @@ namespace GameBot
             Label oControlsLabel = this.m_oMainFormObject.Controls.Find("暨粪罥扚詄", true).FirstOrDefault() as Label;
             // Label_1 moves up to y = 33, in line with the random-mode check box row at y = 31.
             oControlsLabel.Location = new System.Drawing.Point(3, 33);
+            oControlsLabel.Visible = true;
 
             //設定Label_2
             oControlsLabel = this.m_oMainFormObject.Controls.Find("暨粬埭示秨瘉瞯", true).FirstOrDefault() as Label;
