@@ -19,11 +19,11 @@ namespace GameBot
             Process[] processes = Process.GetProcesses();
             foreach (Process process in processes)
             {
-                // Names must match exactly, including case and the bracketed suffix; any other
+                // Names must match exactly, including case; any other
                 // process is left untouched.
-                if (process.ProcessName == ".w3x[0]" || process.ProcessName == "HearthstoneBeta Launcher[0]" ||
-                    process.ProcessName == "HearthstoneBeta[0]" || process.ProcessName == "Hearthstone Launcher[0]" ||
-                    process.ProcessName == "Hearthstone[0]")
+                if (process.ProcessName == ".w3x" || process.ProcessName == "HearthstoneBeta Launcher" ||
+                    process.ProcessName == "HearthstoneBeta" || process.ProcessName == "Hearthstone Launcher" ||
+                    process.ProcessName == "Hearthstone")
                 {
                     try
                     {
