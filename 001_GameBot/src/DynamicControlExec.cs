@@ -378,7 +378,10 @@ namespace GameBot
             // Image.FromFile keeps the file locked for as long as the image exists. It throws
             // FileNotFoundException for a missing path and OutOfMemoryException for a file that is
             // not a valid image.
-            _pbPictureBox.Image = Image.FromFile(p_stImagePath);
+            // The loaded image is released together with the picture box.
+            Image _imgLoaded = Image.FromFile(p_stImagePath);
+            _pbPictureBox.Image = _imgLoaded;
+            _pbPictureBox.Disposed += (sender, e) => _imgLoaded.Dispose();
             _pbPictureBox.Location = new Point(p_iXPoint, p_iYPoint);
             _pbPictureBox.Name = p_stName;
             _pbPictureBox.Size = new Size(p_iWidth, p_iHeight);
