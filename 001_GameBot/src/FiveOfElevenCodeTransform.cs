@@ -31,9 +31,9 @@ namespace GameBot
                 //不是標題列
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With more than one row the clicked row's bet is restored; otherwise the else
+                    // With at least one row the clicked row's bet is restored; otherwise the else
                     // branch only clears the checkboxes.
-                    if (dgvInformation.RowCount > 1)
+                    if (dgvInformation.RowCount > 0)
                     {
                         //底碼
                         CheckBox oGutCode = null;
@@ -48,10 +48,10 @@ namespace GameBot
 
                         //獲取datagridview被點選所在列選號資料和跳數
                         stSelectedJumper = dgvInformation.CurrentRow.Cells[1].Value.ToString();
-                        // The bet text in column 1 is split on '|'. Segment 0 feeds the
-                        // chkDareCode boxes and segment 1 the chkGutCode boxes; the split result
-                        // is the list's only entry.
-                        nLnAstSelectedNumber.Add(stSelectedJumper.Split('|'));
+                        // The bet text in column 1 is split on '∏' (banker and drag) or '|' (one
+                        // group a position). Segment 0 feeds the chkDareCode boxes and segment 1
+                        // the chkGutCode boxes; the split result is the list's only entry.
+                        nLnAstSelectedNumber.Add(stSelectedJumper.Split('∏', '|'));
                         //清空選號
                         ClearCheckBoxValue();
 
@@ -101,7 +101,7 @@ namespace GameBot
                     }
                     else
                     {
-                        // With one row or none, a click only resets the selection.
+                        // With no rows, a click only resets the selection.
                         ClearCheckBoxValue();
                     }
                 }
