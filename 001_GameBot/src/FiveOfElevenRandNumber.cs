@@ -411,7 +411,7 @@ namespace GameBot
                     // index 1 takes "5" and leaves ["2","9"], then index 0 takes "2", so the head
                     // result is ["5","2"]. The caller's list entry is replaced each time, and
                     // after return it holds only the numbers that were not drawn.
-                    for (int nSelectCodeCount = 0; nSelectCodeCount < lstHeaderTailControlValue[i].Value; nSelectCodeCount++)
+                    for (int nSelectCodeCount = 0; nSelectCodeCount < lstHeaderTailControlValue[i].Value && p_nLnAstSelectedNumber[i].Length > 0; nSelectCodeCount++)
                     {
                         nRandnubmer_ = RandNumber_.Next(0, p_nLnAstSelectedNumber[i].Length);
                         lstTmpRandnubmer_.Add(p_nLnAstSelectedNumber[i][nRandnubmer_]); //pick 號碼
