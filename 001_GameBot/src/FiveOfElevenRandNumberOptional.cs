@@ -113,7 +113,7 @@ namespace GameBot
                         ladRandSelectNumber = ProduceRandNumber(lstAddSelectNumber, iRandSelectCount); //產生亂數選號
                         // GetAllArrange keeps input order inside each combination, so sorting the
                         // draw fixes the order of every previewed line.
-                        ladRandSelectNumber.Sort(); //重新排序
+                        ladRandSelectNumber.Sort((a, b) => Convert.ToInt32(a).CompareTo(Convert.ToInt32(b))); //重新排序
                         string[] lsArray = ladRandSelectNumber.ToArray();
 
                         // Each combination holds iOptionalNumber balls; e.g. drawing 7 balls for
