@@ -93,8 +93,8 @@ namespace GameBot
                     {
                         case "cqssc": SSCAndValueCount(p_iSum, p_nAinNubmerCount); break;
                         case "xjssc": P3AndValueCount(p_iSum, p_nAinNubmerCount); break;
-                        case "k3": FiveOfElevenAndValueCount(p_iSum, p_nAinNubmerCount); break;
-                        case "pc28": K3AndValueCount(p_iSum, p_nAinNubmerCount); break;
+                        case "k3": K3AndValueCount(p_iSum, p_nAinNubmerCount); break;
+                        case "pc28": SSCAndValueCount(p_iSum, p_nAinNubmerCount); break;
                         case "11x5": CGAndValueCountLongHu(p_iSum, p_nAinNubmerCount); break;
                         default: break;
                     }
@@ -107,7 +107,7 @@ namespace GameBot
 
             /// <summary>
             /// These bucket counts cover average values, not sums, so they are smaller than in the
-            /// sum strategy. They are 10 for 0..9, 7 for 3..9, 6 for 1..6 and 13 for 1..13.
+            /// sum strategy. They are 10 for 0..9, 6 for 1..6 and 13 for 1..13.
             /// </summary>
             private int[] CountSetZero()
             {
@@ -115,8 +115,8 @@ namespace GameBot
                 switch (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotterytype)
                 {
                     case "cqssc": case "xjssc": p_nAinNubmerCount = new int[10]; break;
-                    case "k3": p_nAinNubmerCount = new int[7]; break;
-                    case "pc28": p_nAinNubmerCount = new int[6]; break;
+                    case "k3": p_nAinNubmerCount = new int[6]; break;
+                    case "pc28": p_nAinNubmerCount = new int[10]; break;
                     case "11x5": p_nAinNubmerCount = new int[13]; break;
                     default: break;
                 }
@@ -237,8 +237,8 @@ namespace GameBot
             }
 
             /// <summary>
-            /// Labels undo each bucket offset so they show the average value. cqssc/xjssc start at
-            /// "0", k3 at "3", and pc28 and 11x5 at "1". Points are appended to the series, not
+            /// Labels undo each bucket offset so they show the average value. cqssc/xjssc and pc28
+            /// start at "0", and k3 and 11x5 at "1". Points are appended to the series, not
             /// replaced.
             /// </summary>
             private void SetHistogramValue(Chart p_chartHistogram, int p_iSeriesIndex, int[] p_nAinNubmerCount)
@@ -258,7 +258,7 @@ namespace GameBot
                         for (int nCount = 0; nCount < p_nAinNubmerCount.Length; nCount++)
                         { 
                             p_dataPoint = new DataPoint(0, p_nAinNubmerCount[nCount]);
-                            p_dataPoint.AxisLabel = (nCount+3).ToString();
+                            p_dataPoint.AxisLabel = (nCount+1).ToString();
                             p_chartHistogram.Series[p_iSeriesIndex].Points.Add(p_dataPoint);
                         }
                         break;
@@ -266,7 +266,7 @@ namespace GameBot
                         for (int nCount = 0; nCount < p_nAinNubmerCount.Length; nCount++)
                         { 
                             p_dataPoint = new DataPoint(0, p_nAinNubmerCount[nCount]);
-                            p_dataPoint.AxisLabel = (nCount + 1).ToString();
+                            p_dataPoint.AxisLabel = nCount.ToString();
                             p_chartHistogram.Series[p_iSeriesIndex].Points.Add(p_dataPoint);
                         }
                         break;
