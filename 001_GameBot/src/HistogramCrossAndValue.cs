@@ -125,7 +125,7 @@ namespace GameBot {
 					ainNubmerCount                      = new int[15];
 					break;
 				case "X3DFC7755":
-					ainNubmerCount                      = new int[17];
+					ainNubmerCount                      = new int[22];
 					break;
 			}
 			// new int[] is already zero-filled, so this loop changes nothing.
@@ -135,7 +135,7 @@ namespace GameBot {
 			return ainNubmerCount;
 		}
 		/// <summary>
-		/// Counts values 0..16 into the 17-slot array. Any other value is ignored.
+		/// Counts values 0..21 into the 22-slot array. Any other value is ignored.
 		/// </summary>
 		private void CGAndValueCountLongHu(int p_iSum, int[] p_nAinNubmerCount) {
 			switch(p_iSum) {
@@ -189,6 +189,21 @@ namespace GameBot {
 					break;
 				case 16:
 					p_nAinNubmerCount[16]++;
+					break;
+				case 17:
+					p_nAinNubmerCount[17]++;
+					break;
+				case 18:
+					p_nAinNubmerCount[18]++;
+					break;
+				case 19:
+					p_nAinNubmerCount[19]++;
+					break;
+				case 20:
+					p_nAinNubmerCount[20]++;
+					break;
+				case 21:
+					p_nAinNubmerCount[21]++;
 					break;
 			}
 		}
