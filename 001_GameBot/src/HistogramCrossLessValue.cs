@@ -110,7 +110,7 @@ namespace GameBot {
 					ainNubmerCount                      = new int[11];
 					break;
 				case "X3DFC7755":
-					ainNubmerCount                      = new int[9];
+					ainNubmerCount                      = new int[13];
 					break;
 			}
 			for(int i = 0; i < ainNubmerCount.Length; i++) {
@@ -119,7 +119,7 @@ namespace GameBot {
 			return ainNubmerCount;
 		}
 		/// <summary>
-		/// Counts values 0..8 into the 9-slot array. Larger values are ignored.
+		/// Counts values 0..12 into the 13-slot array. Larger values are ignored.
 		/// </summary>
 		private void CGAndValueCountLongHu(int p_iSum, int[] p_nAinNubmerCount) {
 			switch(p_iSum) {
@@ -149,6 +149,18 @@ namespace GameBot {
 					break;
 				case 8:
 					p_nAinNubmerCount[8]++;
+					break;
+				case 9:
+					p_nAinNubmerCount[9]++;
+					break;
+				case 10:
+					p_nAinNubmerCount[10]++;
+					break;
+				case 11:
+					p_nAinNubmerCount[11]++;
+					break;
+				case 12:
+					p_nAinNubmerCount[12]++;
 					break;
 			}
 		}
