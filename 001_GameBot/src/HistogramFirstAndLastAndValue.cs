@@ -92,8 +92,8 @@ namespace GameBot
                     {
                         case "cqssc": SSCAndValueCount(p_iSum, p_nAinNubmerCount); break;
                         case "xjssc": P3AndValueCount(p_iSum, p_nAinNubmerCount); break;
-                        case "k3": FiveOfElevenAndValueCount(p_iSum, p_nAinNubmerCount); break;
-                        case "pc28": K3AndValueCount(p_iSum, p_nAinNubmerCount); break;
+                        case "k3": K3AndValueCount(p_iSum, p_nAinNubmerCount); break;
+                        case "pc28": SSCAndValueCount(p_iSum, p_nAinNubmerCount); break;
                         case "11x5": CGAndValueCountLongHu(p_iSum, p_nAinNubmerCount); break;
                         default: break;
                     }
@@ -115,9 +115,9 @@ namespace GameBot
                 int[] p_nAinNubmerCount = new int[1];
                 switch (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotterytype)
                 {
-                    case "cqssc": case "xjssc": case "k3":
+                    case "cqssc": case "xjssc": case "pc28":
                         p_nAinNubmerCount = new int[19]; break;
-                    case "pc28": p_nAinNubmerCount = new int[11]; break;
+                    case "k3": p_nAinNubmerCount = new int[11]; break;
                     case "11x5": p_nAinNubmerCount = new int[25]; break;
                     default: break;
                 }
@@ -290,15 +290,15 @@ namespace GameBot
 
             /// <summary>
             /// Adds one point per bucket to the chosen series. Each label undoes the bucket offset
-            /// so it shows the sum itself: index 0 is labelled "0" for cqssc/xjssc, "3" for k3 and
-            /// "2" for pc28/11x5.
+            /// so it shows the sum itself: index 0 is labelled "0" for cqssc/xjssc/pc28 and "2" for
+            /// k3/11x5.
             /// </summary>
             private void SetHistogramValue(Chart p_chartHistogram, int p_iSeriesIndex, int[] p_nAinNubmerCount)
             {
                 DataPoint p_dataPoint;
                 switch (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotterytype)
                 {
-                    case "cqssc": case "xjssc":
+                    case "cqssc": case "xjssc": case "pc28":
                         for (int nCount = 0; nCount < p_nAinNubmerCount.Length; nCount++)
                         { 
                             // The x value is 0 for every point, so the points are ordered by
@@ -312,11 +312,11 @@ namespace GameBot
                         for (int nCount = 0; nCount < p_nAinNubmerCount.Length; nCount++)
                         {
                             p_dataPoint = new DataPoint(0, p_nAinNubmerCount[nCount]);
-                            p_dataPoint.AxisLabel = (nCount+3).ToString();
+                            p_dataPoint.AxisLabel = (nCount+2).ToString();
                             p_chartHistogram.Series[p_iSeriesIndex].Points.Add(p_dataPoint);
                         }
                         break;
-                    case "pc28": case "11x5":
+                    case "11x5":
                         for (int nCount = 0; nCount < p_nAinNubmerCount.Length; nCount++)
                         {
                             p_dataPoint = new DataPoint(0, p_nAinNubmerCount[nCount]);
