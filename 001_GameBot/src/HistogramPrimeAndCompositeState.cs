@@ -155,7 +155,7 @@ namespace GameBot
                         // stops the whole chart update.
                         if (IsPrime(Convert.ToInt32(p_nAstCode[i])))
                         {
-                            l_sOddAndEvenRatio += HistogramPrimeAndCompositeState.P_sODD;
+                            l_sOddAndEvenRatio += HistogramPrimeAndCompositeState.P_sPTHREE;
                         }
                         else
                         {
@@ -185,6 +185,10 @@ namespace GameBot
             }
             else
             {
+                if (p_iBetNubmer == 0)
+                {
+                    return false;
+                }
                 for (int i = 2; i < p_iBetNubmer; i++)
                 {
                     if (p_iBetNubmer % i == 0)
