@@ -232,8 +232,8 @@ namespace GameBot
                  m_oMainFormObject = p_oMainFormObject;
              }
              /// <summary>
-             /// Shows a listed bet on the panel again. The clicked row's code is split by '|' into
-             /// one segment per row of boxes, and each segment is split by '&amp;' into items.
+             /// Shows a listed bet on the panel again. The clicked row's code is split by '/' into
+             /// one segment per row of boxes, and each segment is split by ',' into items.
              /// </summary>
              public void dgvCodeRotationNumberList_CellClick(object sender, DataGridViewCellEventArgs e)
              {
@@ -254,13 +254,13 @@ namespace GameBot
                          // Reads column 1, the code column written by AddBetNumber and
                          // EditBetNumber.
                          l_stSelectValue = dgv.CurrentRow.Cells[1].Value.ToString();
-                         l_stLstSelectedValue.Add(l_stSelectValue.Split('|'));
+                         l_stLstSelectedValue.Add(l_stSelectValue.Split('/', '|'));
                          // Clearing before restoring makes the panel show only this row's items,
                          // not a mix with earlier checks.
                          ClearCheckBoxValue();
 
                          string[] l_stABPosition;
-                         // Walks the '|' segments in order.
+                         // Walks the '/' segments in order.
                          for (int l_i = 0; l_i < l_stLstSelectedValue[0].Length; l_i++)
                         {
                             // Segment 0 maps to the cbSelectTwoRepeatNumber boxes and segment 1 to
@@ -277,8 +277,8 @@ namespace GameBot
                             // An empty segment leaves its row of boxes unchecked.
                             if (!string.IsNullOrEmpty(l_stLstSelectedValue[0][l_i]))
                             {
-                                // Each '&'-separated item names one box to check.
-                                l_stABPosition = l_stLstSelectedValue[0][l_i].Split('&');
+                                // Each ','-separated item names one box to check.
+                                l_stABPosition = l_stLstSelectedValue[0][l_i].Split(',', '&');
                                     int l_iIndex;
                                     for (int l_j = 0; l_j < l_stABPosition.Length; l_j++)
                                     {
