@@ -142,7 +142,7 @@ namespace GameBot
             /// Re-ticks the boxes that match the current row's bet text. Header clicks, where the
             /// row index is -1, are ignored, and when the grid has one row or none the boxes are
             /// only cleared. The text in cell 1 is split on '|' and only the first part is used;
-            /// that part is split on '&amp;', and each token is mapped to a box index.
+            /// that part is split on '&amp;' and on spaces, and each token is mapped to a box index.
             /// </summary>
             public void dgvCodeRotationNumberList_CellClick(Object sender, DataGridViewCellEventArgs e)
             {
@@ -164,7 +164,7 @@ namespace GameBot
                         // An empty first segment leaves every box unticked.
                         if (!string.IsNullOrEmpty(lnAstSelectedNumber[0][0]))
                         {
-                            string[] stNumber = lnAstSelectedNumber[0][0].Split('&');
+                            string[] stNumber = lnAstSelectedNumber[0][0].Split('&', ' ');
                             for (int iSetCheckBoxValue = 0; iSetCheckBoxValue < stNumber.Length; iSetCheckBoxValue++)
                             {
                                 // The index starts at 0 and the default case keeps it there, so a
@@ -393,7 +393,7 @@ namespace GameBot
             }
             /// <summary>
             /// Re-ticks the HeZhi boxes from cell 1 of the current row, with the same guards and
-            /// the same '|' then '&amp;' splitting as the BanShun handler.
+            /// the same '|' then '&amp;' and space splitting as the BanShun handler.
             /// </summary>
             public void dgvCodeRotationNumberList_CellClick(Object sender, DataGridViewCellEventArgs e)
             {
@@ -412,7 +412,7 @@ namespace GameBot
                         stCheckBoxName = "chxHeZhiNumber";
                         if (!string.IsNullOrEmpty(lnAstSelectedNumber[0][0]))
                         {
-                            string[] stNumber = lnAstSelectedNumber[0][0].Split('&');
+                            string[] stNumber = lnAstSelectedNumber[0][0].Split('&', ' ');
                             for (int iSetCheckBoxValue = 0; iSetCheckBoxValue < stNumber.Length; iSetCheckBoxValue++)
                             {
                                 int iCheckBoxIndex = 0;
