@@ -36,9 +36,9 @@ namespace GameBot
                 // nothing.
                 if (e.RowIndex.Equals(-1) == false)  //避免點選表頭發生錯誤
                 {
-                    // Restoring runs only when the grid holds at least two rows; with one row or
-                    // none, the else branch just clears every box.
-                    if (lDgvRotationNumberListTemp.RowCount > 1)
+                    // Restoring runs whenever the grid holds at least one row; with none, the else
+                    // branch just clears every box.
+                    if (lDgvRotationNumberListTemp.RowCount > 0)
                     {
                         CheckBox lChb_Temp = null;//還原號碼球 item
                         String lStRotationNumberString = "";//還原號碼球 value
@@ -123,8 +123,7 @@ namespace GameBot
                     }
                     else
                     {
-                        // Reached with a single-row or empty grid, so no row's picks are put back
-                        // on the boxes.
+                        // Reached with an empty grid, so no row's picks are put back on the boxes.
                         ClearCheckBoxValue();//清除選球號狀態
                     }
                 }
@@ -392,9 +391,9 @@ namespace GameBot
                 // Header clicks, with RowIndex -1, are ignored.
                 if (!e.RowIndex.Equals(-1))//避免點選表頭發生錯誤
                 {
-                    // As in the two-same-number class, restoring needs at least two rows;
+                    // As in the two-same-number class, restoring needs at least one row;
                     // otherwise the boxes are only cleared.
-                    if (lDgvRotationNumberListTemp.RowCount > 1)
+                    if (lDgvRotationNumberListTemp.RowCount > 0)
                     {
                         CheckBox lChb_Temp = null;//還原號碼球 item
                         String lStRotationNumberString = "";//還原號碼球 value

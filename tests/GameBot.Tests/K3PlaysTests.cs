@@ -119,6 +119,12 @@ namespace GameBot.Tests
             {
                 Tick(frmMain, "chb_Ball_0", "chb_Ball_19");
                 m_oApp.Click(btnAdd);
+                if (i == 0)
+                {
+                    // a click on the only row ticks its numbers again
+                    ClickRow(frmMain, 0);
+                    Assert.Equal(new[] { 0, 19 }, m_oApp.Ui(() => Enumerable.Range(0, 30).Where(j => Find<CheckBox>(frmMain, "chb_Ball_" + j).Checked).ToArray()));
+                }
             }
             List<string[]> nLstRow = Rows(frmMain, "dgvCodeRotationNumberList");
             Assert.Equal(30, nLstRow.Count);
@@ -130,14 +136,19 @@ namespace GameBot.Tests
             Assert.Equal(30, Rows(frmMain, "dgvCodeRotationNumberList").Count);
             Assert.Equal("已經超過下注項目上限，請先送出再加入項目", LastAlert());
 
+            m_oApp.Ui(() => Find<CheckBox>(frmMain, "chb_Ball_1").Checked = false);
+            ClickRow(frmMain, 4);
+            Assert.Equal(new[] { 0, 19 }, m_oApp.Ui(() => Enumerable.Range(0, 30).Where(i => Find<CheckBox>(frmMain, "chb_Ball_" + i).Checked).ToArray()));
+        }
+
+        private void ClickRow(MainForm p_frmMain, int p_iRow)
+        {
             m_oApp.Ui(() =>
             {
-                DataGridView dgvList = Find<DataGridView>(frmMain, "dgvCodeRotationNumberList");
-                Find<CheckBox>(frmMain, "chb_Ball_1").Checked = false;
-                dgvList.CurrentCell = dgvList.Rows[4].Cells[1];
-                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dgvList, new object[] { new DataGridViewCellEventArgs(1, 4) });
+                DataGridView dgvList = Find<DataGridView>(p_frmMain, "dgvCodeRotationNumberList");
+                dgvList.CurrentCell = dgvList.Rows[p_iRow].Cells[1];
+                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dgvList, new object[] { new DataGridViewCellEventArgs(1, p_iRow) });
             });
-            Assert.Equal(new[] { 0, 19 }, m_oApp.Ui(() => Enumerable.Range(0, 30).Where(i => Find<CheckBox>(frmMain, "chb_Ball_" + i).Checked).ToArray()));
         }
 
         [Fact]
