@@ -47,11 +47,10 @@ namespace GameBot
                 ComboBox cboPlayDetail_ = m_oMainFormObject.Controls.Find("cboPlayDetail", true).FirstOrDefault() as ComboBox;
 
                 List<String> methodname_ = new List<String>();
-                // The loop bound is the realdata count of the "twoKuaiSan" menu entry, while each
-                // method name is read from the entry titled "快三".
+                // The loop bound and each method name both come from the "twoKuaiSan" menu entry.
                 for (Int32 i = 0; i < BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(p => p._type == "twoKuaiSan").data.realdata.Count; i++)
                 {
-                    methodname_.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(p => p.data.gtitle == "快三").data.realdata[i].app_methodname);
+                    methodname_.Add(BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_menu.Find(p => p._type == "twoKuaiSan").data.realdata[i].app_methodname);
                 }
 
                 String[] strCboPlayDetailItem = methodname_.ToArray();
