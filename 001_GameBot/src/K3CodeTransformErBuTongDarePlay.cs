@@ -41,9 +41,9 @@ namespace GameBot
                 // Header clicks carry row index -1 and are ignored.
                 if (e.RowIndex.Equals(-1) == false)
                 {
-                    // A bet is restored into the boxes only when the grid has more than one row;
+                    // A bet is restored into the boxes only when the grid has at least one row;
                     // otherwise the boxes are just cleared.
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox checkbox;
                         String betnumber = "";
@@ -79,6 +79,13 @@ namespace GameBot
                                     // single subscription per box.
                                     if (MainForm.m_I_DareCodeCheckedChanged != null) { checkbox.CheckedChanged -= MainForm.m_I_DareCodeCheckedChanged.chkDareCode_CheckedChanged; }
                                     checkbox.Checked = true;
+                                    // A restored anchor counts and is remembered by the boxes' handler, as a tick is.
+                                    if (i == 0)
+                                    {
+                                        s_iCurrentlyCount += 1;
+                                        K3CodeTransformErBuTongDarePlay oDareHandler = MainForm.m_I_DareCodeCheckedChanged as K3CodeTransformErBuTongDarePlay;
+                                        if (oDareHandler != null) { oDareHandler.m_chkLastGutCodeNumber = checkbox; }
+                                    }
                                     checkbox.CheckedChanged += MainForm.m_I_DareCodeCheckedChanged.chkDareCode_CheckedChanged;
                                 }
 
