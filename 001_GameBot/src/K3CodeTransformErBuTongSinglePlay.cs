@@ -53,7 +53,7 @@ namespace GameBot
                 if (!(e.RowIndex.Equals(-1)))
                 {
                     //判斷DataGridView是否有值
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         //定義宣告
                         String LstrBetnumber = "";
@@ -161,7 +161,7 @@ namespace GameBot
                     }
                     else //DataGridView無值時清空CheckBox狀態
                     {
-                        // Runs when the grid has 0 or 1 rows: all boxes are unchecked and none is
+                        // Runs when the grid has no rows: all boxes are unchecked and none is
                         // ticked.
                         ClearCheckBoxValue();
                     }
