@@ -230,8 +230,8 @@ namespace GameBot
 
                 // The strategy must be set before PlayDenomination, which wires the buttons to it.
                 this.ChoiceStrategy(new K3CodeTransformKauDuPlay(m_oMainFormObject));
-                // Clearing sets both combo boxes back to index 0; a change of play-type index
-                // raises StartLayout again.
+                // Clearing sets the denomination box back to index 0 and keeps the chosen play
+                // type.
                 this.ClearContent();
                 this.PlayDenomination();
 
@@ -468,7 +468,8 @@ namespace GameBot
 
                 l_cboPlayDenomination.SelectedIndex = 0;
 
-                cboPlayType.SelectedIndex = 0;
+                if (cboPlayType.SelectedIndex < 0)
+                    cboPlayType.SelectedIndex = 0;
 
                 dgvCodeRotationNumberList.Rows.Clear();
 
@@ -538,9 +539,9 @@ namespace GameBot
 
                         // Column 1 holds the stored bet as text with its parts split by '|'; only
                         // the first part is read back into the boxes below. A cell with no value
-                        // would throw here.
+                        // reads as empty text.
                         l_cstrSingleCode =
-                                        dgvCtl.CurrentRow.Cells[1].Value.ToString();
+                                        Convert.ToString(dgvCtl.CurrentRow.Cells[1].Value);
                         l_cSingleCodeArray.
                                              Add(l_cstrSingleCode.Split(new Char[] {'|'}));
 
