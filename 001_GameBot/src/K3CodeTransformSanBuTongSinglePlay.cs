@@ -53,7 +53,7 @@ namespace GameBot
                 if (!(e.RowIndex.Equals(-1)))
                 {
                     //判斷DataGridView是否有值
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         //定義宣告
                         String LstrBetnumber = "";
@@ -178,7 +178,7 @@ namespace GameBot
                     }
                     else //DataGridView無值時清空CheckBox狀態
                     {
-                        // Reached when RowCount is 0 or 1: every box is unchecked and no code is
+                        // Reached when RowCount is 0: every box is unchecked and no code is
                         // restored.
                         ClearCheckBoxValue();
                     }
