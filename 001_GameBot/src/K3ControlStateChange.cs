@@ -437,6 +437,8 @@ namespace GameBot
 			// tip 文字说明
 			a_oTip.Location = new Point(3, 155);
 
+			a_oTip.Visible = true;
+
 			// 【1】
 			a_oTip = m_oMainFormObject.Controls.Find("K3RedNormalTip",true).FirstOrDefault() as Label;
 
@@ -534,6 +536,8 @@ namespace GameBot
 
 			// tip 文字说明
 			a_oTip.Location = new Point(3, 33);
+
+			a_oTip.Visible = true;
 
 			// 【1】
 			a_oTip = m_oMainFormObject.Controls.Find("K3RedNormalTip", true).FirstOrDefault() as Label;
