@@ -237,7 +237,7 @@ namespace GameBot
                 nLstCheckedState = SaveCheckedState();
 
                 //检查是否符合最小值 并抛出异常
-                if (CheckCheckBoxCount(nLstCheckedState))
+                if (nLstCheckedState.Count > 0 && CheckCheckBoxCount(nLstCheckedState))
                 {
                     // The first check needs every row to have at least the multiple selector's
                     // Minimum, which is 1, ticked value. This check needs the row's own count
@@ -605,7 +605,7 @@ namespace GameBot
                 nLstCheckedState = SaveCheckedState();
 
                 //检查是否符合最小值 并抛出异常
-                if (CheckCheckBoxCount(nLstCheckedState))
+                if (nLstCheckedState.Count > 0 && CheckCheckBoxCount(nLstCheckedState))
                 {
                     if (CheckSelectCount(nLstCheckedState))
                     {
