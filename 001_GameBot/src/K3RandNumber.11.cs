@@ -49,8 +49,13 @@ namespace GameBot
                 // Convert.ToInt32 turns the spinner's decimal value into the combination size.
                 int nAmount = Convert.ToInt32(nudChoose.Value);
                 // Only the first group is enumerated; nMaxLength is how many numbers it holds, so
-                // positions run from 0 to nMaxLength - 1.
+                // positions run from 0 to nMaxLength - 1, so nAmount must not exceed it.
                 int nMaxLength = p_nLnAstRandNumber[0].Length;
+                if (nAmount > nMaxLength)
+                {
+                    ClearPreviewNumber();
+                    return;
+                }
 
                 int[] Combine = new int[nAmount];
                 int index = nAmount - 1;
@@ -667,6 +672,11 @@ namespace GameBot
                 NumericUpDown nudChoose = this.m_oMainFormObject.Controls.Find("nudChoose", true).FirstOrDefault() as NumericUpDown;
                 int nAmount = Convert.ToInt32(nudChoose.Value);
                 int nMaxLength = p_nLnAstRandNumber[0].Length;
+                if (nAmount > nMaxLength)
+                {
+                    ClearPreviewNumber();
+                    return;
+                }
 
                 int[] Combine = new int[nAmount];
                 int index = nAmount - 1;
