@@ -124,6 +124,16 @@ namespace GameBot
                 // nTmpCount is the pool size. nFlags holds the pool indices of the current
                 // combination, always strictly increasing, and starts at 0, 1, ..., k-1.
                 int nTmpCount = p_nLnAstRandNumber[0].Length;
+
+                if (nSelectCount > nTmpCount)
+                {
+                    ClearPreviewNumber();
+
+                    m_oMainFormObject.Alert("至少选择的号码数小于最少必选数量\n请重新选择！");
+
+                    return;
+                }
+
                 int[] nFlags = new int[nSelectCount];
                 int nPos = nSelectCount - 1;
                 string ncbResultFirst = "";
@@ -487,6 +497,16 @@ namespace GameBot
 
                 int nSelectCount = Convert.ToInt32(nudSelectCount.Value);
                 int nTmpCount = p_nLnAstRandNumber[0].Length;
+
+                if (nSelectCount > nTmpCount)
+                {
+                    ClearPreviewNumber();
+
+                    m_oMainFormObject.Alert("至少选择的号码数小于最少必选数量\n请重新选择！");
+
+                    return;
+                }
+
                 // The size of nFlags comes from the spinner, so the spinner's Maximum of 6 bounds
                 // the work per combination.
                 int[] nFlags = new int[nSelectCount];
