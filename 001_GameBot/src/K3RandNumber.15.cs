@@ -126,7 +126,7 @@ namespace GameBot
                         #endregion 選號演算法
 
                         //4. 依分配去判斷不重複號碼是否有得到數值，若有數值，則顯示不重複號碼，若沒有數值，則顯示訊息，表示無產生隨機號碼，並告知驗證碼需重新隨機。
-                        if (oNotRepeatInfo.Item2 || iAllCombinations > 0)                                 //若至少為一個，有至少有一個不重複號碼
+                        if (oNotRepeatInfo.Item2 && iAllCombinations > 0)                                 //若至少為一個，有至少有一個不重複號碼
                         {
                             // m_isSaveK3Dare is set on both branches, so a result from an earlier
                             // run never carries over to this one.
@@ -226,8 +226,8 @@ namespace GameBot
                 for (int iTableIndex = 0; iTableIndex < 2; iTableIndex++)                           //取得兩張下拉選單
                 {
                     // The counter for table index i is the control named ErTongDuplexPlayNumeric
-                    // followed by i, so table 0 uses suffix 0 and table 1 uses suffix 1.
-                    lsNumericUpDown.Add(this.m_oMainFormObject.Controls.Find("ErTongDuplexPlayNumeric" + iTableIndex, true).FirstOrDefault() as NumericUpDown); //透過遍歷，取得兩張表的下拉選單
+                    // followed by i + 1, so table 0 uses suffix 1 and table 1 uses suffix 2.
+                    lsNumericUpDown.Add(this.m_oMainFormObject.Controls.Find("ErTongDuplexPlayNumeric" + (iTableIndex + 1), true).FirstOrDefault() as NumericUpDown); //透過遍歷，取得兩張表的下拉選單
                 }
 
                 for (int iTableIndex = 0; iTableIndex < 2; iTableIndex++)                           //迭代兩張選號表進行新配置
@@ -513,7 +513,7 @@ namespace GameBot
                         #endregion 選號演算法
 
                         //4. 依分配去判斷不重複號碼是否有得到數值，若有數值，則顯示不重複號碼，若沒有數值，則顯示訊息，表示無產生隨機號碼，並告知驗證碼需重新隨機。
-                        if (oNotRepeatInfo.Item2 || iAllCombinations > 0)                                 //若至少為一個，有至少有一個不重複號碼
+                        if (oNotRepeatInfo.Item2 && iAllCombinations > 0)                                 //若至少為一個，有至少有一個不重複號碼
                         {
                             // m_isSaveK3Dare is set on both branches, so the form's save
                             // permission always reflects this run.
@@ -637,8 +637,8 @@ namespace GameBot
                 for (int iTableIndex = 0; iTableIndex < 2; iTableIndex++)                           //取得兩張下拉選單
                 {
                     // The counter for table index i is the control named ErTongDuplexPlayNumeric
-                    // followed by i.
-                    lsNumericUpDown.Add(this.m_oMainFormObject.Controls.Find("ErTongDuplexPlayNumeric" + iTableIndex, true).FirstOrDefault() as NumericUpDown); //透過遍歷，取得兩張表的下拉選單
+                    // followed by i + 1.
+                    lsNumericUpDown.Add(this.m_oMainFormObject.Controls.Find("ErTongDuplexPlayNumeric" + (iTableIndex + 1), true).FirstOrDefault() as NumericUpDown); //透過遍歷，取得兩張表的下拉選單
                 }
 
                 for (int iTableIndex = 0; iTableIndex < 2; iTableIndex++)                           //迭代兩張選號表進行新配置
