@@ -255,8 +255,8 @@ namespace GameBot
                     // Rejects requests for more fixed or drag numbers than were ticked.
                     if (nudRandNumberD.Value <= nLnAstSelectedNumber[0].Length && nudRandNumberT.Value <= nLnAstSelectedNumber[1].Length)
                     {
-                        // Bet count for all ticked numbers, used below only as an alternative
-                        // condition for showing the random result.
+                        // Bet count for all ticked numbers; it does not decide whether the
+                        // random result is shown.
                         iCombinationsCount = AllAssemble(nLnAstSelectedNumber_SaveSelect);
 
                         // Draws the random subset; the arrays in nLnAstSelectedNumber are replaced
@@ -264,10 +264,10 @@ namespace GameBot
                         nLnAstSelectedNumber_Tmp = RandSelectNumber(nLnAstSelectedNumber);
                         Tuple<List<string>, bool> TNotRepeatAssemble = NotRepeatAssemble(nLnAstSelectedNumber_Tmp);
 
-                        // The random bets are shown when they filled at least one bet or when the
-                        // full ticked set can form bets. With fixed {"1"} and drag {"1"},
+                        // The random bets are shown only when they filled at least one bet.
+                        // With fixed {"1"} and drag {"1"},
                         // AllAssemble returns 0 and Item2 is false, so the alert branch runs.
-                        if (TNotRepeatAssemble.Item2 || iCombinationsCount > 0)
+                        if (TNotRepeatAssemble.Item2 && TNotRepeatAssemble.Item1.Count > 0)
                         {
                             // This form flag is set true only alongside a shown preview, and false
                             // when the preview is cleared because no bet could be formed.
@@ -361,12 +361,12 @@ namespace GameBot
                 //加入膽碼與拖碼NumericUpDown
                 for (int i = 0; i < 2; i++)
                 {
-                    // Draw counts come from nudRandNumber0 (fixed) and nudRandNumber1 (drag). Each
-                    // group draws that many without replacement: a random index into what remains,
-                    // then every copy of the drawn value is filtered out and the caller's array is
-                    // replaced with the rest. Example: drag {"2","4","6"} drawing two might take
+                    // Draw counts come from nudSelectK3DareSan (fixed) and nudSelectK3DareSan1 (drag),
+                    // the boxes Execute checks. Each group draws that many without replacement: a
+                    // random index into what remains, then every copy of the drawn value is filtered
+                    // out and the caller's array is replaced with the rest. Example: drag {"2","4","6"} drawing two might take
                     // "4" then "6", leaving {"2"}.
-                    nuLstNUD.Add(m_oMainFormObject.Controls.Find("nudRandNumber" + i, true).FirstOrDefault() as NumericUpDown);
+                    nuLstNUD.Add(m_oMainFormObject.Controls.Find(i == 0 ? "nudSelectK3DareSan" : "nudSelectK3DareSan1", true).FirstOrDefault() as NumericUpDown);
                 }
 
                 //進行膽碼與拖碼機選
