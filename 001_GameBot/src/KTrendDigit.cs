@@ -8,8 +8,8 @@ namespace GameBot
     {
         /// <summary>
         /// Arguments: Chart, series index, position to plot, draw list, number of draws to plot.
-        /// The value at the given position of each draw is plotted as-is, so it may be a
-        /// non-numeric label such as "K".
+        /// The value at the given position of each draw is plotted, with a non-numeric label
+        /// such as "K" plotted as 13.
         /// </summary>
         public void DrawKTrend(params object[] values)
         {
@@ -91,7 +91,7 @@ namespace GameBot
                     default:
                         break;
                 }
-                DataPoint item = new DataPoint(0, num[i]);
+                DataPoint item = new DataPoint(0, num[i] == "K" ? "13" : num[i]);
                 item.AxisLabel = llBeforeIssue[badNum].issue;
                 chart.Series[m_iIndex].Points.Add(item);
             }
@@ -105,7 +105,7 @@ namespace GameBot
         /// </summary>
         public void DrawKTrend(params object[] values)
         {
-            string[] num = { string.Empty };
+            string[] num = { "0" };
             List<string> s = new List<string> { };
             int jSum = 0;
             int iDrawIssueCN = 0;
@@ -136,14 +136,14 @@ namespace GameBot
                         num = llBeforeIssue[jBadIndex].code.Trim().Split(' ');
                         break;
                     case "低频时时彩类-51111-1803534-韩国1.5分彩-腾讯(QQ)":
-                        // Same fold into 1..12 or "K" as the other strategies. A multiple of 13
-                        // gives 14 % 13 = 1, 26 % 13 = 0, so "K".
+                        // Same fold into 1..12 as the other strategies, but a multiple of 13
+                        // gives "13" in place of "K". 14 % 13 = 1, 26 % 13 = 0, so "13".
                         string tempStr = null;
                         int cCount = 0;
                         num = llBeforeIssue[jBadIndex].code.Trim().Split(' ');
                         foreach (string Str in num)
                         {
-                            tempStr = Convert.ToInt32(Str) % 13 == 0 ? ("K") : (Convert.ToInt32(Str) % 13).ToString();
+                            tempStr = Convert.ToInt32(Str) % 13 == 0 ? ("13") : (Convert.ToInt32(Str) % 13).ToString();
                             num[cCount] = tempStr;
                             cCount++;
                         }
@@ -171,7 +171,7 @@ namespace GameBot
         /// </summary>
         public void DrawKTrend(params object[] values)
         {
-            string[] num = { string.Empty };
+            string[] num = { "0" };
             List<string> s = new List<string> { };
             int jSum = 0;
             int iDrawIssueCN = 0;
@@ -207,7 +207,7 @@ namespace GameBot
                         num = llBeforeIssue[jBadIndex].code.Trim().Split(' ');
                         foreach (string Str in num)
                         {
-                            tempStr = Convert.ToInt32(Str) % 13 == 0 ? ("K") : (Convert.ToInt32(Str) % 13).ToString();
+                            tempStr = Convert.ToInt32(Str) % 13 == 0 ? ("13") : (Convert.ToInt32(Str) % 13).ToString();
                             num[cCount] = tempStr;
                             cCount++;
                         }
@@ -239,7 +239,7 @@ namespace GameBot
         /// </summary>
         public void DrawKTrend(params object[] values)
         {
-            string[] num = { string.Empty };
+            string[] num = { "0" };
             List<string> s = new List<string> { };
             int jSum = 0;
             int iDrawIssueCN = 0;
@@ -275,7 +275,7 @@ namespace GameBot
                         num = llBeforeIssue[jBadIndex].code.Trim().Split(' ');
                         foreach (string Str in num)
                         {
-                            tempStr = Convert.ToInt32(Str) % 13 == 0 ? ("K") : (Convert.ToInt32(Str) % 13).ToString();
+                            tempStr = Convert.ToInt32(Str) % 13 == 0 ? ("13") : (Convert.ToInt32(Str) % 13).ToString();
                             num[cCount] = tempStr;
                             cCount++;
                         }
@@ -306,7 +306,7 @@ namespace GameBot
         /// </summary>
         public void DrawKTrend(params object[] values)
         {
-            string[] num = { string.Empty };
+            string[] num = { "0" };
             List<string> s = new List<string> { };
             int jSum = 0;
             int iDrawIssueCN = 0;
@@ -342,7 +342,7 @@ namespace GameBot
                         num = llBeforeIssue[jBadIndex].code.Trim().Split(' ');
                         foreach (string Str in num)
                         {
-                            tempStr = Convert.ToInt32(Str) % 13 == 0 ? ("K") : (Convert.ToInt32(Str) % 13).ToString();
+                            tempStr = Convert.ToInt32(Str) % 13 == 0 ? ("13") : (Convert.ToInt32(Str) % 13).ToString();
                             num[cCount] = tempStr;
                             cCount++;
                         }
@@ -397,7 +397,7 @@ namespace GameBot
         /// </summary>
         public void DrawKTrend(params object[] values)
         {
-            string[] num = { string.Empty };
+            string[] num = { "0" };
             List<string> s = new List<string> { };
             int jSum = 0;
             int iDrawIssueCN = 0;
@@ -460,7 +460,7 @@ namespace GameBot
                         num = llBeforeIssue[jBadIndex].code.Trim().Split(' ');
                         foreach (string Str in num)
                         {
-                            tempStr = Convert.ToInt32(Str) % 13 == 0 ? ("K") : (Convert.ToInt32(Str) % 13).ToString();
+                            tempStr = Convert.ToInt32(Str) % 13 == 0 ? ("13") : (Convert.ToInt32(Str) % 13).ToString();
                             num[cCount] = tempStr;
                             cCount++;
                         }
@@ -508,7 +508,7 @@ namespace GameBot
         /// </summary>
         public void DrawKTrend(params object[] values)
         {
-            string[] num = { string.Empty };
+            string[] num = { "0" };
             List<string> s = new List<string> { };
             int jSum = 0;
             int iDrawIssueCN = 0;
@@ -544,7 +544,7 @@ namespace GameBot
                         num = llBeforeIssue[jBadIndex].code.Trim().Split(' ');
                         foreach (string Str in num)
                         {
-                            tempStr = Convert.ToInt32(Str) % 13 == 0 ? ("K") : (Convert.ToInt32(Str) % 13).ToString();
+                            tempStr = Convert.ToInt32(Str) % 13 == 0 ? ("13") : (Convert.ToInt32(Str) % 13).ToString();
                             num[cCount] = tempStr;
                             cCount++;
                         }
@@ -602,7 +602,7 @@ namespace GameBot
                         break;
                     case "低频时时彩类-51111-1803533-台湾5分彩-腾讯(QQ)":
                         num = llBeforeIssue[jBadIndex].code.Trim().Split(' ');
-                        jSum = Math.Abs(Convert.ToInt32(num.Max()) - Convert.ToInt32(num.Min()));
+                        jSum = Math.Abs(num.Max(x => Convert.ToInt32(x)) - num.Min(x => Convert.ToInt32(x)));
                         break;
                     case "低频时时彩类-51111-1803534-韩国1.5分彩-腾讯(QQ)":
                         string tempStr = null;
@@ -614,7 +614,7 @@ namespace GameBot
                         foreach (string Str in num)
                         {
                             tempStr = Convert.ToInt32(Str) % 13 == 0 ? ("K") : (Convert.ToInt32(Str) % 13).ToString();
-                            intnum[cCount] = Convert.ToInt32(tempStr);
+                            intnum[cCount] = tempStr == "K" ? 13 : Convert.ToInt32(tempStr);
                             cCount++;
                         }
                         jSum = intnum.Max() - intnum.Min();
