@@ -83,7 +83,7 @@ namespace GameBot
 				{
 					// Every type except the mod-13 one takes its maximum from the string items
 					// here.
-					value = Convert.ToInt32(temp_item.Max<string>());
+					value = temp_item.Max<string>(s => Convert.ToInt32(s));
 				}
 				dataPoint = new DataPoint(0.0, (double)value);
 				dataPoint.AxisLabel = issues[i].issue;
