@@ -80,7 +80,7 @@ namespace GameBot
 				if (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotterytype != fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(0x484))
 				{
 					// Every type except the mod-13 one takes its minimum from the string items.
-					value = Convert.ToInt32(temp_item.Min<string>());
+					value = temp_item.Select(s => Convert.ToInt32(s)).Min();
 				}
 				dataPoint = new DataPoint(0.0, (double)value);
 				dataPoint.AxisLabel = issues[i].issue;
