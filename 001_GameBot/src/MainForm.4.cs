@@ -362,12 +362,13 @@ namespace GameBot
             {
                 case "0"://香港6合彩--各國開獎結果填入 index=4-8
                     // p_stVal = 04,22,13,25,21,+,08 
-                    string opencodes = p_stVal.Replace(",", "");//去除多餘的字符,留數字
-                    if (IsNumeric(opencodes))
+                    string opencodes = p_stVal.Replace(",", "").Replace("+", "");//去除多餘的字符,留數字
+                    string[] p_stHKCodes = p_stVal.Replace("+", "").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                    if (IsNumeric(opencodes) && p_stHKCodes.Length >= 5)
                     {
-                        for (int k = 0; k < opencodes.Length; k++)
+                        for (int k = 0; k < 5; k++)
                         {
-                            p_stUnitBetHistory[4 + k] = opencodes.Substring(k, 1);
+                            p_stUnitBetHistory[4 + k] = p_stHKCodes[k].Trim();
                         }
                     }
                     else
