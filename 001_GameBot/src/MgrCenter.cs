@@ -111,13 +111,15 @@ namespace GameBot {
             {
                 string name = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(89514);
                 RegistryKey keyOwner = Registry.LocalMachine;
-                RegistryKey key2 = keyOwner.OpenSubKey(name);
-                if (key2 != null)
+                using (RegistryKey key2 = keyOwner.OpenSubKey(name))
                 {
-                    string str2 = key2.GetValue(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(89618)).ToString();
-                    if (str2 != "")
+                    if (key2 != null)
                     {
-                        flag = true;
+                        string str2 = key2.GetValue(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(89618)).ToString();
+                        if (str2 != "")
+                        {
+                            flag = true;
+                        }
                     }
                 }
             }
