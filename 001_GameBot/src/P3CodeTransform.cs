@@ -255,7 +255,10 @@ namespace GameBot
 
                 // This must run after the switch so that it attaches the handler of the strategy
                 // just chosen.
-                dgvCodeRotationNumberList.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
+                if (MainForm.m_I_CodeTransformCellClick != null)
+                {
+                    dgvCodeRotationNumberList.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
+                }
 
                 // => 清除下注內容
                 ClearContent();
@@ -390,12 +393,13 @@ namespace GameBot
                 ComboBox oPlayHeader = m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault() as ComboBox;
                 Label oAddedValueLabel = m_oMainFormObject.Controls.Find("lblDuplex", true).FirstOrDefault() as Label;
                 ComboBox oPlayType = m_oMainFormObject.Controls.Find("cboSelectPlay", true).FirstOrDefault() as ComboBox;
+                Panel oGroupBoxData = m_oMainFormObject.Controls.Find("pnlData", true).FirstOrDefault() as Panel;
 
                 MoveButton(350);
                 MoveComboBox(oAddedValueLabel.Location.X + 70, oAddedValueLabel.Location.Y + 411);
                 AddesValueLabel(oAddedValueLabel.Location.X, oAddedValueLabel.Location.Y + 416);
-                // This layout does not resize pnlData, so the panel keeps whatever size the
-                // previous layout set.
+                // This layout uses the tall offsets, so pnlData gets the tall height too.
+                oGroupBoxData.Size = new Size(280, 365);
                 cboCheckBox = m_oMainFormObject.Controls.Find("chkDeleteDuplicateData", true).FirstOrDefault() as CheckBox;
                 cboCheckBox.Visible = false;
 
