@@ -321,10 +321,13 @@ namespace GameBot
         {
             var o_Label = m_oMainFormObject.Controls.Find($@"{iAGT7PZUW(1336)}", true).FirstOrDefault() as Label;
             o_Label.Location = new Point(3, 155);
+            o_Label.Visible = true;
             o_Label = m_oMainFormObject.Controls.Find($@"{iAGT7PZUW(1360)}", true).FirstOrDefault() as Label;
             o_Label.Location = new Point(3, 215);
+            o_Label.Visible = true;
             o_Label = m_oMainFormObject.Controls.Find($@"{iAGT7PZUW(1376)}", true).FirstOrDefault() as Label;
             o_Label.Location = new Point(3, 275);
+            o_Label.Visible = true;
 
 
             var o_Label_OffSetX = m_oMainFormObject.Controls.Find($@"{iAGT7PZUW(760)}", true).FirstOrDefault() as Label;
@@ -370,10 +373,13 @@ namespace GameBot
         {
             var o_Label = m_oMainFormObject.Controls.Find($@"{iAGT7PZUW(1336)}", true).FirstOrDefault() as Label;
             o_Label.Location = new Point(3, 33);
+            o_Label.Visible = true;
             o_Label = m_oMainFormObject.Controls.Find($@"{iAGT7PZUW(1360)}", true).FirstOrDefault() as Label;
             o_Label.Location = new Point(3, 93);
+            o_Label.Visible = true;
             o_Label = m_oMainFormObject.Controls.Find($@"{iAGT7PZUW(1376)}", true).FirstOrDefault() as Label;
             o_Label.Location = new Point(3, 153);
+            o_Label.Visible = true;
 
 
             var o_Label_OffSetX = m_oMainFormObject.Controls.Find($@"{iAGT7PZUW(760)}", true).FirstOrDefault() as Label;
