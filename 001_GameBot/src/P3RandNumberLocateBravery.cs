@@ -317,9 +317,9 @@ namespace GameBot
                     }
                 }
                 // 将最后一个
-                if (QuInterface_RichTextBox_TempPoint.Text.LastIndexOf(";") > -1)
+                if (QuInterface_RichTextBox_TempPoint.Text.EndsWith(";") || QuInterface_RichTextBox_TempPoint.Text.EndsWith(","))
                 {
-                    QuInterface_RichTextBox_TempPoint.Text = (QuInterface_RichTextBox_TempPoint.Text.Substring(0, QuInterface_RichTextBox_TempPoint.Text.LastIndexOf(";")));
+                    QuInterface_RichTextBox_TempPoint.Text = (QuInterface_RichTextBox_TempPoint.Text.Substring(0, QuInterface_RichTextBox_TempPoint.Text.Length - 1));
                 }
             }
             /// <summary>
