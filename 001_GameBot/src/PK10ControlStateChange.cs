@@ -503,18 +503,23 @@ namespace GameBot
             // 70 pixels from Y 155, five pixels below each tick-box row at 150 to 430 in
             // code-transform mode.
             oLabel.Location = new Point(10, 155);
+            oLabel.Visible = true;
 
             oLabel = this.oMainFormObject.Controls.Find("UI_LB_Act6789", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(10, 225);
+            oLabel.Visible = true;
 
             oLabel = this.oMainFormObject.Controls.Find("UI_LB_Act18881", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(10, 295);
+            oLabel.Visible = true;
 
             oLabel = this.oMainFormObject.Controls.Find("UI_LB_Act10655", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(10, 365);
+            oLabel.Visible = true;
 
             oLabel = this.oMainFormObject.Controls.Find("UI_LB_Act18720", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(10, 435);
+            oLabel.Visible = true;
 
             oLabel = this.oMainFormObject.Controls.Find("UI_LB_NumberPlace", true).FirstOrDefault() as Label;
             // The label text changes per mode. PK10ChangeNumericUpDownState does not read this
@@ -584,18 +589,23 @@ namespace GameBot
             // Absolute positions stepping roughly 57 pixels, 1 pixel below the random-mode rows at
             // 27, 83, 141, 198 and 254.
             oLabel.Location = new Point(3, 28);
+            oLabel.Visible = true;
 
             oLabel = this.oMainFormObject.Controls.Find("UI_LB_Act6789", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(3, 85);
+            oLabel.Visible = true;
 
             oLabel = this.oMainFormObject.Controls.Find("UI_LB_Act18881", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(3, 142);
+            oLabel.Visible = true;
 
             oLabel = this.oMainFormObject.Controls.Find("UI_LB_Act10655", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(3, 199);
+            oLabel.Visible = true;
 
             oLabel = this.oMainFormObject.Controls.Find("UI_LB_Act18720", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(3, 256);
+            oLabel.Visible = true;
 
             oLabel = this.oMainFormObject.Controls.Find("UI_LB_NumberPlace", true).FirstOrDefault() as Label;
             // In random mode UI_LB_NumberPlace is relabelled as the separator caption.
@@ -684,7 +694,7 @@ namespace GameBot
             //
             oLabel = this.oMainFormObject.Controls.Find("UI_LB_Act3505", true).FirstOrDefault() as Label;
             // Open-vote mode hides these five labels instead of moving them. Re-entering another
-            // mode moves them back into place but does not set Visible, so they stay hidden.
+            // mode moves them back into place and shows them again.
             oLabel.Visible = false;
 
             oLabel = this.oMainFormObject.Controls.Find("UI_LB_Act6789", true).FirstOrDefault() as Label;
