@@ -581,10 +581,10 @@ namespace GameBot
         /// <returns></returns>
         private bool CheckFreeDoubleFormat(string p_stFreeMultiple)
         {
-            // The pattern is not anchored. It only requires a run of digits somewhere in each
-            // entry, so "a3" passes, while "" fails. Entries containing "." are rejected
+            // The pattern is anchored. Each entry must be a run of digits, optionally surrounded
+            // by spaces, so "a3" and "" fail. Entries containing "." are rejected
             // separately.
-            Regex rx = new Regex("[0-9]{1,9}");
+            Regex rx = new Regex(@"^\s*[0-9]{1,9}\s*$");
             // Each comma-separated part is checked on its own. A trailing comma produces an empty
             // part, and that makes the whole sequence rejected.
             List<string> lstFreeMultiple = p_stFreeMultiple.Split(',').ToList();

@@ -183,6 +183,10 @@ namespace GameBot.Tests
             Click("btnSaveProgramSet");
             Assert.Equal("請輸入正確自由連續倍數", LastAlert());
             Assert.Equal("", m_oApp.Ui(() => txtSequence.Text));
+            // an entry holding a letter beside its digits is refused too
+            m_oApp.Ui(() => txtSequence.Text = "1,a3");
+            Click("btnSaveProgramSet");
+            Assert.Equal("請輸入正確自由連續倍數", LastAlert());
             // a sequence of numbers passes on to the play class's save
             m_oApp.Ui(() => txtSequence.Text = "1,2,4");
             Click("btnSaveProgramSet");
