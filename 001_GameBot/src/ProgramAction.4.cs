@@ -166,9 +166,9 @@ namespace GameBot
                     }
                 }
 
-                // The bar is added after the trim, and then the string is trimmed again, which
-                // drops the bar's trailing space. The next position's picks therefore follow the
-                // bar with no space between them.
+                // The bar is added after the trim, and then only leading space is trimmed, which
+                // keeps the bar's trailing space. The next position's picks therefore follow the
+                // bar with a space between them.
                 strRandNumber = strRandNumber.Trim();
 
                 if (i < p_nudRandNumber.Count - 1)
@@ -176,9 +176,9 @@ namespace GameBot
                     strRandNumber += " | ";
                 }
 
-                // Also removes the trailing space from the last " | " so the next position appends
-                // straight after the bar.
-                strRandNumber = strRandNumber.Trim();
+                // Removes only leading space, so the trailing space of the last " | " stays and
+                // the next position appends after "| ".
+                strRandNumber = strRandNumber.TrimStart();
             }
 
             if (p_nudRandNumber[0].Value == 0)
