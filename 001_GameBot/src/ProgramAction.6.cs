@@ -32,15 +32,16 @@ namespace GameBot
             //位數的CheckBox控制項物件
             CheckBox cbPlace;
 
-            // nCheckedTotal and stErrorMessage are never reset between spinners. Two visible
-            // spinners therefore count and list each checked slot twice, and the flag reflects the
-            // running total.
+            // nCheckedTotal and stErrorMessage are reset for each visible spinner, so each checked
+            // slot is listed once and the flag reflects that list.
             for (int i = 0; i < p_nudRandNumber.Count; i++)
             {
                 // Hidden spinners are skipped, so a plan with no visible spinner returns an empty
                 // string and false.
                 if (p_nudRandNumber[i].Visible)
                 {
+                    stErrorMessage = "";
+                    nCheckedTotal = 0;
                     // Only slots 0 to 27 are scanned. Each CheckBox is looked up by name, so a
                     // missing "checkPlace" control gives null and throws on the next line.
                     for (int j = 0; j < 28; j++)
@@ -300,14 +301,14 @@ namespace GameBot
         bool IsSaveProgram(string p_stSelectCode, List<NumericUpDown> p_nudRandNumber)
         {
             //把子程式參數名稱字串去除
-            p_stSelectCode = p_stSelectCode.Substring(p_stSelectCode.IndexOf("share_param") + 1);
+            p_stSelectCode = p_stSelectCode.Substring(p_stSelectCode.IndexOf("share_param") < 0 ? 0 : p_stSelectCode.IndexOf("share_param") + "share_param".Length);
             //不一定的號碼數字的分隔字串
             string[] stCodeSplit;
             //不一定的號碼數字內容
             string[] stAllCode = p_stSelectCode.Split('|');
 
-            // If "share_param" is not found, IndexOf gives -1 and the +1 makes the substring start
-            // at 0, so the whole string is kept. stAllCode needs at least as many '|' pieces as
+            // If "share_param" is not found, the substring starts at 0, so the whole string is
+            // kept. stAllCode needs at least as many '|' pieces as
             // there are spinners, or indexing throws IndexOutOfRangeException.
             for (int i = 0; i < p_nudRandNumber.Count; i++)
             {
