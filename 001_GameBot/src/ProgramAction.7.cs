@@ -95,8 +95,8 @@ namespace GameBot
                 switch (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotteryid)
                 {
                     case "81":
-                        p_nDstTextContent.Add("[BET_PLAY_METHODID]", BetData.Instance.P_RW_ND_ST_PROJECT_LOTTERY_METHOD[m_oMainFormObject.comboProjectLottery.SelectedValue.ToString()][oBin1.SelectedItem.ToString() + oBin2.SelectedItem.ToString() + oBin2.SelectedItem.ToString()].oSelectMethodData.stMethodID);
-                        p_nDstTextContent.Add("[BET_PLAY_METHODCODE]", BetData.Instance.P_RW_ND_ST_PROJECT_LOTTERY_METHOD[m_oMainFormObject.comboProjectLottery.SelectedValue.ToString()][oBin1.SelectedItem.ToString() + oBin2.SelectedItem.ToString() + oBin2.SelectedItem.ToString()].oSelectMethodData.stMethodCode);
+                        p_nDstTextContent.Add("[BET_PLAY_METHODID]", BetData.Instance.P_RW_ND_ST_PROJECT_LOTTERY_METHOD[m_oMainFormObject.comboProjectLottery.SelectedValue.ToString()][oBin1.SelectedItem.ToString() + oBin2.SelectedItem.ToString() + oBin3.SelectedItem.ToString()].oSelectMethodData.stMethodID);
+                        p_nDstTextContent.Add("[BET_PLAY_METHODCODE]", BetData.Instance.P_RW_ND_ST_PROJECT_LOTTERY_METHOD[m_oMainFormObject.comboProjectLottery.SelectedValue.ToString()][oBin1.SelectedItem.ToString() + oBin2.SelectedItem.ToString() + oBin3.SelectedItem.ToString()].oSelectMethodData.stMethodCode);
                         break;
                     default:
                         p_nDstTextContent.Add("[BET_PLAY_METHODID]", BetData.Instance.P_RW_ND_ST_PROJECT_LOTTERY_METHOD[m_oMainFormObject.comboProjectLottery.SelectedValue.ToString()][oBin1.SelectedItem.ToString() + oBin2.SelectedItem.ToString() + oBin3.SelectedItem.ToString()].oSelectMethodData.stMethodID);
