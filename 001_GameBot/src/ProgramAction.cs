@@ -75,7 +75,7 @@ namespace GameBot
                 //(3)寫新專案檔案。
                 if (m_oMainFormObject.dgvProgramList.RowCount < 100)
                 {
-                    if (!String.IsNullOrWhiteSpace(oCopyForm.txtInputProgramName.Text))
+                    if (!String.IsNullOrWhiteSpace(oCopyForm.txtInputProgramName.Text) && oCopyForm.txtInputProgramName.Text.IndexOfAny(Path.GetInvalidFileNameChars()) < 0)
                     {
                         // The name check is against the in-memory project list, not against files
                         // on disk, so a file of the same name already in the lottery folder is
@@ -85,7 +85,7 @@ namespace GameBot
                             stProjectName = oCopyForm.txtInputProgramName.Text;
                             // File name is the project name plus the configured extension, placed
                             // in the folder of the currently selected lottery ID; the name is used
-                            // as typed, with only blank input refused.
+                            // as typed, with blank input and invalid file name characters refused.
                             stFileExtensionName = stProjectName + stFileExtensionName;
                             stFileExtensionName = Path.Combine(stCurrentAddFullFilePath, stFileExtensionName);
 

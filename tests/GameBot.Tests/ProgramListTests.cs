@@ -147,6 +147,9 @@ namespace GameBot.Tests
             Assert.Equal(new[] { "True", "True" }, Rows(0));
             Assert.Equal("後三", FileContent("乙")["[BET_PLAY_METHODTITLE]"]);
 
+            // a name that is no file name is refused as a blank one is
+            AnswerName("btnAddProgram", "甲/乙");
+            Assert.Equal(Resource.MAIN_ADD_ERROR_1, LastAlert());
             AnswerName("btnAddProgram", "  ");
             Assert.Equal(Resource.MAIN_ADD_ERROR_1, LastAlert());
             AnswerName("btnAddProgram", "甲");
