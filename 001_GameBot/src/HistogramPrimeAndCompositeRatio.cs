@@ -191,15 +191,19 @@ namespace GameBot
         }
 
         /// <summary>
-        /// Treats 1 as prime on purpose, along with 2 and 3. 0 and negative values skip the loop
-        /// and also return true, so they count as prime. Other values use trial division up to n -
-        /// 1.
+        /// Treats 1 as prime on purpose, along with 2 and 3, and 0 as composite. Negative values
+        /// skip the loop and return true, so they count as prime. Other values use trial division
+        /// up to n - 1.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsPrime(int p_iBetNubmer)
         {
             if (((p_iBetNubmer != 1) && (p_iBetNubmer != 2)) && (p_iBetNubmer != 3))
             {
+                if (p_iBetNubmer == 0)
+                {
+                    return false;
+                }
                 for (int i = 2; i < p_iBetNubmer; i++)
                 {
                     if ((p_iBetNubmer % i) == 0)
