@@ -533,9 +533,9 @@ namespace GameBot
                         {
                             string[] stArrFirst;
 
-                            // For a stored first part "02&04", the tokens are "02" and "04", which
+                            // For a stored first part "02,04", the tokens are "02" and "04", which
                             // tick chkCodeTransformColorSheet_1 and chkCodeTransformColorSheet_3.
-                            stArrFirst = oPreviousNum[0][0].Split('&');
+                            stArrFirst = oPreviousNum[0][0].Split('&', ',');
 
                             for (int j = 0; j < stArrFirst.Length; j++)
                             {
