@@ -26,7 +26,7 @@ namespace GameBot
                 // A RowIndex of -1 is the header row, so header clicks change nothing.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dgvCodeRotationNumberList.RowCount > 1)
+                    if (dgvCodeRotationNumberList.RowCount > 0)
                     {
                         CheckBox l_oCheckboxLeft;
                         String l_sRowValue = "";

@@ -118,8 +118,8 @@ namespace GameBot
                 // RowIndex is -1 for a column-header click, which is ignored.
                 if (!(e.RowIndex == -1)) // add by 2018/03/02 UIChange 
                 {
-                    // With one row or fewer the boxes are only cleared and nothing is ticked.
-                    if (((DataGridView)sender).RowCount > 1)
+                    // With no rows the boxes are only cleared and nothing is ticked.
+                    if (((DataGridView)sender).RowCount > 0)
                     {
 
                         CheckBox cb_temp;

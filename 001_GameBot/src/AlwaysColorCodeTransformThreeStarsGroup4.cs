@@ -26,9 +26,9 @@ namespace GameBot
                 DataGridView dgvCodeRotationNumberList = sender as DataGridView;
                 if (!(e.RowIndex == -1))
                 {
-                    // A header click (RowIndex -1) is ignored; with one row or fewer the boxes are
-                    // only cleared.
-                    if (((DataGridView)sender).RowCount > 1)
+                    // A header click (RowIndex -1) is ignored; with no rows the boxes are only
+                    // cleared.
+                    if (((DataGridView)sender).RowCount > 0)
                     {
                         CheckBox cb_temp;
                         string temp_number_str = "";

@@ -83,15 +83,15 @@ namespace GameBot
 
             /// <summary>
             /// Ticks the color boxes named in the current row's number text so the row can be
-            /// changed with the edit button; a header click (RowIndex -1) is ignored, and a grid of
-            /// one row or fewer only clears the boxes.
+            /// changed with the edit button; a header click (RowIndex -1) is ignored, and a grid with
+            /// no rows only clears the boxes.
             /// </summary>
             public void dgvCodeRotationNumberList_CellClick(object sender, DataGridViewCellEventArgs e)
             {
                 DataGridView dgvCodeRotationNumberList = sender as DataGridView;
                 if (!(e.RowIndex == -1)) // add by 2018/03/02 UIChange 
                 {
-                    if (((DataGridView)sender).RowCount > 1)
+                    if (((DataGridView)sender).RowCount > 0)
                     {
 
                         CheckBox cb_temp;

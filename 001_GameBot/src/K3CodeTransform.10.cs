@@ -242,9 +242,9 @@ namespace GameBot
                  //单击选中列表之中的号码时,显示码表上已经选中的号码
                  if (!e.RowIndex.Equals(-1))
                  {
-                     // With more than one row, the current row's code is restored to the panel;
+                     // With at least one row, the current row's code is restored to the panel;
                      // otherwise the panel is only cleared.
-                     if (dgv.RowCount > 1)
+                     if (dgv.RowCount > 0)
                      {
                          string l_stSelectValue = "";
                          string l_stSelectControlName = "";
@@ -324,7 +324,7 @@ namespace GameBot
                      }
                      else
                      {
-                         // With one row or fewer, the panel is only reset.
+                         // With no rows, the panel is only reset.
                          ClearCheckBoxValue();
                      }
                  }
@@ -604,9 +604,9 @@ namespace GameBot
                  //单击选中列表之中的号码时,显示码表上已经选中的号码
                  if (!e.RowIndex.Equals(-1))
                  {
-                     // With more than one row, the clicked row's code is restored; otherwise the
+                     // With at least one row, the clicked row's code is restored; otherwise the
                      // panel is cleared.
-                     if (dgv.RowCount > 1)
+                     if (dgv.RowCount > 0)
                      {
                          string l_stSelectValue = "";
                          string l_stSelectControlName = "";
@@ -866,8 +866,8 @@ namespace GameBot
                  //单击选中列表之中的号码时,显示码表上已经选中的号码
                  if (!e.RowIndex.Equals(-1))
                  {
-                     // More than one row restores the selection; otherwise the panel is cleared.
-                     if (dgv.RowCount > 1)
+                     // At least one row restores the selection; otherwise the panel is cleared.
+                     if (dgv.RowCount > 0)
                      {
                          string l_stSelectValue = "";
                          string l_stSelectControlName = "";
@@ -914,7 +914,7 @@ namespace GameBot
                      }
                      else
                      {
-                         // With one row or fewer, the panel is only reset.
+                         // With no rows, the panel is only reset.
                          ClearCheckBoxValue();
                      }
                  }

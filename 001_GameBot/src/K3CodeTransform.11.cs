@@ -259,8 +259,8 @@ namespace GameBot
                 //點選是RowIndex不為-1  最頂端表頭的RowIndex會為-1
                 if (!e.RowIndex.Equals(-1))
                 {
-                    //號碼列數要大於1
-                    if (dgvTemp.RowCount > 1)
+                    //號碼列數要大於0
+                    if (dgvTemp.RowCount > 0)
                     {
                         // The stored value is read from the current row rather than from
                         // e.RowIndex. This relies on the grid having moved CurrentRow to the
@@ -513,8 +513,8 @@ namespace GameBot
                 //點選是RowIndex不為-1  最頂端表頭的RowIndex會為-1
                 if (!e.RowIndex.Equals(-1))
                 {
-                    //號碼列數要大於1
-                    if (dgvTemp.RowCount > 1)
+                    //號碼列數要大於0
+                    if (dgvTemp.RowCount > 0)
                     {
                         string stSelectedValue = "";
                         string stSelectBoxType = "";
@@ -766,8 +766,8 @@ namespace GameBot
                 //點選是RowIndex不為-1  最頂端表頭的RowIndex會為-1
                 if (!e.RowIndex.Equals(-1))
                 {
-                    //號碼列數要大於1
-                    if (dgvTemp.RowCount > 1)
+                    //號碼列數要大於0
+                    if (dgvTemp.RowCount > 0)
                     {
                         string stSelectedValue = "";
                         string stSelectBoxType = "";

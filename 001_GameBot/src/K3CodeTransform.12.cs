@@ -140,8 +140,8 @@ namespace GameBot
             }
             /// <summary>
             /// Re-ticks the boxes that match the current row's bet text. Header clicks, where the
-            /// row index is -1, are ignored, and when the grid has one row or none the boxes are
-            /// only cleared. The text in cell 1 is split on '|' and only the first part is used;
+            /// row index is -1, are ignored, and when the grid has no rows the boxes are only
+            /// cleared. The text in cell 1 is split on '|' and only the first part is used;
             /// that part is split on '&amp;' and on spaces, and each token is mapped to a box index.
             /// </summary>
             public void dgvCodeRotationNumberList_CellClick(Object sender, DataGridViewCellEventArgs e)
@@ -149,7 +149,7 @@ namespace GameBot
                 DataGridView dgvNumberRecoed = sender as DataGridView;
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dgvNumberRecoed.RowCount > 1)
+                    if (dgvNumberRecoed.RowCount > 0)
                     {
                         CheckBox chxSelectnumber;
                         string stSelectRecord = "";
@@ -400,7 +400,7 @@ namespace GameBot
                 DataGridView dgvNumberRecoed = sender as DataGridView;
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dgvNumberRecoed.RowCount > 1)
+                    if (dgvNumberRecoed.RowCount > 0)
                     {
                         CheckBox chxSelectnumber;
                         string stSelectRecord = "";

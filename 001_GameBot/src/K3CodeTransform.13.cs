@@ -34,9 +34,8 @@ namespace GameBot
                 // Header clicks arrive with RowIndex -1 and are ignored.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or fewer the boxes are only cleared, never reloaded from the
-                    // grid.
-                    if (dgv.RowCount > 1)
+                    // With no rows the boxes are only cleared, never reloaded from the grid.
+                    if (dgv.RowCount > 0)
                     {
                         CheckBox chkControl;
                         string stCheckboxText = "";
@@ -288,7 +287,7 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dgv.RowCount > 1)
+                    if (dgv.RowCount > 0)
                     {
                         CheckBox chkControl;
                         string stCheckboxText = "";
@@ -518,7 +517,7 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    if (dgv.RowCount > 1)
+                    if (dgv.RowCount > 0)
                     {
                         CheckBox chkControl;
                         string stCheckboxText = "";

@@ -39,9 +39,9 @@ namespace GameBot
                 // nothing is restored or cleared in that case.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // The boxes are restored only when the grid has more than one row; with one
-                    // row or none they are just cleared.
-                    if (dgv.RowCount > 1)
+                    // The boxes are restored only when the grid has at least one row; with none
+                    // they are just cleared.
+                    if (dgv.RowCount > 0)
                     {
                         string stCurrentSet = "";
                         string[] stArrBetNumber = { };
@@ -104,7 +104,7 @@ namespace GameBot
                     }
                     else
                     {
-                        // With one row or none in the grid there is nothing to restore, so the
+                        // With no rows in the grid there is nothing to restore, so the
                         // boxes are only unticked.
                         ClearCheckBoxValue();
                     }
@@ -347,8 +347,8 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // Fewer than two rows leads straight to clearing the boxes, with no restore.
-                    if (dgv.RowCount > 1)
+                    // No rows leads straight to clearing the boxes, with no restore.
+                    if (dgv.RowCount > 0)
                     {
                         string stCurrentSet = "";
                         string[] stArrBetNumber = { };
@@ -396,7 +396,7 @@ namespace GameBot
                     }
                     else
                     {
-                        // With one row or none, the boxes are only cleared.
+                        // With no rows, the boxes are only cleared.
                         ClearCheckBoxValue();
                     }
                 }
@@ -627,8 +627,8 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // Fewer than two rows leads straight to clearing the boxes.
-                    if (dgv.RowCount > 1)
+                    // No rows leads straight to clearing the boxes.
+                    if (dgv.RowCount > 0)
                     {
                         string stCurrentSet = "";
                         string[] stArrBetNumber = { };
@@ -675,7 +675,7 @@ namespace GameBot
                     }
                     else
                     {
-                        // With one row or none, the boxes are only cleared.
+                        // With no rows, the boxes are only cleared.
                         ClearCheckBoxValue();
                     }
                 }
@@ -889,8 +889,8 @@ namespace GameBot
 
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // Fewer than two rows leads straight to clearing the boxes.
-                    if (dgv.RowCount > 1)
+                    // No rows leads straight to clearing the boxes.
+                    if (dgv.RowCount > 0)
                     {
                         string stCurrentSet = "";
                         string[] stArrBetNumber = { };
@@ -930,7 +930,7 @@ namespace GameBot
                     }
                     else
                     {
-                        // With one row or none, the boxes are only cleared.
+                        // With no rows, the boxes are only cleared.
                         ClearCheckBoxValue();
                     }
                 }

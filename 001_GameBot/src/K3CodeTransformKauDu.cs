@@ -523,10 +523,9 @@ namespace GameBot
                 // boxes.
                 if (!e.RowIndex.Equals(-1))
                 {
-                    // With one row or none left, the grid holds at most the blank new-row line
-                    // (when adding rows is allowed), so there is nothing to read back and the
-                    // boxes are only cleared.
-                    if (dgvCtl.RowCount > 1)
+                    // With no rows left there is nothing to read back, and the boxes are only
+                    // cleared.
+                    if (dgvCtl.RowCount > 0)
                     {
 
                         String l_cstrSingleCode = "";
