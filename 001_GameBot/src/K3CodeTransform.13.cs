@@ -558,12 +558,18 @@ namespace GameBot
                                     {
                                         // Detaching the handler before setting Checked keeps the
                                         // limit logic in chkDareCode_CheckedChanged from running
-                                        // for restored ticks, so s_iCurrentlyCount is not changed
-                                        // by this reload.
+                                        // for restored ticks; a restored first-row tick is counted
+                                        // and remembered below instead.
                                         chkControl.CheckedChanged -= MainForm.m_I_DareCodeCheckedChanged.chkDareCode_CheckedChanged;
                                     }
 
                                     chkControl.Checked = true;
+                                    if (i == 0)
+                                    {
+                                        K3CodeTransform.s_iCurrentlyCount += 1;
+                                        K3CodeTransformSanBuTongDarePlay oDareHandler = MainForm.m_I_DareCodeCheckedChanged as K3CodeTransformSanBuTongDarePlay;
+                                        if (oDareHandler != null) { oDareHandler.m_chkLastGutCodeNumber = chkControl; }
+                                    }
 
                                     //重新注册事件
                                     chkControl.CheckedChanged += MainForm.m_I_DareCodeCheckedChanged.chkDareCode_CheckedChanged;
