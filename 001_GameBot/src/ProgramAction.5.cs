@@ -305,6 +305,8 @@ namespace GameBot
             {
                 if (p_nudRandNumber[s].Visible)
                 {
+                    strRandNumber = "";
+                    checkCount = 0;
                     // The row boxes are numbered 0 to 27, and only the ones that are visible are
                     // read.
                     for (int i = 0; i < 28; i++)
@@ -333,8 +335,8 @@ namespace GameBot
                         }
                     }
 
-                    // The result reflects only the last visible bar, because each visible bar
-                    // overwrites it.
+                    // The text and the result are reset for each visible bar, so each checked
+                    // box is listed once.
                     if (checkCount > 0)
                     {
                         blnAddedValueCheck = true;
@@ -344,8 +346,7 @@ namespace GameBot
                         blnAddedValueCheck = false;
                     }
 
-                    // Only the single trailing ", " is cut. No "/" is added between bars, so text
-                    // from several visible bars is joined without a separator.
+                    // Only the single trailing ", " is cut.
                     if (strRandNumber.LastIndexOf(", ") > -1)
                     {
                         strRandNumber = strRandNumber.Substring(0, strRandNumber.LastIndexOf(", "));
