@@ -52,7 +52,7 @@ namespace GameBot
                         // it goes ahead and makes 100.
                         if (this.m_oMainFormObject.dgvProgramList.RowCount < 100)
                         {
-                            if (!string.IsNullOrWhiteSpace(oAddOrCopyForm.txtInputProgramName.Text))
+                            if (!string.IsNullOrWhiteSpace(oAddOrCopyForm.txtInputProgramName.Text) && oAddOrCopyForm.txtInputProgramName.Text.IndexOfAny(Path.GetInvalidFileNameChars()) < 0)
                             {
                                 // Names are compared by exact dictionary key. Names that differ
                                 // only in case or surrounding spaces pass this check.
