@@ -183,11 +183,12 @@ internal partial class AlwaysColorCodeTransform
 		{
 			Label label = m_oMainFormObject.Controls.Find("cmbAutoSubmitNumberList_Label", searchAllChildren: true).FirstOrDefault() as Label;
 			ComboBox comboBox = m_oMainFormObject.Controls.Find("cmbDuplexSubmitModes", searchAllChildren: true).FirstOrDefault() as ComboBox;
-			// Unlike the other layouts, this one leaves the panel's size as the previously applied
-			// layout set it.
+			Panel panel = m_oMainFormObject.Controls.Find("panelEventAndHistoryBetAmountList", searchAllChildren: true).FirstOrDefault() as Panel;
+			// Like the duplex layout, this one uses the 365 height.
 			MoveButton(350);
 			MoveComboBox(label.Location.X + 70, label.Location.Y + 411);
 			AddesValueLabel(label.Location.X, label.Location.Y + 416);
+			panel.Size = new Size(280, 365);
 			CheckBox checkBox = m_oMainFormObject.Controls.Find("cbCheckNormalNumbersMustBeSelected(minDuplex)", searchAllChildren: true).FirstOrDefault() as CheckBox;
 			checkBox.Visible = false;
 			checkBox = (m_oMainFormObject.Controls.Find("cbSpecialNumbers(my)", searchAllChildren: true).FirstOrDefault() as CheckBox);
