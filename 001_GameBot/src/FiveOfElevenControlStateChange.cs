@@ -227,10 +227,13 @@ namespace GameBot
             // 225 and 295. That is 70 px apart and 5 px below the three row check boxes at 150,
             // 220 and 290.
             oLabel.Location = new Point(10, 155);
+            oLabel.Visible = true;
             oLabel = m_oMainFormObject.Controls.Find("lblSecondPosition", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(10, 225);
+            oLabel.Visible = true;
             oLabel = m_oMainFormObject.Controls.Find("lblThirdPosition", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(10, 295);
+            oLabel.Visible = true;
 
             oLabel = m_oMainFormObject.Controls.Find("lblRandCountNumber", true).FirstOrDefault() as Label;
             oLabel.Text = "";
@@ -793,10 +796,13 @@ namespace GameBot
 
             oLabel = m_oMainFormObject.Controls.Find("lblFirstPosition", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(3, 28);
+            oLabel.Visible = true;
             oLabel = m_oMainFormObject.Controls.Find("lblSecondPosition", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(3, 85);
+            oLabel.Visible = true;
             oLabel = m_oMainFormObject.Controls.Find("lblThirdPosition", true).FirstOrDefault() as Label;
             oLabel.Location = new Point(3, 142);
+            oLabel.Visible = true;
 
             oLabel = m_oMainFormObject.Controls.Find("lblRandCountNumber", true).FirstOrDefault() as Label;
             oLabel.Text = "";
