@@ -217,7 +217,8 @@ namespace GameBot
                 }
                 // This is attached after the switch so that the grid uses the object chosen for
                 // the new kind.
-                dgvCodeRotationNumberList.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
+                if (MainForm.m_I_CodeTransformCellClick != null)
+                    dgvCodeRotationNumberList.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
                 // Entries are cleared before the buttons are hooked up again, so a switch of kind
                 // starts from empty picks and an empty grid.
                 ClearControlvalue();

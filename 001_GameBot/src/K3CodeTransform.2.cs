@@ -144,8 +144,9 @@ namespace GameBot
 
                 // Attached once after the branches so one line serves all three modes. When no
                 // branch matched, this re-attaches the object left from an earlier selection,
-                // which requires that field to be non-null.
-                objDataGridViewlist.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
+                // if there is one.
+                if (MainForm.m_I_CodeTransformCellClick != null)
+                    objDataGridViewlist.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
 
                 // Both run last, after the layout, the handlers and the strategy for the new mode
                 // are in place.

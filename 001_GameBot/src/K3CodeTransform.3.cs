@@ -164,7 +164,8 @@ namespace GameBot
 
                 // Attached after the switch so it always binds to the object just chosen, pairing
                 // with the removal above.
-                dgvCodeRotationNumberList.CellClick += new DataGridViewCellEventHandler(MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick);
+                if (MainForm.m_I_CodeTransformCellClick != null)
+                    dgvCodeRotationNumberList.CellClick += new DataGridViewCellEventHandler(MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick);
 
                 // Runs after the option checkboxes are shown or hidden so every selection starts
                 // unchecked for the new play.

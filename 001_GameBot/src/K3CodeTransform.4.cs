@@ -216,7 +216,8 @@ namespace GameBot
                         break;
                 }
                 // Re-attached once per layout change to balance the removal above.
-                I_DataGridView.CellClick += new DataGridViewCellEventHandler(MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick);
+                if (MainForm.m_I_CodeTransformCellClick != null)
+                    I_DataGridView.CellClick += new DataGridViewCellEventHandler(MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick);
 
                 // Clearing comes after the layout change, so every layout starts with an empty
                 // grid, both rule boxes at their first item and all selection boxes unchecked.

@@ -71,8 +71,9 @@ namespace GameBot
 
 
                 // If the play name matches neither branch, the handler object kept from the last
-                // switch is attached again; if it was never set, this dereference throws.
-                dgvCodeRotation_.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
+                // switch is attached again; if it was never set, nothing is attached.
+                if (MainForm.m_I_CodeTransformCellClick != null)
+                    dgvCodeRotation_.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
 
                 // Runs after the new layout is built, so reset covers the boxes just shown.
                 // PlayDenomination then attaches the strategy chosen above to both buttons.
@@ -414,7 +415,8 @@ namespace GameBot
                     MainForm.m_I_CodeTransformCellClick = new K3CodeTransformHeZhiPlay(m_oMainFormObject);
                     ChoiceStrategy(new K3CodeTransformHeZhiPlay(m_oMainFormObject));
                 }
-                dgvCodeRotation_.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
+                if (MainForm.m_I_CodeTransformCellClick != null)
+                    dgvCodeRotation_.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
 
                 ClearContent();
                 PlayDenomination();

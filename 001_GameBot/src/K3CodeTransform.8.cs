@@ -327,7 +327,8 @@ namespace GameBot
                         break;
                 }
 
-                dgvCode.CellClick += new DataGridViewCellEventHandler(MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick);
+                if (MainForm.m_I_CodeTransformCellClick != null)
+                    dgvCode.CellClick += new DataGridViewCellEventHandler(MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick);
                 // Inputs are cleared after the handlers are swapped, and then PlayDenomination
                 // attaches the new strategy to the buttons.
                 ClearContent();

@@ -185,7 +185,8 @@ namespace GameBot
 
                 // Adds exactly one grid subscription for the current play, because the old one was
                 // removed above.
-                dgvOrderList_.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
+                if (MainForm.m_I_CodeTransformCellClick != null)
+                    dgvOrderList_.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
 
                 //清空操作
                 ClearContent();

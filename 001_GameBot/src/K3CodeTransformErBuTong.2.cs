@@ -180,7 +180,8 @@ namespace GameBot
                 }
                 // Reattach after the switch so that exactly one grid handler is subscribed, the
                 // one for the current method.
-                m_CodeRotationNumberList.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
+                if (MainForm.m_I_CodeTransformCellClick != null)
+                    m_CodeRotationNumberList.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
                 this.ClearContent();
                 // This must come after ChoiceStrategy, so the buttons subscribe the newly chosen
                 // strategy and not the one just detached.

@@ -180,7 +180,8 @@ namespace GameBot
                 
                 // Reattached after the switch so the grid reports clicks to the handler type
                 // chosen above.
-                dgvCodeRotation.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
+                if (MainForm.m_I_CodeTransformCellClick != null)
+                    dgvCodeRotation.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
                 // Clearing happens before the new strategy is hooked to the buttons.
                 ClearContent();
                 PlayDenomination();

@@ -253,8 +253,9 @@ namespace GameBot
 
                 }
                 // For any selection other than "前二复式", the previous cell-click object is attached
-                // again. If none was ever created, this throws.
-                dviewRotationList.CellClick += new DataGridViewCellEventHandler(MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick);
+                // again. If none was ever created, nothing is attached.
+                if (MainForm.m_I_CodeTransformCellClick != null)
+                    dviewRotationList.CellClick += new DataGridViewCellEventHandler(MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick);
 
                 // The controls are cleared and the buttons rewired after the new strategy is in
                 // place, so the fresh handlers point to it.

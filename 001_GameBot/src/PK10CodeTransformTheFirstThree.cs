@@ -102,9 +102,10 @@ namespace GameBot
                             break;
                         }
                 }
-                // Throws if no case has ever set the cell-click handler, for example when the
-                // first selected item is not "有對子".
-                dgvNumberList0_.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
+                // Attaches nothing if no case has ever set the cell-click handler, for example
+                // when the first selected item is not "有對子".
+                if (MainForm.m_I_CodeTransformCellClick != null)
+                    dgvNumberList0_.CellClick += MainForm.m_I_CodeTransformCellClick.dgvCodeRotationNumberList_CellClick;
 
                 // Clears values only after the new layout is in place, so every control the layout
                 // shows starts empty.
