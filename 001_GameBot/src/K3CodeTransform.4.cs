@@ -77,6 +77,7 @@ namespace GameBot
             /// form.
             /// </summary>
             MainForm m_oMainFormObject;//MainForm物件
+            private static EventHandler s_evStartLayout;
             /// <summary>
             /// 建構式內容
             /// </summary>
@@ -103,11 +104,13 @@ namespace GameBot
 
                 // Clearing the items sets the selection to -1, so the later assignment of index 0
                 // is a real change and raises SelectedIndexChanged.
+                cboBankRules.SelectedIndexChanged -= s_evStartLayout;
                 cboBankRules.Items.Clear();
                 cboBankRules.Items.AddRange(o_p_S);
                 // The handler must be attached before the index is set, or the first layout would
                 // not be applied.
-                cboBankRules.SelectedIndexChanged += new EventHandler(StartLayout);
+                s_evStartLayout = new EventHandler(StartLayout);
+                cboBankRules.SelectedIndexChanged += s_evStartLayout;
                 // This runs StartLayout right away, which hides and moves controls, installs the
                 // strategies and hooks the add and change buttons.
                 cboBankRules.SelectedIndex = 0;

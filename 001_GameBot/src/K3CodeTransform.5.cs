@@ -69,6 +69,7 @@ namespace GameBot
         {
             // MainForm 的物件
             private MainForm m_oMainFormObject;
+            private static EventHandler s_evStartLayout;
             /// <summary>
             /// 構造函數
             /// </summary>
@@ -103,6 +104,7 @@ namespace GameBot
                 cboPlayBody_.SelectedIndex = 0;
 
                 // 設置第二種玩法，具體是哪一種
+                cboKindsOfPlayList_.SelectedIndexChanged -= s_evStartLayout;
                 cboKindsOfPlayList_.Items.Clear();
                 // After Clear the selection is -1. Because the handler is attached before the
                 // index is set to 0, that change raises SelectedIndexChanged and runs StartLayout
@@ -110,7 +112,8 @@ namespace GameBot
                 cboKindsOfPlayList_.Items.AddRange(items_);
 
                 // 設置完後，載入好，需要動態添加事件，防止彈跳式載入
-                cboKindsOfPlayList_.SelectedIndexChanged += this.StartLayout;
+                s_evStartLayout = new EventHandler(StartLayout);
+                cboKindsOfPlayList_.SelectedIndexChanged += s_evStartLayout;
 
                 // 默認下第一個選項
                 cboKindsOfPlayList_.SelectedIndex = 0;

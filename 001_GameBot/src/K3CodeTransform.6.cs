@@ -319,6 +319,7 @@ namespace GameBot
         {
             MainForm m_oMainFormObject;
 
+            private static EventHandler s_evStartLayout;
             /// <summary>
             /// The constructor fills the play method list from the menu entry matching the current
             /// header. It then selects the first method, which triggers StartLayout through the
@@ -344,13 +345,15 @@ namespace GameBot
                 // This needs play_ to hold at least one item. On an empty list, setting index 0
                 // throws ArgumentOutOfRangeException.
                 cbo_.SelectedIndex = 0;
+                menu_.SelectedIndexChanged -= s_evStartLayout;
                 menu_.Items.Clear();
                 menu_.Items.AddRange(playMethodNameArray);
 
                 // The handler is attached before SelectedIndex is set. After Items.Clear the index
                 // is -1, so setting it to 0 counts as a change and fires StartLayout once for the
                 // first play method. Swapping these two lines would skip that first layout.
-                menu_.SelectedIndexChanged += new System.EventHandler(this.StartLayout);
+                s_evStartLayout = new EventHandler(StartLayout);
+                menu_.SelectedIndexChanged += s_evStartLayout;
                 menu_.SelectedIndex = 0;
                 this.ChangePanelSize();
             }

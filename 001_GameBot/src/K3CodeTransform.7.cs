@@ -323,6 +323,7 @@ namespace GameBot
         {
             private MainForm m_oMainFormObject;
 
+            private static EventHandler s_evStartLayout;
             /// <summary>
             /// The constructor fills the play list and then hooks StartLayout before setting
             /// SelectedIndex, so that assignment raises SelectedIndexChanged and runs the first
@@ -350,9 +351,11 @@ namespace GameBot
                 string[] Play_content_name_list = content_name_list.ToArray();
 
                 cboPlayGroup_.SelectedIndex = 0;
+                cboPlayContentItem_.SelectedIndexChanged -= s_evStartLayout;
                 cboPlayContentItem_.Items.Clear();
                 cboPlayContentItem_.Items.AddRange(Play_content_name_list);
-                cboPlayContentItem_.SelectedIndexChanged += StartLayout;
+                s_evStartLayout = new EventHandler(StartLayout);
+                cboPlayContentItem_.SelectedIndexChanged += s_evStartLayout;
                 // A list that is not empty is needed here; with no items, index 0 throws.
                 cboPlayContentItem_.SelectedIndex = 0;
 

@@ -205,6 +205,7 @@ namespace GameBot
             /// The form whose controls every helper searches; it is set once in the constructor.
             /// </summary>
             private MainForm m_oMainFormObject;
+            private static EventHandler s_evStartLayout;
             /// <summary>
             /// 猜不出有参构造方法
             /// </summary>
@@ -228,13 +229,15 @@ namespace GameBot
 
                 string[] items = strArray.ToArray();
                 p_p1.SelectedIndex = 0;
+                p_p2.SelectedIndexChanged -= s_evStartLayout;
                 p_p2.Items.Clear();
                 p_p2.Items.AddRange(items);
                 // StartLayout is attached before SelectedIndex is set to 0. Because the list was
                 // just cleared, that change fires StartLayout at once, so the first play type is
                 // laid out and its strategy attached during construction. An empty list makes
                 // SelectedIndex 0 throw.
-                p_p2.SelectedIndexChanged += new EventHandler(StartLayout);
+                s_evStartLayout = new EventHandler(StartLayout);
+                p_p2.SelectedIndexChanged += s_evStartLayout;
                 p_p2.SelectedIndex = 0;
                 p_p2.Visible = true;
                 // These layout calls run after that first StartLayout has finished.

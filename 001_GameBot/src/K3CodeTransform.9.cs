@@ -170,6 +170,7 @@ namespace GameBot
             /// </summary>
             private MainForm m_oMainFormObject;//MainForm物件
 
+            private static EventHandler s_evStartLayout;
             /// <summary>
             /// 彩易碼
             /// </summary>
@@ -201,12 +202,14 @@ namespace GameBot
                 // This resets the category to the first item and requires the category list to be
                 // non-empty.
                 cboPlayCategories_.SelectedIndex = 0;
+                cboPlayMethod_.SelectedIndexChanged -= s_evStartLayout;
                 cboPlayMethod_.Items.Clear();
                 cboPlayMethod_.Items.AddRange(stringMethodName);
                 // StartLayout is subscribed before SelectedIndex is set, so the assignment below
                 // runs the first layout. After Items.Clear the index is -1, so setting it to 0
                 // always counts as a change and raises the event.
-                cboPlayMethod_.SelectedIndexChanged += StartLayout;
+                s_evStartLayout = new EventHandler(StartLayout);
+                cboPlayMethod_.SelectedIndexChanged += s_evStartLayout;
                 cboPlayMethod_.SelectedIndex = 0;
 
                 // These layout steps run after the first StartLayout call made by the

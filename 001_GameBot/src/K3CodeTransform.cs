@@ -33,6 +33,8 @@ namespace GameBot
             /// </summary>
             MainForm m_oMainFormObject;
 
+            private static EventHandler s_evStartLayout;
+            private static EventHandler s_evPlayTypesChanged;
             public K3CodeTransformErTong(MainForm p_oMainFormobject)
             {
                 m_oMainFormObject = p_oMainFormobject;
@@ -41,7 +43,9 @@ namespace GameBot
                 ComboBox cboPlayTypes_ = m_oMainFormObject.Controls.Find("cboPlayTypes", true).FirstOrDefault() as ComboBox;
                 // The handler is attached before the index is set, so selecting the first play
                 // type can run it and refill the detail list.
-                cboPlayTypes_.SelectedIndexChanged += cboPlayTypes_SelectedIndexChanged;
+                cboPlayTypes_.SelectedIndexChanged -= s_evPlayTypesChanged;
+                s_evPlayTypesChanged = new EventHandler(cboPlayTypes_SelectedIndexChanged);
+                cboPlayTypes_.SelectedIndexChanged += s_evPlayTypesChanged;
                 cboPlayTypes_.SelectedIndex = 0;
 
                 ComboBox cboPlayDetail_ = m_oMainFormObject.Controls.Find("cboPlayDetail", true).FirstOrDefault() as ComboBox;
@@ -56,11 +60,13 @@ namespace GameBot
                 String[] strCboPlayDetailItem = methodname_.ToArray();
                 cboPlayTypes_.SelectedIndex = 0;
 
+                cboPlayDetail_.SelectedIndexChanged -= s_evStartLayout;
                 cboPlayDetail_.Items.Clear();
                 cboPlayDetail_.Items.AddRange(strCboPlayDetailItem);
                 // Attaching StartLayout before setting the index lets that assignment run the
                 // first layout and pick the first play as soon as the screen is built.
-                cboPlayDetail_.SelectedIndexChanged += StartLayout;
+                s_evStartLayout = new EventHandler(StartLayout);
+                cboPlayDetail_.SelectedIndexChanged += s_evStartLayout;
                 cboPlayDetail_.SelectedIndex = 0;
 
                 ChangePanelSize();

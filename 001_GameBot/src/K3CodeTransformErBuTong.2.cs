@@ -67,6 +67,7 @@ namespace GameBot
         {
 
             private MainForm m_oMainFormObject = null;
+            private static EventHandler s_evStartLayout;
             public K3CodeTransformColor(MainForm p_oMainFormobject)
             {
                 this.m_oMainFormObject = p_oMainFormobject;
@@ -92,12 +93,14 @@ namespace GameBot
                 // throws.
                 cboNumberOneDigit.SelectedIndex = 0;
                 //玩法下拉選單
+                cboGameMethod.SelectedIndexChanged -= s_evStartLayout;
                 cboGameMethod.Items.Clear();
                 cboGameMethod.Items.AddRange(L_PlayNameListToString);
                 // The handler is attached before SelectedIndex is set, so the change from -1 (left
                 // by Items.Clear) to 0 raises SelectedIndexChanged. StartLayout therefore runs
                 // once during construction and wires the first strategy and grid handler.
-                cboGameMethod.SelectedIndexChanged += new EventHandler(StartLayout);
+                s_evStartLayout = new EventHandler(StartLayout);
+                cboGameMethod.SelectedIndexChanged += s_evStartLayout;
                 cboGameMethod.SelectedIndex = 0;
                 ChangePanelSize();
             } // end ctor

@@ -16,6 +16,7 @@ namespace GameBot
             //二不同號(複選/單選)
             private MainForm m_oMainFormObject;
             
+            private static EventHandler s_evStartLayout;
             /// <summary>
             /// Builds the play list from the menu entry whose title contains the selected header
             /// text, then sets up the first layout.
@@ -45,13 +46,15 @@ namespace GameBot
 
                 // Clearing the items resets the selection to -1, so setting index 0 below always
                 // counts as a change.
+                cboPlay_Object.SelectedIndexChanged -= s_evStartLayout;
                 cboPlay_Object.Items.Clear();
                 cboPlay_Object.Items.AddRange(_result_);
 
                 // The handler is attached before the selection is set so StartLayout runs once for
-                // the initial layout. Each new instance adds its own handler to the same dropdown.
+                // the initial layout. Each new instance replaces the previous one's handler.
                 // An empty realdata list makes setting index 0 throw.
-                cboPlay_Object.SelectedIndexChanged += this.StartLayout;
+                s_evStartLayout = new EventHandler(StartLayout);
+                cboPlay_Object.SelectedIndexChanged += s_evStartLayout;
                 cboPlay_Object.SelectedIndex = 0;
                 ChangePanelSize();
             }

@@ -80,6 +80,7 @@ namespace GameBot
             ///  MainFOrm 本體
             /// </summary>
             private MainForm m_oMainFormObject;
+            private static EventHandler s_evStartLayout;
             public K3CodeTransformKauDu(MainForm p_oMainFormobject)
             {
                 this.m_oMainFormObject = p_oMainFormobject;
@@ -129,6 +130,7 @@ namespace GameBot
 
                 // The old play types are dropped so the list shows only the methods of the current
                 // lottery.
+                cboPlayType_.SelectedIndexChanged -= s_evStartLayout;
                 cboPlayType_.Items.Clear();
 
                 cboPlayType_.Items.AddRange(l_PlayArray);
@@ -136,7 +138,8 @@ namespace GameBot
                 // The handler is attached before the index is set, so setting index 0 below raises
                 // StartLayout at once, which wires the strategy and grid handlers and clears the
                 // form. If the new list is empty, setting index 0 throws.
-                cboPlayType_.SelectedIndexChanged += new EventHandler(this.StartLayout);
+                s_evStartLayout = new EventHandler(StartLayout);
+                cboPlayType_.SelectedIndexChanged += s_evStartLayout;
                 cboPlayType_.SelectedIndex = 0;
 
                 // Layout steps run after the first StartLayout, so they place controls on a form

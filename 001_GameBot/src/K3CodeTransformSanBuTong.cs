@@ -21,6 +21,7 @@ namespace GameBot
         {
             private MainForm m_oMainFormObject;
 
+            private static EventHandler s_evStartLayout;
             public K3CodeTransformSanBuTong(MainForm p_oMainFormobject)
             {
                 this.m_oMainFormObject = p_oMainFormobject;
@@ -43,11 +44,13 @@ namespace GameBot
                 string[] codeTransforms = list.ToArray();
 
                 oComboBox_Denomination.SelectedIndex = 0;
+                comboBox.SelectedIndexChanged -= s_evStartLayout;
                 comboBox.Items.Clear();
                 comboBox.Items.AddRange(codeTransforms);
                 // Subscribed before the index is set, so the assignment below fires StartLayout
                 // for the first play type.
-                comboBox.SelectedIndexChanged += StartLayout;
+                s_evStartLayout = new EventHandler(StartLayout);
+                comboBox.SelectedIndexChanged += s_evStartLayout;
 
                 // Clearing the items left no selection, so moving to index 0 counts as a change
                 // and raises SelectedIndexChanged.

@@ -99,6 +99,7 @@ namespace GameBot
         public class K3RandNumberColor : iPlayClass
         {
             private MainForm m_oMainFormObject;
+            private static EventHandler s_evStartLayout;
             [MethodImpl(MethodImplOptions.NoInlining)]
             public K3RandNumberColor(MainForm p_oMainFormobject)
             {
@@ -120,12 +121,14 @@ namespace GameBot
                 #endregion
                 // Resetting the play list to its first entry assumes it holds at least one item.
                 cboPlay_.SelectedIndex = 0;
+                cboPlayType_.SelectedIndexChanged -= s_evStartLayout;
                 cboPlayType_.Items.Clear();
                 cboPlayType_.Items.AddRange(ss);
                 // The handler is attached before SelectedIndex is set, so setting index 0 fires
                 // StartLayout once and lays out the panel for the first play kind. An empty list
                 // would throw here instead.
-                cboPlayType_.SelectedIndexChanged += this.StartLayout;
+                s_evStartLayout = new EventHandler(StartLayout);
+                cboPlayType_.SelectedIndexChanged += s_evStartLayout;
                 cboPlayType_.SelectedIndex = 0;
             }
 

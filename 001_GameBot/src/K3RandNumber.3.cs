@@ -277,6 +277,7 @@ namespace GameBot
             /// The form whose controls every method here looks up; set once in the constructor.
             /// </summary>
             MainForm m_oMainFormObject;
+            private static EventHandler s_evStartLayout;
             /// <summary>
             /// Fills cboOption2 with the method names listed under the menu entry whose title
             /// contains the text selected in cboPlayHeader_. The last step selects the first entry,
@@ -300,12 +301,14 @@ namespace GameBot
                 }
                 string[] array = list_NowPlayStyle_of_iCodingData.ToArray();
                 cboOption1.SelectedIndex = 0;
+                cboOption2.SelectedIndexChanged -= s_evStartLayout;
                 cboOption2.Items.Clear();
                 cboOption2.Items.AddRange(array);
                 // The handler is attached before SelectedIndex is set. Items.Clear leaves the
                 // index at -1, so the change to 0 raises SelectedIndexChanged and runs StartLayout
                 // for the first item.
-                cboOption2.SelectedIndexChanged +=new EventHandler(StartLayout);
+                s_evStartLayout = new EventHandler(StartLayout);
+                cboOption2.SelectedIndexChanged += s_evStartLayout;
                 cboOption2.SelectedIndex = 0;
                 
             }

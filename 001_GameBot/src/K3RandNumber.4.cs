@@ -209,6 +209,7 @@ namespace GameBot
             /// </summary>
             private MainForm m_oMainFormObject;
 
+            private static EventHandler s_evStartLayout;
             public K3RandNumberSanBuTong(MainForm p_oMainFormobject)
             {
                 m_oMainFormObject = p_oMainFormobject;
@@ -231,11 +232,12 @@ namespace GameBot
                 // SelectedIndexChanged. That lays out the first play straight away. An empty
                 // method list makes index 0 out of range and throws.
                 cboPlayType_.SelectedIndex = 0;
+                cboPlayProperty_.SelectedIndexChanged -= s_evStartLayout;
                 cboPlayProperty_.Items.Clear();
                 cboPlayProperty_.Items.AddRange(array);
-                // This subscription is added on every construction. Each instance built for the
-                // same form adds another StartLayout handler to the same combo box.
-                cboPlayProperty_.SelectedIndexChanged += StartLayout;
+                // Each instance built for the same form replaces the previous one's handler.
+                s_evStartLayout = new EventHandler(StartLayout);
+                cboPlayProperty_.SelectedIndexChanged += s_evStartLayout;
                 cboPlayProperty_.SelectedIndex = 0;
             }
 

@@ -379,6 +379,7 @@ namespace GameBot
         {
             private MainForm m_oMainFormObject = null;
 
+            private static EventHandler s_evStartLayout;
             public K3RandNumberErBuTong(MainForm p_oMainFormobject)
             {
                 m_oMainFormObject = p_oMainFormobject;
@@ -403,13 +404,15 @@ namespace GameBot
                 // cboBonusPlan has to contain at least one item, or setting index 0 throws.
                 cboBonusPlan.SelectedIndex = 0;
 
+                cboPlayKindList.SelectedIndexChanged -= s_evStartLayout;
                 cboPlayKindList.Items.Clear();
                 cboPlayKindList.Items.AddRange(data);
 
                 // The handler is attached before the index is set, so selecting item 0 on the next
                 // line raises StartLayout right away. If the menu data is empty, setting index 0
                 // throws.
-                cboPlayKindList.SelectedIndexChanged += new System.EventHandler(StartLayout);
+                s_evStartLayout = new EventHandler(StartLayout);
+                cboPlayKindList.SelectedIndexChanged += s_evStartLayout;
 
                 cboPlayKindList.SelectedIndex = 0;
 

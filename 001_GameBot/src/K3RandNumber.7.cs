@@ -27,6 +27,7 @@ namespace GameBot
     {
         public partial class K3RandNumberSanTong : iPlayClass
         {
+            private static EventHandler s_evStartLayout;
             public K3RandNumberSanTong(MainForm p_oMainFormobject)
             {
                 m_oMainFormObject = p_oMainFormobject;
@@ -55,11 +56,13 @@ namespace GameBot
                 cboPlayType.SelectedIndex = 0;
                 // After Clear, SelectedIndex is -1. Setting it to 0 below is therefore a real
                 // change and raises SelectedIndexChanged.
+                cboPlaySubtype.SelectedIndexChanged -= s_evStartLayout;
                 cboPlaySubtype.Items.Clear();
                 cboPlaySubtype.Items.AddRange(array);
                 // The handler must be attached before SelectedIndex is set, so that the initial
                 // selection runs StartLayout and applies the first sub-type's layout and strategy.
-                cboPlaySubtype.SelectedIndexChanged += new EventHandler(StartLayout);
+                s_evStartLayout = new EventHandler(StartLayout);
+                cboPlaySubtype.SelectedIndexChanged += s_evStartLayout;
                 cboPlaySubtype.SelectedIndex = 0;
             }
             /// <summary>
@@ -355,6 +358,7 @@ namespace GameBot
         public partial class K3RandNumberHeZhi : iPlayClass
         {
             private MainForm m_oMainFormObject;
+            private static EventHandler s_evStartLayout;
             public K3RandNumberHeZhi(MainForm p_oMainFormobject)
             {
                 m_oMainFormObject = p_oMainFormobject;
@@ -373,9 +377,11 @@ namespace GameBot
                 String[] array = l.ToArray();
 
                 cboPlayType.SelectedIndex = 0;
+                cboPlaySubtype.SelectedIndexChanged -= s_evStartLayout;
                 cboPlaySubtype.Items.Clear();
                 cboPlaySubtype.Items.AddRange(array);
-                cboPlaySubtype.SelectedIndexChanged += new EventHandler(StartLayout);
+                s_evStartLayout = new EventHandler(StartLayout);
+                cboPlaySubtype.SelectedIndexChanged += s_evStartLayout;
                 // This fires StartLayout, which picks the strategy and clears content but moves
                 // nothing. The positioning below therefore has to follow it here.
                 cboPlaySubtype.SelectedIndex = 0;

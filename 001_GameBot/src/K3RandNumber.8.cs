@@ -128,6 +128,7 @@ namespace GameBot
         {
             private MainForm m_oMainFormObject;
 
+            private static EventHandler s_evStartLayout;
             /// <summary>
             /// Binds this bet type to the form: fills the method list, wires StartLayout, and lays
             /// out the shared controls. A header item must already be selected in cboPlayHeader_,
@@ -159,13 +160,14 @@ namespace GameBot
 
                 // If realdata is empty, the list is empty and setting SelectedIndex to 0 below
                 // throws.
+                cboPlayMethod_.SelectedIndexChanged -= s_evStartLayout;
                 cboPlayMethod_.Items.Clear();
                 cboPlayMethod_.Items.AddRange(arr);
                 // The handler is attached before SelectedIndex is set to 0, so that assignment
                 // runs StartLayout once and the first strategy is wired at once. Each new instance
-                // adds another handler to the same combo box, and earlier ones are never detached
-                // here.
-                cboPlayMethod_.SelectedIndexChanged += StartLayout;
+                // replaces the previous one's handler.
+                s_evStartLayout = new EventHandler(StartLayout);
+                cboPlayMethod_.SelectedIndexChanged += s_evStartLayout;
                 cboPlayMethod_.SelectedIndex = 0;
                 cboPlayMethod_.Visible = true;
 

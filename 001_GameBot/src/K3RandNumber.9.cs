@@ -15,6 +15,7 @@ namespace GameBot
 		public class K3RandNumberCaiYiMa : iPlayClass
 		{
 			private MainForm m_oMainFormObject;
+			private static EventHandler s_evStartLayout;
 			public K3RandNumberCaiYiMa(MainForm p_oMainFormobject)
 			{
 				this.m_oMainFormObject = p_oMainFormobject;
@@ -36,13 +37,15 @@ namespace GameBot
 				// Clearing first keeps entries from the previous play type from mixing with this
 				// one's sub-methods. An empty realdata list leaves the combo empty, and setting
 				// index 0 below would then throw.
+				comboBox3.SelectedIndexChanged -= s_evStartLayout;
 				comboBox3.Items.Clear();
 				comboBox3.Items.AddRange(items);
 				// Subscribing before setting SelectedIndex to 0 makes StartLayout run once during
 				// construction, so the strategy and button handlers are wired before the layout
 				// calls below. If the index was already 0 after the refill, no change event fires
 				// and that wiring does not happen here.
-				comboBox3.SelectedIndexChanged += new EventHandler(this.StartLayout);
+				s_evStartLayout = new EventHandler(StartLayout);
+				comboBox3.SelectedIndexChanged += s_evStartLayout;
 				comboBox3.SelectedIndex = 0;
 				this.ShowAndModifyLabel();
 				this.ShowAndHideBar();
@@ -190,6 +193,7 @@ namespace GameBot
 		public partial class K3RandNumberKuaDu : iPlayClass
 		{
 			private MainForm m_oMainFormObject;
+			private static EventHandler s_evStartLayout;
 			public K3RandNumberKuaDu(MainForm p_oMainFormobject)
 			{
 				this.m_oMainFormObject = p_oMainFormobject;
@@ -203,9 +207,11 @@ namespace GameBot
 				}
 				string[] items = list.ToArray();
 				comboBox2.SelectedIndex = 0;
+				comboBox3.SelectedIndexChanged -= s_evStartLayout;
 				comboBox3.Items.Clear();
 				comboBox3.Items.AddRange(items);
-				comboBox3.SelectedIndexChanged += new EventHandler(this.StartLayout);
+				s_evStartLayout = new EventHandler(StartLayout);
+				comboBox3.SelectedIndexChanged += s_evStartLayout;
 				comboBox3.SelectedIndex = 0;
 				this.ShowAndModifyLabel();
 				this.ShowAndHideBar();

@@ -38,6 +38,8 @@ namespace GameBot
             /// </summary>
             private static K3RandNumberErTong s_oLastErTong;
 
+            private static EventHandler s_evStartLayout;
+            private static EventHandler s_evPlayTypesChanged;
             /// <summary>
             /// The play-type combo box is filled with the methods of the menu entry whose classid
             /// is 84; an empty list makes setting its index to 0 throw ArgumentOutOfRangeException.
@@ -69,6 +71,7 @@ namespace GameBot
                     cboPlaySubtypeLayout_.SelectedIndexChanged -= s_oLastErTong.StartLayout;
                 }
                 s_oLastErTong = this;
+                cboPlayTypes.SelectedIndexChanged -= s_evPlayTypesChanged;
                 cboPlayTypes.Items.Clear();
                 cboPlayTypes.Items.AddRange(aListPlayTypes1);
 
@@ -76,7 +79,8 @@ namespace GameBot
                 // Removing before adding leaves at most one subscription of this instance's
                 // handler on the combo box.
                 cboPlayTypes.SelectedIndexChanged -= this.cboPlayTypes_SelectedIndexChanged;
-                cboPlayTypes.SelectedIndexChanged += this.cboPlayTypes_SelectedIndexChanged;
+                s_evPlayTypesChanged = new EventHandler(cboPlayTypes_SelectedIndexChanged);
+                cboPlayTypes.SelectedIndexChanged += s_evPlayTypesChanged;
                 // Setting the index raises SelectedIndexChanged only when the index actually
                 // changes; if the combo is already at 0, this call does not fill the sub-mode
                 // list.
@@ -151,13 +155,15 @@ namespace GameBot
 
                 // Clearing the items resets SelectedIndex to -1, so setting it to 0 afterwards
                 // always raises SelectedIndexChanged and runs StartLayout once for the new list.
+                cboPlaySubtypeLayout_.SelectedIndexChanged -= s_evStartLayout;
                 cboPlaySubtypeLayout_.Items.Clear();
                 cboPlaySubtypeLayout_.Items.AddRange(blah);
                 // A delegate created with new EventHandler for the same instance and method
                 // compares equal, so this removal detaches an earlier subscription and each
                 // selection is laid out only once.
                 cboPlaySubtypeLayout_.SelectedIndexChanged -= new EventHandler(this.StartLayout);
-                cboPlaySubtypeLayout_.SelectedIndexChanged += new EventHandler(this.StartLayout);
+                s_evStartLayout = new EventHandler(StartLayout);
+                cboPlaySubtypeLayout_.SelectedIndexChanged += s_evStartLayout;
                 cboPlaySubtypeLayout_.SelectedIndex = 0;
             }
 
