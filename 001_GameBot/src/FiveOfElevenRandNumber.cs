@@ -307,9 +307,9 @@ namespace GameBot
                 lstAssembleNumbers_ = RandSelectNumber(lstHeaderTail_);
                 var rs1 = NotRepeatAssemble(lstAssembleNumbers_);
                 // The flag and the preview follow the same outcome. A preview is shown and counted
-                // when NotRepeatAssemble reports true or AllAssemble returned a positive count;
+                // when NotRepeatAssemble reports true and AllAssemble returned a positive count;
                 // otherwise both are cleared and the user is told to pick again.
-                if (rs1.Item2 || nCountAssemble > 0)
+                if (rs1.Item2 && nCountAssemble > 0)
                 {
                     m_oMainFormObject.m_isSaveFiveOfElevenDare = true;
                     CountNoteAmount(rs1.Item1);
