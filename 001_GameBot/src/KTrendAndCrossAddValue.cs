@@ -89,7 +89,7 @@ namespace GameBot
 				if (BetData.Instance.P_RW_T_LOTTERY_DETAIL.app_lotterytype != fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(0x484))
 				{
 					// All other types take the span from the string items.
-					span = Math.Abs(Convert.ToInt32(temp_item.Max<string>()) - Convert.ToInt32(temp_item.Min<string>()));
+					span = Math.Abs(temp_item.Max<string>(s => Convert.ToInt32(s)) - temp_item.Min<string>(s => Convert.ToInt32(s)));
 				}
 				total = sum + span;
 				dataPoint = new DataPoint(0.0, (double)total);
