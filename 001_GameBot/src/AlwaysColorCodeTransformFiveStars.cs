@@ -1,5 +1,5 @@
 /*
- * The 时时彩 code-transform plays that the factories of AlwaysColorCodeTransform.8.cs create:
+ * The 时时彩 code-transform plays that the factories of AlwaysColorCodeTransform.TastePlayAndPlayClass.cs create:
  * five stars, positioning bile, not positioning and size/odd/even. No code-transform strategy is
  * named for them, so each binds the current strategy, if one is set, to the add and edit
  * buttons.

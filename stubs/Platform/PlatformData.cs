@@ -3,18 +3,18 @@
 //
 // Values chosen for the stand-in, after what the program compares them with:
 // - lotterytype: "ssc" (时时彩), "3d" (3D), "11x5" (11选5), "pk10" (PK10), "k3" (快三), the
-//   keys MainForm.5.cs switches on; "cg" (赛车), which no plain label names. The other lotteries
+//   keys MainForm.KTrendLabelClicks.cs switches on; "cg" (赛车), which no plain label names. The other lotteries
 //   carry the plain types that the trend chart classes switch on (README, trend charts), and
 //   1007, 2002, 3003, 5002, 4002 and 6002 the types ProgramAction's save switches on per family
 //   ("CQKL8" 时时彩, "SSC" 3D, "CQKL10" 11选5, "K3" 快三, "PK10", "CG"); these come first in their
 //   families, as log-in and the family buttons select a family's first lottery. So a client
 //   constant such as PushType.GameType.SSC / K3 (ProgramAction.cs:196-212) matches with the
 //   values "ssc" / "k3". 20004 carries the numeric type "1" (a chart type); the save's licence
-//   check (ProgramAction.6.cs IsSaveGroupVI, types "1" / "3") is not reached by it: the
+//   check (ProgramAction.SaveLimitsAndOpenVote.cs IsSaveGroupVI, types "1" / "3") is not reached by it: the
 //   random-number save stops first in RandomCount, which has no count for that type and throws,
 //   and past it RandNumberSelectCode has no case for types "1" / "3" and returns false, so the
 //   save writes nothing and shows no alert.
-// - group: the family names MainForm.3.cs ViewDetal groups by: 时时彩, 3D, 11选5, PK10, 快三, 赛车.
+// - group: the family names MainForm.ViewDetal.cs ViewDetal groups by: 时时彩, 3D, 11选5, PK10, 快三, 赛车.
 // - lotteryid: numeric strings (PK10CodeTransform.cs:156 converts the id with Convert.ToInt32).
 // - Menu entries (LotteryDetail.app_menu) carry title and data.gtitle; each method gets
 //   app_methodid = the family's methodbase + its running number, app_methodcode =
