@@ -49,7 +49,7 @@ namespace GameBot
         public partial class K3CodeTransformZaLiu : iPlayClass //快三任选 - 雜六
         {
             MainForm m_oMainFormObject;
-            private static EventHandler m_oPlayContextHandler;
+            private static EventHandler s_evStartLayout;
 
             public K3CodeTransformZaLiu(MainForm p_oMainFormobject)
             {
@@ -71,17 +71,14 @@ namespace GameBot
                 string[] context = game_type_context.ToArray();
                 // Set before the handler is attached, so this change cannot trigger StartLayout.
                 cboZaLiuTransform.SelectedIndex = 0;
-                if (m_oPlayContextHandler != null)
-                {
-                    cboPlayContext.SelectedIndexChanged -= m_oPlayContextHandler;
-                }
+                cboPlayContext.SelectedIndexChanged -= s_evStartLayout;
                 cboPlayContext.Items.Clear();
                 cboPlayContext.Items.AddRange(context);
                 // Attached before SelectedIndex is set so that selecting index 0 runs StartLayout
                 // once and builds the first layout. Each new instance replaces the handler of the
                 // previous one on the same shared ComboBox.
-                m_oPlayContextHandler = new EventHandler(StartLayout);
-                cboPlayContext.SelectedIndexChanged += m_oPlayContextHandler;
+                s_evStartLayout = new EventHandler(StartLayout);
+                cboPlayContext.SelectedIndexChanged += s_evStartLayout;
                 // Throws if the menu gave no play names, since index 0 would not exist.
                 cboPlayContext.SelectedIndex = 0;
                 ChangePanelSize();
