@@ -17,6 +17,7 @@ namespace GameBot
         /// </summary>
         public System.Timers.Timer m_ovTheTimer;
         private int m_iRunTimes = 0, m_iLimitTimes = 0;
+        private readonly object m_oTickLock = new object();
 
         private dgTimerRun m_dgTimerRun;
         private dgTimerFinal m_dgTimerFinal;
@@ -70,29 +71,34 @@ namespace GameBot
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void TheTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
-            if (m_iLimitTimes > 0)
+            // Ticks overlap on thread-pool threads when a run takes longer than the interval; the
+            // lock lets one tick at a time check and raise the count.
+            lock (m_oTickLock)
             {
-
-                if (m_iRunTimes >= m_iLimitTimes)
+                if (m_iLimitTimes > 0)
                 {
-                    // Zeroing the limit makes any tick still queued after disposal skip the body.
-                    m_iRunTimes = 0;
-                    m_iLimitTimes = 0;
-                    StopTimer(true);
 
-                    if (m_dgTimerFinal != null)
+                    if (m_iRunTimes >= m_iLimitTimes)
                     {
-                        m_dgTimerFinal();
-                    }
-                }
-                else
-                {
-                    if (m_dgTimerRun != null)
-                    {
-                        m_dgTimerRun();
-                    }
+                        // Zeroing the limit makes any tick still queued after disposal skip the body.
+                        m_iRunTimes = 0;
+                        m_iLimitTimes = 0;
+                        StopTimer(true);
 
-                    m_iRunTimes++;
+                        if (m_dgTimerFinal != null)
+                        {
+                            m_dgTimerFinal();
+                        }
+                    }
+                    else
+                    {
+                        if (m_dgTimerRun != null)
+                        {
+                            m_dgTimerRun();
+                        }
+
+                        m_iRunTimes++;
+                    }
                 }
             }
         }
