@@ -54,9 +54,11 @@ namespace GameBot
             this.m_iMoveXpoint = p_iMoveXpoint;
             this.m_oTimerObject.Interval = p_iInterval;
 
-            // The opposite-direction handler is removed before this one is added, so a reversal
-            // does not run both directions on the same tick.
+            // The opposite-direction handler and this one are removed before this one is added, so
+            // a reversal does not run both directions on the same tick, and a repeated call keeps
+            // it subscribed once.
             this.m_oTimerObject.Tick -= this.ChangeLeftToRight;
+            this.m_oTimerObject.Tick -= this.ChangeRightToLeft;
             this.m_oTimerObject.Tick += this.ChangeRightToLeft;
 
             this.m_oTimerObject.Start();
@@ -84,6 +86,7 @@ namespace GameBot
             this.m_oTimerObject.Interval = p_iInterval;
 
             this.m_oTimerObject.Tick -= this.ChangeRightToLeft;
+            this.m_oTimerObject.Tick -= this.ChangeLeftToRight;
             this.m_oTimerObject.Tick += this.ChangeLeftToRight;
 
             this.m_oTimerObject.Start();
