@@ -33,7 +33,9 @@ namespace GameBot
             double money = txtMoney;
             List<GradientPanel> list = new List<GradientPanel>();
             MainForm.Reverse_X = m_gameBotConfig.P_BL_CONFIG_INFO.Reverse_X;
-            for (int i = 0; i < MainForm.TotalPeriods; i++)
+            // The bound is read once: CreateNumCodeText clears MainForm.TotalPeriods with the
+            // block's tallies.
+            for (int i = 0, iTotalPeriods = MainForm.TotalPeriods; i < iTotalPeriods; i++)
             {
                 num += 1;
                 // Columns 2 and 7 of a row are parsed to integers and multiplied, and each round
@@ -61,6 +63,8 @@ namespace GameBot
                 // starts at 0.
                 GradientPanel item = CreateGradientpanel((double)(MainForm.objTable[i, 2].ToString().ToInt()), money, (double)(MainForm.objTable[i, 7].ToString().ToInt()), txtBoxHeihgt, txtBoxWidth, txtBoxLocationX, txtBoxLocationY);
                 list.Add(item);
+                // The next round's panel stands one panel width further right.
+                txtBoxLocationX += item.Width;
                 // A summary block is drawn after rounds 200, 400 and so on, but only when
                 // grdDataItemWidth exceeds the box width. CreateNumCodeText writes on the last
                 // panel of the block just finished. Its return value lifts txtBoxLocationY for the
