@@ -1,6 +1,7 @@
 /*
  * Tests of the public parts that nothing in the program calls yet: the profit/loss strip chart,
- * the boundary mover, form scaling and control registration, the circle fill and the day log.
+ * the boundary mover, form scaling and control registration, the circle fill and the day log; and
+ * of the timer under the bet countdown.
  * Each test puts back the shared statics (MainForm's chart state, strRes) it changes.
  */
 using System;
@@ -146,7 +147,7 @@ namespace GameBot.Tests
                 {
                     GradientPanel oPanel = Assert.IsType<GradientPanel>(oPanelData.Controls[i]);
                     Assert.Equal("gradientPanelNum" + (i + 1), oPanel.Name);
-                    Assert.Equal(new Rectangle(4, 8, 10, 15), oPanel.Bounds);
+                    Assert.Equal(new Rectangle(4 + 10 * i, 8, 10, 15), oPanel.Bounds);
                     string stTip = ToolTipTextOf(oPanel);
                     Assert.NotNull(stTip);
                     Assert.Contains("期数:" + MainForm.objTable[i, 0], stTip);
@@ -157,6 +158,25 @@ namespace GameBot.Tests
                 Assert.True(MainForm.Reverse_X);
                 Assert.Equal(0, MainForm.countNum);
                 Assert.Equal(0, MainForm.panelDataId);
+
+                // a summary block every 200 rounds does not end the chart
+                MainForm.objTable = new object[400, 8];
+                for (int i = 0; i < 400; i++)
+                {
+                    object[] arrRow = { "n", "", "1", "", "", "1 2 3", "", "1" };
+                    for (int j = 0; j < 8; j++)
+                    {
+                        MainForm.objTable[i, j] = arrRow[j];
+                    }
+                }
+                MainForm.TotalPeriods = 400;
+                Panel oPanelLong = m_oApp.Ui(() =>
+                {
+                    Panel oPanel = new Panel();
+                    new ChartEx().InitChart(oConfig, 100, oPanel, oTxtBox, 15, 10, 4, 8, 20);
+                    return oPanel;
+                });
+                Assert.Equal(400, oPanelLong.Controls.Count);
             }
             finally
             {
@@ -183,8 +203,12 @@ namespace GameBot.Tests
                     Panel oLast = new Panel { Location = new Point(300, 40), Size = new Size(20, 20) };
                     oForm.Controls.AddRange(new Control[] { oMoved, oNext, oLast });
 
-                    // neighbours 3 and 4 left out
-                    new MoveControlBoundary().MoveBoundaryRightToLeft(oMoved, 100, 10, 10, oNext, null, null, oLast);
+                    // neighbours 3 and 4 left out; a second call keeps one step a tick
+                    MoveControlBoundary oMover = new MoveControlBoundary();
+                    oMover.MoveBoundaryRightToLeft(oMoved, 100, 10, 10, oNext, null, null, oLast);
+                    oMover.MoveBoundaryRightToLeft(oMoved, 100, 10, 10, oNext, null, null, oLast);
+                    PumpUntil(() => oMoved.Width < 200, 5000);
+                    Assert.Equal(190, oMoved.Width);
                     PumpUntil(() => oMoved.Width <= 100, 20000);
                     PumpUntil(() => false, 200);
 
@@ -219,6 +243,17 @@ namespace GameBot.Tests
                     Assert.Equal(new Point(0, 110), oBelow.Location);
                 }
             });
+        }
+
+        [Fact]
+        public void GloryTimer_OverlappingTicksRunUpToTheLimitAndEndOnce()
+        {
+            // each run outlasts the interval, so ticks overlap on pool threads
+            int iRuns = 0, iFinals = 0;
+            new GloryTimer(5, true, 3, () => { System.Threading.Interlocked.Increment(ref iRuns); System.Threading.Thread.Sleep(100); }, () => System.Threading.Interlocked.Increment(ref iFinals));
+            System.Threading.Thread.Sleep(1500);
+            Assert.Equal(3, iRuns);
+            Assert.Equal(1, iFinals);
         }
 
         [Fact]
