@@ -388,8 +388,8 @@ namespace GameBot
             /// Lists every k-element combination of the drawn values in row 0, where k is the
             /// selectcount value. nSpaArray holds k increasing indices into that row, starting at
             /// 0,1,…,k-1. For example, with 4 drawn values and k = 2 the index pairs run 01, 02,
-            /// 03, 12, 13, 23, giving 6 bets. The first pass reads indices 0 to k-1, so it expects
-            /// k not to exceed the drawn count.
+            /// 03, 12, 13, 23, giving 6 bets. The first pass reads indices 0 to k-1, so a k above
+            /// the drawn count clears the preview instead.
             /// </summary>
             private void PlayCombinations(List<string[]> p_nLnAstRandNumber)
             {
@@ -398,6 +398,11 @@ namespace GameBot
                 int nSpoLength = Convert.ToInt32(nSspCheckCount.Value);
                 // n, the number of values each index may point to.
                 int nSpoMaxLength = p_nLnAstRandNumber[0].Length;
+                if (nSpoLength > nSpoMaxLength)
+                {
+                    ClearPreviewNumber();
+                    return;
+                }
                 int[] nSpaArray = new int[nSpoLength];
                 int nSpoMaxLine = nSpoLength - 1;
                 string nSpoTmpResult = "";

@@ -549,11 +549,9 @@ namespace GameBot
             /// <param name="p_nLstCombinations"></param>
             protected void CountNoteAmount(List<string> p_nLstCombinations)
             {
-                // Counts the numbers in the first entry, so with NumericUpDownNotesCount1 at 3 the
-                // label reads 3 注.
-                string[] nSplitSetOjbect = p_nLstCombinations[0].Split(' ');
+                // Counts the listed combinations, one bet each.
                 Label nLabelObject = this.m_oMainFormObject.Controls.Find("LabelBetNumber", true).FirstOrDefault() as Label;
-                nLabelObject.Text = nSplitSetOjbect.Length.ToString() + " 注";
+                nLabelObject.Text = p_nLstCombinations.Count.ToString() + " 注";
             }
 
             /// <summary>
@@ -569,6 +567,11 @@ namespace GameBot
                 // listed combination.
                 int nNoteCount = Convert.ToInt32(nNumericUpDownObject.Value);
                 int nArrayLength = p_nLnAstRandNumber[0].Length;                   //获取对应数组长度
+                if (nNoteCount > nArrayLength)
+                {
+                    this.ClearPreviewNumber();
+                    return;
+                }
                 int[] nSet = new int[nNoteCount];               //从m中取出数量
                 int nTmpLen = nNoteCount - 1;                 //临时数组长度
                 string tmpStr = string.Empty;                   //临时字符串

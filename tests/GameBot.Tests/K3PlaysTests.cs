@@ -237,6 +237,28 @@ namespace GameBot.Tests
             Assert.Equal("3 注", m_oApp.Ui(() => Find<Label>(frmMain, "lblCollect_SSC").Text));
         }
 
+        [Fact]
+        public void RandomSanTongCountsEachCombinationAndBothClearWhenTheSizeExceedsTheDraw()
+        {
+            MainForm frmMain = ShowK3();
+            ShowPlay(frmMain, "隨機號碼", "三同号");
+            Tick(frmMain, "CheckBoxGroup1_0", "CheckBoxGroup1_1", "CheckBoxGroup1_2", "CheckBoxGroup1_3");
+            // 2 of 4 drawn: six combinations, six bets
+            m_oApp.Ui(() => { Find<NumericUpDown>(frmMain, "NumericUpDownQuantity0").Value = 4; Find<NumericUpDown>(frmMain, "NumericUpDownNotesCount1").Value = 2; });
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnSelfBuy")));
+            Assert.Equal(6, m_oApp.Ui(() => Find<RichTextBox>(frmMain, "RichTextBoxPreviewNumber").Text).Split(new[] { "<span>" }, StringSplitOptions.None).Length);
+            Assert.Equal("6 注", m_oApp.Ui(() => Find<Label>(frmMain, "LabelBetNumber").Text));
+            m_oApp.Ui(() => { Find<NumericUpDown>(frmMain, "NumericUpDownQuantity0").Value = 2; Find<NumericUpDown>(frmMain, "NumericUpDownNotesCount1").Value = 3; });
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, "btnSelfBuy")));
+            Assert.Equal("0 注", m_oApp.Ui(() => Find<Label>(frmMain, "LabelBetNumber").Text));
+
+            ShowPlay(frmMain, "隨機號碼", "三连号", "cboOption2", "三【三连号-经典快投】");
+            Tick(frmMain, "numberl00", "numberl01");
+            m_oApp.Ui(() => { Find<NumericUpDown>(frmMain, "r0").Value = 2; Find<NumericUpDown>(frmMain, "selectcount").Value = 3; });
+            m_oApp.Click(m_oApp.Ui(() => Find<Button>(frmMain, BetSelectControl.BUTTON)));
+            Assert.Equal("0注", m_oApp.Ui(() => Find<Label>(frmMain, "perioditem").Text));
+        }
+
         /// <summary>
         /// Selects the 快三 lottery 5002 (type K3, which the save's 快三 branches name) and adds a
         /// program through ProgramAction, answering its name dialog as a user would.
