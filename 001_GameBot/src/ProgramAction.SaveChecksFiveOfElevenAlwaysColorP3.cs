@@ -765,7 +765,7 @@ namespace GameBot
 
                     // The trailing ", " is turned into the "/" bar separator. Empty bars add
                     // nothing.
-                    if (strRandNumber.LastIndexOf(", ") > -1)
+                    if (strRandNumber.EndsWith(", "))
                     {
                         strRandNumber = strRandNumber.Substring(0, strRandNumber.LastIndexOf(", "));
                         strRandNumber += "/";
@@ -841,8 +841,9 @@ namespace GameBot
                         }
                     }
 
-                    // The trailing ", " of this bar is removed before the bar separator is added.
-                    if (strRandNumber.LastIndexOf(", ") > -1)
+                    // The trailing ", " of this bar is removed before the bar separator is added;
+                    // a bar with no ticked digit leaves the earlier bars' text as it is.
+                    if (strRandNumber.EndsWith(", "))
                     {
                         strRandNumber = strRandNumber.Substring(0, strRandNumber.LastIndexOf(", "));
                     }
